@@ -1,0 +1,298 @@
+using JALREVEX.Device;
+using JALREVEX.Common;
+using JALREVEX.Common.Infrastructure;
+using JALREVEX.Interfaces;
+using JALREVEX.PluginLoader;
+using Microsoft.Win32;
+using System;
+using System.Collections.Generic;
+using System.Diagnostics.CodeAnalysis;
+using System.Windows;
+using System.Windows.Controls;
+
+namespace JALREVEX.Plugins.EventSettingsTabFeature
+{
+    /// <summary>
+    /// Hides a GridView column by setting its width to 0, since GridViewColumn has no Visibility
+    /// property.
+    /// </summary>
+    internal class GridViewColumnVisibilityManager
+    {
+
+        public static readonly DependencyProperty IsVisibleProperty =
+        DependencyProperty.RegisterAttached("IsVisible", typeof(bool),
+        typeof(GridViewColumnVisibilityManager), new UIPropertyMetadata(true, OnIsVisibleChanged));
+
+        public static bool GetIsVisible(DependencyObject obj)
+        {
+            return (bool)obj.GetValue(IsVisibleProperty);
+        }
+
+        public static void SetIsVisible(DependencyObject obj, bool value)
+        {
+            obj.SetValue(IsVisibleProperty, value);
+        }
+
+        private static Dictionary<GridViewColumn, double> originalColumnWidths = new Dictionary<GridViewColumn, double>();
+        private static void OnIsVisibleChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        {
+            var column = d as GridViewColumn;
+            if (column == null)
+                return;
+
+            if(!GetIsVisible(column))
+            {
+                // Width is saved per column so showing it again restores the previous width.
+                originalColumnWidths[column] = column.Width;
+                column.Width = 0;
+            }
+            else
+            {
+                // Restores only a zero width; a column resized while hidden keeps its new width.
+                if (column.Width == 0)
+                    column.Width = originalColumnWidths[column];
+            }
+        }
+    }
+
+    [ExcludeFromCodeCoverage]
+    public partial class EventSettingView : BaseUserControl, ITabItemFeature
+    {
+        private readonly string _name;
+        private readonly EventSettingsPlugin mEventSettingsPlugin;
+        private IConfigEventsDevice device;
+        private List<EventConfigurationItem> mEvents;
+        private bool _isTTL02Enabled;
+		
+
+        public List<EventConfigurationItem> Events
+        {
+            get { return mEvents; }
+            set
+            {
+                if (value != mEvents)
+                {
+                    mEvents = value;
+                    NotifyPropertyChange("Events");
+                }
+            }
+        }
+
+        public EventSettingView(EventSettingsPlugin eventSettingsPlugin)
+        {
+            TabFeatureItem = new TabItem();
+            _name = Resources.EventSettingsResource.CONFIG_EVENTS_FEATURE_NAME;
+            TabFeatureItem.Header = _name;
+            TabFeatureItem.Content = this;
+            mEventSettingsPlugin = eventSettingsPlugin;
+            InitializeComponent();
+            DataContext = this;
+        }
+
+        public void SelectedDeviceChanged()
+        {
+            RalsalioDevice _ralsalioDevice = mEventSettingsPlugin.PluginHost.GiveSelectedDevice();
+            IsEnabled = CanProcess(_ralsalioDevice);
+            // A device that cannot be processed leaves device null, which makes read and write do
+            // nothing.
+            device = IsEnabled ? _ralsalioDevice as IConfigEventsDevice : null;
+        }
+		
+        public TabItem TabFeatureItem { get; }
+		
+        public bool CanProcess(RalsalioDevice ralsalioDevice)
+        {
+            // The tab needs event support, a connection other than USBDevCom, a certificate source
+            // other than FFD and a non border-control device.
+            return ((ralsalioDevice is IConfigEventsDevice) &&
+                (ralsalioDevice.ConnectionLink != EnumConnectionLink.USBDevCom)
+                && (ralsalioDevice.CertificateSource != CertificateSource.FFD)
+                && (!ralsalioDevice.IsBorderControlDevice));
+        }
+
+        private void RemoveErrorTemplates()
+        {
+            foreach (EventConfigurationItem item in lstEvents.Items)
+            {
+                item.IsClockNDataInvalid = false;
+            }
+        }
+
+        private void FillEventsList(List<EventId> requestedEventIds)
+        {
+            if (device == null) return;
+            if (Events == null) Events = new List<EventConfigurationItem>();
+            // The same list instance is cleared and refilled, so the grid is refreshed explicitly
+            // instead of through a property change.
+            Events.Clear();
+            EventConfigurationItem item;
+            EnumLogLevel logLevel;
+
+            RalsalioDevice ralsalioDevice = (RalsalioDevice)device;
+            string logEntry = ralsalioDevice.Name + " " + ralsalioDevice.SerialNumber + ";" + Resources.EventSettingsResource.RETRIEVE_CONFIG_EVENT + ";";
+
+            try
+            {
+                if (requestedEventIds == null)
+                {
+                    requestedEventIds = device.GetSupportedEvents();
+                }
+                List<EventId> retrievedIds;
+                List<EventConfig> retrievedEventConfigs;
+
+                if (mEventSettingsPlugin.GetDeviceEventsConfig(device, requestedEventIds, out retrievedIds, out retrievedEventConfigs))
+                {
+                    for (int i = 0; i < retrievedIds.Count; i++)
+                    {
+                        item = new EventConfigurationItem(retrievedIds[i], mEventSettingsPlugin)
+                        {
+                            Enable = retrievedEventConfigs[i].Enable,
+                            SendToController = retrievedEventConfigs[i].SendToController,
+                            ClockNDataId = retrievedEventConfigs[i].ClockNDataID,
+                            TriggerTTL0 = retrievedEventConfigs[i].TriggerTTL0,
+                            TriggerTTL1 = retrievedEventConfigs[i].TriggerTTL1,
+                            TriggerTTL2 = retrievedEventConfigs[i].TriggerTTL2,
+                            IsChanged = false
+                        };
+                        Events.Add(item);
+                    }
+                    lstEvents.Items.Refresh();
+
+                    logEntry += Resources.EventSettingsResource.SUCCESS;
+                    logLevel = EnumLogLevel.Notification;
+                }
+                else
+                {
+                    logEntry += Resources.EventSettingsResource.FAILED;
+                    logLevel = EnumLogLevel.Error;
+                }
+            }
+            catch (Exception ex)
+            {
+                mEventSettingsPlugin.Result(EnumLogLevel.Error, String.Empty, ex);
+                // An unexpected exception skips the summary log entry below.
+                return;
+            }
+
+            mEventSettingsPlugin.Result(logLevel, logEntry);
+        }
+
+        private void ClearChangedEventsList()
+        {
+            foreach (EventConfigurationItem eventItem in Events)
+            {
+                eventItem.IsChanged = false;
+            }
+        }
+
+        private void button_events_write_Click(object sender, RoutedEventArgs e)
+        {
+            if (device == null) return;
+
+            GeneralMethods.CursorAnimation(CusorState.waiting);
+            EnumLogLevel logLevel = EnumLogLevel.Notification;
+            RalsalioDevice ralsalioDevice = (RalsalioDevice)device;
+            string logEntry = ralsalioDevice.Name + " " + ralsalioDevice.SerialNumber + ";" + Resources.EventSettingsResource.LOAD_CONFIG_EVENT + ";";
+
+            // Nothing is written when any row fails validation.
+            if (BaseUserControl.ValidateListItems(lstEvents))
+            {
+                List<EventConfig> eventConfigs = new List<EventConfig>();
+                List<EventId> eventIds = new List<EventId>();
+
+                foreach (EventConfigurationItem eventItem in Events)
+                {
+                    if (eventItem.IsChanged)
+                    {
+                        eventIds.Add(eventItem.Event);
+
+                        EventConfig eventConfig = new EventConfig()
+                        {
+                            Enable = eventItem.Enable,
+                            SendToController = eventItem.SendToControllerConfigurable && eventItem.SendToController,
+                            ClockNDataID = eventItem.ClockNDataIdIsConfigurable ? eventItem.ClockNDataId.Trim() : String.Empty,
+                            TriggerTTL0 = eventItem.TriggerTTL0IsConfigurable && eventItem.TriggerTTL0,
+                            TriggerTTL1 = eventItem.TriggerTTL1IsConfigurable && eventItem.TriggerTTL1,
+                            TriggerTTL2 = eventItem.TriggerTTL2IsConfigurable && eventItem.TriggerTTL2
+                        };
+                        eventConfigs.Add(eventConfig);
+                    }
+                }
+
+                if (eventIds.Count > 0)
+                {
+                    if (!mEventSettingsPlugin.SetDeviceEventsConfig(device, eventIds, eventConfigs))
+                    {
+                        logEntry += Resources.EventSettingsResource.FAILED;
+                        logLevel = EnumLogLevel.Error;
+                        MessageBox.Show(Resources.EventSettingsResource.SETTINGS_CHANGE_FAILED,
+                            Resources.EventSettingsResource.MESSAGEBOX_HEADER,MessageBoxButton.OK, MessageBoxImage.Error);
+                    }
+                    else
+                    {
+                        logEntry += Resources.EventSettingsResource.SUCCESS;
+                        logLevel = EnumLogLevel.Notification;
+                        MessageBox.Show(Resources.EventSettingsResource.SETTINGS_WRITTEN_SUCCESSFULLY,
+                            Resources.EventSettingsResource.MESSAGEBOX_HEADER, MessageBoxButton.OK, MessageBoxImage.Information);
+                    }
+                    // Flags are cleared even when the write failed, so a retry sends nothing until
+                    // rows are edited again.
+                    ClearChangedEventsList();
+                }
+            }
+            else
+            {
+                logEntry += Resources.EventSettingsResource.BAD_PARAMETERS;
+                logLevel = EnumLogLevel.Error;
+            }
+
+            mEventSettingsPlugin.Result(logLevel, logEntry);
+            GeneralMethods.CursorAnimation(CusorState.standard);
+        }
+
+        private void button_events_read_Click(object sender, RoutedEventArgs e)
+        {
+            ReadAll();
+        }
+
+        private void ReadAll()
+        {
+            GeneralMethods.CursorAnimation(CusorState.waiting);
+
+            try
+            {
+                RemoveErrorTemplates();
+                FillEventsList(null);
+            }
+            finally
+            {
+                GeneralMethods.CursorAnimation(CusorState.standard);
+            }
+        }
+
+        private void BaseUserControl_Loaded(object sender, RoutedEventArgs e)
+        {
+            if (TabFeatureItem.IsSelected && device!=null)
+            {
+                RalsalioDevice ralsalioDevice = device as RalsalioDevice;
+                Events = new List<EventConfigurationItem>();
+                FillEventsList(null);
+
+                // Output line 2 appears only on non Sigma Lite devices that allow changing
+                // gpio.gpi_table_gpi_2.
+                IsTTL02Enabled = !ralsalioDevice.IsSigmaLiteSeries && ralsalioDevice.IsConfigurationChangeAllowed("gpio.gpi_table_gpi_2");
+            }
+        }
+
+        public bool IsTTL02Enabled
+        {
+            get { return _isTTL02Enabled; }
+            set
+            {
+                if (value == _isTTL02Enabled) return;
+                _isTTL02Enabled = value;
+                NotifyPropertyChange("IsTTL02Enabled");
+            }
+        }
+    }
+}

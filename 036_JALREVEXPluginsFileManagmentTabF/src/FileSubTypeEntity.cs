@@ -1,0 +1,66 @@
+using System;
+using JALREVEX.Common.Infrastructure;
+using JALREVEX.Interfaces;
+
+namespace JALREVEX.Plugins.FileManagmentTabFeature
+{
+    /// <summary>
+    /// Entites Class is used to bind to view component
+    /// </summary>
+    public class FileSubTypeEntity : BaseEntity
+    {
+        private FileSubType mSubType;
+        private string mDescription;
+
+        /// <summary>
+        /// Gets or sets the Sub Type of the file.
+        /// </summary>
+        public FileSubType SubType
+        {
+            get { return mSubType; }
+            set
+            {
+                // A change event is raised only on a real change, so setting the same value never
+                // triggers binding updates.
+                if (value != mSubType)
+                {
+                    mSubType = value;
+                    NotifyPropertyChange("SubType");
+                }
+            }
+        }
+
+        /// <summary>
+        /// Gets or sets the Description.
+        /// </summary>
+        public string Description
+        {
+            get { return mDescription; }
+            set
+            {
+                if (value != mDescription)
+                {
+                    mDescription = value;
+                    NotifyPropertyChange("Description");
+                }
+            }
+        }
+
+        /// <summary>
+        /// Sets the fields directly, so no change events fire during construction.
+        /// </summary>
+        public FileSubTypeEntity(FileSubType fileSubType, string description)
+        {
+            this.mSubType = fileSubType;
+            this.mDescription = description;
+        }
+
+        /// <summary>
+        ///  Returns the description of the object
+        /// </summary>
+        public override string ToString()
+        {
+            return Description;
+        }
+    }
+}
