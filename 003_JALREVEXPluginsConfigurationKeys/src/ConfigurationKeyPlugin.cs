@@ -90,15 +90,15 @@ namespace JALREVEX.Plugins.ConfigurationKeysTabFeature
             // For errors with an exception, the exception is logged first, either as message plus
             // stack text or handed to the host, and then the data line is logged separately, so an
             // empty data string still produces a second log entry.
-            if (level == EnumLogLevel.Error && ex != null)
+            if (level == EnumLogLevel.ERROR && ex != null)
             {
                 if (isStackTraceLogged == true)
                 {
-                    PluginHost.Log(EnumLogLevel.Error, ex.Message + "\n" + ex.StackTrace, null);
+                    PluginHost.Log(EnumLogLevel.ERROR, ex.Message + "\n" + ex.StackTrace, null);
                 }
                 else
                 {
-                    PluginHost.Log(EnumLogLevel.Error, string.Empty, ex);
+                    PluginHost.Log(EnumLogLevel.ERROR, string.Empty, ex);
                 }
             }
 
@@ -120,12 +120,12 @@ namespace JALREVEX.Plugins.ConfigurationKeysTabFeature
             }
             catch (DeviceException exDev)
             {
-                Result(EnumLogLevel.Error, string.Empty, exDev);
+                Result(EnumLogLevel.ERROR, string.Empty, exDev);
                 return false;
             }
             catch (Exception ex)
             {
-                Result(EnumLogLevel.Error, string.Empty, ex);
+                Result(EnumLogLevel.ERROR, string.Empty, ex);
                 return false;
             }
             return true;
@@ -145,12 +145,12 @@ namespace JALREVEX.Plugins.ConfigurationKeysTabFeature
             }
             catch (DeviceException exDev)
             {
-                Result(EnumLogLevel.Error, string.Empty, exDev);
+                Result(EnumLogLevel.ERROR, string.Empty, exDev);
                 return new Hashtable();
             }
             catch (Exception ex)
             {
-                Result(EnumLogLevel.Error, string.Empty, ex);
+                Result(EnumLogLevel.ERROR, string.Empty, ex);
                 return new Hashtable();
             }
         }
@@ -217,7 +217,7 @@ namespace JALREVEX.Plugins.ConfigurationKeysTabFeature
             }
             catch (Exception ex)
             {
-                Result(EnumLogLevel.Error, string.Empty, ex);
+                Result(EnumLogLevel.ERROR, string.Empty, ex);
             }
         }
         
@@ -287,7 +287,7 @@ namespace JALREVEX.Plugins.ConfigurationKeysTabFeature
 
             if (malformedXml == true)
             {
-                Result(EnumLogLevel.Warning, mResourceManager.GetString("MSG_MALFORMED_KEYS_IGNORED"), null);
+                Result(EnumLogLevel.WARN, mResourceManager.GetString("MSG_MALFORMED_KEYS_IGNORED"), null);
             }
             return keyList;
         }
@@ -308,12 +308,12 @@ namespace JALREVEX.Plugins.ConfigurationKeysTabFeature
             }
             catch (DeviceException exDev)
             {
-                Result(EnumLogLevel.Error, string.Empty, exDev);
+                Result(EnumLogLevel.ERROR, string.Empty, exDev);
                 return false;
             }
             catch (Exception ex)
             {
-                Result(EnumLogLevel.Error, string.Empty, ex);
+                Result(EnumLogLevel.ERROR, string.Empty, ex);
                 return false;
             }
         }
@@ -337,7 +337,7 @@ namespace JALREVEX.Plugins.ConfigurationKeysTabFeature
             }
             catch (Exception ex)
             {
-                Result(EnumLogLevel.Error, string.Empty, ex);
+                Result(EnumLogLevel.ERROR, string.Empty, ex);
                 return (string.Empty);
             }
         }
@@ -439,14 +439,14 @@ namespace JALREVEX.Plugins.ConfigurationKeysTabFeature
                 }
                 else
                 {
-                    Result(EnumLogLevel.Error, mResourceManager.GetString("ERRMSG_DEVICE_NOT_CONNECTED"), null);
+                    Result(EnumLogLevel.ERROR, mResourceManager.GetString("ERRMSG_DEVICE_NOT_CONNECTED"), null);
                     PluginHost.Disconnect();
                     return false;
                 }
             }
             catch (Exception ex)
             {
-                Result(EnumLogLevel.Error, string.Empty, ex);
+                Result(EnumLogLevel.ERROR, string.Empty, ex);
                 return false;
             }
         }

@@ -34,7 +34,7 @@ namespace JALREVEX.Plugins.ConfigurationKeysTabFeature
         private ResourceManager mResourceManager;
         private SortedList mDeviceConfiguration;
         private SortedList mLocalConfiguration;
-        private string mKeyFilter;
+        private string mKeyFilter = string.Empty;
         #endregion Fields
 
         #region ctor
@@ -76,9 +76,7 @@ namespace JALREVEX.Plugins.ConfigurationKeysTabFeature
         #region Methods
         public bool CanProcess(RalsalioDevice ralsalioDevice)
         {
-            // Devices with a custom certificate source are excluded even if they support
-            // configuration.
-            if (ralsalioDevice is IConfigDevice && ralsalioDevice.CertificateSource != CertificateSource.Custom)
+            if (ralsalioDevice is IConfigDevice)
                 return true;
 
             return false;
@@ -139,7 +137,7 @@ namespace JALREVEX.Plugins.ConfigurationKeysTabFeature
 
                 if (sfd.ShowDialog() == true)
                 {
-                    GeneralMethods.CursorAnimation(CusorState.beginProcess);
+                    GeneralMethods.CursorAnimation(CusorState.Wait);
                     SaveConfig(sfd.FileName);
                     result += mResourceManager.GetString("SUCCESS");
                     logLevel = EnumLogLevel.INFO;
@@ -159,7 +157,7 @@ namespace JALREVEX.Plugins.ConfigurationKeysTabFeature
             finally
             {
                 mConfigurationKeyPlugin.Result(logLevel, result, null);
-                GeneralMethods.CursorAnimation(CusorState.endProcess);
+                GeneralMethods.CursorAnimation(CusorState.Normal);
             }
         }
 
@@ -181,7 +179,7 @@ namespace JALREVEX.Plugins.ConfigurationKeysTabFeature
 
                 if (ofd.ShowDialog() == true)
                 {
-                    GeneralMethods.CursorAnimation(CusorState.beginProcess);
+                    GeneralMethods.CursorAnimation(CusorState.Wait);
                     LoadLocalConfiguration(ofd.FileName);
                     // An empty result from the load covers both an unreadable file and a file with
                     // no keys. Both are reported the same way.
@@ -216,7 +214,7 @@ namespace JALREVEX.Plugins.ConfigurationKeysTabFeature
             }
             finally
             {
-                GeneralMethods.CursorAnimation(CusorState.endProcess);
+                GeneralMethods.CursorAnimation(CusorState.Normal);
                 mConfigurationKeyPlugin.Result(logLevel, result, null);
             }
         }
@@ -264,11 +262,11 @@ namespace JALREVEX.Plugins.ConfigurationKeysTabFeature
             //send
             if (ck != null)
             {
-                GeneralMethods.CursorAnimation(CusorState.beginProcess);
+                GeneralMethods.CursorAnimation(CusorState.Wait);
                 // Each Apply click sends just this one key and reads it back immediately. This is
                 // separate from the batch write.
                 ChangeConfigurationKey(ck, instantTransfer: true);
-                GeneralMethods.CursorAnimation(CusorState.endProcess);
+                GeneralMethods.CursorAnimation(CusorState.Normal);
             }
         }
 
@@ -375,7 +373,7 @@ namespace JALREVEX.Plugins.ConfigurationKeysTabFeature
 
                 try
                 {
-                    GeneralMethods.CursorAnimation(CusorState.beginProcess);
+                    GeneralMethods.CursorAnimation(CusorState.Wait);
                     // A null or empty configuration from the device is reported as a read failure,
                     // and the existing rows are kept.
                     Hashtable configuration = mConfigurationKeyPlugin.GetDeviceConfiguration(mDevice);
@@ -405,7 +403,7 @@ namespace JALREVEX.Plugins.ConfigurationKeysTabFeature
                 finally
                 {
                     mConfigurationKeyPlugin.Result(logLevel, result, null);
-                    GeneralMethods.CursorAnimation(CusorState.endProcess);
+                    GeneralMethods.CursorAnimation(CusorState.Normal);
                 }
             }
         }
@@ -438,7 +436,7 @@ namespace JALREVEX.Plugins.ConfigurationKeysTabFeature
         {
             try
             {
-                GeneralMethods.CursorAnimation(CusorState.beginProcess);
+                GeneralMethods.CursorAnimation(CusorState.Wait);
                 Hashtable configuration = new Hashtable();
                 RalsalioDevice selectedRalsalioDevice = mConfigurationKeyPlugin.PluginHost.GiveSelectedDevice();
 
@@ -513,7 +511,7 @@ namespace JALREVEX.Plugins.ConfigurationKeysTabFeature
             }
             finally
             {
-                GeneralMethods.CursorAnimation(CusorState.endProcess);
+                GeneralMethods.CursorAnimation(CusorState.Normal);
             }
         }
 

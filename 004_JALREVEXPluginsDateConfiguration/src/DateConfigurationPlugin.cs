@@ -40,7 +40,7 @@ namespace JALREVEX.Plugins.DateConfigurationTabFeature
         {
             try
             {
-                DateConfigurationView dateConfigurationView = new DateConfigurationView(this);
+                DateConfigurationView dateConfigurationView = new DateConfigurationView(this, DateConfigurationTabFeatureResources.ResourceManager);
                 TabItemFeatureList.Add(dateConfigurationView);
                 PluginHost.AddFeature(dateConfigurationView);
 
@@ -51,7 +51,7 @@ namespace JALREVEX.Plugins.DateConfigurationTabFeature
             }
             catch (Exception e)
             {
-                Result(EnumLogLevel.Error, string.Empty, e);
+                Result(EnumLogLevel.ERROR, string.Empty, e);
             }
         }
 
@@ -62,15 +62,15 @@ namespace JALREVEX.Plugins.DateConfigurationTabFeature
         /// </summary>
         internal void Result(EnumLogLevel level, string data, Exception ex = null)
         {
-            if (level == EnumLogLevel.Error && ex != null)
+            if (level == EnumLogLevel.ERROR && ex != null)
             {
                 if (isStackTraceLogged)
                 {
-                    PluginHost.Log(EnumLogLevel.Error, ex.Message + "\n" + ex.StackTrace);
+                    PluginHost.Log(EnumLogLevel.ERROR, ex.Message + "\n" + ex.StackTrace);
                 }
                 else
                 {
-                    PluginHost.Log(EnumLogLevel.Error, string.Empty, ex);
+                    PluginHost.Log(EnumLogLevel.ERROR, string.Empty, ex);
                 }
             }
 
@@ -92,13 +92,13 @@ namespace JALREVEX.Plugins.DateConfigurationTabFeature
             }
             catch (DeviceException e)
             {
-                Result(EnumLogLevel.Error, string.Empty, e);
+                Result(EnumLogLevel.ERROR, string.Empty, e);
                 datetime = new DateTime();
                 return false;
             }
             catch (Exception e)
             {
-                Result(EnumLogLevel.Error, string.Empty, e);
+                Result(EnumLogLevel.ERROR, string.Empty, e);
                 datetime = new DateTime();
                 return false;
             }
@@ -113,12 +113,12 @@ namespace JALREVEX.Plugins.DateConfigurationTabFeature
             }
             catch (DeviceException e)
             {
-                Result(EnumLogLevel.Error, string.Empty, e);
+                Result(EnumLogLevel.ERROR, string.Empty, e);
                 return false;
             }
             catch (Exception e)
             {
-                Result(EnumLogLevel.Error, string.Empty, e);
+                Result(EnumLogLevel.ERROR, string.Empty, e);
                 return false;
             }
         }
@@ -132,20 +132,20 @@ namespace JALREVEX.Plugins.DateConfigurationTabFeature
             }
             catch (DeviceException e)
             {
-                Result(EnumLogLevel.Error, string.Empty, e);
+                Result(EnumLogLevel.ERROR, string.Empty, e);
                 // Fallback formats returned on failure; callers must check the return value before
                 // treating them as the device's settings.
-                dateFormat = DateDisplayFormat.MM_YYYY_DD;
-                timeFormat = TimeDisplayFormat.HH_MM_SS_MM;
-                hourDisplay = TimeHourDisplay.Hour24;
+                dateFormat = DateDisplayFormat.MM_SLASH_DD_SLASH_YYYY;
+                timeFormat = TimeDisplayFormat.HH_COLON_MM_COLON_SS;
+                hourDisplay = TimeHourDisplay.TIME_24_HOUR;
                 return false;
             }
             catch (Exception e)
             {
-                Result(EnumLogLevel.Error, string.Empty, e);
-                dateFormat = DateDisplayFormat.MM_YYYY_DD;
-                timeFormat = TimeDisplayFormat.HH_MM_SS_MM;
-                hourDisplay = TimeHourDisplay.Hour24;
+                Result(EnumLogLevel.ERROR, string.Empty, e);
+                dateFormat = DateDisplayFormat.MM_SLASH_DD_SLASH_YYYY;
+                timeFormat = TimeDisplayFormat.HH_COLON_MM_COLON_SS;
+                hourDisplay = TimeHourDisplay.TIME_24_HOUR;
                 return false;
             }
         }
@@ -159,12 +159,12 @@ namespace JALREVEX.Plugins.DateConfigurationTabFeature
             }
             catch (DeviceException e)
             {
-                Result(EnumLogLevel.Error, string.Empty, e);
+                Result(EnumLogLevel.ERROR, string.Empty, e);
                 return false;
             }
             catch (Exception e)
             {
-                Result(EnumLogLevel.Error, string.Empty, e);
+                Result(EnumLogLevel.ERROR, string.Empty, e);
                 return false;
             }
         }
@@ -178,14 +178,14 @@ namespace JALREVEX.Plugins.DateConfigurationTabFeature
             }
             catch (DeviceException e)
             {
-                Result(EnumLogLevel.Error, string.Empty, e);
+                Result(EnumLogLevel.ERROR, string.Empty, e);
                 // On failure the list is null, not empty.
                 list = null;
                 return false;
             }
             catch (Exception e)
             {
-                Result(EnumLogLevel.Error, string.Empty, e);
+                Result(EnumLogLevel.ERROR, string.Empty, e);
                 list = null;
                 return false;
             }
@@ -200,12 +200,12 @@ namespace JALREVEX.Plugins.DateConfigurationTabFeature
             }
             catch (DeviceException e)
             {
-                Result(EnumLogLevel.Error, string.Empty, e);
+                Result(EnumLogLevel.ERROR, string.Empty, e);
                 return false;
             }
             catch (Exception e)
             {
-                Result(EnumLogLevel.Error, string.Empty, e);
+                Result(EnumLogLevel.ERROR, string.Empty, e);
                 return false;
             }
         }
@@ -218,7 +218,7 @@ namespace JALREVEX.Plugins.DateConfigurationTabFeature
             }
             catch (DeviceException e)
             {
-                Result(EnumLogLevel.Error, string.Empty, e);
+                Result(EnumLogLevel.ERROR, string.Empty, e);
                 observeDaylightSavingTime = false;
                 // On failure the predefined name is empty and the custom timezone null, matching
                 // the case where no custom rule exists.
@@ -228,7 +228,7 @@ namespace JALREVEX.Plugins.DateConfigurationTabFeature
             }
             catch (Exception e)
             {
-                Result(EnumLogLevel.Error, string.Empty, e);
+                Result(EnumLogLevel.ERROR, string.Empty, e);
                 observeDaylightSavingTime = false;
                 predefinedTimezone = "";
                 customTimezone = null;
@@ -285,8 +285,8 @@ namespace JALREVEX.Plugins.DateConfigurationTabFeature
                 list.Add(temp);
 
                 temp = new ExportXMLCommonEntity() { Key = DateConfigurationTabFeatureResources.DATETIMESETTINGS_LABEL_HOUR_DISPLAY_FORMAT};
-                // Any value other than Hour12 is exported as "24".
-                temp.Value = hourDisplay == TimeHourDisplay.Hour12 ? "12" : "24";
+                // Any value other than TIME_12_HOUR is exported as "24".
+                temp.Value = hourDisplay == TimeHourDisplay.TIME_12_HOUR ? "12" : "24";
                 list.Add(temp);
             }
 

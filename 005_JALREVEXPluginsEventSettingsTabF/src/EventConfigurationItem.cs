@@ -150,7 +150,7 @@ namespace JALREVEX.Plugins.EventSettingsTabFeature
             // Output line 0 defaults to on until device values overwrite it.
             this.mTriggerTTL0 = true;
             // Must be assigned before SetDefaultConfigurableProperties, which reads it for
-            // CHANNEL_OPERATION_COMPLETE.
+            // MULTI_USER_INTERMEDIATE_ID.
             this.mEventSettingsPlugin=eventSettingsPlugin;
             SetDefaultConfigurableProperties();
         }
@@ -170,21 +170,16 @@ namespace JALREVEX.Plugins.EventSettingsTabFeature
                 TriggerTTL2IsConfigurable = false;
                 break;
 
-            case EventId.VFAIL:
-            case EventId.GENERAL:
-            case EventId.SESAME:
-            case EventId.FINGERPRINT_REJECTED:
-            case EventId.SESAME_BAD:
-            case EventId.FLASH:
-            case EventId.ENROL_START:
-            case EventId.ENROL_STEP:
-            case EventId.NEW_PERSON:
-            case EventId.HEARTBEAT:
-            case EventId.CMDREC:
-            case EventId.FAKECOMPUTE:
-            case EventId.WRONG_DEVICE:
-            case EventId.ENTER_PIN:
-            case EventId.INVALID_PIN_DIGIT:
+            case EventId.DURESS_FINGER:
+            case EventId.FAKE_FINGER:
+            case EventId.BIOMETRIC_MISMATCH:
+            case EventId.PIN_MISMATCH:
+            case EventId.USER_ID_NOT_IN_DATABASE:
+            case EventId.CONTROL_TIMED_OUT:
+            case EventId.USER_NOT_IN_WHITE_LIST:
+            case EventId.BLACK_LISTED_CARD:
+            case EventId.TAMPER_DETECTED:
+            case EventId.USR_TIMED_ANTI_PASSBACK:
                 SendToControllerConfigurable = true;
                 ClockNDataIdIsConfigurable = true;
                 TriggerTTL0IsConfigurable = true;
@@ -192,9 +187,9 @@ namespace JALREVEX.Plugins.EventSettingsTabFeature
                 TriggerTTL2IsConfigurable = true;
                 break;
 
-            case EventId.SESAME_CMD:
-            case EventId.ENROL_OVER:
-            case EventId.MSG_TO_SMART_CARD:
+            case EventId.USER_CONTROL_SUCCESSFUL:
+            case EventId.MANAGEMENT_MENU_LOGIN:
+            case EventId.TERMINAL_BOOT_COMPLETED:
                 SendToControllerConfigurable = true;
                 ClockNDataIdIsConfigurable = false;
                 TriggerTTL0IsConfigurable = true;
@@ -202,11 +197,11 @@ namespace JALREVEX.Plugins.EventSettingsTabFeature
                 TriggerTTL2IsConfigurable = true;
                 break;
 
-            case EventId.PASSWORD_IDENT:
-            case EventId.MORPHIN:
-            case EventId.SESAME_BIOPASS_BAD:
-            case EventId.SESAME_BIOPASS:
-            case EventId.IDENTIFY_START:
+            case EventId.REJECTED_BY_SCHEDULE:
+            case EventId.USER_TEMPORAL_VALIDITY_EXPIRED:
+            case EventId.FACE_NOT_DETECTED:
+            case EventId.JOB_CODE_CHECK_FAILURE:
+            case EventId.USER_RULE_CHECK_FAILURE:
                 SendToControllerConfigurable = true;
                 ClockNDataIdIsConfigurable = true;
                 TriggerTTL0IsConfigurable = false;
@@ -215,21 +210,17 @@ namespace JALREVEX.Plugins.EventSettingsTabFeature
                 break;
 
             // These events are fixed: only Enable stays editable.
-            case EventId.STARTUP:
-            case EventId.SYNC_TIME:
-            case EventId.DURESS:
-            case EventId.SEC_FUNC_STATUS:
-            case EventId.DEVICE_CERT:
-            case EventId.TERMINAL_CERT:
-            case EventId.DOOR_STATUS:
-            case EventId.DOOR_STATUS_REPORT:
+            case EventId.CONTROLLER_FEEDBACK:
+            case EventId.TAMPER_CLEARED:
+            case EventId.TRIGGERS_BLOCKED:
+            case EventId.TRIGGERS_BACK_TO_NORMAL:
                 SendToControllerConfigurable = false;
                 ClockNDataIdIsConfigurable = false;
                 TriggerTTL0IsConfigurable = false;
                 TriggerTTL1IsConfigurable = false;
                 TriggerTTL2IsConfigurable = false;
                 break;
-            case EventId.CHANNEL_OPERATION_COMPLETE:
+            case EventId.MULTI_USER_INTERMEDIATE_ID:
                 bool isConfigurable = false;
                 // Configurability depends on the device selected at construction time; with no
                 // selected config-capable device it stays false.

@@ -58,17 +58,17 @@ namespace JALREVEX.Plugins.EventSettingsTabFeature
 
         internal void Result(EnumLogLevel level, String data, Exception ex = null)
         {
-            if (level == EnumLogLevel.Error && ex != null)
+            if (level == EnumLogLevel.ERROR && ex != null)
             {
                 // With stack traces enabled the trace goes into the message text; otherwise the
                 // exception object is handed to the host logger.
                 if (isStackTraceLogged)
                 {
-                    PluginHost.Log(EnumLogLevel.Error, ex.Message + "\n" + ex.StackTrace);
+                    PluginHost.Log(EnumLogLevel.ERROR, ex.Message + "\n" + ex.StackTrace);
                 }
                 else
                 {
-                    PluginHost.Log(EnumLogLevel.Error, String.Empty, ex);
+                    PluginHost.Log(EnumLogLevel.ERROR, String.Empty, ex);
                 }
             }
 
@@ -89,7 +89,7 @@ namespace JALREVEX.Plugins.EventSettingsTabFeature
             }
             catch (Exception ex)
             {
-                Result(EnumLogLevel.Error, String.Empty, ex);
+                Result(EnumLogLevel.ERROR, String.Empty, ex);
                 // On failure both lists are null; callers must check the return value before
                 // indexing.
                 RetrievedIds = null;
@@ -107,7 +107,7 @@ namespace JALREVEX.Plugins.EventSettingsTabFeature
             }
             catch (Exception ex)
             {
-                Result(EnumLogLevel.Error, String.Empty, ex);
+                Result(EnumLogLevel.ERROR, String.Empty, ex);
                 return false;
             }
         }
@@ -245,8 +245,7 @@ namespace JALREVEX.Plugins.EventSettingsTabFeature
             // Unlike the view's CanProcess, this does not check the certificate source or the
             // event interface.
             RalsalioDevice ralsalioDevice = device as RalsalioDevice;
-            return ((ralsalioDevice != null) && ((ralsalioDevice.ConnectionLink != EnumConnectionLink.USBDevCom)
-                && (!ralsalioDevice.IsBorderControlDevice)));
+            return ((ralsalioDevice != null) && (!ralsalioDevice.IsBorderControlDevice));
         }
         #endregion
     }

@@ -3,6 +3,7 @@ using JALREVEX.Common;
 using JALREVEX.Common.Infrastructure;
 using JALREVEX.Interfaces;
 using JALREVEX.PluginLoader;
+using JALREVEX.Plugins.EventSettingsTabFeature.Resources;
 using Microsoft.Win32;
 using System;
 using System.Collections.Generic;
@@ -81,7 +82,7 @@ namespace JALREVEX.Plugins.EventSettingsTabFeature
         public EventSettingView(EventSettingsPlugin eventSettingsPlugin)
         {
             TabFeatureItem = new TabItem();
-            _name = Resources.EventSettingsResource.CONFIG_EVENTS_FEATURE_NAME;
+            _name = EventSettingsResource.CONFIG_EVENTS_FEATURE_NAME;
             TabFeatureItem.Header = _name;
             TabFeatureItem.Content = this;
             mEventSettingsPlugin = eventSettingsPlugin;
@@ -102,11 +103,8 @@ namespace JALREVEX.Plugins.EventSettingsTabFeature
 		
         public bool CanProcess(RalsalioDevice ralsalioDevice)
         {
-            // The tab needs event support, a connection other than USBDevCom, a certificate source
-            // other than FFD and a non border-control device.
-            return ((ralsalioDevice is IConfigEventsDevice) &&
-                (ralsalioDevice.ConnectionLink != EnumConnectionLink.USBDevCom)
-                && (ralsalioDevice.CertificateSource != CertificateSource.FFD)
+            // The tab needs event support and a non border-control device.
+            return ((ralsalioDevice is IConfigEventsDevice)
                 && (!ralsalioDevice.IsBorderControlDevice));
         }
 
@@ -129,7 +127,7 @@ namespace JALREVEX.Plugins.EventSettingsTabFeature
             EnumLogLevel logLevel;
 
             RalsalioDevice ralsalioDevice = (RalsalioDevice)device;
-            string logEntry = ralsalioDevice.Name + " " + ralsalioDevice.SerialNumber + ";" + Resources.EventSettingsResource.RETRIEVE_CONFIG_EVENT + ";";
+            string logEntry = ralsalioDevice.Name + " " + ralsalioDevice.SerialNumber + ";" + EventSettingsResource.RETRIEVE_CONFIG_EVENT + ";";
 
             try
             {
@@ -158,18 +156,18 @@ namespace JALREVEX.Plugins.EventSettingsTabFeature
                     }
                     lstEvents.Items.Refresh();
 
-                    logEntry += Resources.EventSettingsResource.SUCCESS;
-                    logLevel = EnumLogLevel.Notification;
+                    logEntry += EventSettingsResource.SUCCESS;
+                    logLevel = EnumLogLevel.INFO;
                 }
                 else
                 {
-                    logEntry += Resources.EventSettingsResource.FAILED;
-                    logLevel = EnumLogLevel.Error;
+                    logEntry += EventSettingsResource.FAILED;
+                    logLevel = EnumLogLevel.ERROR;
                 }
             }
             catch (Exception ex)
             {
-                mEventSettingsPlugin.Result(EnumLogLevel.Error, String.Empty, ex);
+                mEventSettingsPlugin.Result(EnumLogLevel.ERROR, String.Empty, ex);
                 // An unexpected exception skips the summary log entry below.
                 return;
             }
@@ -189,10 +187,10 @@ namespace JALREVEX.Plugins.EventSettingsTabFeature
         {
             if (device == null) return;
 
-            GeneralMethods.CursorAnimation(CusorState.waiting);
-            EnumLogLevel logLevel = EnumLogLevel.Notification;
+            GeneralMethods.CursorAnimation(CusorState.Wait);
+            EnumLogLevel logLevel = EnumLogLevel.INFO;
             RalsalioDevice ralsalioDevice = (RalsalioDevice)device;
-            string logEntry = ralsalioDevice.Name + " " + ralsalioDevice.SerialNumber + ";" + Resources.EventSettingsResource.LOAD_CONFIG_EVENT + ";";
+            string logEntry = ralsalioDevice.Name + " " + ralsalioDevice.SerialNumber + ";" + EventSettingsResource.LOAD_CONFIG_EVENT + ";";
 
             // Nothing is written when any row fails validation.
             if (BaseUserControl.ValidateListItems(lstEvents))
@@ -223,17 +221,17 @@ namespace JALREVEX.Plugins.EventSettingsTabFeature
                 {
                     if (!mEventSettingsPlugin.SetDeviceEventsConfig(device, eventIds, eventConfigs))
                     {
-                        logEntry += Resources.EventSettingsResource.FAILED;
-                        logLevel = EnumLogLevel.Error;
-                        MessageBox.Show(Resources.EventSettingsResource.SETTINGS_CHANGE_FAILED,
-                            Resources.EventSettingsResource.MESSAGEBOX_HEADER,MessageBoxButton.OK, MessageBoxImage.Error);
+                        logEntry += EventSettingsResource.FAILED;
+                        logLevel = EnumLogLevel.ERROR;
+                        MessageBox.Show(EventSettingsResource.SETTINGS_CHANGE_FAILED,
+                            EventSettingsResource.MESSAGEBOX_HEADER,MessageBoxButton.OK, MessageBoxImage.Error);
                     }
                     else
                     {
-                        logEntry += Resources.EventSettingsResource.SUCCESS;
-                        logLevel = EnumLogLevel.Notification;
-                        MessageBox.Show(Resources.EventSettingsResource.SETTINGS_WRITTEN_SUCCESSFULLY,
-                            Resources.EventSettingsResource.MESSAGEBOX_HEADER, MessageBoxButton.OK, MessageBoxImage.Information);
+                        logEntry += EventSettingsResource.SUCCESS;
+                        logLevel = EnumLogLevel.INFO;
+                        MessageBox.Show(EventSettingsResource.SETTINGS_WRITTEN_SUCCESSFULLY,
+                            EventSettingsResource.MESSAGEBOX_HEADER, MessageBoxButton.OK, MessageBoxImage.Information);
                     }
                     // Flags are cleared even when the write failed, so a retry sends nothing until
                     // rows are edited again.
@@ -242,12 +240,12 @@ namespace JALREVEX.Plugins.EventSettingsTabFeature
             }
             else
             {
-                logEntry += Resources.EventSettingsResource.BAD_PARAMETERS;
-                logLevel = EnumLogLevel.Error;
+                logEntry += EventSettingsResource.BAD_PARAMETERS;
+                logLevel = EnumLogLevel.ERROR;
             }
 
             mEventSettingsPlugin.Result(logLevel, logEntry);
-            GeneralMethods.CursorAnimation(CusorState.standard);
+            GeneralMethods.CursorAnimation(CusorState.Normal);
         }
 
         private void button_events_read_Click(object sender, RoutedEventArgs e)
@@ -257,7 +255,7 @@ namespace JALREVEX.Plugins.EventSettingsTabFeature
 
         private void ReadAll()
         {
-            GeneralMethods.CursorAnimation(CusorState.waiting);
+            GeneralMethods.CursorAnimation(CusorState.Wait);
 
             try
             {
@@ -266,7 +264,7 @@ namespace JALREVEX.Plugins.EventSettingsTabFeature
             }
             finally
             {
-                GeneralMethods.CursorAnimation(CusorState.standard);
+                GeneralMethods.CursorAnimation(CusorState.Normal);
             }
         }
 

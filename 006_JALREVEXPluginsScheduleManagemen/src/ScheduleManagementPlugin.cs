@@ -55,12 +55,12 @@ namespace JALREVEX.Plugins.ScheduleManagementTab
         /// <param name="ex">Exception to write in log.</param>
         internal void Result(EnumLogLevel level, string data, Exception ex = null)
         {
-            if (level == EnumLogLevel.LogLevelError && ex != null)
+            if (level == EnumLogLevel.ERROR && ex != null)
             {
                 if (isStackTraceLogged)
-                    PluginHost.Log(EnumLogLevel.LogLevelError, ex.Message + "\n" + ex.StackTrace);
+                    PluginHost.Log(EnumLogLevel.ERROR, ex.Message + "\n" + ex.StackTrace);
                 else
-                    PluginHost.Log(EnumLogLevel.LogLevelError, string.Empty, ex);
+                    PluginHost.Log(EnumLogLevel.ERROR, string.Empty, ex);
             }
 
             if (!string.IsNullOrEmpty(data))
@@ -114,12 +114,12 @@ namespace JALREVEX.Plugins.ScheduleManagementTab
             }
             catch (DeviceException ex)
             {
-                Result(EnumLogLevel.LogLevelError, string.Empty, ex);
+                Result(EnumLogLevel.ERROR, string.Empty, ex);
                 return false;
             }
             catch (Exception ex)
             {
-                Result(EnumLogLevel.LogLevelError, string.Empty, ex);
+                Result(EnumLogLevel.ERROR, string.Empty, ex);
                 return false;
             }
         }
@@ -139,12 +139,12 @@ namespace JALREVEX.Plugins.ScheduleManagementTab
             }
             catch (DeviceException ex)
             {
-                Result(EnumLogLevel.LogLevelError, string.Empty, ex);
+                Result(EnumLogLevel.ERROR, string.Empty, ex);
                 return false;
             }
             catch (Exception ex)
             {
-                Result(EnumLogLevel.LogLevelError, string.Empty, ex);
+                Result(EnumLogLevel.ERROR, string.Empty, ex);
                 return false;
             }
         }
@@ -164,12 +164,12 @@ namespace JALREVEX.Plugins.ScheduleManagementTab
             }
             catch (DeviceException ex)
             {
-                Result(EnumLogLevel.LogLevelError, string.Empty, ex);
+                Result(EnumLogLevel.ERROR, string.Empty, ex);
                 return false;
             }
             catch (Exception ex)
             {
-                Result(EnumLogLevel.LogLevelError, string.Empty, ex);
+                Result(EnumLogLevel.ERROR, string.Empty, ex);
                 return false;
             }
         }
@@ -189,12 +189,12 @@ namespace JALREVEX.Plugins.ScheduleManagementTab
             }
             catch (DeviceException ex)
             {
-                Result(EnumLogLevel.LogLevelError, string.Empty, ex);
+                Result(EnumLogLevel.ERROR, string.Empty, ex);
                 return false;
             }
             catch (Exception ex)
             {
-                Result(EnumLogLevel.LogLevelError, string.Empty, ex);
+                Result(EnumLogLevel.ERROR, string.Empty, ex);
                 return false;
             }
         }
@@ -216,12 +216,12 @@ namespace JALREVEX.Plugins.ScheduleManagementTab
             }
             catch (DeviceException ex)
             {
-                Result(EnumLogLevel.LogLevelError, string.Empty, ex);
+                Result(EnumLogLevel.ERROR, string.Empty, ex);
                 return false;
             }
             catch (Exception ex)
             {
-                Result(EnumLogLevel.LogLevelError, string.Empty, ex);
+                Result(EnumLogLevel.ERROR, string.Empty, ex);
                 return false;
             }
         }
@@ -242,12 +242,12 @@ namespace JALREVEX.Plugins.ScheduleManagementTab
             }
             catch (DeviceException ex)
             {
-                Result(EnumLogLevel.LogLevelError, string.Empty, ex);
+                Result(EnumLogLevel.ERROR, string.Empty, ex);
                 return false;
             }
             catch (Exception ex)
             {
-                Result(EnumLogLevel.LogLevelError, string.Empty, ex);
+                Result(EnumLogLevel.ERROR, string.Empty, ex);
                 return false;
             }
         }
@@ -267,13 +267,13 @@ namespace JALREVEX.Plugins.ScheduleManagementTab
             }
             catch (DeviceException ex)
             {
-                Result(EnumLogLevel.LogLevelError, string.Empty, ex);
+                Result(EnumLogLevel.ERROR, string.Empty, ex);
                 schedule = null;
                 return false;
             }
             catch (Exception ex)
             {
-                Result(EnumLogLevel.LogLevelError, string.Empty, ex);
+                Result(EnumLogLevel.ERROR, string.Empty, ex);
                 schedule = null;
                 return false;
             }
@@ -295,13 +295,13 @@ namespace JALREVEX.Plugins.ScheduleManagementTab
             }
             catch (DeviceException ex)
             {
-                Result(EnumLogLevel.LogLevelError, string.Empty, ex);
+                Result(EnumLogLevel.ERROR, string.Empty, ex);
                 schedule = null;
                 return false;
             }
             catch (Exception ex)
             {
-                Result(EnumLogLevel.LogLevelError, string.Empty, ex);
+                Result(EnumLogLevel.ERROR, string.Empty, ex);
                 schedule = null;
                 return false;
             }
@@ -323,13 +323,13 @@ namespace JALREVEX.Plugins.ScheduleManagementTab
             }
             catch (DeviceException ex)
             {
-                Result(EnumLogLevel.LogLevelError, string.Empty, ex);
+                Result(EnumLogLevel.ERROR, string.Empty, ex);
                 schedule = null;
                 return false;
             }
             catch (Exception ex)
             {
-                Result(EnumLogLevel.LogLevelError, string.Empty, ex);
+                Result(EnumLogLevel.ERROR, string.Empty, ex);
                 schedule = null;
                 return false;
             }
@@ -385,7 +385,7 @@ namespace JALREVEX.Plugins.ScheduleManagementTab
                 return true;
             }
             else
-                Result(EnumLogLevel.LogLevelError, mResourceManager.GetString("SCHEDULESCONFIG_ERRMSG_INVALID_XML"));
+                Result(EnumLogLevel.ERROR, mResourceManager.GetString("SCHEDULESCONFIG_ERRMSG_INVALID_XML"));
 
             return false;
         }
@@ -515,9 +515,8 @@ namespace JALREVEX.Plugins.ScheduleManagementTab
         {
             RalsalioDevice ralsalioDevice = device as RalsalioDevice;
 
-            // Export is only offered for devices that are not on a direct serial link and are not
-            // border-control devices.
-            return (ralsalioDevice != null && ralsalioDevice.ConnectionLink != EnumConnectionLink.DirectSerial && !ralsalioDevice.IsBorderControlDevice);
+            // Export is only offered for devices that are not border-control devices.
+            return (ralsalioDevice != null && !ralsalioDevice.IsBorderControlDevice);
         }
 
         /// <summary>

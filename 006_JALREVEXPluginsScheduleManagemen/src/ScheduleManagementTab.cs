@@ -50,19 +50,19 @@ namespace JALREVEX.Plugins.ScheduleManagementTab
                 // string.
                 switch (this.DayOfWeek)
                 {
-                    case DayOfWeek.Sunday:
+                    case DayOfWeek.SUNDAY:
                         return this.rm.GetString("SUNDAY");
-                    case DayOfWeek.Monday:
+                    case DayOfWeek.MONDAY:
                         return this.rm.GetString("MONDAY");
-                    case DayOfWeek.Tuesday:
+                    case DayOfWeek.TUESDAY:
                         return this.rm.GetString("TUESDAY");
-                    case DayOfWeek.Wednesday:
+                    case DayOfWeek.WEDNESDAY:
                         return this.rm.GetString("WEDNESDAY");
-                    case DayOfWeek.Thursday:
+                    case DayOfWeek.THURSDAY:
                         return this.rm.GetString("THURSDAY");
-                    case DayOfWeek.Friday:
+                    case DayOfWeek.FRIDAY:
                         return this.rm.GetString("FRIDAY");
-                    case DayOfWeek.Saturday:
+                    case DayOfWeek.SATURDAY:
                         return this.rm.GetString("SATURDAY");
 
                     // Reached only for values cast outside the seven DayOfWeek members.

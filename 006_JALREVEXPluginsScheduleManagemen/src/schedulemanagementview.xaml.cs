@@ -361,7 +361,7 @@ namespace JALREVEX.Plugins.ScheduleManagementTab
         /// </summary>
         public bool CanProcess(RalsalioDevice ralsalioDevice)
         {
-            return ralsalioDevice is IConfigSchedulesDevice && ralsalioDevice.ConnectionLink != EnumConnectionLink.EthernetFinger && ralsalioDevice.CertificateSource != CertificateSource.FromFile &&
+            return ralsalioDevice is IConfigSchedulesDevice &&
                 !ralsalioDevice.IsBorderControlDevice;
 
         }
@@ -421,7 +421,7 @@ namespace JALREVEX.Plugins.ScheduleManagementTab
         /// </summary>
         private void ReadDoorOpenSchedule()
         {
-            GeneralMethods.CursorAnimation(CusorState.Busy);
+            GeneralMethods.CursorAnimation(CusorState.Wait);
             if (device == null) { return; }
             string logText;
             EnumLogLevel level;
@@ -431,7 +431,7 @@ namespace JALREVEX.Plugins.ScheduleManagementTab
             if (mScheduleManagementPlugin.GetDoorOpenSchedule(device, out doorOpenSchedule))
             {
                 logText += mResourceManager.GetString("SUCCESS");
-                level = EnumLogLevel.Success;
+                level = EnumLogLevel.INFO;
                 DoorOpenWeekRangeItems = GenerateDoorOpenSchedulerXMLItem(doorOpenSchedule);
             }
             else
@@ -439,7 +439,7 @@ namespace JALREVEX.Plugins.ScheduleManagementTab
                 GeneralMethods.CursorAnimation(CusorState.Normal);
                 MessageBox.Show(mResourceManager.GetString("MSG_READ_DOOR_OPEN_ERR"), mResourceManager.GetString("MSG_HEADER"), MessageBoxButton.OK, MessageBoxImage.Hand);
                 logText += mResourceManager.GetString("FAILED");
-                level = EnumLogLevel.Error;
+                level = EnumLogLevel.ERROR;
             }
 
             NotifyPropertyChange("DoorOpenWeekRangeItems");
@@ -514,16 +514,16 @@ namespace JALREVEX.Plugins.ScheduleManagementTab
             {
                 MessageBox.Show(mResourceManager.GetString("SCHEDULESCONFIG_BAD_PARAMETER"), mResourceManager.GetString("MSG_HEADER"), MessageBoxButton.OK, MessageBoxImage.Hand);
                 logText += mResourceManager.GetString("SCHEDULESCONFIG_BAD_PARAMETER");
-                level = EnumLogLevel.Error;
+                level = EnumLogLevel.ERROR;
                 mScheduleManagementPlugin.Result(level, logText, ex);
                 return;
             }
-            GeneralMethods.CursorAnimation(CusorState.Busy);
+            GeneralMethods.CursorAnimation(CusorState.Wait);
             if (mScheduleManagementPlugin.SetDoorOpenSchedule(device, weekschedule))
             {
                 GeneralMethods.CursorAnimation(CusorState.Normal);
                 logText += mResourceManager.GetString("SUCCESS");
-                level = EnumLogLevel.Success;
+                level = EnumLogLevel.INFO;
                 MessageBox.Show(mResourceManager.GetString("MSG_SET_DOOR_OPEN_PASS"), mResourceManager.GetString("MSG_HEADER"), MessageBoxButton.OK, MessageBoxImage.Asterisk);
             }
             else
@@ -531,7 +531,7 @@ namespace JALREVEX.Plugins.ScheduleManagementTab
                 GeneralMethods.CursorAnimation(CusorState.Normal);
                 MessageBox.Show(mResourceManager.GetString("MSG_SET_DOOR_OPEN_ERR"), mResourceManager.GetString("MSG_HEADER"), MessageBoxButton.OK, MessageBoxImage.Hand);
                 logText += mResourceManager.GetString("FAILED");
-                level = EnumLogLevel.Error;
+                level = EnumLogLevel.ERROR;
             }
             mScheduleManagementPlugin.Result(level, logText, null);
         }
@@ -545,20 +545,20 @@ namespace JALREVEX.Plugins.ScheduleManagementTab
             string logText;
             EnumLogLevel level;
             logText = ((RalsalioDevice)device).Name + " " + ((RalsalioDevice)device).SerialNumber + ";" + mResourceManager.GetString("SCHEDULESCONFIG_DELETE") + ";";
-            GeneralMethods.CursorAnimation(CusorState.Busy);
+            GeneralMethods.CursorAnimation(CusorState.Wait);
             if (mScheduleManagementPlugin.DeleteDoorOpenSchedule(device))
             {
                 GeneralMethods.CursorAnimation(CusorState.Normal);
                 MessageBox.Show(mResourceManager.GetString("MSG_DEL_DOOR_OPEN_PASS"), mResourceManager.GetString("MSG_HEADER"), MessageBoxButton.OK, MessageBoxImage.Asterisk);
                 logText += mResourceManager.GetString("SUCCESS");
-                level = EnumLogLevel.Success;
+                level = EnumLogLevel.INFO;
             }
             else
             {
                 GeneralMethods.CursorAnimation(CusorState.Normal);
                 MessageBox.Show(mResourceManager.GetString("MSG_DEL_DOOR_OPEN_ERR"), mResourceManager.GetString("MSG_HEADER"), MessageBoxButton.OK, MessageBoxImage.Hand);
                 logText += mResourceManager.GetString("FAILED");
-                level = EnumLogLevel.Error;
+                level = EnumLogLevel.ERROR;
             }
             mScheduleManagementPlugin.Result(level, logText, null);
 
@@ -626,7 +626,7 @@ namespace JALREVEX.Plugins.ScheduleManagementTab
             if (!ValidateHoliday())
             {
                 logText += mResourceManager.GetString("SCHEDULESCONFIG_BAD_PARAMETER");
-                level = EnumLogLevel.Error;
+                level = EnumLogLevel.ERROR;
                 mScheduleManagementPlugin.Result(level, logText, null);
                 return;
             }
@@ -644,24 +644,24 @@ namespace JALREVEX.Plugins.ScheduleManagementTab
             {
                 MessageBox.Show(mResourceManager.GetString("SCHEDULESCONFIG_BAD_PARAMETER"), mResourceManager.GetString("MSG_HEADER"), MessageBoxButton.OK, MessageBoxImage.Hand);
                 logText += mResourceManager.GetString("SCHEDULESCONFIG_BAD_PARAMETER");
-                level = EnumLogLevel.Error;
+                level = EnumLogLevel.ERROR;
                 mScheduleManagementPlugin.Result(level, logText, null);
                 return;
             }
-            GeneralMethods.CursorAnimation(CusorState.Busy);
+            GeneralMethods.CursorAnimation(CusorState.Wait);
             if (mScheduleManagementPlugin.SetHolidaySchedule(device, holiday))
             {
                 GeneralMethods.CursorAnimation(CusorState.Normal);
                 MessageBox.Show(mResourceManager.GetString("MSG_SET_HOLIDAY_PASS"), mResourceManager.GetString("MSG_HEADER"), MessageBoxButton.OK, MessageBoxImage.Asterisk);
                 logText += mResourceManager.GetString("SUCCESS");
-                level = EnumLogLevel.Success;
+                level = EnumLogLevel.INFO;
             }
             else
             {
                 GeneralMethods.CursorAnimation(CusorState.Normal);
                 MessageBox.Show(mResourceManager.GetString("MSG_SET_HOLIDAY_ERR"), mResourceManager.GetString("MSG_HEADER"), MessageBoxButton.OK, MessageBoxImage.Hand);
                 logText += mResourceManager.GetString("FAILED");
-                level = EnumLogLevel.Error;
+                level = EnumLogLevel.ERROR;
             }
 
             mScheduleManagementPlugin.Result(level, logText, null);
@@ -809,20 +809,20 @@ namespace JALREVEX.Plugins.ScheduleManagementTab
             }
 
             uint index = (uint)cmb_HolidaySchedule.SelectedIndex;
-            GeneralMethods.CursorAnimation(CusorState.Busy);
+            GeneralMethods.CursorAnimation(CusorState.Wait);
             if (mScheduleManagementPlugin.DeleteHolidaySchedule(device, index))
             {
                 GeneralMethods.CursorAnimation(CusorState.Normal);
                 MessageBox.Show(mResourceManager.GetString("MSG_DEL_HOLIDAY_PASS"), mResourceManager.GetString("MSG_HEADER"), MessageBoxButton.OK, MessageBoxImage.Asterisk);
                 logText += mResourceManager.GetString("SUCCESS");
-                level = EnumLogLevel.Success;
+                level = EnumLogLevel.INFO;
             }
             else
             {
                 GeneralMethods.CursorAnimation(CusorState.Normal);
                 MessageBox.Show(mResourceManager.GetString("MSG_DEL_HOLIDAY_ERR"), mResourceManager.GetString("MSG_HEADER"), MessageBoxButton.OK, MessageBoxImage.Hand);
                 logText += mResourceManager.GetString("FAILED");
-                level = EnumLogLevel.Error;
+                level = EnumLogLevel.ERROR;
             }
 
             mScheduleManagementPlugin.Result(level, logText, null);
@@ -842,12 +842,12 @@ namespace JALREVEX.Plugins.ScheduleManagementTab
             }
                 
             uint index = (uint)cmb_HolidaySchedule.SelectedIndex;
-            GeneralMethods.CursorAnimation(CusorState.Busy);
+            GeneralMethods.CursorAnimation(CusorState.Wait);
             HolidaySchedule holiday;
             if (mScheduleManagementPlugin.GetHolidaySchedule(device, index, out holiday))
             {
                 logText += mResourceManager.GetString("SUCCESS");
-                level = EnumLogLevel.Success;
+                level = EnumLogLevel.INFO;
                 // The name is shown only if both dates parse. Otherwise the controls are cleared
                 // and the name is emptied with them.
                 if (GetDateTimeFromTimeRangeString(holiday.timeRange.start, true) && GetDateTimeFromTimeRangeString(holiday.timeRange.stop, false))
@@ -865,7 +865,7 @@ namespace JALREVEX.Plugins.ScheduleManagementTab
                 GeneralMethods.CursorAnimation(CusorState.Normal);
                 MessageBox.Show(mResourceManager.GetString("MSG_GET_HOLIDAY_ERR"), mResourceManager.GetString("MSG_HEADER"), MessageBoxButton.OK, MessageBoxImage.Hand);
                 logText += mResourceManager.GetString("FAILED");
-                level = EnumLogLevel.Error;
+                level = EnumLogLevel.ERROR;
             }
 
             mScheduleManagementPlugin.Result(level, logText, null);
@@ -901,20 +901,20 @@ namespace JALREVEX.Plugins.ScheduleManagementTab
             uint index = (uint)cmb_AccessSchedule.SelectedIndex;
             if (MessageBox.Show(string.Format(mResourceManager.GetString("MSG_ERASE_ACCESS_SCHEDULE"), textbox_name.Text), mResourceManager.GetString("MSG_HEADER"), MessageBoxButton.YesNo, MessageBoxImage.Question) == MessageBoxResult.Yes)
             {
-                GeneralMethods.CursorAnimation(CusorState.Busy);
+                GeneralMethods.CursorAnimation(CusorState.Wait);
                 if (mScheduleManagementPlugin.DeleteAccessSchedule(device, index))
                 {
                     GeneralMethods.CursorAnimation(CusorState.Normal);
                     MessageBox.Show(mResourceManager.GetString("MSG_DEL_ACCESS_PASS"), mResourceManager.GetString("MSG_HEADER"), MessageBoxButton.OK, MessageBoxImage.Asterisk);
                     logText += mResourceManager.GetString("SUCCESS");
-                    level = EnumLogLevel.Success;
+                    level = EnumLogLevel.INFO;
                 }
                 else
                 {
                     GeneralMethods.CursorAnimation(CusorState.Normal);
                     MessageBox.Show(mResourceManager.GetString("MSG_DEL_ACCESS_ERR"), mResourceManager.GetString("MSG_HEADER"), MessageBoxButton.OK, MessageBoxImage.Hand);
                     logText += mResourceManager.GetString("FAILED");
-                    level = EnumLogLevel.Error;
+                    level = EnumLogLevel.ERROR;
                 }
                 mScheduleManagementPlugin.Result(level, logText, null);
                 ReadAccessSchedule();
@@ -959,7 +959,7 @@ namespace JALREVEX.Plugins.ScheduleManagementTab
                 }
             }
 
-            GeneralMethods.CursorAnimation(CusorState.Busy);
+            GeneralMethods.CursorAnimation(CusorState.Wait);
 
             AccessSchedule accessSchedule = new AccessSchedule();
             try
@@ -992,7 +992,7 @@ namespace JALREVEX.Plugins.ScheduleManagementTab
 
                 GeneralMethods.CursorAnimation(CusorState.Normal);
                 MessageBox.Show(mResourceManager.GetString("MSG_SET_ACCESS_ERR"), mResourceManager.GetString("MSG_HEADER"), MessageBoxButton.OK, MessageBoxImage.Hand);
-                level = EnumLogLevel.Error;
+                level = EnumLogLevel.ERROR;
                 mScheduleManagementPlugin.Result(level, logText, ex);
                 return;
             }
@@ -1002,14 +1002,14 @@ namespace JALREVEX.Plugins.ScheduleManagementTab
                 GeneralMethods.CursorAnimation(CusorState.Normal);
                 MessageBox.Show(mResourceManager.GetString("MSG_SET_ACCESS_PASS"), mResourceManager.GetString("MSG_HEADER"), MessageBoxButton.OK, MessageBoxImage.Asterisk);
                 logText += mResourceManager.GetString("SUCCESS");
-                level = EnumLogLevel.Success;
+                level = EnumLogLevel.INFO;
             }
             else
             {
                 GeneralMethods.CursorAnimation(CusorState.Normal);
                 MessageBox.Show(mResourceManager.GetString("MSG_SET_ACCESS_ERR"), mResourceManager.GetString("MSG_HEADER"), MessageBoxButton.OK, MessageBoxImage.Hand);
                 logText += mResourceManager.GetString("FAILED");
-                level = EnumLogLevel.Error;
+                level = EnumLogLevel.ERROR;
             }
 
             mScheduleManagementPlugin.Result(level, logText, null);
@@ -1033,12 +1033,12 @@ namespace JALREVEX.Plugins.ScheduleManagementTab
                 return;
             }
             uint index = (uint)cmb_AccessSchedule.SelectedIndex;
-            GeneralMethods.CursorAnimation(CusorState.Busy);
+            GeneralMethods.CursorAnimation(CusorState.Wait);
             AccessSchedule accessschedule;
             if (mScheduleManagementPlugin.GetAccessSchedule(device, index, out accessschedule))
             {
                 logText += mResourceManager.GetString("SUCCESS");
-                level = EnumLogLevel.Success;
+                level = EnumLogLevel.INFO;
 
                 textbox_name.Text = accessschedule.name;
                 WeekRangeItems = GenerateAccessScheduleWeekRangeItems(accessschedule);
@@ -1051,7 +1051,7 @@ namespace JALREVEX.Plugins.ScheduleManagementTab
                 GeneralMethods.CursorAnimation(CusorState.Normal);
                 MessageBox.Show(mResourceManager.GetString("MSG_GET_ACCESS_ERR"), mResourceManager.GetString("MSG_HEADER"), MessageBoxButton.OK, MessageBoxImage.Hand);
                 logText += mResourceManager.GetString("FAILED");
-                level = EnumLogLevel.Error;
+                level = EnumLogLevel.ERROR;
             }
 
             mScheduleManagementPlugin.Result(level, logText, null);
@@ -1390,7 +1390,7 @@ namespace JALREVEX.Plugins.ScheduleManagementTab
 
                 if (result == true)
                 {
-                    GeneralMethods.CursorAnimation(CusorState.Busy);
+                    GeneralMethods.CursorAnimation(CusorState.Wait);
 
                     XmlNode node = mScheduleManagementPlugin.GenerateDiagnosticExportNode(device, mScheduleManagementPlugin.PluginHost, false);
 
@@ -1405,7 +1405,7 @@ namespace JALREVEX.Plugins.ScheduleManagementTab
                     document.Save(dlg.FileName);
 
                     logText += mResourceManager.GetString("SUCCESS");
-                    level = EnumLogLevel.Success;
+                    level = EnumLogLevel.INFO;
                     mScheduleManagementPlugin.Result(level, logText, null);
 
                     GeneralMethods.CursorAnimation(CusorState.Normal);
@@ -1416,7 +1416,7 @@ namespace JALREVEX.Plugins.ScheduleManagementTab
             {
                 GeneralMethods.CursorAnimation(CusorState.Normal);
                 logText += mResourceManager.GetString("FAILED");
-                level = EnumLogLevel.Error;
+                level = EnumLogLevel.ERROR;
                 mScheduleManagementPlugin.Result(level, logText, ex);
 
                 MessageBox.Show(mResourceManager.GetString("MSGERR_SCHEDULE_SAVED"), mResourceManager.GetString("MSG_HEADER"), MessageBoxButton.OK, MessageBoxImage.Hand);
@@ -1443,7 +1443,7 @@ namespace JALREVEX.Plugins.ScheduleManagementTab
 
                 if (result == true)
                 {
-                    GeneralMethods.CursorAnimation(CusorState.Busy);
+                    GeneralMethods.CursorAnimation(CusorState.Wait);
 
                     XmlDocument document = new XmlDocument();
                     // With no resolver, external DTDs and entities in the chosen file are not
@@ -1459,7 +1459,7 @@ namespace JALREVEX.Plugins.ScheduleManagementTab
                     {
                         GeneralMethods.CursorAnimation(CusorState.Normal);
                         logText += mResourceManager.GetString("SUCCESS");
-                        level = EnumLogLevel.Success;
+                        level = EnumLogLevel.INFO;
                         mScheduleManagementPlugin.Result(level, logText, null);
 
                         MessageBox.Show(mResourceManager.GetString("MSGINFO_SCHEDULE_SAVED"), mResourceManager.GetString("MSG_HEADER"), MessageBoxButton.OK, MessageBoxImage.Asterisk);
@@ -1468,7 +1468,7 @@ namespace JALREVEX.Plugins.ScheduleManagementTab
                     {
                         GeneralMethods.CursorAnimation(CusorState.Normal);
                         logText += mResourceManager.GetString("FAILED");
-                        level = EnumLogLevel.Error;
+                        level = EnumLogLevel.ERROR;
                         mScheduleManagementPlugin.Result(level, logText, null);
 
                         MessageBox.Show(mResourceManager.GetString("MSGERR_SCHEDULE_SAVED"), mResourceManager.GetString("MSG_HEADER"), MessageBoxButton.OK, MessageBoxImage.Hand);
@@ -1478,7 +1478,7 @@ namespace JALREVEX.Plugins.ScheduleManagementTab
             catch (Exception ex)
             {
                 logText += mResourceManager.GetString("FAILED");
-                level = EnumLogLevel.Error;
+                level = EnumLogLevel.ERROR;
                 mScheduleManagementPlugin.Result(level, logText, ex);
                 GeneralMethods.CursorAnimation(CusorState.Normal);
 

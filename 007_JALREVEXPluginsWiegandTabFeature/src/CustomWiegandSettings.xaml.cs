@@ -282,7 +282,7 @@ namespace JALREVEX.Plugins.WiegandTabFeature
         /// <param name="e">RoutedEventArgs</param>
         private void btnDelUserField_Click(object sender, RoutedEventArgs e)
         {
-            GeneralMethods.CursorAnimation(CusorState.WaitCursor);
+            GeneralMethods.CursorAnimation(CusorState.Wait);
             if (this.lstUserField.SelectedIndex >= 0)
             {
                 int selectedIndex = this.lstUserField.SelectedIndex;
@@ -300,7 +300,7 @@ namespace JALREVEX.Plugins.WiegandTabFeature
                     ListViewSelection();
                 }
             }
-            GeneralMethods.CursorAnimation(CusorState.DefaultCursor);
+            GeneralMethods.CursorAnimation(CusorState.Normal);
         }
 
         /// <summary>
@@ -310,7 +310,7 @@ namespace JALREVEX.Plugins.WiegandTabFeature
         /// <param name="e">RoutedEventArgs</param>
         private void btnDelParityField_Click(object sender, RoutedEventArgs e)
         {
-            GeneralMethods.CursorAnimation(CusorState.WaitCursor);
+            GeneralMethods.CursorAnimation(CusorState.Wait);
             if (this.lstParityBit.SelectedIndex >= 0)
             {
                 int selectedIndex = this.lstParityBit.SelectedIndex;
@@ -326,7 +326,7 @@ namespace JALREVEX.Plugins.WiegandTabFeature
                     ParityListViewSelection();
                 }
             }
-            GeneralMethods.CursorAnimation(CusorState.DefaultCursor);
+            GeneralMethods.CursorAnimation(CusorState.Normal);
         }
 
         /// <summary>
@@ -453,7 +453,7 @@ namespace JALREVEX.Plugins.WiegandTabFeature
                 return;
             try
             {
-                GeneralMethods.CursorAnimation(CusorState.WaitCursor);
+                GeneralMethods.CursorAnimation(CusorState.Wait);
                 if (ApplyCustomWiegandChanges())
                     Close();
             }
@@ -463,7 +463,7 @@ namespace JALREVEX.Plugins.WiegandTabFeature
             }
             finally
             {
-                GeneralMethods.CursorAnimation(CusorState.DefaultCursor);
+                GeneralMethods.CursorAnimation(CusorState.Normal);
             }
         }
 
@@ -485,7 +485,7 @@ namespace JALREVEX.Plugins.WiegandTabFeature
         /// <param name="e">RoutedEventArgs</param>
         private void btnParity_Click(object sender, RoutedEventArgs e)
         {
-            GeneralMethods.CursorAnimation(CusorState.WaitCursor);
+            GeneralMethods.CursorAnimation(CusorState.Wait);
             // The dialog is given a copy of the row, so cancelling leaves the row untouched.
             AddEditCustomWiegandParityField fieldParity = ((AddEditCustomWiegandParityField)((Button)sender).Tag);
             AddEditCustomWiegandParityField[] filledParityMaskItemsList = { 
@@ -503,7 +503,7 @@ namespace JALREVEX.Plugins.WiegandTabFeature
             WiegandParityBits wParity = new WiegandParityBits(Convert.ToUInt32(this.txtLength.Text), fieldParity.ParityMask, filledParityMaskItemsList);
             wParity.Owner = System.Windows.Application.Current.Windows[0];
             wParity.ShowDialog();
-            GeneralMethods.CursorAnimation(CusorState.DefaultCursor);
+            GeneralMethods.CursorAnimation(CusorState.Normal);
 
             if (wParity.DialogResult == true)
             {
@@ -556,7 +556,7 @@ namespace JALREVEX.Plugins.WiegandTabFeature
             try
             {
                 System.Windows.Forms.SaveFileDialog saveFileDialog;
-                GeneralMethods.CursorAnimation(CusorState.WaitCursor);
+                GeneralMethods.CursorAnimation(CusorState.Wait);
                 if (GetCustomWiegandInfoFromUI())
                 {
                     if (this.m_CustomWiegandInfo != null)
@@ -590,7 +590,7 @@ namespace JALREVEX.Plugins.WiegandTabFeature
             }
             finally
             {
-                GeneralMethods.CursorAnimation(CusorState.DefaultCursor);
+                GeneralMethods.CursorAnimation(CusorState.Normal);
             }
         }
 
@@ -608,7 +608,7 @@ namespace JALREVEX.Plugins.WiegandTabFeature
                 openFileDialog.ShowDialog();
                 if (!string.IsNullOrEmpty(openFileDialog.FileName))
                 {
-                    GeneralMethods.CursorAnimation(CusorState.WaitCursor);
+                    GeneralMethods.CursorAnimation(CusorState.Wait);
                     m_CustomWiegandInfo = new CustomWiegandInfo();
                     // The deserialized object replaces the model and refills the form. Slot ID and
                     // writing happen only on Apply.
@@ -625,7 +625,7 @@ namespace JALREVEX.Plugins.WiegandTabFeature
             }
             finally
             {
-                GeneralMethods.CursorAnimation(CusorState.DefaultCursor);
+                GeneralMethods.CursorAnimation(CusorState.Normal);
             }
         }
 
@@ -714,7 +714,7 @@ namespace JALREVEX.Plugins.WiegandTabFeature
         /// </summary>
         /// <param name="validator">ErrorProvider</param>
         /// <returns></returns>
-        private bool DoValidation(ErrorProvider.ErrorProvider validator)
+        private bool DoValidation(ErrorProvider validator)
         {
             if (!validator.Validate())
                 return false;

@@ -13,7 +13,6 @@ using System.Configuration;
 using System.Windows.Forms;
 using JALREVEX.Common.Validation;
 using System.Windows;
-using Microsoft.Practices.EnterpriseLibrary.Validation;
 
 
 namespace JALREVEX.Plugins.WiegandTabFeature
@@ -152,17 +151,17 @@ namespace JALREVEX.Plugins.WiegandTabFeature
             // For errors with an exception, one extra entry is logged before the message: either
             // message plus stack trace as text, or the exception object itself, depending on the
             // PrintStackTrace setting.
-            if (level == EnumLogLevel.logERROR)
+            if (level == EnumLogLevel.ERROR)
             {
                 if (ex != null)
                 {
                     if (isStackTraceLogged)
                     {
-                        PluginHost.Log(EnumLogLevel.logERROR, ex.Message + "\n" + ex.StackTrace, null);
+                        PluginHost.Log(EnumLogLevel.ERROR, ex.Message + "\n" + ex.StackTrace, null);
                     }
                     else
                     {
-                        PluginHost.Log(EnumLogLevel.logERROR, string.Empty, ex);
+                        PluginHost.Log(EnumLogLevel.ERROR, string.Empty, ex);
                     }
                 }
             }
@@ -198,12 +197,12 @@ namespace JALREVEX.Plugins.WiegandTabFeature
             catch (DeviceException exception)
             {
                 // Device errors are logged and swallowed; the caller only sees an empty string.
-                Result(EnumLogLevel.logERROR, mResourceManager.GetString("ERRMSG_FAILED_TO_RETRIEVE_KEY") + key, exception);
+                Result(EnumLogLevel.ERROR, mResourceManager.GetString("ERRMSG_FAILED_TO_RETRIEVE_KEY") + key, exception);
                 return string.Empty;
             }
             catch (Exception exception)
             {
-                Result(EnumLogLevel.logERROR, mResourceManager.GetString("ERRMSG_FAILED_TO_RETRIEVE_KEY") + key, exception);
+                Result(EnumLogLevel.ERROR, mResourceManager.GetString("ERRMSG_FAILED_TO_RETRIEVE_KEY") + key, exception);
                 return string.Empty;
             }
         }
@@ -232,13 +231,13 @@ namespace JALREVEX.Plugins.WiegandTabFeature
                 //If length of exception string is greater than zero,append ':' at the beginning.
                 exceptionString = String.IsNullOrEmpty(exceptionString) ? String.Empty : " : " + exceptionString;
 
-                Result(EnumLogLevel.logERROR, mResourceManager.GetString("ERRMSG_FAILED_TO_SET_KEY") + key + exceptionString, exception);
+                Result(EnumLogLevel.ERROR, mResourceManager.GetString("ERRMSG_FAILED_TO_SET_KEY") + key + exceptionString, exception);
                 return false;
             }
             catch (Exception exception)
             {
                 // Unlike the DeviceException path, the code is appended with no separator.
-                Result(EnumLogLevel.logERROR, mResourceManager.GetString("ERRMSG_FAILED_TO_SET_KEY") + key + GeneralMethods.GetMACIExceptionCode(exception), exception);
+                Result(EnumLogLevel.ERROR, mResourceManager.GetString("ERRMSG_FAILED_TO_SET_KEY") + key + GeneralMethods.GetMACIExceptionCode(exception), exception);
                 return false;
             }
         }

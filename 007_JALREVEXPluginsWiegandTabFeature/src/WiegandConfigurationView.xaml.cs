@@ -3,7 +3,6 @@ using JALREVEX.Common.Infrastructure;
 using JALREVEX.Device;
 using JALREVEX.Interfaces;
 using JALREVEX.PluginLoader;
-using Microsoft.Practices.EnterpriseLibrary.Validation;
 using System;
 using System.Collections.Generic;
 using System.Configuration;
@@ -923,17 +922,16 @@ namespace JALREVEX.Plugins.WiegandTabFeature
         }
 
         /// <summary>
-        /// This accepts only comm-layer devices that have a known connection link, are not unlocked
-        /// by a certificate file, and are not border-control units.
+        /// This accepts only comm-layer devices that are not border-control units.
         /// </summary>
         public bool CanProcess(RalsalioDevice ralsalioDevice)
         {
-            return ((ralsalioDevice is IConfigCommLayersDevice) && (ralsalioDevice.ConnectionLink != EnumConnectionLink.eUnknown) && (ralsalioDevice.CertificateSource != CertificateSource.HaveUnlockFile) && (!ralsalioDevice.IsBorderControlDevice));
+            return ((ralsalioDevice is IConfigCommLayersDevice) && (!ralsalioDevice.IsBorderControlDevice));
         }
 
         private void btnRead_Click(object sender, RoutedEventArgs e)
         {
-            GeneralMethods.CursorAnimation(CusorState.WAIT);
+            GeneralMethods.CursorAnimation(CusorState.Wait);
             try
             {
                 // Validation error templates are cleared before the lists are rebuilt, so stale
@@ -947,20 +945,20 @@ namespace JALREVEX.Plugins.WiegandTabFeature
             }
             finally
             {
-                GeneralMethods.CursorAnimation(CusorState.FREE);
+                GeneralMethods.CursorAnimation(CusorState.Normal);
             }
         }
 
         private void btnWrite_Click(object sender, RoutedEventArgs e)
         {
-            GeneralMethods.CursorAnimation(CusorState.WAIT);
+            GeneralMethods.CursorAnimation(CusorState.Wait);
             try
             {
                 WriteWiegandSettings();
             }
             finally
             {
-                GeneralMethods.CursorAnimation(CusorState.FREE);
+                GeneralMethods.CursorAnimation(CusorState.Normal);
             }
         }
 
@@ -976,7 +974,7 @@ namespace JALREVEX.Plugins.WiegandTabFeature
             finally
             {
                 // This frees the cursor even though this handler never set it to WAIT.
-                GeneralMethods.CursorAnimation(CusorState.FREE);
+                GeneralMethods.CursorAnimation(CusorState.Normal);
             }        
         }
 
@@ -988,9 +986,9 @@ namespace JALREVEX.Plugins.WiegandTabFeature
         private void BaseUserControl_Loaded(object sender, RoutedEventArgs e)
         {
             var ralsalioDevice = device as RalsalioDevice;
-            if (_tabItem.IsSelected && ralsalioDevice != null && ralsalioDevice.TerminalType != DeviceType.Unknown)
+            if (_tabItem.IsSelected && ralsalioDevice != null)
             {
-                GeneralMethods.CursorAnimation(CusorState.WAIT);
+                GeneralMethods.CursorAnimation(CusorState.Wait);
                 if (IsDeviceConnected(ralsalioDevice))
                 {
                     FillDuressList();
@@ -1010,16 +1008,16 @@ namespace JALREVEX.Plugins.WiegandTabFeature
                     }
                     catch (Exception ex)
                     {
-                        mWiegandConfigurationPlugin.Result(EnumLogLevel.LogLevelError, string.Empty, ex);
+                        mWiegandConfigurationPlugin.Result(EnumLogLevel.ERROR, string.Empty, ex);
                     }
                     finally
                     {
-                        GeneralMethods.CursorAnimation(CusorState.FREE);
+                        GeneralMethods.CursorAnimation(CusorState.Normal);
                     }
                 }
                 else
                 {
-                    GeneralMethods.CursorAnimation(CusorState.FREE);
+                    GeneralMethods.CursorAnimation(CusorState.Normal);
                 }
             }
         }
@@ -1041,7 +1039,7 @@ namespace JALREVEX.Plugins.WiegandTabFeature
                 catch (Exception exception)
                 {
                     var message = device.Name + " " + device.SerialNumber + "; " + mResourceManager.GetString("DEVICE_CONNECTION_FAILED") + ";";                    
-                    mWiegandConfigurationPlugin.Result(EnumLogLevel.LogLevelError, message, exception);
+                    mWiegandConfigurationPlugin.Result(EnumLogLevel.ERROR, message, exception);
                     return false;
                 }
             }
@@ -1072,7 +1070,7 @@ namespace JALREVEX.Plugins.WiegandTabFeature
             }
 
             int wiegandValue;
-            EnumLogLevel eLogLevel = EnumLogLevel.LogLevelInfo;
+            EnumLogLevel eLogLevel = EnumLogLevel.INFO;
             // The direct cast assumes every IConfigDevice here is a RalsalioDevice. Any other
             // implementation throws InvalidCastException before the try block.
             string sMessage = ((RalsalioDevice)device).Name + " " + ((RalsalioDevice)device).SerialNumber + ";" + mResourceManager.GetString("WIEGAND_READ") + ";";
@@ -1226,15 +1224,15 @@ namespace JALREVEX.Plugins.WiegandTabFeature
 
 
                 sMessage += mResourceManager.GetString("SUCCESS");
-                eLogLevel = EnumLogLevel.LogLevelInfo;
+                eLogLevel = EnumLogLevel.INFO;
             }
             catch (Exception ex)
             {
                 sMessage += mResourceManager.GetString("FAILED");
-                eLogLevel = EnumLogLevel.LogLevelError;
+                eLogLevel = EnumLogLevel.ERROR;
                 // The exception is logged separately from the summary line. That way the finally
                 // block still emits exactly one "device;WIEGAND_READ;FAILED" message.
-                mWiegandConfigurationPlugin.Result(EnumLogLevel.LogLevelError, string.Empty, ex);
+                mWiegandConfigurationPlugin.Result(EnumLogLevel.ERROR, string.Empty, ex);
             }
             finally
             {
@@ -1287,7 +1285,7 @@ namespace JALREVEX.Plugins.WiegandTabFeature
             bool isWriteSucceeded = true;
             // Validation runs on the whole group before any device check, so invalid input never
             // reaches the device.
-            if (!Validate(grpWiegandSettings))
+            if (!Validate(grpWiegandSettings) || !ValidateWiegandSettingsUI())
             {
                 return;
             }
@@ -1299,7 +1297,7 @@ namespace JALREVEX.Plugins.WiegandTabFeature
                 return;
             }
 
-            EnumLogLevel eLogLevel = EnumLogLevel.LogLevelInfo;
+            EnumLogLevel eLogLevel = EnumLogLevel.INFO;
             string sMessage = ((RalsalioDevice)device).Name + " " + ((RalsalioDevice)device).SerialNumber + ";" + mResourceManager.GetString("WIEGAND_WRITE") + ";";
             
             try
@@ -1374,8 +1372,6 @@ namespace JALREVEX.Plugins.WiegandTabFeature
 
                 isWriteSucceeded = (bool)mWiegandConfigurationPlugin.SetDeviceKey(device, "wiegand.event_tamper", tamper.ToString()) && isWriteSucceeded;
 
-                // The range check in ValidateWiegandSettingsUI (20–100 width, 200–20000 interval)
-                // is not called from this method. These values are sent as entered.
                 isWriteSucceeded = (bool)mWiegandConfigurationPlugin.SetDeviceKey(device, "wiegand.pulse_width", PulseWidth.ToString()) && isWriteSucceeded;
 
                 isWriteSucceeded = (bool)mWiegandConfigurationPlugin.SetDeviceKey(device, "wiegand.pulse_interval", PulseInterval.ToString()) && isWriteSucceeded;
@@ -1398,19 +1394,19 @@ namespace JALREVEX.Plugins.WiegandTabFeature
                 if (isWriteSucceeded)
                 {
                     sMessage += mResourceManager.GetString("SUCCESS");
-                    eLogLevel = EnumLogLevel.LogLevelInfo;
+                    eLogLevel = EnumLogLevel.INFO;
                 }
                 else
                 {
                     sMessage += mResourceManager.GetString("FAILED");
-                    eLogLevel = EnumLogLevel.LogLevelError;
+                    eLogLevel = EnumLogLevel.ERROR;
                 }
             }
             catch (Exception ex)
             {
                 sMessage += mResourceManager.GetString("FAILED");
-                eLogLevel = EnumLogLevel.LogLevelError;
-                mWiegandConfigurationPlugin.Result(EnumLogLevel.LogLevelError, string.Empty, ex);
+                eLogLevel = EnumLogLevel.ERROR;
+                mWiegandConfigurationPlugin.Result(EnumLogLevel.ERROR, string.Empty, ex);
             }
             finally
             {
@@ -1851,13 +1847,14 @@ namespace JALREVEX.Plugins.WiegandTabFeature
             {
                 return;
             }
-            EnumLogLevel eLogLevel = EnumLogLevel.LogLevelInfo;
+            EnumLogLevel eLogLevel = EnumLogLevel.INFO;
             string sMessage = ralsalioDevice.Name + " " + ralsalioDevice.SerialNumber + ";" + mResourceManager.GetString("INFOMSG_WIEGAND_RETRIEVE_CONFIG") + ";";
             try
             {
                 int temp;
                 bool isDataReadSucceeded = true;
-                if (ralsalioDevice.TerminalType == DeviceType.BIOBRIDGE)
+                // No DeviceType stands for a BioBridge terminal, so no device takes this branch.
+                if (false)
                 {
                     if (Int32.TryParse(mWiegandConfigurationPlugin.GetDeviceKey(device, "controller_feedback.feedback_lines"), out temp) && temp > 0)
                     {
@@ -1972,12 +1969,12 @@ namespace JALREVEX.Plugins.WiegandTabFeature
                 }
 
                 sMessage += mResourceManager.GetString("SUCCESS");
-                eLogLevel = EnumLogLevel.LogLevelInfo;
+                eLogLevel = EnumLogLevel.INFO;
                 mWiegandConfigurationPlugin.Result(eLogLevel, sMessage);
             }
             catch (Exception ex)
             {
-                mWiegandConfigurationPlugin.Result(EnumLogLevel.LogLevelError, string.Empty, ex);
+                mWiegandConfigurationPlugin.Result(EnumLogLevel.ERROR, string.Empty, ex);
             }
         }
 

@@ -52,7 +52,7 @@ namespace JALREVEX.Plugins.WiegandTabFeature
             }
 
             //Reset Cursor
-            GeneralMethods.CursorAnimation(CusorState.Arrow);
+            GeneralMethods.CursorAnimation(CusorState.Normal);
         }
 
         // Closes the window without applying changes.

@@ -4,7 +4,6 @@ using System.Text;
 using System.IO;
 using System.Security.Cryptography;
 using System.Xml.Serialization;
-using Contactless.ContactlessKeyConfigTabFeature;
 using JALREVEX.PluginLoader;
 using JALREVEX.Interfaces;
 using System.Windows;
@@ -567,7 +566,7 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
 						return false;
 					}
 
-					key_list.Add(new MifareKey((uint)i, ContactlessCipherAlgo.System6, keyA, keyB, date.ToString(MA_DATE_FORMAT), "", 0));
+					key_list.Add(new MifareKey((uint)i, ContactlessCipherAlgo.CRYPTO1, keyA, keyB, date.ToString(MA_DATE_FORMAT), "", 0));
 				}
 			}
 			catch (Exception ex)
@@ -691,7 +690,7 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
 						return false;
 					}
 
-					key_list.Add(new MifareKey((uint)i, ContactlessCipherAlgo.AES, keyA, keyB, date.ToString(MA_DATE_FORMAT), "", 0));
+					key_list.Add(new MifareKey((uint)i, ContactlessCipherAlgo.AES128, keyA, keyB, date.ToString(MA_DATE_FORMAT), "", 0));
 				}
 			}
 			catch (Exception ex)

@@ -170,17 +170,17 @@ namespace JALREVEX.Plugins.DESFireKeysConfigTabFeature
         internal void Result(EnumLogLevel level, string data, Exception ex = null)
         {
             // log exception details
-            if (level == EnumLogLevel.ERROR_LEVEL && ex != null)
+            if (level == EnumLogLevel.ERROR && ex != null)
             {
                 // With PrintStackTrace on, the message and stack are logged as text. Otherwise the
                 // exception object goes to the host with an empty message.
                 if (isStackTraceLogged)
                 {
-                    PluginHost.Log(EnumLogLevel.ERROR_LEVEL, ex.Message + "\n" + ex.StackTrace);
+                    PluginHost.Log(EnumLogLevel.ERROR, ex.Message + "\n" + ex.StackTrace);
                 }
                 else
                 {
-                    PluginHost.Log(EnumLogLevel.ERROR_LEVEL, string.Empty, ex);
+                    PluginHost.Log(EnumLogLevel.ERROR, string.Empty, ex);
                 }
             }
             // The data is always logged after any exception entry, so an error with an exception
@@ -199,7 +199,7 @@ namespace JALREVEX.Plugins.DESFireKeysConfigTabFeature
             ICryptoDevice device = PluginHost.GiveSelectedDevice() as ICryptoDevice;
 
             if (device == null)
-                LogMessage(EnumLogLevel.ERROR_LEVEL, mResourceManager.GetString("WARN_NOTCOMPATIBLEDEVICE"));
+                LogMessage(EnumLogLevel.ERROR, mResourceManager.GetString("WARN_NOTCOMPATIBLEDEVICE"));
 
             return device;
         }
@@ -254,11 +254,11 @@ namespace JALREVEX.Plugins.DESFireKeysConfigTabFeature
                 // AES.
                 if (selectedKeyType == mResourceManager.GetString("DESFIRE_DES"))
                 {
-                    desFireKey.cipherAlgo = ContactlessCipherAlgo.KEY_DES;
+                    desFireKey.cipherAlgo = ContactlessCipherAlgo.LEGACY3DES;
                 }
                 else
                 {
-                    desFireKey.cipherAlgo = ContactlessCipherAlgo.KEY_AES;
+                    desFireKey.cipherAlgo = ContactlessCipherAlgo.AES128;
                 }
                 // The view maps master, write and read to 0, 1 and 2.
                 desFireKey.keyId = (DESFireKeyId)selectedKey;
@@ -282,7 +282,7 @@ namespace JALREVEX.Plugins.DESFireKeysConfigTabFeature
                 // The error is logged with its exception and shown in a dialog. Returning false
                 // then makes the view add its own failure entry.
                 string log = mResourceManager.GetString("KEY_LOAD_FAILED");
-                LogMessage(EnumLogLevel.ERROR_LEVEL, log, ex);
+                LogMessage(EnumLogLevel.ERROR, log, ex);
                 MessageBox.Show(mResourceManager.GetString("KEY_LOAD_FAILED"), mResourceManager.GetString("MESSAGE_HEADER"), MessageBoxButton.OK, MessageBoxImage.Error);
                 return false;
             }

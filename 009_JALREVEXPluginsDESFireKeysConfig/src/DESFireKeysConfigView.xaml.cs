@@ -267,18 +267,18 @@ namespace JALREVEX.Plugins.DESFireKeysConfigTabFeature
                     return;
                 }
                 // The busy cursor is reset on both the normal path and the exception path.
-                GeneralMethods.CursorAnimation(CusorState.Busy);
+                GeneralMethods.CursorAnimation(CusorState.Wait);
                 Byte[] passphraseValue = StringToByteArray(BasedKey);
                 // SelectedKey must be one of the three labels in mStringResToKeyIndex.
                 if (mDiversifiedKeysPlugin.DeriveKey(SelectedKeyType, mStringResToKeyIndex[SelectedKey], passphraseValue, Version, Startdate, ValidityDuration))
                 {
-                    loglevel = EnumLogLevel.INFORMATION_LEVEL;
+                    loglevel = EnumLogLevel.INFO;
                     log += mResourceManager.GetString("NO_ERROR") + ";" + mResourceManager.GetString("SUCCESS");
                     mDiversifiedKeysPlugin.Result(loglevel, log);
                 }
                 else
                 {
-                    loglevel = EnumLogLevel.ERROR_LEVEL;
+                    loglevel = EnumLogLevel.ERROR;
                     log += mResourceManager.GetString("FAILED");
                     mDiversifiedKeysPlugin.Result(loglevel, log);
                     // Result is cleared only on failure.
@@ -291,7 +291,7 @@ namespace JALREVEX.Plugins.DESFireKeysConfigTabFeature
             }
             catch (Exception ex)
             {
-                loglevel = EnumLogLevel.ERROR_LEVEL;
+                loglevel = EnumLogLevel.ERROR;
                 // The full exception text, type and stack included, goes into the log line.
                 log += ex.ToString() + ";" + mResourceManager.GetString("FAILED");
                 mDiversifiedKeysPlugin.Result(loglevel, log);
@@ -313,9 +313,9 @@ namespace JALREVEX.Plugins.DESFireKeysConfigTabFeature
         public bool CanProcess(RalsalioDevice ralsalioDevice)
         {
             var isDeviceValid = (ralsalioDevice as ICryptoDevice) != null;
-            // A null device fails the first test, and the rest are skipped. All six conditions
+            // A null device fails the first test, and the rest are skipped. All four conditions
             // must hold for the tab to be enabled.
-            return isDeviceValid && ralsalioDevice.ConnectionLink != EnumConnectionLink.ETHERNET && ralsalioDevice.CertificateSource != CertificateSource.REMOTE_SERVER && !(ralsalioDevice is ILegacyDevice) && !ralsalioDevice.IsBorderControlDevice && (ralsalioDevice as ICryptoDevice).isDESFireConfigurable();
+            return isDeviceValid && !(ralsalioDevice is ILegacyDevice) && !ralsalioDevice.IsBorderControlDevice && (ralsalioDevice as ICryptoDevice).isDESFireConfigurable();
         }
         /// <summary>
         /// clear code on UI.
@@ -370,7 +370,7 @@ namespace JALREVEX.Plugins.DESFireKeysConfigTabFeature
             // This only logs. It does not change whether the tab is enabled.
             if (mDiversifiedKeysPlugin.PluginHost.GiveSelectedDevice() is ILegacyDevice)
             {
-                mDiversifiedKeysPlugin.Result(EnumLogLevel.ERROR_LEVEL, DESFireKeysConfigResources.CONFIG_DIVERSIFIED_KEYS_FEATURE_NAME + ";" + DESFireKeysConfigResources.DEVICE_MODE);
+                mDiversifiedKeysPlugin.Result(EnumLogLevel.ERROR, DESFireKeysConfigResources.CONFIG_DIVERSIFIED_KEYS_FEATURE_NAME + ";" + DESFireKeysConfigResources.DEVICE_MODE);
             }
         }
         #endregion override functions

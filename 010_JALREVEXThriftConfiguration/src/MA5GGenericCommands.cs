@@ -5,7 +5,7 @@ namespace JALREVEX.ThriftConfiguration {
 		public partial class MA5G_generic_commands {
   
     
-   public partial class Client : Common_generic_commands.Client, MA5G_generic_commands.Iface
+   public partial class Client : Common_generic_commands.Client
    {
     /// <summary>
     /// Reads the reply to a get_sdac_status call. It must run only after the matching send, on the

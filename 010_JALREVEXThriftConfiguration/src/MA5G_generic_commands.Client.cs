@@ -1,6 +1,6 @@
 namespace JALREVEX.ThriftConfiguration {
     public partial class MA5G_generic_commands {
-      public partial class Client : Common_generic_commands.Client, MA5G_generic_commands.Iface, Common_generic_commands.Iface
+      public partial class Client : Common_generic_commands.Client, Common_generic_commands.Iface
       {
         /// <summary>
         /// Writes one call frame tagged with the current seqid_ and flushes it, so the request is

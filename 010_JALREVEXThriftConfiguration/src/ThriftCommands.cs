@@ -1,5 +1,5 @@
-using MA5G_factory_commands;
-using MA5G_generic_commands;
+using static JALREVEX.ThriftConfiguration.MA5G_factory_commands;
+using static JALREVEX.ThriftConfiguration.MA5G_generic_commands;
 using JALREVEX.PluginLoader;
 using JALREVEX.ThriftConfiguration.Resources;
 using System;
@@ -156,7 +156,7 @@ namespace JALREVEX.ThriftConfiguration
                 protocol.Dispose();
                 mainStream.EncryptContent(tempFilePath, requestFileName, encryptionKey);
                 mainStream.Dispose();
-                Result(EnumLogLevel.Info, errMsg + ThriftConfigurationResources.SUCCESS);
+                Result(EnumLogLevel.INFO, errMsg + ThriftConfigurationResources.SUCCESS);
                 // The temp file is deleted on both the success path and the failure path.
                 File.Delete(tempFilePath);
                 return true;
@@ -166,7 +166,7 @@ namespace JALREVEX.ThriftConfiguration
                 // If the temp file does not exist, File.Delete does nothing, so this delete adds
                 // no second exception.
                 File.Delete(tempFilePath);
-                HandleFileCreationError(EnumLogLevel.Error, requestFileName, errMsg, mainStream, protocol, ex);
+                HandleFileCreationError(EnumLogLevel.ERROR, requestFileName, errMsg, mainStream, protocol, ex);
                 return false;
             }
         }
@@ -612,7 +612,7 @@ namespace JALREVEX.ThriftConfiguration
             // message is logged first.
             protocol.Dispose();
             mainStream.Dispose();
-            Result(EnumLogLevel.Info, errMsg + ThriftConfigurationResources.SUCCESS);
+            Result(EnumLogLevel.INFO, errMsg + ThriftConfigurationResources.SUCCESS);
             File.Delete(tempFilePath);
             return commandResponseResult;
         }
@@ -631,7 +631,7 @@ namespace JALREVEX.ThriftConfiguration
             // false without touching the disk.
             if (String.IsNullOrEmpty(filePath) || configParameter == null)
             {
-                Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED);
+                Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED);
                 return false;
             }
 
@@ -679,7 +679,7 @@ namespace JALREVEX.ThriftConfiguration
                 // serialization still releases both files.
                 fs.Close();
                 fs2.Close();
-                Result(EnumLogLevel.Info, errMsg + ThriftConfigurationResources.SUCCESS);
+                Result(EnumLogLevel.INFO, errMsg + ThriftConfigurationResources.SUCCESS);
                 return true;
             }
             catch (Exception ex)
@@ -692,7 +692,7 @@ namespace JALREVEX.ThriftConfiguration
                 {
                     fs2.Close();
                 }
-                Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, ex);
+                Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, ex);
                 return false;
             }
         }
@@ -718,16 +718,16 @@ namespace JALREVEX.ThriftConfiguration
                 // errors are logged.
                 if (e.Type != TTransportException.ExceptionType.EndOfFile)
                 {
-                    Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                    Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
                 }
             }
             catch (Exception e)
             {
-                Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
             }
             // This success line sits after the catch blocks, so it is logged whether or not a
             // failure was logged above.
-            Result(EnumLogLevel.Info, errMsg + ThriftConfigurationResources.SUCCESS);
+            Result(EnumLogLevel.INFO, errMsg + ThriftConfigurationResources.SUCCESS);
         }
 
         /// <summary>
@@ -744,7 +744,7 @@ namespace JALREVEX.ThriftConfiguration
             {
                 if (e.Type != TTransportException.ExceptionType.EndOfFile)
                 {
-                    Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                    Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
                     // Unlike the other write methods, this one rethrows, so a failure here stops
                     // WriteRequest.
                     throw;
@@ -752,10 +752,10 @@ namespace JALREVEX.ThriftConfiguration
             }
             catch (Exception e)
             {
-                Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
                 throw;
             }
-            Result(EnumLogLevel.Info, errMsg + ThriftConfigurationResources.SUCCESS);
+            Result(EnumLogLevel.INFO, errMsg + ThriftConfigurationResources.SUCCESS);
         }
 
         /// <summary>
@@ -788,15 +788,15 @@ namespace JALREVEX.ThriftConfiguration
             {
                 if (e.Type != TTransportException.ExceptionType.EndOfFile)
                 {
-                    Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                    Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
                 }
             }
             catch (Exception e)
             {
-                Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
             }
 
-            Result(EnumLogLevel.Info, errMsg + ThriftConfigurationResources.SUCCESS);
+            Result(EnumLogLevel.INFO, errMsg + ThriftConfigurationResources.SUCCESS);
         }
 
         private void WriteSetFirmwareUpgrade(GetFirmwareUpgradeParameter firmwareUpgradeParam)
@@ -813,14 +813,14 @@ namespace JALREVEX.ThriftConfiguration
             {
                 if (e.Type != TTransportException.ExceptionType.EndOfFile)
                 {
-                    Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                    Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
                 }
             }
             catch (Exception e)
             {
-                Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
             }
-            Result(EnumLogLevel.Info, errMsg + ThriftConfigurationResources.SUCCESS);
+            Result(EnumLogLevel.INFO, errMsg + ThriftConfigurationResources.SUCCESS);
         }
 
         /// <summary>
@@ -848,12 +848,12 @@ namespace JALREVEX.ThriftConfiguration
             {
                 if (e.Type != TTransportException.ExceptionType.EndOfFile)
                 {
-                    Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                    Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
                 }
             }
             catch (Exception e)
             {
-                Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
             }
 
 
@@ -871,16 +871,16 @@ namespace JALREVEX.ThriftConfiguration
                 {
                     if (e.Type != TTransportException.ExceptionType.EndOfFile)
                     {
-                        Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                        Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
                     }
                 }
                 catch (Exception e)
                 {
-                    Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                    Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
                 }
             }
 
-            Result(EnumLogLevel.Info, errMsg + ThriftConfigurationResources.SUCCESS);
+            Result(EnumLogLevel.INFO, errMsg + ThriftConfigurationResources.SUCCESS);
         }
 
         /// <summary>
@@ -903,15 +903,15 @@ namespace JALREVEX.ThriftConfiguration
             {
                 if (e.Type != TTransportException.ExceptionType.EndOfFile)
                 {
-                    Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                    Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
                 }
             }
             catch (Exception e)
             {
-                Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
             }
 
-            Result(EnumLogLevel.Info, errMsg + ThriftConfigurationResources.SUCCESS);
+            Result(EnumLogLevel.INFO, errMsg + ThriftConfigurationResources.SUCCESS);
         }
 
         /// <summary>
@@ -975,14 +975,14 @@ namespace JALREVEX.ThriftConfiguration
             {
                 if (e.Type != TTransportException.ExceptionType.EndOfFile)
                 {
-                    Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                    Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
                 }
             }
             catch (Exception e)
             {
-                Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
             }
-            Result(EnumLogLevel.Info, errMsg + ThriftConfigurationResources.SUCCESS);
+            Result(EnumLogLevel.INFO, errMsg + ThriftConfigurationResources.SUCCESS);
         }
 
         /// <summary>
@@ -1025,14 +1025,14 @@ namespace JALREVEX.ThriftConfiguration
             {
                 if (e.Type != TTransportException.ExceptionType.EndOfFile)
                 {
-                    Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                    Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
                 }
             }
             catch (Exception e)
             {
-                Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
             }
-            Result(EnumLogLevel.Info, errMsg + ThriftConfigurationResources.SUCCESS);
+            Result(EnumLogLevel.INFO, errMsg + ThriftConfigurationResources.SUCCESS);
         }
 
         /// <summary>
@@ -1054,15 +1054,15 @@ namespace JALREVEX.ThriftConfiguration
             {
                 if (e.Type != TTransportException.ExceptionType.EndOfFile)
                 {
-                    Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                    Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
                 }
             }
             catch (Exception e)
             {
-                Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
             }
 
-            Result(EnumLogLevel.Info, errMsg + ThriftConfigurationResources.SUCCESS);
+            Result(EnumLogLevel.INFO, errMsg + ThriftConfigurationResources.SUCCESS);
         }
 
         /// <summary>
@@ -1084,15 +1084,15 @@ namespace JALREVEX.ThriftConfiguration
             {
                 if (e.Type != TTransportException.ExceptionType.EndOfFile)
                 {
-                    Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                    Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
                 }
             }
             catch (Exception e)
             {
-                Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
             }
 
-            Result(EnumLogLevel.Info, errMsg + ThriftConfigurationResources.SUCCESS);
+            Result(EnumLogLevel.INFO, errMsg + ThriftConfigurationResources.SUCCESS);
         }
 
         /// <summary>
@@ -1114,14 +1114,14 @@ namespace JALREVEX.ThriftConfiguration
             {
                 if (e.Type != TTransportException.ExceptionType.EndOfFile)
                 {
-                    Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                    Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
                 }
             }
             catch (Exception e)
             {
-                Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
             }
-            Result(EnumLogLevel.Info, errMsg + ThriftConfigurationResources.SUCCESS);
+            Result(EnumLogLevel.INFO, errMsg + ThriftConfigurationResources.SUCCESS);
         }
 
         /// <summary>
@@ -1141,14 +1141,14 @@ namespace JALREVEX.ThriftConfiguration
             {
                 if (e.Type != TTransportException.ExceptionType.EndOfFile)
                 {
-                    Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                    Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
                 }
             }
             catch (Exception e)
             {
-                Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
             }
-            Result(EnumLogLevel.Info, errMsg + ThriftConfigurationResources.SUCCESS);
+            Result(EnumLogLevel.INFO, errMsg + ThriftConfigurationResources.SUCCESS);
         }
 
         /// <summary>
@@ -1174,14 +1174,14 @@ namespace JALREVEX.ThriftConfiguration
             {
                 if (e.Type != TTransportException.ExceptionType.EndOfFile)
                 {
-                    Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                    Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
                 }
             }
             catch (Exception e)
             {
-                Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
             }
-            Result(EnumLogLevel.Info, errMsg + ThriftConfigurationResources.SUCCESS);
+            Result(EnumLogLevel.INFO, errMsg + ThriftConfigurationResources.SUCCESS);
         }
 
 
@@ -1208,14 +1208,14 @@ namespace JALREVEX.ThriftConfiguration
             {
                 if (e.Type != TTransportException.ExceptionType.EndOfFile)
                 {
-                    Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                    Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
                 }
             }
             catch (Exception e)
             {
-                Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
             }
-            Result(EnumLogLevel.Info, errMsg + ThriftConfigurationResources.SUCCESS);
+            Result(EnumLogLevel.INFO, errMsg + ThriftConfigurationResources.SUCCESS);
         }
 
         /// <summary>
@@ -1248,14 +1248,14 @@ namespace JALREVEX.ThriftConfiguration
             {
                 if (e.Type != TTransportException.ExceptionType.EndOfFile)
                 {
-                    Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                    Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
                 }
             }
             catch (Exception e)
             {
-                Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
             }
-            Result(EnumLogLevel.Info, errMsg + ThriftConfigurationResources.SUCCESS);
+            Result(EnumLogLevel.INFO, errMsg + ThriftConfigurationResources.SUCCESS);
         }
 
         /// <summary>
@@ -1281,14 +1281,14 @@ namespace JALREVEX.ThriftConfiguration
             {
                 if (e.Type != TTransportException.ExceptionType.EndOfFile)
                 {
-                    Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                    Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
                 }
             }
             catch (Exception e)
             {
-                Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
             }
-            Result(EnumLogLevel.Info, errMsg + ThriftConfigurationResources.SUCCESS);
+            Result(EnumLogLevel.INFO, errMsg + ThriftConfigurationResources.SUCCESS);
         }
 
         /// <summary>
@@ -1320,15 +1320,15 @@ namespace JALREVEX.ThriftConfiguration
             {
                 if (e.Type != TTransportException.ExceptionType.EndOfFile)
                 {
-                    Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                    Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
                 }
             }
             catch (Exception e)
             {
-                Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
             }
 
-            Result(EnumLogLevel.Info, errMsg + ThriftConfigurationResources.SUCCESS);
+            Result(EnumLogLevel.INFO, errMsg + ThriftConfigurationResources.SUCCESS);
         }
 
         /// <summary>
@@ -1350,14 +1350,14 @@ namespace JALREVEX.ThriftConfiguration
                 {
                     // Failures are logged with only the FAILED text, without the passphrase id
                     // prefix.
-                    Result(EnumLogLevel.Error, ThriftConfigurationResources.FAILED, e);
+                    Result(EnumLogLevel.ERROR, ThriftConfigurationResources.FAILED, e);
                 }
             }
             catch (Exception e)
             {
-                Result(EnumLogLevel.Error, ThriftConfigurationResources.FAILED, e);
+                Result(EnumLogLevel.ERROR, ThriftConfigurationResources.FAILED, e);
             }
-            Result(EnumLogLevel.Info, errMsg + ThriftConfigurationResources.SUCCESS);
+            Result(EnumLogLevel.INFO, errMsg + ThriftConfigurationResources.SUCCESS);
         }
 
         /// <summary>
@@ -1406,14 +1406,14 @@ namespace JALREVEX.ThriftConfiguration
             {
                 if (e.Type != TTransportException.ExceptionType.EndOfFile)
                 {
-                    Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                    Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
                 }
             }
             catch (Exception e)
             {
-                Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
             }
-            Result(EnumLogLevel.Info, errMsg + ThriftConfigurationResources.SUCCESS);
+            Result(EnumLogLevel.INFO, errMsg + ThriftConfigurationResources.SUCCESS);
         }
 
         /// <summary>
@@ -1459,16 +1459,16 @@ namespace JALREVEX.ThriftConfiguration
                     {
                         if (e.Type != TTransportException.ExceptionType.EndOfFile)
                         {
-                            Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                            Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
                         }
                     }
                 }
             }
             catch (Exception e)
             {
-                Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
             }
-            Result(EnumLogLevel.Info, errMsg + ThriftConfigurationResources.SUCCESS);
+            Result(EnumLogLevel.INFO, errMsg + ThriftConfigurationResources.SUCCESS);
         }
 
         /// <summary>
@@ -1491,14 +1491,14 @@ namespace JALREVEX.ThriftConfiguration
             {
                 if (e.Type != TTransportException.ExceptionType.EndOfFile)
                 {
-                    Result(EnumLogLevel.Error, ThriftConfigurationResources.FAILED, e);
+                    Result(EnumLogLevel.ERROR, ThriftConfigurationResources.FAILED, e);
                 }
             }
             catch (Exception e)
             {
-                Result(EnumLogLevel.Error, ThriftConfigurationResources.FAILED, e);
+                Result(EnumLogLevel.ERROR, ThriftConfigurationResources.FAILED, e);
             }
-            Result(EnumLogLevel.Info, errMsg + ThriftConfigurationResources.SUCCESS);
+            Result(EnumLogLevel.INFO, errMsg + ThriftConfigurationResources.SUCCESS);
         }
 
         /// <summary>
@@ -1521,9 +1521,9 @@ namespace JALREVEX.ThriftConfiguration
                     Date_time_settings = new Time_local_date_time_settings
                     {
                         Time_zone = new Time_time_zone(),
-                        Date_display_type = (Date_display_type)configurationParameter.DateTimeCommand.DateDispFormatType,
-                        Time_display_type = (Time_display_type)configurationParameter.DateTimeCommand.TimeDispFormatType,
-                        Hour_display_type = (Hour_display_type)configurationParameter.DateTimeCommand.TimeHourDispType
+                        Date_display_type = (Date_display_format_type)configurationParameter.DateTimeCommand.DateDispFormatType,
+                        Time_display_type = (Time_display_format_type)configurationParameter.DateTimeCommand.TimeDispFormatType,
+                        Hour_display_type = (Time_hour_display_type)configurationParameter.DateTimeCommand.TimeHourDispType
                     }
                 };
                 // The custom time zone is always sent, even when a predefined zone name is also
@@ -1532,8 +1532,8 @@ namespace JALREVEX.ThriftConfiguration
                 {
                     Daylight_start_month = configurationParameter.DateTimeCommand.DaylightStartMonth,
                     Daylight_end_month = configurationParameter.DateTimeCommand.DaylightEndMonth,
-                    Daylight_start_day_in_week = (Week_day)configurationParameter.DateTimeCommand.DaylightStartDayInWeek,
-                    Daylight_end_day_in_week = (Week_day)configurationParameter.DateTimeCommand.DaylightEndDayInWeek,
+                    Daylight_start_day_in_week = (Day_in_week)configurationParameter.DateTimeCommand.DaylightStartDayInWeek,
+                    Daylight_end_day_in_week = (Day_in_week)configurationParameter.DateTimeCommand.DaylightEndDayInWeek,
                     Daylight_start_week_in_month = (sbyte)configurationParameter.DateTimeCommand.DaylightStartWeekInMonth,
                     Daylight_end_week_in_month = (sbyte)configurationParameter.DateTimeCommand.DaylightEndWeekInMonth,
                     Daylight_start_hour_of_day = (short)configurationParameter.DateTimeCommand.DaylightStartHourOfDay,
@@ -1554,15 +1554,15 @@ namespace JALREVEX.ThriftConfiguration
             {
                 if (e.Type != TTransportException.ExceptionType.EndOfFile)
                 {
-                    Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                    Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
                 }
             }
             catch (Exception e)
             {
-                Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
             }
 
-            Result(EnumLogLevel.Info, errMsg + ThriftConfigurationResources.SUCCESS);
+            Result(EnumLogLevel.INFO, errMsg + ThriftConfigurationResources.SUCCESS);
         }
 
         /// <summary>
@@ -1586,14 +1586,14 @@ namespace JALREVEX.ThriftConfiguration
             {
                 if (e.Type != TTransportException.ExceptionType.EndOfFile)
                 {
-                    Result(EnumLogLevel.Error, errMsg + " : " + ThriftConfigurationResources.FAILED, e);
+                    Result(EnumLogLevel.ERROR, errMsg + " : " + ThriftConfigurationResources.FAILED, e);
                 }
             }
             catch (Exception e)
             {
-                Result(EnumLogLevel.Error, errMsg + " : " + ThriftConfigurationResources.FAILED, e);
+                Result(EnumLogLevel.ERROR, errMsg + " : " + ThriftConfigurationResources.FAILED, e);
             }
-            Result(EnumLogLevel.Info, errMsg + " : " + ThriftConfigurationResources.SUCCESS);
+            Result(EnumLogLevel.INFO, errMsg + " : " + ThriftConfigurationResources.SUCCESS);
         }
 
         /// <summary>
@@ -1618,15 +1618,15 @@ namespace JALREVEX.ThriftConfiguration
             {
                 if (e.Type != TTransportException.ExceptionType.EndOfFile)
                 {
-                    Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                    Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
                 }
             }
             catch (Exception e)
             {
-                Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
             }
 
-            Result(EnumLogLevel.Info, errMsg + ThriftConfigurationResources.SUCCESS);
+            Result(EnumLogLevel.INFO, errMsg + ThriftConfigurationResources.SUCCESS);
         }
 
         /// <summary>
@@ -1649,15 +1649,15 @@ namespace JALREVEX.ThriftConfiguration
             {
                 if (e.Type != TTransportException.ExceptionType.EndOfFile)
                 {
-                    Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                    Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
                 }
             }
             catch (Exception e)
             {
-                Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
             }
 
-            Result(EnumLogLevel.Info, errMsg + ThriftConfigurationResources.SUCCESS);
+            Result(EnumLogLevel.INFO, errMsg + ThriftConfigurationResources.SUCCESS);
         }
 
         /// <summary>
@@ -1680,14 +1680,14 @@ namespace JALREVEX.ThriftConfiguration
             {
                 if (e.Type != TTransportException.ExceptionType.EndOfFile)
                 {
-                    Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                    Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
                 }
             }
             catch (Exception e)
             {
-                Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
             }
-            Result(EnumLogLevel.Info, errMsg + ThriftConfigurationResources.SUCCESS);
+            Result(EnumLogLevel.INFO, errMsg + ThriftConfigurationResources.SUCCESS);
         }
 
         #endregion PUBLIC METHODS
@@ -1720,20 +1720,20 @@ namespace JALREVEX.ThriftConfiguration
                 mGenClient.config_set_params(dict);
                 param.CommandExecutionSuccess = true;
                 param.CommandExecutionResult = string.Empty;
-                Result(EnumLogLevel.Info, errMsg + ThriftConfigurationResources.SUCCESS);
+                Result(EnumLogLevel.INFO, errMsg + ThriftConfigurationResources.SUCCESS);
             }
             catch (TTransportException e)
             {
                 if (e.Type != TTransportException.ExceptionType.EndOfFile)
                 {
-                    Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                    Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
                     param.CommandExecutionSuccess = false;
                     param.CommandExecutionResult = e.Message;
                 }
             }
             catch (Exception e)
             {
-                Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
                 param.CommandExecutionSuccess = false;
                 param.CommandExecutionResult = e.Message;
             }
@@ -1769,7 +1769,7 @@ namespace JALREVEX.ThriftConfiguration
                     throw new ArgumentNullException(ThriftConfigurationResources.ERR_PARAMETER_NOT_SET);
                 }
                 mGenClient.reset_factory_settings(resetList);
-                Result(EnumLogLevel.Info, errMsg + ThriftConfigurationResources.SUCCESS);
+                Result(EnumLogLevel.INFO, errMsg + ThriftConfigurationResources.SUCCESS);
                 param.CommandExecutionResult = string.Empty;
                 param.CommandExecutionSuccess = true;
             }
@@ -1777,14 +1777,14 @@ namespace JALREVEX.ThriftConfiguration
             {
                 if (e.Type != TTransportException.ExceptionType.EndOfFile)
                 {
-                    Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                    Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
                     param.CommandExecutionSuccess = false;
                     param.CommandExecutionResult = e.Message;
                 }
             }
             catch (Exception e)
             {
-                Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
                 param.CommandExecutionResult = e.Message;
                 param.CommandExecutionSuccess = false;
             }
@@ -1814,7 +1814,7 @@ namespace JALREVEX.ThriftConfiguration
                 }
                 string fileName = Path.GetFileName(root.ConfigParameter.SetFirmwareUpgrade.FileName);
                 mFactoryClient.start_upgrade_via_USB(fileName);
-                Result(EnumLogLevel.Info, errMsg + ThriftConfigurationResources.SUCCESS);
+                Result(EnumLogLevel.INFO, errMsg + ThriftConfigurationResources.SUCCESS);
                 param.CommandExecutionResult = string.Empty;
                 param.CommandExecutionSuccess = true;
             }
@@ -1822,14 +1822,14 @@ namespace JALREVEX.ThriftConfiguration
             {
                 if (e.Type != TTransportException.ExceptionType.EndOfFile)
                 {
-                    Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                    Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
                     param.CommandExecutionSuccess = false;
                     param.CommandExecutionResult = e.Message;
                 }
             }
             catch (Exception e)
             {
-                Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
                 param.CommandExecutionSuccess = false;
                 param.CommandExecutionResult = e.Message;
             }
@@ -1860,7 +1860,7 @@ namespace JALREVEX.ThriftConfiguration
                 };
                 Terminal_configuration config = mGenClient.terminal_get_configuration(tmlConfig);
                 CreateSetIPobjectBasedonGetIPResult(responseResult, root, config, tmlConfig);
-                Result(EnumLogLevel.Info, errMsg + ThriftConfigurationResources.SUCCESS);
+                Result(EnumLogLevel.INFO, errMsg + ThriftConfigurationResources.SUCCESS);
                 param.CommandExecutionSuccess = true;
                 param.CommandExecutionResult = string.Empty;
             }
@@ -1868,14 +1868,14 @@ namespace JALREVEX.ThriftConfiguration
             {
                 if (e.Type != TTransportException.ExceptionType.EndOfFile)
                 {
-                    Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                    Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
                     param.CommandExecutionSuccess = false;
                     param.CommandExecutionResult = e.Message;
                 }
             }
             catch (Exception e)
             {
-                Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
                 param.CommandExecutionSuccess = false;
                 param.CommandExecutionResult = e.Message;
             }
@@ -1989,20 +1989,20 @@ namespace JALREVEX.ThriftConfiguration
                 mGenClient.terminal_set_configuration(ipConfigs);
                 param.CommandExecutionSuccess = true;
                 param.CommandExecutionResult = string.Empty;
-                Result(EnumLogLevel.Info, errMsg + ThriftConfigurationResources.SUCCESS);
+                Result(EnumLogLevel.INFO, errMsg + ThriftConfigurationResources.SUCCESS);
             }
             catch (TTransportException e)
             {
                 if (e.Type != TTransportException.ExceptionType.EndOfFile)
                 {
-                    Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                    Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
                     param.CommandExecutionSuccess = false;
                     param.CommandExecutionResult = e.Message;
                 }
             }
             catch (Exception e)
             {
-                Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
                 param.CommandExecutionSuccess = false;
                 param.CommandExecutionResult = e.Message;
             }
@@ -2046,20 +2046,20 @@ namespace JALREVEX.ThriftConfiguration
                 mGenClient.config_set_params(errorLogEnable);
                 param.CommandExecutionSuccess = true;
                 param.CommandExecutionResult = string.Empty;
-                Result(EnumLogLevel.Info, errMsg + ThriftConfigurationResources.SUCCESS);
+                Result(EnumLogLevel.INFO, errMsg + ThriftConfigurationResources.SUCCESS);
             }
             catch (TTransportException e)
             {
                 if (e.Type != TTransportException.ExceptionType.EndOfFile)
                 {
-                    Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                    Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
                     param.CommandExecutionSuccess = false;
                     param.CommandExecutionResult = e.Message;
                 }
             }
             catch (Exception e)
             {
-                Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
                 param.CommandExecutionSuccess = false;
                 param.CommandExecutionResult = e.Message;
             }
@@ -2097,7 +2097,7 @@ namespace JALREVEX.ThriftConfiguration
                     diagnosticsFileResult.AddRange(file_Chunk.Data);
                 }
                 while (file_Chunk.Is_last == false);
-                Result(EnumLogLevel.Info, errMsg + ThriftConfigurationResources.SUCCESS);
+                Result(EnumLogLevel.INFO, errMsg + ThriftConfigurationResources.SUCCESS);
                 param.CommandExecutionSuccess = true;
                 param.CommandExecutionResult = ThriftConfigurationResources.SUCCESSMSG_DIAGNOSTICS_FILE;
                 commandResponseResult.GetDiagnosticsFileResult = diagnosticsFileResult;
@@ -2106,14 +2106,14 @@ namespace JALREVEX.ThriftConfiguration
             {
                 if (e.Type != TTransportException.ExceptionType.EndOfFile)
                 {
-                    Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                    Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
                     param.CommandExecutionSuccess = false;
                     param.CommandExecutionResult = e.Message;
                 }
             }
             catch (Exception e)
             {
-                Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
                 param.CommandExecutionSuccess = false;
                 param.CommandExecutionResult = e.Message;
             }
@@ -2135,7 +2135,7 @@ namespace JALREVEX.ThriftConfiguration
             try
             {
                 Terminal_protocol currentProtocol = mGenClient.terminal_switch_protocol(Terminal_protocol.get_current);
-                Result(EnumLogLevel.Info, errMsg + ThriftConfigurationResources.SUCCESS);
+                Result(EnumLogLevel.INFO, errMsg + ThriftConfigurationResources.SUCCESS);
                 param.CommandExecutionSuccess = true;
                 // The protocol enum name is used as a resource key, so each Terminal_protocol
                 // value needs a matching resource string.
@@ -2145,14 +2145,14 @@ namespace JALREVEX.ThriftConfiguration
             {
                 if (e.Type != TTransportException.ExceptionType.EndOfFile)
                 {
-                    Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                    Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
                     param.CommandExecutionSuccess = false;
                     param.CommandExecutionResult = e.Message;
                 }
             }
             catch (Exception e)
             {
-                Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
                 param.CommandExecutionSuccess = false;
                 param.CommandExecutionResult = e.Message;
             }
@@ -2189,7 +2189,7 @@ namespace JALREVEX.ThriftConfiguration
                 }
 
                 mGenClient.key_reset(cryptographickeyList);
-                Result(EnumLogLevel.Info, errMsg + ThriftConfigurationResources.SUCCESS);
+                Result(EnumLogLevel.INFO, errMsg + ThriftConfigurationResources.SUCCESS);
                 param.CommandExecutionResult = string.Empty;
                 param.CommandExecutionSuccess = true;
             }
@@ -2197,14 +2197,14 @@ namespace JALREVEX.ThriftConfiguration
             {
                 if (e.Type != TTransportException.ExceptionType.EndOfFile)
                 {
-                    Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                    Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
                     param.CommandExecutionSuccess = false;
                     param.CommandExecutionResult = e.Message;
                 }
             }
             catch (Exception e)
             {
-                Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
                 param.CommandExecutionResult = e.Message;
                 param.CommandExecutionSuccess = false;
             }
@@ -2231,7 +2231,7 @@ namespace JALREVEX.ThriftConfiguration
                     throw new ArgumentNullException(ThriftConfigurationResources.ERR_PARAMETER_NOT_SET);
                 }
                 mGenClient.config_set_params(root.ConfigParameter.DeviceKeyConfigCommand.KeyConfigParamater);
-                Result(EnumLogLevel.Info, errMsg + ThriftConfigurationResources.SUCCESS);
+                Result(EnumLogLevel.INFO, errMsg + ThriftConfigurationResources.SUCCESS);
                 param.CommandExecutionSuccess = true;
                 param.CommandExecutionResult = string.Empty;
             }
@@ -2239,14 +2239,14 @@ namespace JALREVEX.ThriftConfiguration
             {
                 if (e.Type != TTransportException.ExceptionType.EndOfFile)
                 {
-                    Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                    Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
                     param.CommandExecutionSuccess = false;
                     param.CommandExecutionResult = e.Message;
                 }
             }
             catch (Exception e)
             {
-                Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
                 param.CommandExecutionSuccess = false;
                 param.CommandExecutionResult = e.Message;
             }
@@ -2273,7 +2273,7 @@ namespace JALREVEX.ThriftConfiguration
                     throw new ArgumentNullException(ThriftConfigurationResources.ERR_PARAMETER_NOT_SET);
                 }
                 mGenClient.password_set(root.ConfigParameter.PasswordCommand.Id, root.ConfigParameter.PasswordCommand.OldPasswordParameter, root.ConfigParameter.PasswordCommand.NewPasswordParameter);
-                Result(EnumLogLevel.Info, errMsg + ThriftConfigurationResources.SUCCESS);
+                Result(EnumLogLevel.INFO, errMsg + ThriftConfigurationResources.SUCCESS);
                 param.CommandExecutionSuccess = true;
                 param.CommandExecutionResult = string.Empty;
             }
@@ -2281,14 +2281,14 @@ namespace JALREVEX.ThriftConfiguration
             {
                 if (e.Type != TTransportException.ExceptionType.EndOfFile)
                 {
-                    Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                    Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
                     param.CommandExecutionSuccess = false;
                     param.CommandExecutionResult = e.Message;
                 }
             }
             catch (Exception e)
             {
-                Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
                 param.CommandExecutionSuccess = false;
                 param.CommandExecutionResult = e.Message;
             }
@@ -2319,7 +2319,7 @@ namespace JALREVEX.ThriftConfiguration
                     Wifi_settings = root.ConfigParameter.WifiAccessPointCommand.WIFISettings
                 };
                 mGenClient.terminal_set_configuration(tmlConfig);
-                Result(EnumLogLevel.Info, errMsg + ThriftConfigurationResources.SUCCESS);
+                Result(EnumLogLevel.INFO, errMsg + ThriftConfigurationResources.SUCCESS);
                 param.CommandExecutionSuccess = true;
                 param.CommandExecutionResult = string.Empty;
             }
@@ -2327,14 +2327,14 @@ namespace JALREVEX.ThriftConfiguration
             {
                 if (e.Type != TTransportException.ExceptionType.EndOfFile)
                 {
-                    Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                    Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
                     param.CommandExecutionSuccess = false;
                     param.CommandExecutionResult = e.Message;
                 }
             }
             catch (Exception e)
             {
-                Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
                 param.CommandExecutionSuccess = false;
                 param.CommandExecutionResult = e.Message;
             }
@@ -2365,7 +2365,7 @@ namespace JALREVEX.ThriftConfiguration
                     Serial_params = root.ConfigParameter.SerialSettingCommand.SerialSetting
                 };
                 mGenClient.terminal_set_configuration(tmlConfig);
-                Result(EnumLogLevel.Info, errMsg + ThriftConfigurationResources.SUCCESS);
+                Result(EnumLogLevel.INFO, errMsg + ThriftConfigurationResources.SUCCESS);
                 param.CommandExecutionSuccess = true;
                 param.CommandExecutionResult = string.Empty;
             }
@@ -2373,14 +2373,14 @@ namespace JALREVEX.ThriftConfiguration
             {
                 if (e.Type != TTransportException.ExceptionType.EndOfFile)
                 {
-                    Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                    Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
                     param.CommandExecutionSuccess = false;
                     param.CommandExecutionResult = e.Message;
                 }
             }
             catch (Exception e)
             {
-                Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
                 param.CommandExecutionSuccess = false;
                 param.CommandExecutionResult = e.Message;
             }
@@ -2417,7 +2417,7 @@ namespace JALREVEX.ThriftConfiguration
                         Ip_settings = root.ConfigParameter.IpSettingCommand.IpSettings[i]
                     };
                     mGenClient.terminal_set_configuration(tmlConfig);
-                    Result(EnumLogLevel.Info, errMsg + "(" + tmlConfig.Ip_settings.Ip_version.ToString() + ") :" + ThriftConfigurationResources.SUCCESS);
+                    Result(EnumLogLevel.INFO, errMsg + "(" + tmlConfig.Ip_settings.Ip_version.ToString() + ") :" + ThriftConfigurationResources.SUCCESS);
                 }
 
                 param.CommandExecutionSuccess = true;
@@ -2427,14 +2427,14 @@ namespace JALREVEX.ThriftConfiguration
             {
                 if (e.Type != TTransportException.ExceptionType.EndOfFile)
                 {
-                    Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                    Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
                     param.CommandExecutionSuccess = false;
                     param.CommandExecutionResult = e.Message;
                 }
             }
             catch (Exception e)
             {
-                Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
                 param.CommandExecutionSuccess = false;
                 param.CommandExecutionResult = e.Message;
             }
@@ -2465,7 +2465,7 @@ namespace JALREVEX.ThriftConfiguration
                     Mobile_nw_settings = root.ConfigParameter.MobileSettingCommand.MobileNetworkSetting
                 };
                 mGenClient.terminal_set_configuration(tmlConfig);
-                Result(EnumLogLevel.Info, errMsg + ThriftConfigurationResources.SUCCESS);
+                Result(EnumLogLevel.INFO, errMsg + ThriftConfigurationResources.SUCCESS);
                 param.CommandExecutionSuccess = true;
                 param.CommandExecutionResult = string.Empty;
             }
@@ -2473,14 +2473,14 @@ namespace JALREVEX.ThriftConfiguration
             {
                 if (e.Type != TTransportException.ExceptionType.EndOfFile)
                 {
-                    Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                    Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
                     param.CommandExecutionSuccess = false;
                     param.CommandExecutionResult = e.Message;
                 }
             }
             catch (Exception e)
             {
-                Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
                 param.CommandExecutionSuccess = false;
                 param.CommandExecutionResult = e.Message;
             }
@@ -2507,7 +2507,7 @@ namespace JALREVEX.ThriftConfiguration
                     throw new ArgumentNullException(ThriftConfigurationResources.ERR_PARAMETER_NOT_SET);
                 }
                 mGenClient.holiday_schedule_store(root.ConfigParameter.HolidayScheduleCommand.HolidayScheduleParamater);
-                Result(EnumLogLevel.Info, errMsg + ThriftConfigurationResources.SUCCESS);
+                Result(EnumLogLevel.INFO, errMsg + ThriftConfigurationResources.SUCCESS);
                 param.CommandExecutionSuccess = true;
                 param.CommandExecutionResult = string.Empty;
             }
@@ -2515,14 +2515,14 @@ namespace JALREVEX.ThriftConfiguration
             {
                 if (e.Type != TTransportException.ExceptionType.EndOfFile)
                 {
-                    Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                    Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
                     param.CommandExecutionSuccess = false;
                     param.CommandExecutionResult = ThriftConfigurationResources.CONSTANT_HOLIDAY_SCHEDULE + ThriftConfigurationResources.CONST_ERROR + " : " + e.Message;
                 }
             }
             catch (Exception e)
             {
-                Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
                 param.CommandExecutionSuccess = false;
                 param.CommandExecutionResult = ThriftConfigurationResources.CONSTANT_HOLIDAY_SCHEDULE + ThriftConfigurationResources.CONST_ERROR + " : " + e.Message;
             }
@@ -2549,7 +2549,7 @@ namespace JALREVEX.ThriftConfiguration
                     throw new ArgumentNullException(ThriftConfigurationResources.ERR_PARAMETER_NOT_SET);
                 }
                 mGenClient.access_schedule_store(root.ConfigParameter.AccessScheduleCommand.AccessScheduleParamater);
-                Result(EnumLogLevel.Info, errMsg + ThriftConfigurationResources.SUCCESS);
+                Result(EnumLogLevel.INFO, errMsg + ThriftConfigurationResources.SUCCESS);
                 param.CommandExecutionSuccess = true;
                 param.CommandExecutionResult = string.Empty;
             }
@@ -2557,14 +2557,14 @@ namespace JALREVEX.ThriftConfiguration
             {
                 if (e.Type != TTransportException.ExceptionType.EndOfFile)
                 {
-                    Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                    Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
                     param.CommandExecutionSuccess = false;
                     param.CommandExecutionResult = ThriftConfigurationResources.CONSTANT_ACCESS_SCHEDULE + ThriftConfigurationResources.CONST_ERROR + " : " + e.Message;
                 }
             }
             catch (Exception e)
             {
-                Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
                 param.CommandExecutionSuccess = false;
                 param.CommandExecutionResult = ThriftConfigurationResources.CONSTANT_ACCESS_SCHEDULE + ThriftConfigurationResources.CONST_ERROR + " : " + e.Message;
             }
@@ -2591,7 +2591,7 @@ namespace JALREVEX.ThriftConfiguration
                     throw new ArgumentNullException(ThriftConfigurationResources.ERR_PARAMETER_NOT_SET);
                 }
                 mGenClient.door_open_schedule_store(root.ConfigParameter.DoorOpenScheduleCommand.DoorOpenScheduleParamater);
-                Result(EnumLogLevel.Info, errMsg + ThriftConfigurationResources.SUCCESS);
+                Result(EnumLogLevel.INFO, errMsg + ThriftConfigurationResources.SUCCESS);
                 param.CommandExecutionSuccess = true;
                 param.CommandExecutionResult = string.Empty;
             }
@@ -2599,14 +2599,14 @@ namespace JALREVEX.ThriftConfiguration
             {
                 if (e.Type != TTransportException.ExceptionType.EndOfFile)
                 {
-                    Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                    Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
                     param.CommandExecutionSuccess = false;
                     param.CommandExecutionResult = ThriftConfigurationResources.CONSTANT_DOOR_OPEN_SCHEDULE + ThriftConfigurationResources.CONST_ERROR + " : " + e.Message;
                 }
             }
             catch (Exception e)
             {
-                Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
                 param.CommandExecutionSuccess = false;
                 param.CommandExecutionResult = ThriftConfigurationResources.CONSTANT_DOOR_OPEN_SCHEDULE + ThriftConfigurationResources.CONST_ERROR + " : " + e.Message;
             }
@@ -2635,7 +2635,7 @@ namespace JALREVEX.ThriftConfiguration
 
                 mGenClient.events_set_config(root.ConfigParameter.EventConfigurationCommand.EventConfigParam);
 
-                Result(EnumLogLevel.Info, errMsg + ThriftConfigurationResources.SUCCESS);
+                Result(EnumLogLevel.INFO, errMsg + ThriftConfigurationResources.SUCCESS);
                 param.CommandExecutionSuccess = true;
                 param.CommandExecutionResult = string.Empty;
             }
@@ -2643,14 +2643,14 @@ namespace JALREVEX.ThriftConfiguration
             {
                 if (e.Type != TTransportException.ExceptionType.EndOfFile)
                 {
-                    Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                    Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
                     param.CommandExecutionSuccess = false;
                     param.CommandExecutionResult = e.Message;
                 }
             }
             catch (Exception e)
             {
-                Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
                 param.CommandExecutionSuccess = false;
                 param.CommandExecutionResult = e.Message;
             }
@@ -2679,7 +2679,7 @@ namespace JALREVEX.ThriftConfiguration
 
                 mGenClient.job_code_load_lists(root.ConfigParameter.JobCodeConfigurationCommand.JobCodeCommandParameter);
 
-                Result(EnumLogLevel.Info, errMsg + ThriftConfigurationResources.SUCCESS);
+                Result(EnumLogLevel.INFO, errMsg + ThriftConfigurationResources.SUCCESS);
                 param.CommandExecutionSuccess = true;
                 param.CommandExecutionResult = string.Empty;
             }
@@ -2687,14 +2687,14 @@ namespace JALREVEX.ThriftConfiguration
             {
                 if (e.Type != TTransportException.ExceptionType.EndOfFile)
                 {
-                    Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                    Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
                     param.CommandExecutionSuccess = false;
                     param.CommandExecutionResult = e.Message;
                 }
             }
             catch (Exception e)
             {
-                Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
                 param.CommandExecutionSuccess = false;
                 param.CommandExecutionResult = e.Message;
             }
@@ -2721,7 +2721,7 @@ namespace JALREVEX.ThriftConfiguration
                     throw new ArgumentNullException(ThriftConfigurationResources.ERR_PARAMETER_NOT_SET);
                 }
                 mGenClient.config_set_video_phone_params(root.ConfigParameter.VideoCommand.VideoCommandParameter);
-                Result(EnumLogLevel.Info, errMsg + ThriftConfigurationResources.SUCCESS);
+                Result(EnumLogLevel.INFO, errMsg + ThriftConfigurationResources.SUCCESS);
                 param.CommandExecutionSuccess = true;
                 param.CommandExecutionResult = string.Empty;
             }
@@ -2729,14 +2729,14 @@ namespace JALREVEX.ThriftConfiguration
             {
                 if (e.Type != TTransportException.ExceptionType.EndOfFile)
                 {
-                    Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                    Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
                     param.CommandExecutionSuccess = false;
                     param.CommandExecutionResult = e.Message;
                 }
             }
             catch (Exception e)
             {
-                Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
                 param.CommandExecutionSuccess = false;
                 param.CommandExecutionResult = e.Message;
             }
@@ -2763,7 +2763,7 @@ namespace JALREVEX.ThriftConfiguration
                     throw new ArgumentNullException(ThriftConfigurationResources.ERR_PARAMETER_NOT_SET);
                 }
                 mGenClient.config_set_params(root.ConfigParameter.WiegandConfigCommand.KeyConfigParamater);
-                Result(EnumLogLevel.Info, errMsg + ThriftConfigurationResources.SUCCESS);
+                Result(EnumLogLevel.INFO, errMsg + ThriftConfigurationResources.SUCCESS);
                 param.CommandExecutionSuccess = true;
                 param.CommandExecutionResult = string.Empty;
             }
@@ -2771,14 +2771,14 @@ namespace JALREVEX.ThriftConfiguration
             {
                 if (e.Type != TTransportException.ExceptionType.EndOfFile)
                 {
-                    Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                    Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
                     param.CommandExecutionSuccess = false;
                     param.CommandExecutionResult = e.Message;
                 }
             }
             catch (Exception e)
             {
-                Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
                 param.CommandExecutionSuccess = false;
                 param.CommandExecutionResult = e.Message;
             }
@@ -2805,7 +2805,7 @@ namespace JALREVEX.ThriftConfiguration
                     throw new ArgumentNullException(ThriftConfigurationResources.ERR_PARAMETER_NOT_SET);
                 }
                 mGenClient.config_set_params(root.ConfigParameter.ControllerFeedbackCommand.KeyConfigParamater);
-                Result(EnumLogLevel.Info, errMsg + ThriftConfigurationResources.SUCCESS);
+                Result(EnumLogLevel.INFO, errMsg + ThriftConfigurationResources.SUCCESS);
                 param.CommandExecutionSuccess = true;
                 param.CommandExecutionResult = string.Empty;
             }
@@ -2813,14 +2813,14 @@ namespace JALREVEX.ThriftConfiguration
             {
                 if (e.Type != TTransportException.ExceptionType.EndOfFile)
                 {
-                    Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                    Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
                     param.CommandExecutionSuccess = false;
                     param.CommandExecutionResult = e.Message;
                 }
             }
             catch (Exception e)
             {
-                Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
                 param.CommandExecutionSuccess = false;
                 param.CommandExecutionResult = e.Message;
             }
@@ -2847,7 +2847,7 @@ namespace JALREVEX.ThriftConfiguration
                     throw new ArgumentNullException(ThriftConfigurationResources.ERR_PARAMETER_NOT_SET);
                 }
                 mGenClient.config_set_params(root.ConfigParameter.UserControllerCommand.KeyConfigParamater);
-                Result(EnumLogLevel.Info, errMsg + ThriftConfigurationResources.SUCCESS);
+                Result(EnumLogLevel.INFO, errMsg + ThriftConfigurationResources.SUCCESS);
                 param.CommandExecutionSuccess = true;
                 param.CommandExecutionResult = string.Empty;
             }
@@ -2855,14 +2855,14 @@ namespace JALREVEX.ThriftConfiguration
             {
                 if (e.Type != TTransportException.ExceptionType.EndOfFile)
                 {
-                    Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                    Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
                     param.CommandExecutionSuccess = false;
                     param.CommandExecutionResult = e.Message;
                 }
             }
             catch (Exception e)
             {
-                Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
                 param.CommandExecutionSuccess = false;
                 param.CommandExecutionResult = e.Message;
             }
@@ -2894,9 +2894,9 @@ namespace JALREVEX.ThriftConfiguration
                     Date_time_settings = new Time_local_date_time_settings
                     {
                         Time_zone = new Time_time_zone(),
-                        Date_display_type = (Date_display_type)root.ConfigParameter.DateTimeCommand.DateDispFormatType,
-                        Time_display_type = (Time_display_type)root.ConfigParameter.DateTimeCommand.TimeDispFormatType,
-                        Hour_display_type = (Hour_display_type)root.ConfigParameter.DateTimeCommand.TimeHourDispType
+                        Date_display_type = (Date_display_format_type)root.ConfigParameter.DateTimeCommand.DateDispFormatType,
+                        Time_display_type = (Time_display_format_type)root.ConfigParameter.DateTimeCommand.TimeDispFormatType,
+                        Hour_display_type = (Time_hour_display_type)root.ConfigParameter.DateTimeCommand.TimeHourDispType
 
                     }
                 };
@@ -2905,8 +2905,8 @@ namespace JALREVEX.ThriftConfiguration
                 {
                     Daylight_start_month = root.ConfigParameter.DateTimeCommand.DaylightStartMonth,
                     Daylight_end_month = root.ConfigParameter.DateTimeCommand.DaylightEndMonth,
-                    Daylight_start_day_in_week = (Week_day)root.ConfigParameter.DateTimeCommand.DaylightStartDayInWeek,
-                    Daylight_end_day_in_week = (Week_day)root.ConfigParameter.DateTimeCommand.DaylightEndDayInWeek,
+                    Daylight_start_day_in_week = (Day_in_week)root.ConfigParameter.DateTimeCommand.DaylightStartDayInWeek,
+                    Daylight_end_day_in_week = (Day_in_week)root.ConfigParameter.DateTimeCommand.DaylightEndDayInWeek,
                     Daylight_start_week_in_month = (sbyte)root.ConfigParameter.DateTimeCommand.DaylightStartWeekInMonth,
                     Daylight_end_week_in_month = (sbyte)root.ConfigParameter.DateTimeCommand.DaylightEndWeekInMonth,
                     Daylight_start_hour_of_day = (Int16)root.ConfigParameter.DateTimeCommand.DaylightStartHourOfDay,
@@ -2919,7 +2919,7 @@ namespace JALREVEX.ThriftConfiguration
                     tmlConfig.Date_time_settings.Time_zone.Predefined_time_zone_UTF8 = root.ConfigParameter.DateTimeCommand.PredefinedTimeZone;
                 }
                 mGenClient.terminal_set_configuration(tmlConfig);
-                Result(EnumLogLevel.Info, errMsg + ThriftConfigurationResources.SUCCESS);
+                Result(EnumLogLevel.INFO, errMsg + ThriftConfigurationResources.SUCCESS);
                 param.CommandExecutionSuccess = true;
                 param.CommandExecutionResult = string.Empty;
             }
@@ -2927,14 +2927,14 @@ namespace JALREVEX.ThriftConfiguration
             {
                 if (e.Type != TTransportException.ExceptionType.EndOfFile)
                 {
-                    Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                    Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
                     param.CommandExecutionSuccess = false;
                     param.CommandExecutionResult = e.Message;
                 }
             }
             catch (Exception e)
             {
-                Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
                 param.CommandExecutionSuccess = false;
                 param.CommandExecutionResult = e.Message;
             }
@@ -2981,7 +2981,7 @@ namespace JALREVEX.ThriftConfiguration
                         mGenClient.file_load(fileDetails, filechunk);
                     }
 
-                    Result(EnumLogLevel.Info, errMsg + ThriftConfigurationResources.SUCCESS);
+                    Result(EnumLogLevel.INFO, errMsg + ThriftConfigurationResources.SUCCESS);
                     param.CommandExecutionSuccess = true;
                     param.CommandExecutionResult = ThriftConfigurationResources.CONST_FILE_NAME + " : " + fileDetails.Name_UTF8 + "  " + ThriftConfigurationResources.CONST_FILE_SUBTYPE + " : " + fileDetails.Subtype.ToString();
                 }
@@ -2989,14 +2989,14 @@ namespace JALREVEX.ThriftConfiguration
                 {
                     if (e.Type != TTransportException.ExceptionType.EndOfFile)
                     {
-                        Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                        Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
                         param.CommandExecutionSuccess = false;
                         param.CommandExecutionResult = ThriftConfigurationResources.CONST_FILE_NAME + " : " + fileDetails.Name_UTF8 + "  " + ThriftConfigurationResources.CONST_FILE_SUBTYPE + " : " + fileDetails.Subtype.ToString() + "  " + ThriftConfigurationResources.CONST_ERROR + " : " + e.Message;
                     }
                 }
                 catch (Exception e)
                 {
-                    Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                    Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
                     param.CommandExecutionSuccess = false;
                     param.CommandExecutionResult = ThriftConfigurationResources.CONST_FILE_NAME + " : " + fileDetails.Name_UTF8 + "  " + ThriftConfigurationResources.CONST_FILE_SUBTYPE + " : " + fileDetails.Subtype.ToString() + "  " + ThriftConfigurationResources.CONST_ERROR + " : " + e.Message;
                 }
@@ -3031,7 +3031,7 @@ namespace JALREVEX.ThriftConfiguration
                 {
                     mGenClient.passphrase_set(Passphrase_id.SSL_profile_1, root.ConfigParameter.PassphraseCommand.pwdPassphraseSSLProfile1);
                 }
-                Result(EnumLogLevel.Info, errMsg + ThriftConfigurationResources.SUCCESS);
+                Result(EnumLogLevel.INFO, errMsg + ThriftConfigurationResources.SUCCESS);
                 param.CommandExecutionSuccess = true;
                 param.CommandExecutionResult = string.Empty;
             }
@@ -3039,14 +3039,14 @@ namespace JALREVEX.ThriftConfiguration
             {
                 if (e.Type != TTransportException.ExceptionType.EndOfFile)
                 {
-                    Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                    Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
                     param.CommandExecutionSuccess = false;
                     param.CommandExecutionResult = e.Message;
                 }
             }
             catch (Exception e)
             {
-                Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
                 param.CommandExecutionSuccess = false;
                 param.CommandExecutionResult = e.Message;
             }
@@ -3073,7 +3073,7 @@ namespace JALREVEX.ThriftConfiguration
                     throw new ArgumentNullException(ThriftConfigurationResources.ERR_PARAMETER_NOT_SET);
                 }
                 mGenClient.config_set_params(root.ConfigParameter.ContactlessCardCommand.KeyConfigParamater);
-                Result(EnumLogLevel.Info, errMsg + ThriftConfigurationResources.SUCCESS);
+                Result(EnumLogLevel.INFO, errMsg + ThriftConfigurationResources.SUCCESS);
                 param.CommandExecutionSuccess = true;
                 param.CommandExecutionResult = string.Empty;
             }
@@ -3081,14 +3081,14 @@ namespace JALREVEX.ThriftConfiguration
             {
                 if (e.Type != TTransportException.ExceptionType.EndOfFile)
                 {
-                    Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                    Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
                     param.CommandExecutionSuccess = false;
                     param.CommandExecutionResult = e.Message;
                 }
             }
             catch (Exception e)
             {
-                Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
                 param.CommandExecutionSuccess = false;
                 param.CommandExecutionResult = e.Message;
             }
@@ -3139,14 +3139,14 @@ namespace JALREVEX.ThriftConfiguration
                     // address text in the result.
                     param.CommandExecutionResult = ThriftConfigurationResources.CONST_START_IP + " :  " + startip + "  " + ThriftConfigurationResources.CONST_END_IP + " : " + endip;
                 }
-                Result(EnumLogLevel.Info, errMsg + ThriftConfigurationResources.SUCCESS);
+                Result(EnumLogLevel.INFO, errMsg + ThriftConfigurationResources.SUCCESS);
                 param.CommandExecutionSuccess = true;
             }
             catch (TTransportException e)
             {
                 if (e.Type != TTransportException.ExceptionType.EndOfFile)
                 {
-                    Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                    Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
                     param.CommandExecutionSuccess = false;
                     if (ip != null)
                     {
@@ -3160,7 +3160,7 @@ namespace JALREVEX.ThriftConfiguration
             }
             catch (Exception e)
             {
-                Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
                 param.CommandExecutionSuccess = false;
                 if (ip != null)
                 {
@@ -3219,7 +3219,7 @@ namespace JALREVEX.ThriftConfiguration
                     crypto_Keys.Usb_script_keys = root.ConfigParameter.ContactlessKeyConfigCommand.USB_keys;
                 }
                 mGenClient.key_load(crypto_Keys);
-                Result(EnumLogLevel.Info, errMsg + ThriftConfigurationResources.SUCCESS);
+                Result(EnumLogLevel.INFO, errMsg + ThriftConfigurationResources.SUCCESS);
                 param.CommandExecutionSuccess = true;
                 param.CommandExecutionResult = string.Empty;
             }
@@ -3227,14 +3227,14 @@ namespace JALREVEX.ThriftConfiguration
             {
                 if (e.Type != TTransportException.ExceptionType.EndOfFile)
                 {
-                    Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                    Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
                     param.CommandExecutionSuccess = false;
                     param.CommandExecutionResult = e.Message;
                 }
             }
             catch (Exception e)
             {
-                Result(EnumLogLevel.Error, errMsg + ThriftConfigurationResources.FAILED, e);
+                Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, e);
                 param.CommandExecutionSuccess = false;
                 param.CommandExecutionResult = e.Message;
             }
@@ -3253,7 +3253,7 @@ namespace JALREVEX.ThriftConfiguration
             // For errors, the exception is logged first, either as text with its stack trace or as
             // the exception object, depending on PrintStackTrace. The message line is then logged
             // at the given level in every case.
-            if (level == EnumLogLevel.Error)
+            if (level == EnumLogLevel.ERROR)
             {
 
                 if (ex != null)
@@ -3261,11 +3261,11 @@ namespace JALREVEX.ThriftConfiguration
                     if (isStackTraceLogged)
                     {
 
-                        mPluginHost.Log(EnumLogLevel.Error, ex.Message + "\n" + ex.StackTrace, null);
+                        mPluginHost.Log(EnumLogLevel.ERROR, ex.Message + "\n" + ex.StackTrace, null);
                     }
                     else
                     {
-                        mPluginHost.Log(EnumLogLevel.Error, String.Empty, ex);
+                        mPluginHost.Log(EnumLogLevel.ERROR, String.Empty, ex);
                     }
                 }
             }

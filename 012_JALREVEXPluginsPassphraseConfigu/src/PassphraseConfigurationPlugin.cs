@@ -22,9 +22,7 @@ namespace JALREVEX.Plugins.PassphraseConfigurationTabFeature
         public PassphraseConfigurationPlugin()
         {
             mResourceManager = new ResourceManager("JALREVEX.Plugins.PassphraseConfigurationTabFeature.Resources.PassphraseConfigurationResource",  Assembly.GetExecutingAssembly());
-            // Looks up RESET_BUTTON, which has no matching entry in the resource class shown, so
-            // the name may be null.
-            _name = mResourceManager.GetString("RESET_BUTTON");
+            _name = mResourceManager.GetString("CONFIG_PASSWORD_FEATURE_NAME");
             // Throws at construction if the PrintStackTrace app setting is missing or is not
             // "true" or "false".
             isStackTraceLogged = Boolean.Parse(System.Configuration.ConfigurationManager.AppSettings["PrintStackTrace"].ToString());
@@ -75,12 +73,12 @@ namespace JALREVEX.Plugins.PassphraseConfigurationTabFeature
             }
             catch (DeviceException deEx)
             {
-                Result(EnumLogLevel.LOGLEVEL_ERROR, string.Empty, deEx);
+                Result(EnumLogLevel.ERROR, string.Empty, deEx);
                 return false;
             }
             catch (System.Exception ex)
             {
-                Result(EnumLogLevel.LOGLEVEL_ERROR, string.Empty, ex);
+                Result(EnumLogLevel.ERROR, string.Empty, ex);
                 return false;
             }
         }
@@ -111,15 +109,15 @@ namespace JALREVEX.Plugins.PassphraseConfigurationTabFeature
         /// </summary>
         internal void Result(EnumLogLevel level, string data, Exception ex = null)
         {
-            if(level == EnumLogLevel.LOGLEVEL_ERROR && ex != null)
+            if(level == EnumLogLevel.ERROR && ex != null)
             {
                 if (isStackTraceLogged)
                 {
-                    PluginHost.Log(EnumLogLevel.LOGLEVEL_ERROR, ex.Message + "\n" + ex.StackTrace, null);
+                    PluginHost.Log(EnumLogLevel.ERROR, ex.Message + "\n" + ex.StackTrace, null);
                 }
                 else
                 {
-                    PluginHost.Log(EnumLogLevel.LOGLEVEL_ERROR, string.Empty, ex);
+                    PluginHost.Log(EnumLogLevel.ERROR, string.Empty, ex);
                 }
             }
             mPluginHost.Log(level, data, null);

@@ -156,8 +156,8 @@ namespace JALREVEX.Plugins.PassphraseConfigurationTabFeature
         private void btn_ChangePassphrase_Click(object sender, RoutedEventArgs e)
         {
             // The finally block always resets the cursor, including on the early returns below.
-            // The Free calls before each message box free it while the dialog is open.
-            GeneralMethods.CursorAnimation(CusorState.Busy);
+            // The Normal calls before each message box free it while the dialog is open.
+            GeneralMethods.CursorAnimation(CusorState.Wait);
             try
             {
                 if (!ValidateUI())
@@ -175,17 +175,17 @@ namespace JALREVEX.Plugins.PassphraseConfigurationTabFeature
                 // the view.
                 if (mPassphrasePlugin.ChangePassphrase(device, PassphraseID.ID, pwdPassphrase.Password))
                 {
-                    GeneralMethods.CursorAnimation(CusorState.Free);
+                    GeneralMethods.CursorAnimation(CusorState.Normal);
                     MessageBox.Show(mResourceManager.GetString("INFOMSG_PASSPHRASE_CHANGE_SUCCESSFUL"), mResourceManager.GetString("MESSAGE_HEADER"), MessageBoxButton.OK, MessageBoxImage.Information);
                     log = log + mResourceManager.GetString("SUCCESS");
-                    mPassphrasePlugin.Result(EnumLogLevel.LOGLEVEL_INFO, log);
+                    mPassphrasePlugin.Result(EnumLogLevel.INFO, log);
                 }
                 else
                 {
-                    GeneralMethods.CursorAnimation(CusorState.Free);
+                    GeneralMethods.CursorAnimation(CusorState.Normal);
                     MessageBox.Show(mResourceManager.GetString("ERRMSG_PASSPHRASE_CHANGE_FAILED"), mResourceManager.GetString("MESSAGE_HEADER"), MessageBoxButton.OK, MessageBoxImage.Stop);
                     log = log + mResourceManager.GetString("FAILED");
-                    mPassphrasePlugin.Result(EnumLogLevel.LOGLEVEL_ERROR, log);
+                    mPassphrasePlugin.Result(EnumLogLevel.ERROR, log);
                 }
                 // Clears the inputs after either outcome. The exception path skips this, so the
                 // entries stay.
@@ -193,11 +193,11 @@ namespace JALREVEX.Plugins.PassphraseConfigurationTabFeature
             }
             catch (System.Exception ex)
             {
-                mPassphrasePlugin.Result(EnumLogLevel.LOGLEVEL_ERROR, string.Empty, ex);
+                mPassphrasePlugin.Result(EnumLogLevel.ERROR, string.Empty, ex);
             }
             finally
             {
-                GeneralMethods.CursorAnimation(CusorState.Free);
+                GeneralMethods.CursorAnimation(CusorState.Normal);
             }
         }
 

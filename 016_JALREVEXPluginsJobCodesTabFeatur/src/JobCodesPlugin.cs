@@ -92,7 +92,7 @@ namespace JALREVEX.Plugins.JobCodesTabFeature
             }
             catch (Exception exc)
             {
-                this.Result(EnumLogLevel.Error, GeneralMethods.GetMACIExceptionCode(exc), exc);
+                this.Result(EnumLogLevel.ERROR, GeneralMethods.GetMACIExceptionCode(exc), exc);
                 return false;
             }
         }
@@ -110,7 +110,7 @@ namespace JALREVEX.Plugins.JobCodesTabFeature
             }
             catch (Exception exc)
             {
-                this.Result(EnumLogLevel.Error, GeneralMethods.GetMACIExceptionCode(exc), exc);
+                this.Result(EnumLogLevel.ERROR, GeneralMethods.GetMACIExceptionCode(exc), exc);
                 // On failure the out list is null, not empty; callers must test the return value
                 // before using it.
                 list = null;
@@ -130,7 +130,7 @@ namespace JALREVEX.Plugins.JobCodesTabFeature
             }
             catch (Exception exc)
             {
-                this.Result(EnumLogLevel.Error, GeneralMethods.GetMACIExceptionCode(exc), exc);
+                this.Result(EnumLogLevel.ERROR, GeneralMethods.GetMACIExceptionCode(exc), exc);
                 list = null;
                 return false;
             }
@@ -149,7 +149,7 @@ namespace JALREVEX.Plugins.JobCodesTabFeature
             }
             catch (Exception exc)
             {
-                this.Result(EnumLogLevel.Error, GeneralMethods.GetMACIExceptionCode(exc), exc);
+                this.Result(EnumLogLevel.ERROR, GeneralMethods.GetMACIExceptionCode(exc), exc);
                 return false;
             }
         }
@@ -166,7 +166,7 @@ namespace JALREVEX.Plugins.JobCodesTabFeature
             }
             catch (Exception exc)
             {
-                this.Result(EnumLogLevel.Error, GeneralMethods.GetMACIExceptionCode(exc), exc);
+                this.Result(EnumLogLevel.ERROR, GeneralMethods.GetMACIExceptionCode(exc), exc);
                 return false;
             }
         }
@@ -181,12 +181,12 @@ namespace JALREVEX.Plugins.JobCodesTabFeature
         {
             // Errors with an exception log it once more before the message: as text with the stack
             // trace when enabled, otherwise as the exception object with no text.
-            if (level == EnumLogLevel.Error && ex != null)
+            if (level == EnumLogLevel.ERROR && ex != null)
             {
                 if (isStackTraceLogged)
-                    PluginHost.Log(EnumLogLevel.Error, ex.Message + "\n" + ex.StackTrace, null);
+                    PluginHost.Log(EnumLogLevel.ERROR, ex.Message + "\n" + ex.StackTrace, null);
                 else
-                    PluginHost.Log(EnumLogLevel.Error, string.Empty, ex);
+                    PluginHost.Log(EnumLogLevel.ERROR, string.Empty, ex);
             }
             PluginHost.Log(level, data, null);
         }

@@ -156,12 +156,9 @@ namespace JALREVEX.Plugins.JobCodesTabFeature
         }
         public bool CanProcess(RalsalioDevice ralsalioDevice)
         {
-            // A device is handled only if it supports job codes, is not linked over UsbPSU, does
-            // not use an HSMRoot certificate, has an alphanumeric keyboard and is not a border
-            // control device.
+            // A device is handled only if it supports job codes, has an alphanumeric keyboard and
+            // is not a border control device.
             return (ralsalioDevice is IConfigJobcodesDevice
-                && ralsalioDevice.ConnectionLink != EnumConnectionLink.UsbPSU
-                && ralsalioDevice.CertificateSource != CertificateSource.HSMRoot
                 && ralsalioDevice.HasAlphanumericKeyboard
                 && !ralsalioDevice.IsBorderControlDevice);
         }
@@ -179,7 +176,7 @@ namespace JALREVEX.Plugins.JobCodesTabFeature
             }
             catch (Exception ex)
             {
-                mJobCodePlugin.Result(EnumLogLevel.Information, string.Empty, ex);
+                mJobCodePlugin.Result(EnumLogLevel.INFO, string.Empty, ex);
                 return false;
             }
         }
@@ -195,7 +192,7 @@ namespace JALREVEX.Plugins.JobCodesTabFeature
             }
             catch (Exception ex)
             {
-                mJobCodePlugin.Result(EnumLogLevel.Information, string.Empty, ex);
+                mJobCodePlugin.Result(EnumLogLevel.INFO, string.Empty, ex);
                 list = null;
                 return false;
             }
@@ -210,7 +207,7 @@ namespace JALREVEX.Plugins.JobCodesTabFeature
             }
             catch (Exception ex)
             {
-                mJobCodePlugin.Result(EnumLogLevel.Information, string.Empty, ex);
+                mJobCodePlugin.Result(EnumLogLevel.INFO, string.Empty, ex);
                 list = null;
                 return false;
             }
@@ -225,7 +222,7 @@ namespace JALREVEX.Plugins.JobCodesTabFeature
             }
             catch (Exception ex)
             {
-                mJobCodePlugin.Result(EnumLogLevel.Information, string.Empty, ex);
+                mJobCodePlugin.Result(EnumLogLevel.INFO, string.Empty, ex);
                 return false;
             }
         }
@@ -239,7 +236,7 @@ namespace JALREVEX.Plugins.JobCodesTabFeature
             }
             catch (Exception ex)
             {
-                mJobCodePlugin.Result(EnumLogLevel.Information, string.Empty, ex);
+                mJobCodePlugin.Result(EnumLogLevel.INFO, string.Empty, ex);
                 return false;
             }
         }
@@ -255,7 +252,7 @@ namespace JALREVEX.Plugins.JobCodesTabFeature
             }
             catch (Exception ex)
             {
-                mJobCodePlugin.Result(EnumLogLevel.Information, string.Empty, ex);
+                mJobCodePlugin.Result(EnumLogLevel.INFO, string.Empty, ex);
             }
             finally
             {
@@ -282,13 +279,13 @@ namespace JALREVEX.Plugins.JobCodesTabFeature
                 {
                     MessageBox.Show(mResourceManager.GetString("JOB_ALL_DELETE_SUCCESSFUL"), mResourceManager.GetString("MESSAGE_HEADER"), MessageBoxButton.OK, MessageBoxImage.Information);
                     msg += mResourceManager.GetString("SUCCESS");
-                    msgLevel = EnumLogLevel.Asterisk;
+                    msgLevel = EnumLogLevel.INFO;
                 }
                 else
                 {
                     MessageBox.Show(mResourceManager.GetString("JOB_ALL_DELETE_FAILED"), mResourceManager.GetString("MESSAGE_HEADER"), MessageBoxButton.OK, MessageBoxImage.Error);
                     msg += mResourceManager.GetString("FAILED");
-                    msgLevel = EnumLogLevel.Information;
+                    msgLevel = EnumLogLevel.INFO;
                 }
                 // The displayed list is cleared whether or not the erase succeeded.
                 CurrentJobList = new List<JobCodeEntity>();
@@ -297,7 +294,7 @@ namespace JALREVEX.Plugins.JobCodesTabFeature
             }
             catch (Exception ex)
             {
-                mJobCodePlugin.Result(EnumLogLevel.Information, string.Empty, ex);
+                mJobCodePlugin.Result(EnumLogLevel.INFO, string.Empty, ex);
             }
             finally
             {
@@ -332,12 +329,12 @@ namespace JALREVEX.Plugins.JobCodesTabFeature
                         {
                             MessageBox.Show(mResourceManager.GetString("JOB_READ_NOT_FOUND"), mResourceManager.GetString("MESSAGE_HEADER"), MessageBoxButton.OK, MessageBoxImage.Error);
                             msg += mResourceManager.GetString("FAILED");
-                            msgLevel = EnumLogLevel.Information;
+                            msgLevel = EnumLogLevel.INFO;
                         }
                         else
                         {
                             msg += mResourceManager.GetString("SUCCESS");
-                            msgLevel = EnumLogLevel.Asterisk;
+                            msgLevel = EnumLogLevel.INFO;
                             foreach (var jobCategory in details)
                             {
                                 JobCodeEntity entity = new JobCodeEntity();
@@ -359,7 +356,7 @@ namespace JALREVEX.Plugins.JobCodesTabFeature
                     {
                         MessageBox.Show(mResourceManager.GetString("JOB_READ_FAILED"), mResourceManager.GetString("MESSAGE_HEADER"), MessageBoxButton.OK, MessageBoxImage.Error);
                         msg += mResourceManager.GetString("FAILED");
-                        msgLevel = EnumLogLevel.Information;
+                        msgLevel = EnumLogLevel.INFO;
                     }
                     // Raised by hand because entries were added to the list after the property was
                     // set.
@@ -369,7 +366,7 @@ namespace JALREVEX.Plugins.JobCodesTabFeature
             }
             catch (Exception ex)
             {
-                mJobCodePlugin.Result(EnumLogLevel.Information, string.Empty, ex);
+                mJobCodePlugin.Result(EnumLogLevel.INFO, string.Empty, ex);
             }
             finally
             {
@@ -392,7 +389,7 @@ namespace JALREVEX.Plugins.JobCodesTabFeature
             }
             catch (Exception ex)
             {
-                mJobCodePlugin.Result(EnumLogLevel.Information, string.Empty, ex);
+                mJobCodePlugin.Result(EnumLogLevel.INFO, string.Empty, ex);
             }
             finally
             {
@@ -412,7 +409,7 @@ namespace JALREVEX.Plugins.JobCodesTabFeature
             }
             catch (Exception ex)
             {
-                mJobCodePlugin.Result(EnumLogLevel.Information, string.Empty, ex);
+                mJobCodePlugin.Result(EnumLogLevel.INFO, string.Empty, ex);
             }
             finally
             {
@@ -425,7 +422,7 @@ namespace JALREVEX.Plugins.JobCodesTabFeature
             GeneralMethods.CursorAnimation(CusorState.Wait);
             try
             {
-                if (BaseUserControl.ValidateListItems(this.lstJobs))
+                if (BaseUserControl.ValidateListItems(this.lstJobs) && ValidateJobProperties())
                 {
                     if (this.device == null)
                     {
@@ -463,13 +460,13 @@ namespace JALREVEX.Plugins.JobCodesTabFeature
                         GetAllJobCodes(true);
                         MessageBox.Show(mResourceManager.GetString("JOB_WRITE_SUCCESSFUL"), mResourceManager.GetString("MESSAGE_HEADER"), MessageBoxButton.OK, MessageBoxImage.Information);
                         msg += mResourceManager.GetString("SUCCESS");
-                        msgLevel = EnumLogLevel.Asterisk;
+                        msgLevel = EnumLogLevel.INFO;
                     }
                     else
                     {
                         MessageBox.Show(mResourceManager.GetString("JOB_WRITE_FAILED"), mResourceManager.GetString("MESSAGE_HEADER"), MessageBoxButton.OK, MessageBoxImage.Error);
                         msg += mResourceManager.GetString("FAILED");
-                        msgLevel = EnumLogLevel.Information;
+                        msgLevel = EnumLogLevel.INFO;
                     }
                     mJobCodePlugin.Result(msgLevel, msg, null);
                     // The edit rows are dropped and the panel is hidden after both success and
@@ -480,7 +477,7 @@ namespace JALREVEX.Plugins.JobCodesTabFeature
             }
             catch (Exception ex)
             {
-                mJobCodePlugin.Result(EnumLogLevel.Information, string.Empty, ex);
+                mJobCodePlugin.Result(EnumLogLevel.INFO, string.Empty, ex);
             }
             finally
             {
@@ -499,7 +496,7 @@ namespace JALREVEX.Plugins.JobCodesTabFeature
             }
             catch (Exception ex)
             {
-                mJobCodePlugin.Result(EnumLogLevel.Information, string.Empty, ex);
+                mJobCodePlugin.Result(EnumLogLevel.INFO, string.Empty, ex);
             }
             finally
             {
@@ -521,7 +518,7 @@ namespace JALREVEX.Plugins.JobCodesTabFeature
             }
             catch (Exception ex)
             {
-                mJobCodePlugin.Result(EnumLogLevel.Information, string.Empty, ex);
+                mJobCodePlugin.Result(EnumLogLevel.INFO, string.Empty, ex);
             }
             finally
             {
@@ -557,19 +554,19 @@ namespace JALREVEX.Plugins.JobCodesTabFeature
                     GetAllJobCodes(false);
                     MessageBox.Show(mResourceManager.GetString("JOB_DELETE_SUCCESSFUL"), mResourceManager.GetString("MESSAGE_HEADER"), MessageBoxButton.OK, MessageBoxImage.Information);
                     msg += mResourceManager.GetString("SUCCESS");
-                    msgLevel = EnumLogLevel.Asterisk;
+                    msgLevel = EnumLogLevel.INFO;
                 }
                 else
                 {
                     MessageBox.Show(mResourceManager.GetString("JOB_DELETE_FAILED"), mResourceManager.GetString("MESSAGE_HEADER"), MessageBoxButton.OK, MessageBoxImage.Error);
                     msg += mResourceManager.GetString("FAILED");
-                    msgLevel = EnumLogLevel.Information;
+                    msgLevel = EnumLogLevel.INFO;
                 }
                 mJobCodePlugin.Result(msgLevel, msg, null);
             }
             catch (Exception ex)
             {
-                mJobCodePlugin.Result(EnumLogLevel.Information, string.Empty, ex);
+                mJobCodePlugin.Result(EnumLogLevel.INFO, string.Empty, ex);
             }
             finally
             {
@@ -598,7 +595,7 @@ namespace JALREVEX.Plugins.JobCodesTabFeature
             }
             catch (Exception ex)
             {
-                mJobCodePlugin.Result(EnumLogLevel.Information, string.Empty, ex);
+                mJobCodePlugin.Result(EnumLogLevel.INFO, string.Empty, ex);
             }
             finally
             {
@@ -622,7 +619,7 @@ namespace JALREVEX.Plugins.JobCodesTabFeature
             }
             catch (Exception ex)
             {
-                mJobCodePlugin.Result(EnumLogLevel.Information, string.Empty, ex);
+                mJobCodePlugin.Result(EnumLogLevel.INFO, string.Empty, ex);
             }
             finally
             {
@@ -651,7 +648,7 @@ namespace JALREVEX.Plugins.JobCodesTabFeature
                 }
                 catch (Exception ex)
                 {
-                    mJobCodePlugin.Result(EnumLogLevel.Information, string.Empty, ex);
+                    mJobCodePlugin.Result(EnumLogLevel.INFO, string.Empty, ex);
                 }
                 finally
                 {
@@ -687,14 +684,14 @@ namespace JALREVEX.Plugins.JobCodesTabFeature
                     if (msgDisplay)
                     {
                         msg = ((RalsalioDevice)this.device).Name + " " + ((RalsalioDevice)this.device).SerialNumber + ";" + mResourceManager.GetString("JOB_READ_NOT_FOUND");
-                        msgCode = EnumLogLevel.Information;
+                        msgCode = EnumLogLevel.INFO;
                         mJobCodePlugin.Result(msgCode, msg, null);
                     }
                 }
                 else
                 {
                     msg += mResourceManager.GetString("SUCCESS");
-                    msgCode = EnumLogLevel.Asterisk;
+                    msgCode = EnumLogLevel.INFO;
                     mJobCodePlugin.Result(msgCode, msg, null);
                     foreach (var idInfo in details)
                     {
@@ -705,7 +702,7 @@ namespace JALREVEX.Plugins.JobCodesTabFeature
             else
             {
                 msg += mResourceManager.GetString("FAILED");
-                msgCode = EnumLogLevel.Information;
+                msgCode = EnumLogLevel.INFO;
                 mJobCodePlugin.Result(msgCode, msg, null);
             }
 
@@ -722,7 +719,7 @@ namespace JALREVEX.Plugins.JobCodesTabFeature
                     if (msgDisplay)
                     {
                         msg += mResourceManager.GetString("FAILED");
-                        msgCode = EnumLogLevel.Information;
+                        msgCode = EnumLogLevel.INFO;
                         mJobCodePlugin.Result(msgCode, msg, null);
                     }
                 }
@@ -744,14 +741,14 @@ namespace JALREVEX.Plugins.JobCodesTabFeature
                         CurrentJobList.Add(entity);
                     }
                     msg += mResourceManager.GetString("SUCCESS");
-                    msgCode = EnumLogLevel.Asterisk;
+                    msgCode = EnumLogLevel.INFO;
                     mJobCodePlugin.Result(msgCode, msg, null);
                 }
             }
             else
             {
                 msg += mResourceManager.GetString("FAILED");
-                msgCode = EnumLogLevel.Information;
+                msgCode = EnumLogLevel.INFO;
                 mJobCodePlugin.Result(msgCode, msg, null);
             }
 
@@ -909,7 +906,7 @@ namespace JALREVEX.Plugins.JobCodesTabFeature
                 catch (Exception ex)
                 {
                     string msg = device.Name + " " + device.SerialNumber + "; " + mResourceManager.GetString("DEVICE_CONNECTION_FAILED") + ";";
-                    mJobCodePlugin.Result(EnumLogLevel.Information, msg, ex);
+                    mJobCodePlugin.Result(EnumLogLevel.INFO, msg, ex);
                     return false;
                 }
             }

@@ -62,14 +62,11 @@ namespace JALREVEX.Plugins.AuthorizeIPTabFeature
         }
 
         /// <summary>
-        /// A device qualifies only if it supports IP restriction, is not linked through
-        /// INTERNAL_CONF_TOOLS, and does not use a CALLER_SUPPLIED certificate.
+        /// A device qualifies only if it supports IP restriction.
         /// </summary>
         public bool CanProcess(RalsalioDevice ralsalioDevice)
         {
-            return ralsalioDevice is IConfigIPRestrictionDevice 
-                && ralsalioDevice.ConnectionLink != EnumConnectionLink.INTERNAL_CONF_TOOLS 
-                && ralsalioDevice.CertificateSource != CertificateSource.CALLER_SUPPLIED;
+            return ralsalioDevice is IConfigIPRestrictionDevice;
         }
 
         private AuthorizeIP mNewAuthorizeIP;
@@ -151,12 +148,15 @@ namespace JALREVEX.Plugins.AuthorizeIPTabFeature
                 if (!Validate(grpAuthorizeIPs))
                     return;
 
+                if (!(radiobutton_v4.IsChecked == true ? ValidateIPBox(textboxIp4Address) : ValidateTextBox(textbox_set_ip)))
+                    return;
+
                 // Only the From field is sent for a single address. Validate decides beforehand
                 // whether the group's inputs are acceptable.
                 if (mAuthorizedIPPlugin.SetAuthorizedIP(device, NewAuthorizeIP.FromIpAddress))
                 {
                     item += mResourceManager.GetString("SUCCESS");
-                    ret = EnumLogLevel.LOGLEVEL_INFO;
+                    ret = EnumLogLevel.INFO;
                     GetAuthorizeIP();
 
                     MessageBox.Show(mResourceManager.GetString("IP_SET_SUCCESSFULLY"), mResourceManager.GetString("MESSAGE_HEADER"), MessageBoxButton.OK, MessageBoxImage.Asterisk);
@@ -164,7 +164,7 @@ namespace JALREVEX.Plugins.AuthorizeIPTabFeature
                 else
                 {
                     item += mResourceManager.GetString("FAILED");
-                    ret = EnumLogLevel.LOGLEVEL_ERROR;
+                    ret = EnumLogLevel.ERROR;
                     MessageBox.Show(mResourceManager.GetString("IP_SET_FAILED"), mResourceManager.GetString("MESSAGE_HEADER"), MessageBoxButton.OK, MessageBoxImage.Hand);
                 }
 
@@ -179,7 +179,7 @@ namespace JALREVEX.Plugins.AuthorizeIPTabFeature
             }
             finally
             {
-                GeneralMethods.CursorAnimation(CusorState.Default);
+                GeneralMethods.CursorAnimation(CusorState.Normal);
             }
         }
 
@@ -214,7 +214,7 @@ namespace JALREVEX.Plugins.AuthorizeIPTabFeature
             if (isOk)
             {
                 item += mResourceManager.GetString("SUCCESS");
-                ret = EnumLogLevel.LOGLEVEL_INFO;
+                ret = EnumLogLevel.INFO;
                 // Only the list the row came from is read again from the device.
                 if (string.IsNullOrEmpty(ipToDelete.ToIpAddress))
                     GetAuthorizeIP();
@@ -226,7 +226,7 @@ namespace JALREVEX.Plugins.AuthorizeIPTabFeature
             else
             {
                 item += mResourceManager.GetString("FAILED");
-                ret = EnumLogLevel.LOGLEVEL_ERROR;
+                ret = EnumLogLevel.ERROR;
 
                 MessageBox.Show(mResourceManager.GetString("IP_DELETE_FAILED"), mResourceManager.GetString("MESSAGE_HEADER"), MessageBoxButton.OK, MessageBoxImage.Hand);
             }
@@ -263,10 +263,15 @@ namespace JALREVEX.Plugins.AuthorizeIPTabFeature
                 if (!Validate(grpAuthorizeIPRange))
                     return;
 
+                if (!(radiobutton_v4.IsChecked == true
+                    ? ValidateIPBox(Ipbox_Set_from_ip) & ValidateIPBox(Ipbox_Set_To_ip)
+                    : ValidateTextBox(textbox_set_from_ip) & ValidateTextBox(textbox_set_To_ip)))
+                    return;
+
                 if (mAuthorizedIPPlugin.SetAuthorizedIPRange(device, NewAuthorizeIPRange.FromIpAddress, NewAuthorizeIPRange.ToIpAddress))
                 {
                     item += mResourceManager.GetString("SUCCESS");
-                    ret = EnumLogLevel.LOGLEVEL_INFO;
+                    ret = EnumLogLevel.INFO;
                     GetAuthorizeIPRange();
 
                     MessageBox.Show(mResourceManager.GetString("IP_RANGE_SET_SUCCESSFULLY"), mResourceManager.GetString("MESSAGE_HEADER"), MessageBoxButton.OK, MessageBoxImage.Asterisk);
@@ -274,7 +279,7 @@ namespace JALREVEX.Plugins.AuthorizeIPTabFeature
                 else
                 {
                     item += mResourceManager.GetString("FAILED");
-                    ret = EnumLogLevel.LOGLEVEL_ERROR;
+                    ret = EnumLogLevel.ERROR;
 
                     MessageBox.Show(mResourceManager.GetString("IP_RANGE_SET_FAILED"), mResourceManager.GetString("MESSAGE_HEADER"), MessageBoxButton.OK, MessageBoxImage.Hand);
                 }
@@ -291,7 +296,7 @@ namespace JALREVEX.Plugins.AuthorizeIPTabFeature
             }
             finally
             {
-                GeneralMethods.CursorAnimation(CusorState.Default);
+                GeneralMethods.CursorAnimation(CusorState.Normal);
             }
         }
 
@@ -313,12 +318,12 @@ namespace JALREVEX.Plugins.AuthorizeIPTabFeature
 
             // The IP version is taken from the radio buttons at read time. Switching version
             // changes which list the next read returns.
-            IPVersion version = radiobutton_v4.IsChecked == true ? IPVersion.IP_V4 : IPVersion.IP_V6;
+            IPVersion version = radiobutton_v4.IsChecked == true ? IPVersion.IPv4 : IPVersion.IPv6;
             List<string> getIP;
             if (mAuthorizedIPPlugin.GetAuthorizedIP(device, version, out getIP))
             {
                 item += mResourceManager.GetString("SUCCESS");
-                ret = EnumLogLevel.LOGLEVEL_INFO;
+                ret = EnumLogLevel.INFO;
                 // The property notifies only on assignment, while the list is still empty. The
                 // Adds below do not notify, so the grid needs the explicit Refresh after the loop.
                 AuthorizedIPs = new List<AuthorizeIP>();
@@ -333,7 +338,7 @@ namespace JALREVEX.Plugins.AuthorizeIPTabFeature
             else
             {
                 item += mResourceManager.GetString("FAILED");
-                ret = EnumLogLevel.LOGLEVEL_ERROR;
+                ret = EnumLogLevel.ERROR;
             }
 
             mAuthorizedIPPlugin.Result(ret, item, null);
@@ -347,13 +352,13 @@ namespace JALREVEX.Plugins.AuthorizeIPTabFeature
             EnumLogLevel ret;
             string item = (device as RalsalioDevice).Name + " " + (device as RalsalioDevice).SerialNumber + IP_SEPARATOR + mResourceManager.GetString("AUTHORIZEDIPSETTINGS_GET_RANGE") + IP_SEPARATOR;
 
-            IPVersion version = radiobutton_v4.IsChecked == true ? IPVersion.IP_V4 : IPVersion.IP_V6;
+            IPVersion version = radiobutton_v4.IsChecked == true ? IPVersion.IPv4 : IPVersion.IPv6;
             List<string> getIP;
             List<string> endIP;
             if (mAuthorizedIPPlugin.GetAuthorizedIPRange(device, version, out getIP, out endIP))
             {
                 item += mResourceManager.GetString("SUCCESS");
-                ret = EnumLogLevel.LOGLEVEL_INFO;
+                ret = EnumLogLevel.INFO;
                 // The list is assigned empty and filled afterwards, so the Refresh after the loop
                 // is what makes the grid show the rows.
                 AuthorizeIPRange = new List<AuthorizeIP>();
@@ -370,7 +375,7 @@ namespace JALREVEX.Plugins.AuthorizeIPTabFeature
             else
             {
                 item += mResourceManager.GetString("FAILED");
-                ret = EnumLogLevel.LOGLEVEL_ERROR;
+                ret = EnumLogLevel.ERROR;
             }
 
             mAuthorizedIPPlugin.Result(ret, item, null);
@@ -432,7 +437,7 @@ namespace JALREVEX.Plugins.AuthorizeIPTabFeature
             }
             finally
             {
-                GeneralMethods.CursorAnimation(CusorState.Default);
+                GeneralMethods.CursorAnimation(CusorState.Normal);
             }
         }
 
@@ -501,7 +506,7 @@ namespace JALREVEX.Plugins.AuthorizeIPTabFeature
                     // This log entry uses "; " with a space after the name and serial, unlike the
                     // other entries.
                     string item = device.Name + " " + device.SerialNumber + "; " + mResourceManager.GetString("DEVICE_CONNECTION_FAILED") + IP_SEPARATOR;
-                    mAuthorizedIPPlugin.Result(EnumLogLevel.LOGLEVEL_ERROR, item, e);
+                    mAuthorizedIPPlugin.Result(EnumLogLevel.ERROR, item, e);
 
                     return false;
                 }

@@ -16,14 +16,14 @@ namespace JALREVEX.AccessDevice
             {
                 switch (subType.Value)
                 {
-                    case FileSubType.TLS_HOST_KEYSTORE_PROFILE_0:
-                        return PassphraseId.Profile0;
-                    case FileSubType.TLS_HOST_KEYSTORE_PROFILE_1:
-                        return PassphraseId.Profile1;
-                    case FileSubType.TLS_HOST_KEYSTORE_PROFILE_2:
-                        return PassphraseId.Profile2;
-                    case FileSubType.TLS_HOST_KEYSTORE_PROFILE_3:
-                        return PassphraseId.Profile3;
+                    case FileSubType.SSL_PROFILE_0:
+                        return PassphraseId.PASSPHRASE_ID_SSL_PROFILE_0;
+                    case FileSubType.SSL_PROFILE_1:
+                        return PassphraseId.PASSPHRASE_ID_SSL_PROFILE_1;
+                    case FileSubType.SSL_PROFILE_2:
+                        return PassphraseId.PASSPHRASE_ID_SSL_PROFILE_2;
+                    case FileSubType.SSL_PROFILE_3:
+                        return PassphraseId.PASSPHRASE_ID_SSL_PROFILE_3;
                 }
             }
             // Formatting a null subtype yields an empty placeholder in the message rather than a
@@ -43,13 +43,13 @@ namespace JALREVEX.AccessDevice
                 switch(id)
                 {
                     case 0:
-                        return ProfileId.Profile0;
+                        return ProfileId.TLS_PROFILE_0;
                     case 1:
-                        return ProfileId.Profile1;
+                        return ProfileId.TLS_PROFILE_1;
                     case 2:
-                        return ProfileId.Profile2;
+                        return ProfileId.TLS_PROFILE_2;
                     case 3:
-                        return ProfileId.Profile3;
+                        return ProfileId.TLS_PROFILE_3;
                     default:
                         throw new NotSupportedException(string.Format(AccessDeviceResources.ERROR_TLS_PROFILE_NOT_SUPPORTED, id));
                 }

@@ -5,6 +5,10 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
+using BaudRate = JALREVEX.Interfaces.BaudRate;
+using DataBits = JALREVEX.Interfaces.DataBits;
+using ParityBit = JALREVEX.Interfaces.ParityBit;
+using StopBits = JALREVEX.Interfaces.StopBits;
 
 namespace JALREVEX.AccessDevice
 {
@@ -47,7 +51,7 @@ namespace JALREVEX.AccessDevice
             WifiNetworkInfo jalrevexSettings = new WifiNetworkInfo()
             {
                 BSSID = maciSettings.GetBSSID(),
-                encryption = maciSettings.GetEncryptionType(),
+                encryption = (JALREVEX.Interfaces.WifiEncryptionType)maciSettings.GetEncryptionType(),
                 frequency = maciSettings.GetFrequency(),
                 signalLevel = maciSettings.GetSignalLevel(),
                 SSID = maciSettings.GetSSID(),
@@ -63,7 +67,7 @@ namespace JALREVEX.AccessDevice
             maciSettings.SetSSID(jalrevexSettings.SSID);
             maciSettings.SetBSSID(jalrevexSettings.BSSID);
             maciSettings.SetFrequency(jalrevexSettings.frequency);
-            maciSettings.SetEncryptionType(jalrevexSettings.encryption);
+            maciSettings.SetEncryptionType((Ralsalio.ValsaRen.Maci.WifiEncryptionType)jalrevexSettings.encryption);
             // A null password throws here; callers turn that into DeviceException. An empty
             // password is not sent at all, so the device keeps the password it already has.
             if (jalrevexSettings.password.Length > 0)
@@ -71,7 +75,7 @@ namespace JALREVEX.AccessDevice
                 maciSettings.SetPassword(jalrevexSettings.password);
             }
             // The WEP key index is set only for WEP. For other encryption types it is not sent.
-            if (jalrevexSettings.encryption == WifiEncryptionType.Wep)
+            if (jalrevexSettings.encryption == JALREVEX.Interfaces.WifiEncryptionType.WEP)
             {
                 maciSettings.SetWepKeyIndex(jalrevexSettings.wepKeyIndex);
             }
@@ -88,7 +92,7 @@ namespace JALREVEX.AccessDevice
             }
             catch (TerminalException e)
             {
-                if (e.GetErrorCode() == ErrorCode.FeatureNotSupported)
+                if (e.GetErrorCode() == StatusValue.TERMINAL_OPERATION_NOT_SUPPORTED_ERROR)
                 {
                     throw new DeviceLicenseException(e.Message);
                 }
@@ -111,7 +115,7 @@ namespace JALREVEX.AccessDevice
             }
             catch (TerminalException e)
             {
-                if (e.GetErrorCode() == ErrorCode.FeatureNotSupported)
+                if (e.GetErrorCode() == StatusValue.TERMINAL_OPERATION_NOT_SUPPORTED_ERROR)
                 {
                     throw new DeviceLicenseException(e.Message);
                 }
@@ -129,7 +133,7 @@ namespace JALREVEX.AccessDevice
             try
             {
                 mTerminal.SetTimeoutInMs(mTimeout);
-                WifiSettings[] wifiNetworks = mTerminal.CreateConfigProxy().ScanWifiNetworks();
+                WifiSettings[] wifiNetworks = ((IConfigProxy)mTerminal.CreateConfigProxy()).ScanWifiNetworks();
                 // The list is pre-sized to the scan count. An empty scan returns an empty list,
                 // not null.
                 List<WifiNetworkInfo> wifiInfoNetworkList = new List<WifiNetworkInfo>(wifiNetworks.Length);
@@ -141,7 +145,7 @@ namespace JALREVEX.AccessDevice
             }
             catch (TerminalException e)
             {
-                if (e.GetErrorCode() == ErrorCode.FeatureNotSupported)
+                if (e.GetErrorCode() == StatusValue.TERMINAL_OPERATION_NOT_SUPPORTED_ERROR)
                 {
                     throw new DeviceLicenseException(e.Message);
                 }
@@ -158,12 +162,12 @@ namespace JALREVEX.AccessDevice
         {
             SerialSettings jalrevexSettings = new SerialSettings()
             {
-                stopBits = maciSettings.GetStopBits(),
-                parityBit = maciSettings.GetParityBit(),
+                stopBits = (StopBits)maciSettings.GetStopBits(),
+                parityBit = (ParityBit)maciSettings.GetParityBit(),
                 netID = (ushort)maciSettings.GetNetId(),
-                dataBits = maciSettings.GetDataBits(),
-                communicationSystemType = maciSettings.GetCommunicationSystem(),
-                baudRate = maciSettings.GetBaudRate()
+                dataBits = (DataBits)maciSettings.GetDataBits(),
+                communicationSystemType = (SerialCommunicationSystemType)maciSettings.GetCommunicationSystem(),
+                baudRate = (BaudRate)maciSettings.GetBaudRate()
             };
             return jalrevexSettings;
         }
@@ -171,12 +175,12 @@ namespace JALREVEX.AccessDevice
         private SerialCommunicationSettings getSerialCommunicationSettings(SerialSettings jalrevexSettings)
         {
             SerialCommunicationSettings maciSettings = new SerialCommunicationSettings();
-            maciSettings.SetStopBits(jalrevexSettings.stopBits);
-            maciSettings.SetParityBit(jalrevexSettings.parityBit);
+            maciSettings.SetStopBits((Ralsalio.ValsaRen.Maci.StopBits)jalrevexSettings.stopBits);
+            maciSettings.SetParityBit((Ralsalio.ValsaRen.Maci.ParityBit)jalrevexSettings.parityBit);
             maciSettings.SetNetId(jalrevexSettings.netID);
-            maciSettings.SetDataBits(jalrevexSettings.dataBits);
-            maciSettings.SetCommunicationSystem(jalrevexSettings.communicationSystemType);
-            maciSettings.SetBaudRate(jalrevexSettings.baudRate);
+            maciSettings.SetDataBits((Ralsalio.ValsaRen.Maci.DataBits)jalrevexSettings.dataBits);
+            maciSettings.SetCommunicationSystem((Ralsalio.ValsaRen.Maci.CommunicationSystem)jalrevexSettings.communicationSystemType);
+            maciSettings.SetBaudRate((Ralsalio.ValsaRen.Maci.BaudRate)jalrevexSettings.baudRate);
             return maciSettings;
         }
 
@@ -265,16 +269,16 @@ namespace JALREVEX.AccessDevice
         {
             switch (channel)
             {
-                case IPChannel.Lan:
-                    return IpChannel.Lan;
-                case IPChannel.Wifi:
-                    return IpChannel.Wifi;
-                case IPChannel.Glan:
-                    return IpChannel.Glan;
+                case IPChannel.ETHERNET:
+                    return IpChannel.ETHERNET;
+                case IPChannel.WIFI:
+                    return IpChannel.WIFI;
+                case IPChannel.GPRS:
+                    return IpChannel.GPRS;
                 // Unknown channels map to None rather than throwing, so the device decides how to
                 // reject them.
                 default:
-                    return IpChannel.None;
+                    return IpChannel.NO_IP_CHANNEL;
             }
         }
 
@@ -283,12 +287,12 @@ namespace JALREVEX.AccessDevice
             switch (version)
             {
                 case IPVersion.IPv4:
-                    return IpVersion.IPv4;
+                    return IpVersion.IP_V4;
                 case IPVersion.IPv6:
-                    return IpVersion.IPv6;
+                    return IpVersion.IP_V6;
                 default:
                     // Unknown versions map to None and are passed on to the device.
-                    return IpVersion.None;
+                    return IpVersion.NO_IP_VERSION;
             }
         }
 
@@ -296,14 +300,14 @@ namespace JALREVEX.AccessDevice
         {
             switch (channel)
             {
-                case IpChannel.Lan:
-                    return IPChannel.Lan;
-                case IpChannel.Wifi:
-                    return IPChannel.Wifi;
-                case IpChannel.Glan:
-                    return IPChannel.Glan;
+                case IpChannel.ETHERNET:
+                    return IPChannel.ETHERNET;
+                case IpChannel.WIFI:
+                    return IPChannel.WIFI;
+                case IpChannel.GPRS:
+                    return IPChannel.GPRS;
                 default:
-                    return IPChannel.None;
+                    return IPChannel.NO_CHANNEL;
             }
         }
 
@@ -311,12 +315,12 @@ namespace JALREVEX.AccessDevice
         {
             switch (version)
             {
-                case IpVersion.IPv4:
+                case IpVersion.IP_V4:
                     return IPVersion.IPv4;
-                case IpVersion.IPv6:
+                case IpVersion.IP_V6:
                     return IPVersion.IPv6;
                 default:
-                    return IPVersion.None;
+                    return IPVersion.NO_VERSION;
             }
         }
         #endregion
@@ -335,7 +339,7 @@ namespace JALREVEX.AccessDevice
                 // RetrieveParameterSet fills the values into the same parameterSet that was sent.
                 // That is why the value is read back from parameterSet and not from the returned
                 // status.
-                if (mTerminal.CreateConfigProxy().RetrieveParameterSet(parameterSet).GetGlobalStatus() != StatusValue.NoError)
+                if (mTerminal.CreateConfigProxy().RetrieveParameterSet(parameterSet).GetGlobalStatus() != StatusValue.OPERATION_OK)
                 {
                     // This exception is thrown inside the try, so the catch (Exception) below
                     // catches it and rethrows with the same message.
@@ -360,7 +364,7 @@ namespace JALREVEX.AccessDevice
                 mTerminal.SetTimeoutInMs(5 * 1000 + mTimeout);
                 ParameterSet parameterSet = new ParameterSet();
                 parameterSet.Add(new Parameter(keyName, keyValue));
-                if (mTerminal.CreateConfigProxy().SendParameterSet(parameterSet).GetGlobalStatus() != StatusValue.NoError)
+                if (mTerminal.CreateConfigProxy().SendParameterSet(parameterSet).GetGlobalStatus() != StatusValue.OPERATION_OK)
                 {
                     throw new DeviceException(Resources.AccessDeviceResources.DEVICE_SET_KEY_ERROR);
                 }
@@ -381,7 +385,7 @@ namespace JALREVEX.AccessDevice
 
                 // The device fills the empty parameterSet passed in. The global status only
                 // reflects the whole request, so a bad status discards everything.
-                if (mTerminal.CreateConfigProxy().RetrieveAllRegistryKeys(parameterSet).GetGlobalStatus() != StatusValue.NoError)
+                if (mTerminal.CreateConfigProxy().RetrieveAllRegistryKeys(parameterSet).GetGlobalStatus() != StatusValue.OPERATION_OK)
                 {
                     throw new DeviceException(Resources.AccessDeviceResources.DEVICE_RETRIEVE_CONFIG_ERROR);
                 }
@@ -420,7 +424,7 @@ namespace JALREVEX.AccessDevice
                     parameterSet.Add(new Parameter(key));
                 }
 
-                if (mTerminal.CreateConfigProxy().RetrieveParameterSet(parameterSet).GetGlobalStatus() != StatusValue.NoError)
+                if (mTerminal.CreateConfigProxy().RetrieveParameterSet(parameterSet).GetGlobalStatus() != StatusValue.OPERATION_OK)
                 {
                     throw new DeviceException(Resources.AccessDeviceResources.DEVICE_RETRIEVE_CONFIG_ERROR);
                 }
@@ -456,7 +460,7 @@ namespace JALREVEX.AccessDevice
                 }
                 // The whole set goes in one request. A non-success global status is reported as
                 // one failure for the list, without saying which key failed.
-                if (mTerminal.CreateConfigProxy().SendParameterSet(parameterSet).GetGlobalStatus() != StatusValue.NoError)
+                if (mTerminal.CreateConfigProxy().SendParameterSet(parameterSet).GetGlobalStatus() != StatusValue.OPERATION_OK)
                 {
                     throw new DeviceException(Resources.AccessDeviceResources.DEVICE_SET_KEYLIST_ERROR);
                 }
@@ -483,7 +487,7 @@ namespace JALREVEX.AccessDevice
                     // with no MACI counterpart is passed through as is.
                     factorySettings.Add((Ralsalio.ValsaRen.Maci.FactoryResetSettings)setting);
                 }
-                mTerminal.FactoryReset(factorySettings.ToArray());
+                ((ITerminal)mTerminal).FactoryReset(factorySettings.ToArray());
             }
             catch (Exception)
             {
@@ -516,49 +520,17 @@ namespace JALREVEX.AccessDevice
         {
             switch (value)
             {
-                case CryptographicKeyType.MifareAuthKeyA:
+                case CryptographicKeyType.MIFARE_CLASSIC_KEYS:
                     {
                         return ContactlessKeysType.MifareAuthKeyA;
                     }
-                case CryptographicKeyType.MifareAuthKeyB:
-                    {
-                        return ContactlessKeysType.MifareAuthKeyB;
-                    }
-                case CryptographicKeyType.MifareValueKeyRW:
-                    {
-                        return ContactlessKeysType.MifareValueKeyRW;
-                    }
-                case CryptographicKeyType.MifareValueKeyCredit:
-                    {
-                        return ContactlessKeysType.MifareValueKeyCredit;
-                    }
-                case CryptographicKeyType.MifareValueKeyDebit:
-                    {
-                        return ContactlessKeysType.MifareValueKeyDebit;
-                    }
-                case CryptographicKeyType.DesfireDESKey:
-                    {
-                        return ContactlessKeysType.DesfireDESKey;
-                    }
-                case CryptographicKeyType.DesfireAESKey:
+                case CryptographicKeyType.MIFARE_DESFIRE_AES_KEYS:
                     {
                         return ContactlessKeysType.DesfireAESKey;
                     }
-                case CryptographicKeyType.Desfire3KTDESKey:
+                case CryptographicKeyType.MIFARE_DESFIRE_3DES_KEYS:
                     {
                         return ContactlessKeysType.Desfire3KTDESKey;
-                    }
-                case CryptographicKeyType.MobilePICCHmacKey:
-                    {
-                        return ContactlessKeysType.MobilePICCHmacKey;
-                    }
-                case CryptographicKeyType.MobilePICCEncryptDecryptKey:
-                    {
-                        return ContactlessKeysType.MobilePICCEncryptDecryptKey;
-                    }
-                case CryptographicKeyType.MobilePICCCMacKey:
-                    {
-                        return ContactlessKeysType.MobilePICCCMacKey;
                     }
                 // Key types with no contactless counterpart abort the whole reset before anything
                 // is sent. The caller's catch turns this into
@@ -614,7 +586,7 @@ namespace JALREVEX.AccessDevice
                     events[i] = ToMaciLogAction(requestedEventIds[i]);
                 }
                 mTerminal.SetTimeoutInMs(mTimeout);
-                ConfigurationEvent[] configurationEvents = mTerminal.CreateConfigProxy().RetrieveConfigurationEvents(events);
+                ConfigurationEvent[] configurationEvents = ((IConfigProxy)mTerminal.CreateConfigProxy()).RetrieveConfigurationEvents(events);
                 RetrievedEventIds = new List<EventId>();
                 RetrievedEventConfigs = new List<EventConfig>();
                 // The result lists follow the order the device returns, which need not match
@@ -697,104 +669,43 @@ namespace JALREVEX.AccessDevice
             // numeric order. Members that share a value would appear once per name.
             foreach (EventId eventToAdd in Enum.GetValues(typeof(EventId)))
             {
-                // The comparison uses the numeric values of EventId, so it depends on enum order:
-                // every member declared with a value at or above USER_DETECTED_ON_WAVE, including
-                // USER_DETECTED_ON_WAVE itself, is dropped for this model. New members added after
-                // it are excluded automatically.
-                if (isRalsalioWaveTowerOEM && eventToAdd >= EventId.USER_DETECTED_ON_WAVE)
-                {
-                    // Only allow events until EventId.USER_DETECTED_ON_WAVE
-                    continue;
-                }
-
                 // Any member not named in the switch below counts as supported on every model. A
                 // new EventId is therefore reported as supported unless it gets a case here.
                 bool isEventSupported = true;
 
                 switch (eventToAdd)
                 {
-                    case EventId.ALL:
-                    case EventId.OUTPUT: // Legacy, not supported
-                    case EventId.ID_DISPLAY: // Legacy, not supported
-                    case EventId.ENROLLMENT_COMMAND: // Legacy, not supported
-                    case EventId.MANAGEMENT_COMMAND: // Legacy, not supported
-                        // This `continue` skips the rest of the loop, so these members are never
-                        // added. A `break` here would add them as supported.
+                    case EventId.UNKNOWN_EVENT:
+                        // This `continue` skips the rest of the loop, so this member is never
+                        // added. A `break` here would add it as supported.
                         continue;
 
-                    case EventId.FAKE_FINGER_DETECTED:
+                    case EventId.FAKE_FINGER:
                         isEventSupported = !HasFaceSensor;
                         break;
 
-                    case EventId.MASK_DETECTION_SUCCES:
-                    case EventId.MASK_DETECTION_FAILED:
+                    case EventId.USER_WITHOUT_MASK:
+                    case EventId.MASK_NOT_DETECTED:
                         isEventSupported = SupportsMaskDetection;
                         break;
 
-                    case EventId.FACE_ENROLLMENT_FAILED:
-                    case EventId.FACE_ENROLLMENT_SUCCESS:
-                        isEventSupported = !IsImx6Platform;
-                        break;
-
-                    case EventId.ALLOW_SYSTEM_REMOTE_COMMAND:
-                    case EventId.FORBIDDEN_SYSTEM_REMOTE_COMMAND:
-                        isEventSupported = isRalsalioWaveTowerOEM;
-                        break;
-
-                    case EventId.NEW_FINGER_DETECTED:
-                    case EventId.NEW_FINGER_LOST:
-                        isEventSupported = !isRalsalioWaveTowerOEM;
-                        break;
-
-                    case EventId.USER_DETECTED_ON_WAVE:
-                    case EventId.USER_LOST_ON_WAVE:
-                        isEventSupported = HasWaveSensor;
-                        break;
-
-                    case EventId.DETECT_NEW_FINGER_COMMAND_AVAILABLE:
-                    case EventId.DETECT_NEXT_FINGER_COMMAND_AVAILABLE:
-                    case EventId.COMM_REMOTE_COMMAND_AVAILABLE:
-                        isEventSupported = HasAlphanumericKeyboard;
-                        break;
-
-                    case EventId.KEYBOARD_ENTRY:
-                        isEventSupported = HasKeyboard;
-                        break;
-
-                    case EventId.SNAPSHOT_RECEIVED:
-                        isEventSupported = SupportsPhotoTaking;
-                        break;
-
-                    case EventId.QRCODE_RECEIVED:
+                    case EventId.INVALID_QR_CODE:
                         isEventSupported = SupportsQrCode;
                         break;
 
-                    case EventId.ACCEPTED_DURESS_FINGER_IDENTIFICATION:
+                    case EventId.DURESS_FINGER:
                         // This is supported only when the ucc.allow_duress_finger key may be
                         // changed on this device.
                         isEventSupported = IsConfigurationChangeAllowed("ucc.allow_duress_finger");
                         break;
 
-                    case EventId.SCARD_ACCESS:
-                    case EventId.SCARD_MAW_ACCESS:
-                    case EventId.SCARD_VALSAREN:
+                    case EventId.CONTACTLESS_CARD_ENCODED:
+                    case EventId.CONTACTLESS_CARD_RESET:
+                    case EventId.CONTACTLESS_SECURITY_KEYS_RESET:
                         isEventSupported = IsSmartCardSupported();
                         break;
 
-                    case EventId.PRESENTATION_ATTEMPT_DETECTED:
-                        // This uses the same version rule as IsMultipleUserIdSendConfigurable:
-                        // always on non-i.MX6, and 4.6.0 or later on i.MX6.
-                        isEventSupported = !IsImx6Platform || JALREVEX.Device.VersionInformation.SupportedOnward(this.Version, JALREVEX.Device.VersionInformation.Version_MA4_6_0);
-                        break;
-
-                    case EventId.BIOSEC_KEY_WRAP_INSTRUCTION_SUCCESS:
-                    case EventId.BIOSEC_KEY_UNWRAP_INSTRUCTION_FAIL:
-                        // This needs smart-card support, and on i.MX6 also firmware 4.8.7 or
-                        // later.
-                        isEventSupported = IsSmartCardSupported() && (!IsImx6Platform || JALREVEX.Device.VersionInformation.SupportedOnward(this.Version, JALREVEX.Device.VersionInformation.Version_MA4_8_7));
-                        break;
-
-                    case EventId.SCARD_MASTERU_ACCESS:
+                    case EventId.BLACK_LISTED_CARD:
                         isEventSupported = this.SupportsStolenCardsList;
                         break;
 

@@ -100,7 +100,7 @@ namespace JALREVEX.AccessDevice
                 var fileReceived = mTerminal.DownloadFile(fileDetails);
                 // Because file is passed by ref, the downloaded bytes replace file.Data in the
                 // caller's own variable.
-                file.Data = fileReceived.GetData();
+                file.Data = fileReceived.GetData().ToArray();
             }
             catch (CommunicationTimeoutException)
             {
@@ -176,216 +176,216 @@ namespace JALREVEX.AccessDevice
 
         /// <summary>
         /// Maps an application event code to the terminal's log action by matching names.
-        /// UNDEFINED_EVENT and any value with no case both map to LogAction.UNDEFINED_EVENT, so a
+        /// UNKNOWN_EVENT and any value with no case both map to LogAction.LOG_ACTION_UNDEFINED, so a
         /// new EventId member falls back silently until a case is added here.
         /// </summary>
         private LogAction ToMaciLogAction(EventId value) =>
             value switch
             {
-                EventId.ACCESS_ACTION_WD_01 => LogAction.ACCESS_ACTION_WD_01
-                ,EventId.AUTHENTICATION_OK => LogAction.AUTHENTICATION_OK
-                ,EventId.OUTPUTS_SETTING_01 => LogAction.OUTPUTS_SETTING_01
-                ,EventId.OUTPUTS_SETTING_02 => LogAction.OUTPUTS_SETTING_02
-                ,EventId.OUTPUTS_SETTING_03 => LogAction.OUTPUTS_SETTING_03
-                ,EventId.OUTPUTS_SETTING_04 => LogAction.OUTPUTS_SETTING_04
-                ,EventId.OUTPUTS_SETTING_05 => LogAction.OUTPUTS_SETTING_05
-                ,EventId.OUTPUTS_SETTING_06 => LogAction.OUTPUTS_SETTING_06
-                ,EventId.OUTPUTS_SETTING_07 => LogAction.OUTPUTS_SETTING_07
-                ,EventId.OUTPUTS_SETTING_08 => LogAction.OUTPUTS_SETTING_08
-                ,EventId.INPUTS_SETTING_01 => LogAction.INPUTS_SETTING_01
-                ,EventId.INPUTS_SETTING_02 => LogAction.INPUTS_SETTING_02
-                ,EventId.INPUTS_SETTING_03 => LogAction.INPUTS_SETTING_03
-                ,EventId.INPUTS_SETTING_04 => LogAction.INPUTS_SETTING_04
-                ,EventId.INPUTS_SETTING_05 => LogAction.INPUTS_SETTING_05
-                ,EventId.INPUTS_SETTING_06 => LogAction.INPUTS_SETTING_06
-                ,EventId.INPUTS_SETTING_07 => LogAction.INPUTS_SETTING_07
-                ,EventId.INPUTS_SETTING_08 => LogAction.INPUTS_SETTING_08
-                ,EventId.AUTHENTICATION_QUALITY => LogAction.AUTHENTICATION_QUALITY
-                ,EventId.ATHENTICATION_DISPLAY_MODE => LogAction.ATHENTICATION_DISPLAY_MODE
-                ,EventId.ANTI_TIMEOUT => LogAction.ANTI_TIMEOUT
-                ,EventId.DISPLAY_NOISES => LogAction.DISPLAY_NOISES
-                ,EventId.WIEGAND_FACILITY => LogAction.WIEGAND_FACILITY
-                ,EventId.UNKNOWN_USER => LogAction.UNKNOWN_USER
-                ,EventId.LICENCE_CHANGE => LogAction.LICENCE_CHANGE
-                ,EventId.RELOAD_PARAM => LogAction.RELOAD_PARAM
-                ,EventId.KEY_TABLE_CONFIG => LogAction.KEY_TABLE_CONFIG
-                ,EventId.SCH_OFFLINE_1 => LogAction.SCH_OFFLINE_1
-                ,EventId.SCH_OFFLINE_2 => LogAction.SCH_OFFLINE_2
-                ,EventId.SCH_OFFLINE_3 => LogAction.SCH_OFFLINE_3
-                ,EventId.SCH_OFFLINE_4 => LogAction.SCH_OFFLINE_4
-                ,EventId.SCH_OFFLINE_5 => LogAction.SCH_OFFLINE_5
-                ,EventId.SCH_OFFLINE_6 => LogAction.SCH_OFFLINE_6
-                ,EventId.SCH_OFFLINE_7 => LogAction.SCH_OFFLINE_7
-                ,EventId.SCH_OFFLINE_8 => LogAction.SCH_OFFLINE_8
-                ,EventId.ASYNC_MODE => LogAction.ASYNC_MODE
-                ,EventId.CONFIG_SCHEDULES => LogAction.CONFIG_SCHEDULES
-                ,EventId.DISPLAY_TXT_1 => LogAction.DISPLAY_TXT_1
-                ,EventId.DISPLAY_TXT_2 => LogAction.DISPLAY_TXT_2
-                ,EventId.STANBY_IMAGE_PATH => LogAction.STANBY_IMAGE_PATH
-                ,EventId.SCREEN_SAVER => LogAction.SCREEN_SAVER
-                ,EventId.DISPLAY_INFO_BAR => LogAction.DISPLAY_INFO_BAR
-                ,EventId.DISPLAY_SYSTEM_INFOS => LogAction.DISPLAY_SYSTEM_INFOS
-                ,EventId.INVERSE_VIDEO => LogAction.INVERSE_VIDEO
-                ,EventId.JOB_CODE_ENABLE => LogAction.JOB_CODE_ENABLE
-                ,EventId.JOB_CODE_OPTION => LogAction.JOB_CODE_OPTION
-                ,EventId.JOB_CODE_MODE => LogAction.JOB_CODE_MODE
-                ,EventId.MAIL_MODE => LogAction.MAIL_MODE
-                ,EventId.MAIL_DST => LogAction.MAIL_DST
-                ,EventId.MAIL_PORT => LogAction.MAIL_PORT
-                ,EventId.MAIL_FROM => LogAction.MAIL_FROM
-                ,EventId.JOB_CODE_LEN => LogAction.JOB_CODE_LEN
-                ,EventId.CLOCK_CONF_MODE => LogAction.CLOCK_CONF_MODE
-                ,EventId.ENABLE_ENTRY_TIME => LogAction.ENABLE_ENTRY_TIME
-                ,EventId.ALERT_MODE => LogAction.ALERT_MODE
-                ,EventId.ALERT_FORM => LogAction.ALERT_FORM
-                ,EventId.ALERT_TO => LogAction.ALERT_TO
-                ,EventId.ALERT_SUBJECT => LogAction.ALERT_SUBJECT
-                ,EventId.ALERT_BODY => LogAction.ALERT_BODY
-                ,EventId.UNDEFINED_EVENT => LogAction.UNDEFINED_EVENT,
-                _ => LogAction.UNDEFINED_EVENT
+                EventId.DURESS_FINGER => LogAction.LOG_ACTION_DURESS_FINGER_DETECTED
+                ,EventId.FAKE_FINGER => LogAction.LOG_ACTION_FAKE_FINGER_DETECTED
+                ,EventId.USER_CONTROL_SUCCESSFUL => LogAction.LOG_ACTION_USER_CONTROL_SUCCESSFUL
+                ,EventId.BIOMETRIC_MISMATCH => LogAction.LOG_ACTION_BIOMETRIC_MISMATCH
+                ,EventId.PIN_MISMATCH => LogAction.LOG_ACTION_PIN_MISMATCH
+                ,EventId.USER_ID_NOT_IN_DATABASE => LogAction.LOG_ACTION_USER_ID_NOT_IN_DB
+                ,EventId.CONTROL_TIMED_OUT => LogAction.LOG_ACTION_CONTROL_TIMED_OUT
+                ,EventId.REJECTED_BY_SCHEDULE => LogAction.LOG_ACTION_REJECTED_BY_SCHEDULE
+                ,EventId.USER_TEMPORAL_VALIDITY_EXPIRED => LogAction.LOG_ACTION_TEMP_VALIDITY_EXPIRED
+                ,EventId.USER_NOT_IN_WHITE_LIST => LogAction.LOG_ACTION_USER_NOT_IN_WHITE_LIST
+                ,EventId.BLACK_LISTED_CARD => LogAction.LOG_ACTION_BLACK_LISTED_CARD
+                ,EventId.FACE_NOT_DETECTED => LogAction.LOG_ACTION_FACE_NOT_DETECTED
+                ,EventId.TRANSACTION_LOG_FILE_FULL => LogAction.LOG_ACTION_TRANSACTION_LOG_FULL
+                ,EventId.CONTROLLER_FEEDBACK => LogAction.LOG_ACTION_CONTROLLER_FEEDBACK_ACTION
+                ,EventId.JOB_CODE_CHECK_FAILURE => LogAction.LOG_ACTION_JOB_CODE_CHECK_FAILURE
+                ,EventId.USER_RULE_CHECK_FAILURE => LogAction.LOG_ACTION_USER_RULE_CHECK_FAILURE
+                ,EventId.DOOR_OPEN_FOR_TOO_LONG => LogAction.LOG_ACTION_DOOR_OPENED_FOR_TOO_LONG
+                ,EventId.FORCED_DOOR_OPEN => LogAction.LOG_ACTION_DOOR_FORCED_OPEN
+                ,EventId.DOOR_CLOSED_AFTER_ALARM => LogAction.LOG_ACTION_DOOR_CLOSED_AFTER_ALARM
+                ,EventId.DOOR_UNLOCKED => LogAction.LOG_ACTION_DOOR_UNLOCKED
+                ,EventId.DOOR_LOCK_BACK => LogAction.LOG_ACTION_DOOR_LOCKED_BACK
+                ,EventId.MANAGEMENT_MENU_LOGIN => LogAction.LOG_ACTION_MANAGEMENT_MENU_LOGIN
+                ,EventId.MANAGEMENT_MENU_LOGOUT => LogAction.LOG_ACTION_MANAGEMENT_MENU_LOGOUT
+                ,EventId.DATABASE_DELETED => LogAction.LOG_ACTION_DATABASE_DELETED
+                ,EventId.ENROLLMENT_COMPLETED => LogAction.LOG_ACTION_ENROLLMENT_COMPLETED
+                ,EventId.DELETION_COMPLETED => LogAction.LOG_ACTION_USER_DELETED
+                ,EventId.USER_MODIFICATION_COMPLETED => LogAction.LOG_ACTION_USER_MODIFICATION_COMPLETED
+                ,EventId.CONTACTLESS_CARD_ENCODED => LogAction.LOG_ACTION_CLS_CARD_ENCODED
+                ,EventId.CONTACTLESS_CARD_RESET => LogAction.LOG_ACTION_CLS_CARD_RESET
+                ,EventId.SETTINGS_CHANGED => LogAction.LOG_ACTION_SETTINGS_CHANGED
+                ,EventId.CONTACTLESS_SECURITY_KEYS_RESET => LogAction.LOG_ACTION_CLS_CARD_SECURITY_KEY_RESET
+                ,EventId.SECURITY_POLICY_CHANGED => LogAction.LOG_ACTION_SECURITY_POLICY_CHANGED
+                ,EventId.TAMPER_DETECTED => LogAction.LOG_ACTION_TAMPER_DETECTED
+                ,EventId.TAMPER_CLEARED => LogAction.LOG_ACTION_TAMPER_CLEARED
+                ,EventId.TERMINAL_BOOT_COMPLETED => LogAction.LOG_ACTION_TERMINAL_BOOT_COMPLETED
+                ,EventId.FIRMWARE_UPGRADE => LogAction.LOG_ACTION_FIRMWARE_UPGRADE
+                ,EventId.USER_ADDED => LogAction.LOG_ACTION_ADD_USER
+                ,EventId.REBOOT_INITIATED => LogAction.LOG_ACTION_REBOOT_INITIATED
+                ,EventId.MULTI_USER_INTERMEDIATE_ID => LogAction.LOG_ACTION_MULTI_USER_INTERMEDIATE_ID
+                ,EventId.TRIGGERS_BLOCKED => LogAction.LOG_ACTION_TRIGGERS_BLOCKED
+                ,EventId.TRIGGERS_BACK_TO_NORMAL => LogAction.LOG_ACTION_TRIGGERS_BACK_TO_NORMAL
+                ,EventId.USR_TIMED_ANTI_PASSBACK => LogAction.LOG_ACTION_USR_TIMED_ANTI_PASSBACK
+                ,EventId.SENSOR_RECOVERY_START => LogAction.LOG_ACTION_SENSOR_RECOVERY_START
+                ,EventId.SENSOR_RECOVERY_END => LogAction.LOG_ACTION_SENSOR_RECOVERY_END
+                ,EventId.SCRATCHED_SENSOR => LogAction.LOG_ACTION_SCRATCHED_SENSOR
+                ,EventId.DIRTY_SENSOR => LogAction.LOG_ACTION_DIRTY_SENSOR
+                ,EventId.TAMPER_SUSPENDED => LogAction.LOG_ACTION_TAMPER_SUSPENDED
+                ,EventId.TAMPER_BACK_TO_MONITOR => LogAction.LOG_ACTION_TAMPER_BACK_TO_MONITOR
+                ,EventId.PROTECTED_DATA_CLEARED_ON_CORRUPTION => LogAction.LOG_ACTION_PROTECTED_DATA_CLEARED_ON_CORRUPTION
+                ,EventId.INVALID_QR_CODE => LogAction.LOG_ACTION_INVALID_QR_CODE
+                ,EventId.TOR_MODE_STARTED => LogAction.LOG_ACTION_TOR_MODE_STARTED
+                ,EventId.TOR_MODE_FINISHED => LogAction.LOG_ACTION_TOR_MODE_FINISHED
+                ,EventId.TOR_MODE_INTERRUPTED => LogAction.LOG_ACTION_TOR_MODE_INTERRUPTED
+                ,EventId.TOR_MESSAGE_TO_CONTROLLER => LogAction.LOG_ACTION_TOR_MESSAGE_TO_CONTROLLER
+                ,EventId.INVALID_CARD => LogAction.LOG_ACTION_INVALID_CARD
+                ,EventId.INVALID_USER_DATA => LogAction.LOG_ACTION_INVALID_USER_DATA
+                ,EventId.USER_WITHOUT_MASK => LogAction.LOG_ACTION_USER_WITHOUT_MASK
+                ,EventId.MASK_NOT_DETECTED => LogAction.LOG_ACTION_MASK_NOT_DETECTED
+                ,EventId.SMARTCARD_PROCESSOR_FIRMWARE_UPGRADE => LogAction.LOG_ACTION_SMARTCARD_PROCESSOR_FIRMWARE_UPGRADE
+                ,EventId.UNKNOWN_EVENT => LogAction.LOG_ACTION_UNDEFINED,
+                _ => LogAction.LOG_ACTION_UNDEFINED
             };
 
         /// <summary>
         /// Same mapping as the EventId overload, for transaction-log action types. There is no
-        /// explicit UNDEFINED_EVENT case; every unlisted value, including any new member, becomes
-        /// LogAction.UNDEFINED_EVENT.
+        /// explicit LOG_ACTION_UNDEFINED case; every unlisted value, including any new member, becomes
+        /// LogAction.LOG_ACTION_UNDEFINED.
         /// </summary>
         private LogAction ToMaciLogAction(TransactionLogActionType value) =>
             value switch
             {
-                TransactionLogActionType.ACCESS_ACTION_WD_01 => LogAction.ACCESS_ACTION_WD_01
-                ,TransactionLogActionType.AUTHENTICATION_OK => LogAction.AUTHENTICATION_OK
-                ,TransactionLogActionType.OUTPUTS_SETTING_01 => LogAction.OUTPUTS_SETTING_01
-                ,TransactionLogActionType.OUTPUTS_SETTING_02 => LogAction.OUTPUTS_SETTING_02
-                ,TransactionLogActionType.OUTPUTS_SETTING_03 => LogAction.OUTPUTS_SETTING_03
-                ,TransactionLogActionType.OUTPUTS_SETTING_04 => LogAction.OUTPUTS_SETTING_04
-                ,TransactionLogActionType.OUTPUTS_SETTING_05 => LogAction.OUTPUTS_SETTING_05
-                ,TransactionLogActionType.OUTPUTS_SETTING_06 => LogAction.OUTPUTS_SETTING_06
-                ,TransactionLogActionType.OUTPUTS_SETTING_07 => LogAction.OUTPUTS_SETTING_07
-                ,TransactionLogActionType.OUTPUTS_SETTING_08 => LogAction.OUTPUTS_SETTING_08
-                ,TransactionLogActionType.INPUTS_SETTING_01 => LogAction.INPUTS_SETTING_01
-                ,TransactionLogActionType.INPUTS_SETTING_02 => LogAction.INPUTS_SETTING_02
-                ,TransactionLogActionType.INPUTS_SETTING_03 => LogAction.INPUTS_SETTING_03
-                ,TransactionLogActionType.INPUTS_SETTING_04 => LogAction.INPUTS_SETTING_04
-                ,TransactionLogActionType.INPUTS_SETTING_05 => LogAction.INPUTS_SETTING_05
-                ,TransactionLogActionType.INPUTS_SETTING_06 => LogAction.INPUTS_SETTING_06
-                ,TransactionLogActionType.INPUTS_SETTING_07 => LogAction.INPUTS_SETTING_07
-                ,TransactionLogActionType.INPUTS_SETTING_08 => LogAction.INPUTS_SETTING_08
-                ,TransactionLogActionType.AUTHENTICATION_QUALITY => LogAction.AUTHENTICATION_QUALITY
-                ,TransactionLogActionType.ATHENTICATION_DISPLAY_MODE => LogAction.ATHENTICATION_DISPLAY_MODE
-                ,TransactionLogActionType.ANTI_TIMEOUT => LogAction.ANTI_TIMEOUT
-                ,TransactionLogActionType.DISPLAY_NOISES => LogAction.DISPLAY_NOISES
-                ,TransactionLogActionType.WIEGAND_FACILITY => LogAction.WIEGAND_FACILITY
-                ,TransactionLogActionType.UNKNOWN_USER => LogAction.UNKNOWN_USER
-                ,TransactionLogActionType.LICENCE_CHANGE => LogAction.LICENCE_CHANGE
-                ,TransactionLogActionType.RELOAD_PARAM => LogAction.RELOAD_PARAM
-                ,TransactionLogActionType.KEY_TABLE_CONFIG => LogAction.KEY_TABLE_CONFIG
-                ,TransactionLogActionType.SCH_OFFLINE_1 => LogAction.SCH_OFFLINE_1
-                ,TransactionLogActionType.SCH_OFFLINE_2 => LogAction.SCH_OFFLINE_2
-                ,TransactionLogActionType.SCH_OFFLINE_3 => LogAction.SCH_OFFLINE_3
-                ,TransactionLogActionType.SCH_OFFLINE_4 => LogAction.SCH_OFFLINE_4
-                ,TransactionLogActionType.SCH_OFFLINE_5 => LogAction.SCH_OFFLINE_5
-                ,TransactionLogActionType.SCH_OFFLINE_6 => LogAction.SCH_OFFLINE_6
-                ,TransactionLogActionType.SCH_OFFLINE_7 => LogAction.SCH_OFFLINE_7
-                ,TransactionLogActionType.SCH_OFFLINE_8 => LogAction.SCH_OFFLINE_8
-                ,TransactionLogActionType.ASYNC_MODE => LogAction.ASYNC_MODE
-                ,TransactionLogActionType.CONFIG_SCHEDULES => LogAction.CONFIG_SCHEDULES
-                ,TransactionLogActionType.DISPLAY_TXT_1 => LogAction.DISPLAY_TXT_1
-                ,TransactionLogActionType.DISPLAY_TXT_2 => LogAction.DISPLAY_TXT_2
-                ,TransactionLogActionType.STANBY_IMAGE_PATH => LogAction.STANBY_IMAGE_PATH
-                ,TransactionLogActionType.SCREEN_SAVER => LogAction.SCREEN_SAVER
-                ,TransactionLogActionType.DISPLAY_INFO_BAR => LogAction.DISPLAY_INFO_BAR
-                ,TransactionLogActionType.DISPLAY_SYSTEM_INFOS => LogAction.DISPLAY_SYSTEM_INFOS
-                ,TransactionLogActionType.INVERSE_VIDEO => LogAction.INVERSE_VIDEO
-                ,TransactionLogActionType.JOB_CODE_ENABLE => LogAction.JOB_CODE_ENABLE
-                ,TransactionLogActionType.JOB_CODE_OPTION => LogAction.JOB_CODE_OPTION
-                ,TransactionLogActionType.JOB_CODE_MODE => LogAction.JOB_CODE_MODE
-                ,TransactionLogActionType.MAIL_MODE => LogAction.MAIL_MODE
-                ,TransactionLogActionType.MAIL_DST => LogAction.MAIL_DST
-                ,TransactionLogActionType.MAIL_PORT => LogAction.MAIL_PORT
-                ,TransactionLogActionType.MAIL_FROM => LogAction.MAIL_FROM
-                ,TransactionLogActionType.JOB_CODE_LEN => LogAction.JOB_CODE_LEN
-                ,TransactionLogActionType.CLOCK_CONF_MODE => LogAction.CLOCK_CONF_MODE
-                ,TransactionLogActionType.ENABLE_ENTRY_TIME => LogAction.ENABLE_ENTRY_TIME
-                ,TransactionLogActionType.ALERT_MODE => LogAction.ALERT_MODE
-                ,TransactionLogActionType.ALERT_FORM => LogAction.ALERT_FORM
-                ,TransactionLogActionType.ALERT_TO => LogAction.ALERT_TO
-                ,TransactionLogActionType.ALERT_SUBJECT => LogAction.ALERT_SUBJECT
-                ,TransactionLogActionType.ALERT_BODY => LogAction.ALERT_BODY
+                TransactionLogActionType.LOG_ACTION_DURESS_FINGER_DETECTED => LogAction.LOG_ACTION_DURESS_FINGER_DETECTED
+                ,TransactionLogActionType.LOG_ACTION_FAKE_FINGER_DETECTED => LogAction.LOG_ACTION_FAKE_FINGER_DETECTED
+                ,TransactionLogActionType.LOG_ACTION_USER_CONTROL_SUCCESSFUL => LogAction.LOG_ACTION_USER_CONTROL_SUCCESSFUL
+                ,TransactionLogActionType.LOG_ACTION_BIOMETRIC_MISMATCH => LogAction.LOG_ACTION_BIOMETRIC_MISMATCH
+                ,TransactionLogActionType.LOG_ACTION_PIN_MISMATCH => LogAction.LOG_ACTION_PIN_MISMATCH
+                ,TransactionLogActionType.LOG_ACTION_USER_ID_NOT_IN_DB => LogAction.LOG_ACTION_USER_ID_NOT_IN_DB
+                ,TransactionLogActionType.LOG_ACTION_CONTROL_TIMED_OUT => LogAction.LOG_ACTION_CONTROL_TIMED_OUT
+                ,TransactionLogActionType.LOG_ACTION_REJECTED_BY_SCHEDULE => LogAction.LOG_ACTION_REJECTED_BY_SCHEDULE
+                ,TransactionLogActionType.LOG_ACTION_TEMP_VALIDITY_EXPIRED => LogAction.LOG_ACTION_TEMP_VALIDITY_EXPIRED
+                ,TransactionLogActionType.LOG_ACTION_USER_NOT_IN_WHITE_LIST => LogAction.LOG_ACTION_USER_NOT_IN_WHITE_LIST
+                ,TransactionLogActionType.LOG_ACTION_BLACK_LISTED_CARD => LogAction.LOG_ACTION_BLACK_LISTED_CARD
+                ,TransactionLogActionType.LOG_ACTION_FACE_NOT_DETECTED => LogAction.LOG_ACTION_FACE_NOT_DETECTED
+                ,TransactionLogActionType.LOG_ACTION_TRANSACTION_LOG_FULL => LogAction.LOG_ACTION_TRANSACTION_LOG_FULL
+                ,TransactionLogActionType.LOG_ACTION_CONTROLLER_FEEDBACK_ACTION => LogAction.LOG_ACTION_CONTROLLER_FEEDBACK_ACTION
+                ,TransactionLogActionType.LOG_ACTION_JOB_CODE_CHECK_FAILURE => LogAction.LOG_ACTION_JOB_CODE_CHECK_FAILURE
+                ,TransactionLogActionType.LOG_ACTION_USER_RULE_CHECK_FAILURE => LogAction.LOG_ACTION_USER_RULE_CHECK_FAILURE
+                ,TransactionLogActionType.LOG_ACTION_DOOR_OPENED_FOR_TOO_LONG => LogAction.LOG_ACTION_DOOR_OPENED_FOR_TOO_LONG
+                ,TransactionLogActionType.LOG_ACTION_DOOR_FORCED_OPEN => LogAction.LOG_ACTION_DOOR_FORCED_OPEN
+                ,TransactionLogActionType.LOG_ACTION_DOOR_CLOSED_AFTER_ALARM => LogAction.LOG_ACTION_DOOR_CLOSED_AFTER_ALARM
+                ,TransactionLogActionType.LOG_ACTION_DOOR_UNLOCKED => LogAction.LOG_ACTION_DOOR_UNLOCKED
+                ,TransactionLogActionType.LOG_ACTION_DOOR_LOCKED_BACK => LogAction.LOG_ACTION_DOOR_LOCKED_BACK
+                ,TransactionLogActionType.LOG_ACTION_MANAGEMENT_MENU_LOGIN => LogAction.LOG_ACTION_MANAGEMENT_MENU_LOGIN
+                ,TransactionLogActionType.LOG_ACTION_MANAGEMENT_MENU_LOGOUT => LogAction.LOG_ACTION_MANAGEMENT_MENU_LOGOUT
+                ,TransactionLogActionType.LOG_ACTION_DATABASE_DELETED => LogAction.LOG_ACTION_DATABASE_DELETED
+                ,TransactionLogActionType.LOG_ACTION_ENROLLMENT_COMPLETED => LogAction.LOG_ACTION_ENROLLMENT_COMPLETED
+                ,TransactionLogActionType.LOG_ACTION_USER_DELETED => LogAction.LOG_ACTION_USER_DELETED
+                ,TransactionLogActionType.LOG_ACTION_USER_MODIFICATION_COMPLETED => LogAction.LOG_ACTION_USER_MODIFICATION_COMPLETED
+                ,TransactionLogActionType.LOG_ACTION_CLS_CARD_ENCODED => LogAction.LOG_ACTION_CLS_CARD_ENCODED
+                ,TransactionLogActionType.LOG_ACTION_CLS_CARD_RESET => LogAction.LOG_ACTION_CLS_CARD_RESET
+                ,TransactionLogActionType.LOG_ACTION_SETTINGS_CHANGED => LogAction.LOG_ACTION_SETTINGS_CHANGED
+                ,TransactionLogActionType.LOG_ACTION_CLS_CARD_SECURITY_KEY_RESET => LogAction.LOG_ACTION_CLS_CARD_SECURITY_KEY_RESET
+                ,TransactionLogActionType.LOG_ACTION_SECURITY_POLICY_CHANGED => LogAction.LOG_ACTION_SECURITY_POLICY_CHANGED
+                ,TransactionLogActionType.LOG_ACTION_TAMPER_DETECTED => LogAction.LOG_ACTION_TAMPER_DETECTED
+                ,TransactionLogActionType.LOG_ACTION_TAMPER_CLEARED => LogAction.LOG_ACTION_TAMPER_CLEARED
+                ,TransactionLogActionType.LOG_ACTION_TERMINAL_BOOT_COMPLETED => LogAction.LOG_ACTION_TERMINAL_BOOT_COMPLETED
+                ,TransactionLogActionType.LOG_ACTION_FIRMWARE_UPGRADE => LogAction.LOG_ACTION_FIRMWARE_UPGRADE
+                ,TransactionLogActionType.LOG_ACTION_ADD_USER => LogAction.LOG_ACTION_ADD_USER
+                ,TransactionLogActionType.LOG_ACTION_REBOOT_INITIATED => LogAction.LOG_ACTION_REBOOT_INITIATED
+                ,TransactionLogActionType.LOG_ACTION_MULTI_USER_INTERMEDIATE_ID => LogAction.LOG_ACTION_MULTI_USER_INTERMEDIATE_ID
+                ,TransactionLogActionType.LOG_ACTION_TRIGGERS_BLOCKED => LogAction.LOG_ACTION_TRIGGERS_BLOCKED
+                ,TransactionLogActionType.LOG_ACTION_TRIGGERS_BACK_TO_NORMAL => LogAction.LOG_ACTION_TRIGGERS_BACK_TO_NORMAL
+                ,TransactionLogActionType.LOG_ACTION_USR_TIMED_ANTI_PASSBACK => LogAction.LOG_ACTION_USR_TIMED_ANTI_PASSBACK
+                ,TransactionLogActionType.LOG_ACTION_RECOVERY_START => LogAction.LOG_ACTION_SENSOR_RECOVERY_START
+                ,TransactionLogActionType.LOG_ACTION_RECOVERY_END => LogAction.LOG_ACTION_SENSOR_RECOVERY_END
+                ,TransactionLogActionType.LOG_ACTION_SCRATCHED_SENSOR => LogAction.LOG_ACTION_SCRATCHED_SENSOR
+                ,TransactionLogActionType.LOG_ACTION_DIRTY_SENSOR => LogAction.LOG_ACTION_DIRTY_SENSOR
+                ,TransactionLogActionType.LOG_ACTION_TAMPER_SUSPENDED => LogAction.LOG_ACTION_TAMPER_SUSPENDED
+                ,TransactionLogActionType.LOG_ACTION_TAMPER_BACK_TO_MONITOR => LogAction.LOG_ACTION_TAMPER_BACK_TO_MONITOR
+                ,TransactionLogActionType.LOG_ACTION_PROTECTED_DATA_CLEARED_ON_CORRUPTION => LogAction.LOG_ACTION_PROTECTED_DATA_CLEARED_ON_CORRUPTION
+                ,TransactionLogActionType.LOG_ACTION_INVALID_QR_CODE => LogAction.LOG_ACTION_INVALID_QR_CODE
+                ,TransactionLogActionType.LOG_ACTION_TOR_MODE_STARTED => LogAction.LOG_ACTION_TOR_MODE_STARTED
+                ,TransactionLogActionType.LOG_ACTION_TOR_MODE_FINISHED => LogAction.LOG_ACTION_TOR_MODE_FINISHED
+                ,TransactionLogActionType.LOG_ACTION_TOR_MODE_INTERRUPTED => LogAction.LOG_ACTION_TOR_MODE_INTERRUPTED
+                ,TransactionLogActionType.LOG_ACTION_TOR_MESSAGE_TO_CONTROLLER => LogAction.LOG_ACTION_TOR_MESSAGE_TO_CONTROLLER
+                ,TransactionLogActionType.LOG_ACTION_INVALID_CARD => LogAction.LOG_ACTION_INVALID_CARD
+                ,TransactionLogActionType.LOG_ACTION_INVALID_USER_DATA => LogAction.LOG_ACTION_INVALID_USER_DATA
+                ,TransactionLogActionType.LOG_ACTION_USER_WITHOUT_MASK => LogAction.LOG_ACTION_USER_WITHOUT_MASK
+                ,TransactionLogActionType.LOG_ACTION_MASK_NOT_DETECTED => LogAction.LOG_ACTION_MASK_NOT_DETECTED
+                ,TransactionLogActionType.LOG_ACTION_SMARTCARD_PROCESSOR_FIRMWARE_UPGRADE => LogAction.LOG_ACTION_SMARTCARD_PROCESSOR_FIRMWARE_UPGRADE
                 ,
-                _ => LogAction.UNDEFINED_EVENT
+                _ => LogAction.LOG_ACTION_UNDEFINED
             };
 
 
         /// <summary>
         /// Reverse of the EventId mapping. Any terminal action without a case becomes
-        /// EventId.UNDEFINED_EVENT, so a round trip keeps its value only for names listed in both
+        /// EventId.UNKNOWN_EVENT, so a round trip keeps its value only for names listed in both
         /// directions.
         /// </summary>
         private EventId ToEventId(LogAction value) =>
             value switch
             {
-                LogAction.ACCESS_ACTION_WD_01 => EventId.ACCESS_ACTION_WD_01
-                ,LogAction.AUTHENTICATION_OK => EventId.AUTHENTICATION_OK
-                ,LogAction.OUTPUTS_SETTING_01 => EventId.OUTPUTS_SETTING_01
-                ,LogAction.OUTPUTS_SETTING_02 => EventId.OUTPUTS_SETTING_02
-                ,LogAction.OUTPUTS_SETTING_03 => EventId.OUTPUTS_SETTING_03
-                ,LogAction.OUTPUTS_SETTING_04 => EventId.OUTPUTS_SETTING_04
-                ,LogAction.OUTPUTS_SETTING_05 => EventId.OUTPUTS_SETTING_05
-                ,LogAction.OUTPUTS_SETTING_06 => EventId.OUTPUTS_SETTING_06
-                ,LogAction.OUTPUTS_SETTING_07 => EventId.OUTPUTS_SETTING_07
-                ,LogAction.OUTPUTS_SETTING_08 => EventId.OUTPUTS_SETTING_08
-                ,LogAction.INPUTS_SETTING_01 => EventId.INPUTS_SETTING_01
-                ,LogAction.INPUTS_SETTING_02 => EventId.INPUTS_SETTING_02
-                ,LogAction.INPUTS_SETTING_03 => EventId.INPUTS_SETTING_03
-                ,LogAction.INPUTS_SETTING_04 => EventId.INPUTS_SETTING_04
-                ,LogAction.INPUTS_SETTING_05 => EventId.INPUTS_SETTING_05
-                ,LogAction.INPUTS_SETTING_06 => EventId.INPUTS_SETTING_06
-                ,LogAction.INPUTS_SETTING_07 => EventId.INPUTS_SETTING_07
-                ,LogAction.INPUTS_SETTING_08 => EventId.INPUTS_SETTING_08
-                ,LogAction.AUTHENTICATION_QUALITY => EventId.AUTHENTICATION_QUALITY
-                ,LogAction.ATHENTICATION_DISPLAY_MODE => EventId.ATHENTICATION_DISPLAY_MODE
-                ,LogAction.ANTI_TIMEOUT => EventId.ANTI_TIMEOUT
-                ,LogAction.DISPLAY_NOISES => EventId.DISPLAY_NOISES
-                ,LogAction.WIEGAND_FACILITY => EventId.WIEGAND_FACILITY
-                ,LogAction.UNKNOWN_USER => EventId.UNKNOWN_USER
-                ,LogAction.LICENCE_CHANGE => EventId.LICENCE_CHANGE
-                ,LogAction.RELOAD_PARAM => EventId.RELOAD_PARAM
-                ,LogAction.KEY_TABLE_CONFIG => EventId.KEY_TABLE_CONFIG
-                ,LogAction.SCH_OFFLINE_1 => EventId.SCH_OFFLINE_1
-                ,LogAction.SCH_OFFLINE_2 => EventId.SCH_OFFLINE_2
-                ,LogAction.SCH_OFFLINE_3 => EventId.SCH_OFFLINE_3
-                ,LogAction.SCH_OFFLINE_4 => EventId.SCH_OFFLINE_4
-                ,LogAction.SCH_OFFLINE_5 => EventId.SCH_OFFLINE_5
-                ,LogAction.SCH_OFFLINE_6 => EventId.SCH_OFFLINE_6
-                ,LogAction.SCH_OFFLINE_7 => EventId.SCH_OFFLINE_7
-                ,LogAction.SCH_OFFLINE_8 => EventId.SCH_OFFLINE_8
-                ,LogAction.ASYNC_MODE => EventId.ASYNC_MODE
-                ,LogAction.CONFIG_SCHEDULES => EventId.CONFIG_SCHEDULES
-                ,LogAction.DISPLAY_TXT_1 => EventId.DISPLAY_TXT_1
-                ,LogAction.DISPLAY_TXT_2 => EventId.DISPLAY_TXT_2
-                ,LogAction.STANBY_IMAGE_PATH => EventId.STANBY_IMAGE_PATH
-                ,LogAction.SCREEN_SAVER => EventId.SCREEN_SAVER
-                ,LogAction.DISPLAY_INFO_BAR => EventId.DISPLAY_INFO_BAR
-                ,LogAction.DISPLAY_SYSTEM_INFOS => EventId.DISPLAY_SYSTEM_INFOS
-                ,LogAction.INVERSE_VIDEO => EventId.INVERSE_VIDEO
-                ,LogAction.JOB_CODE_ENABLE => EventId.JOB_CODE_ENABLE
-                ,LogAction.JOB_CODE_OPTION => EventId.JOB_CODE_OPTION
-                ,LogAction.JOB_CODE_MODE => EventId.JOB_CODE_MODE
-                ,LogAction.MAIL_MODE => EventId.MAIL_MODE
-                ,LogAction.MAIL_DST => EventId.MAIL_DST
-                ,LogAction.MAIL_PORT => EventId.MAIL_PORT
-                ,LogAction.MAIL_FROM => EventId.MAIL_FROM
-                ,LogAction.JOB_CODE_LEN => EventId.JOB_CODE_LEN
-                ,LogAction.CLOCK_CONF_MODE => EventId.CLOCK_CONF_MODE
-                ,LogAction.ENABLE_ENTRY_TIME => EventId.ENABLE_ENTRY_TIME
-                ,LogAction.ALERT_MODE => EventId.ALERT_MODE
-                ,LogAction.ALERT_FORM => EventId.ALERT_FORM
-                ,LogAction.ALERT_TO => EventId.ALERT_TO
-                ,LogAction.ALERT_SUBJECT => EventId.ALERT_SUBJECT
-                ,LogAction.ALERT_BODY => EventId.ALERT_BODY
-                ,LogAction.UNDEFINED_EVENT => EventId.UNDEFINED_EVENT,
-                _ => EventId.UNDEFINED_EVENT
+                LogAction.LOG_ACTION_DURESS_FINGER_DETECTED => EventId.DURESS_FINGER
+                ,LogAction.LOG_ACTION_FAKE_FINGER_DETECTED => EventId.FAKE_FINGER
+                ,LogAction.LOG_ACTION_USER_CONTROL_SUCCESSFUL => EventId.USER_CONTROL_SUCCESSFUL
+                ,LogAction.LOG_ACTION_BIOMETRIC_MISMATCH => EventId.BIOMETRIC_MISMATCH
+                ,LogAction.LOG_ACTION_PIN_MISMATCH => EventId.PIN_MISMATCH
+                ,LogAction.LOG_ACTION_USER_ID_NOT_IN_DB => EventId.USER_ID_NOT_IN_DATABASE
+                ,LogAction.LOG_ACTION_CONTROL_TIMED_OUT => EventId.CONTROL_TIMED_OUT
+                ,LogAction.LOG_ACTION_REJECTED_BY_SCHEDULE => EventId.REJECTED_BY_SCHEDULE
+                ,LogAction.LOG_ACTION_TEMP_VALIDITY_EXPIRED => EventId.USER_TEMPORAL_VALIDITY_EXPIRED
+                ,LogAction.LOG_ACTION_USER_NOT_IN_WHITE_LIST => EventId.USER_NOT_IN_WHITE_LIST
+                ,LogAction.LOG_ACTION_BLACK_LISTED_CARD => EventId.BLACK_LISTED_CARD
+                ,LogAction.LOG_ACTION_FACE_NOT_DETECTED => EventId.FACE_NOT_DETECTED
+                ,LogAction.LOG_ACTION_TRANSACTION_LOG_FULL => EventId.TRANSACTION_LOG_FILE_FULL
+                ,LogAction.LOG_ACTION_CONTROLLER_FEEDBACK_ACTION => EventId.CONTROLLER_FEEDBACK
+                ,LogAction.LOG_ACTION_JOB_CODE_CHECK_FAILURE => EventId.JOB_CODE_CHECK_FAILURE
+                ,LogAction.LOG_ACTION_USER_RULE_CHECK_FAILURE => EventId.USER_RULE_CHECK_FAILURE
+                ,LogAction.LOG_ACTION_DOOR_OPENED_FOR_TOO_LONG => EventId.DOOR_OPEN_FOR_TOO_LONG
+                ,LogAction.LOG_ACTION_DOOR_FORCED_OPEN => EventId.FORCED_DOOR_OPEN
+                ,LogAction.LOG_ACTION_DOOR_CLOSED_AFTER_ALARM => EventId.DOOR_CLOSED_AFTER_ALARM
+                ,LogAction.LOG_ACTION_DOOR_UNLOCKED => EventId.DOOR_UNLOCKED
+                ,LogAction.LOG_ACTION_DOOR_LOCKED_BACK => EventId.DOOR_LOCK_BACK
+                ,LogAction.LOG_ACTION_MANAGEMENT_MENU_LOGIN => EventId.MANAGEMENT_MENU_LOGIN
+                ,LogAction.LOG_ACTION_MANAGEMENT_MENU_LOGOUT => EventId.MANAGEMENT_MENU_LOGOUT
+                ,LogAction.LOG_ACTION_DATABASE_DELETED => EventId.DATABASE_DELETED
+                ,LogAction.LOG_ACTION_ENROLLMENT_COMPLETED => EventId.ENROLLMENT_COMPLETED
+                ,LogAction.LOG_ACTION_USER_DELETED => EventId.DELETION_COMPLETED
+                ,LogAction.LOG_ACTION_USER_MODIFICATION_COMPLETED => EventId.USER_MODIFICATION_COMPLETED
+                ,LogAction.LOG_ACTION_CLS_CARD_ENCODED => EventId.CONTACTLESS_CARD_ENCODED
+                ,LogAction.LOG_ACTION_CLS_CARD_RESET => EventId.CONTACTLESS_CARD_RESET
+                ,LogAction.LOG_ACTION_SETTINGS_CHANGED => EventId.SETTINGS_CHANGED
+                ,LogAction.LOG_ACTION_CLS_CARD_SECURITY_KEY_RESET => EventId.CONTACTLESS_SECURITY_KEYS_RESET
+                ,LogAction.LOG_ACTION_SECURITY_POLICY_CHANGED => EventId.SECURITY_POLICY_CHANGED
+                ,LogAction.LOG_ACTION_TAMPER_DETECTED => EventId.TAMPER_DETECTED
+                ,LogAction.LOG_ACTION_TAMPER_CLEARED => EventId.TAMPER_CLEARED
+                ,LogAction.LOG_ACTION_TERMINAL_BOOT_COMPLETED => EventId.TERMINAL_BOOT_COMPLETED
+                ,LogAction.LOG_ACTION_FIRMWARE_UPGRADE => EventId.FIRMWARE_UPGRADE
+                ,LogAction.LOG_ACTION_ADD_USER => EventId.USER_ADDED
+                ,LogAction.LOG_ACTION_REBOOT_INITIATED => EventId.REBOOT_INITIATED
+                ,LogAction.LOG_ACTION_MULTI_USER_INTERMEDIATE_ID => EventId.MULTI_USER_INTERMEDIATE_ID
+                ,LogAction.LOG_ACTION_TRIGGERS_BLOCKED => EventId.TRIGGERS_BLOCKED
+                ,LogAction.LOG_ACTION_TRIGGERS_BACK_TO_NORMAL => EventId.TRIGGERS_BACK_TO_NORMAL
+                ,LogAction.LOG_ACTION_USR_TIMED_ANTI_PASSBACK => EventId.USR_TIMED_ANTI_PASSBACK
+                ,LogAction.LOG_ACTION_SENSOR_RECOVERY_START => EventId.SENSOR_RECOVERY_START
+                ,LogAction.LOG_ACTION_SENSOR_RECOVERY_END => EventId.SENSOR_RECOVERY_END
+                ,LogAction.LOG_ACTION_SCRATCHED_SENSOR => EventId.SCRATCHED_SENSOR
+                ,LogAction.LOG_ACTION_DIRTY_SENSOR => EventId.DIRTY_SENSOR
+                ,LogAction.LOG_ACTION_TAMPER_SUSPENDED => EventId.TAMPER_SUSPENDED
+                ,LogAction.LOG_ACTION_TAMPER_BACK_TO_MONITOR => EventId.TAMPER_BACK_TO_MONITOR
+                ,LogAction.LOG_ACTION_PROTECTED_DATA_CLEARED_ON_CORRUPTION => EventId.PROTECTED_DATA_CLEARED_ON_CORRUPTION
+                ,LogAction.LOG_ACTION_INVALID_QR_CODE => EventId.INVALID_QR_CODE
+                ,LogAction.LOG_ACTION_TOR_MODE_STARTED => EventId.TOR_MODE_STARTED
+                ,LogAction.LOG_ACTION_TOR_MODE_FINISHED => EventId.TOR_MODE_FINISHED
+                ,LogAction.LOG_ACTION_TOR_MODE_INTERRUPTED => EventId.TOR_MODE_INTERRUPTED
+                ,LogAction.LOG_ACTION_TOR_MESSAGE_TO_CONTROLLER => EventId.TOR_MESSAGE_TO_CONTROLLER
+                ,LogAction.LOG_ACTION_INVALID_CARD => EventId.INVALID_CARD
+                ,LogAction.LOG_ACTION_INVALID_USER_DATA => EventId.INVALID_USER_DATA
+                ,LogAction.LOG_ACTION_USER_WITHOUT_MASK => EventId.USER_WITHOUT_MASK
+                ,LogAction.LOG_ACTION_MASK_NOT_DETECTED => EventId.MASK_NOT_DETECTED
+                ,LogAction.LOG_ACTION_SMARTCARD_PROCESSOR_FIRMWARE_UPGRADE => EventId.SMARTCARD_PROCESSOR_FIRMWARE_UPGRADE
+                ,LogAction.LOG_ACTION_UNDEFINED => EventId.UNKNOWN_EVENT,
+                _ => EventId.UNKNOWN_EVENT
             };
 
 

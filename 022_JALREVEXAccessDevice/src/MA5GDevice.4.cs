@@ -15,7 +15,7 @@ namespace JALREVEX.AccessDevice
 	{
 		/// <summary>
 		/// Codes 1 to 59 are cast straight across, because both enumerations share them. Zero,
-		/// negative codes and anything above 59 become MACI_LOG_ACTION_UNKNOWN. For example, 12
+		/// negative codes and anything above 59 become LOG_ACTION_UNDEFINED. For example, 12
 		/// maps to action 12, while 60 maps to unknown. Extending the SDK enumeration requires
 		/// raising the upper bound here.
 		/// </summary>
@@ -27,7 +27,7 @@ namespace JALREVEX.AccessDevice
 			{
 				return (TransactionLogActionType)code;
 			}
-			return TransactionLogActionType.MACI_LOG_ACTION_UNKNOWN;
+			return TransactionLogActionType.LOG_ACTION_UNDEFINED;
 		}
 
 		/// <summary>
@@ -38,9 +38,9 @@ namespace JALREVEX.AccessDevice
 		{
 			switch (value)
 			{
-				case MaskPresence.MASK_PRESENCE_NOT_PRESENT:
+				case MaskPresence.MASK_NOT_DETECTED:
 					return false;
-				case MaskPresence.MASK_PRESENCE_PRESENT:
+				case MaskPresence.MASK_DETECTED:
 					return true;
 				default:
 					return null;
@@ -54,12 +54,12 @@ namespace JALREVEX.AccessDevice
 		{
 			switch (value)
 			{
-				case OperationLogStatus.MacDatabaseLog_OperationLog_OK:
-					return TransactionLogActionStatus.MacDatabaseLog_OperationLog_OK;
-				case OperationLogStatus.MacDatabaseLog_OperationLog_Error:
-					return TransactionLogActionStatus.MacDatabaseLog_OperationLog_Error;
+				case OperationLogStatus.ACTION_PASS:
+					return TransactionLogActionStatus.ACTION_PASS;
+				case OperationLogStatus.ACTION_FAIL:
+					return TransactionLogActionStatus.ACTION_FAIL;
 				default:
-					return TransactionLogActionStatus.MacDatabaseLog_OperationLog_Unknown;
+					return TransactionLogActionStatus.ACTION_UNKNOWN;
 			}
 		}
 
@@ -71,22 +71,11 @@ namespace JALREVEX.AccessDevice
 		{
 			switch (type)
 			{
-				case JALREVEX.Interfaces.FileType.BROWSER_BACKGROUND:
+				case JALREVEX.Interfaces.FileType.PICTURE:
 					return Ralsalio.ValsaRen.Maci.FileType.BROWSER_BACKGROUND;
-				case JALREVEX.Interfaces.FileType.CARDACTIONS:
-					return Ralsalio.ValsaRen.Maci.FileType.CARDACTIONS;
-				case JALREVEX.Interfaces.FileType.CONFIG:
+				case JALREVEX.Interfaces.FileType.AUDIO:
+				case JALREVEX.Interfaces.FileType.SSL_COMPONENT:
 					return Ralsalio.ValsaRen.Maci.FileType.CONFIG;
-				case JALREVEX.Interfaces.FileType.STORAGE:
-					return Ralsalio.ValsaRen.Maci.FileType.STORAGE;
-				case JALREVEX.Interfaces.FileType.EXTENSION:
-					return Ralsalio.ValsaRen.Maci.FileType.EXTENSION;
-				case JALREVEX.Interfaces.FileType.FIRMWARE:
-					return Ralsalio.ValsaRen.Maci.FileType.FIRMWARE;
-				case JALREVEX.Interfaces.FileType.MOIP_COUNTRIES:
-					return Ralsalio.ValsaRen.Maci.FileType.MOIP_COUNTRIES;
-				case JALREVEX.Interfaces.FileType.MESSAGING:
-					return Ralsalio.ValsaRen.Maci.FileType.MESSAGING;
 				default:
 					return Ralsalio.ValsaRen.Maci.FileType.UNKNOWN;
 			}
@@ -100,64 +89,22 @@ namespace JALREVEX.AccessDevice
 		{
 			switch (type)
 			{
-				case JALREVEX.Interfaces.FileSubType.UPGRADE_ATMEL:
-					return Ralsalio.ValsaRen.Maci.FileSubType.UPGRADE_ATMEL;
-				case JALREVEX.Interfaces.FileSubType.UPGRADE_NIOS:
-					return Ralsalio.ValsaRen.Maci.FileSubType.UPGRADE_NIOS;
-				case JALREVEX.Interfaces.FileSubType.UPGRADE_COMPLETE:
-					return Ralsalio.ValsaRen.Maci.FileSubType.UPGRADE_COMPLETE;
-				case JALREVEX.Interfaces.FileSubType.UPGRADE_SFP:
-					return Ralsalio.ValsaRen.Maci.FileSubType.UPGRADE_SFP;
-				case JALREVEX.Interfaces.FileSubType.UPGRADE_BLE:
-					return Ralsalio.ValsaRen.Maci.FileSubType.UPGRADE_BLE;
-				case JALREVEX.Interfaces.FileSubType.UPGRADE_MOIP:
-					return Ralsalio.ValsaRen.Maci.FileSubType.UPGRADE_MOIP;
-				case JALREVEX.Interfaces.FileSubType.STORAGE_KEYSET:
-					return Ralsalio.ValsaRen.Maci.FileSubType.STORAGE_KEYSET;
-				case JALREVEX.Interfaces.FileSubType.STORAGE_CONTEXTS:
-					return Ralsalio.ValsaRen.Maci.FileSubType.STORAGE_CONTEXTS;
-				case JALREVEX.Interfaces.FileSubType.STORAGE_GENERIC_KEYVALUE:
-					return Ralsalio.ValsaRen.Maci.FileSubType.STORAGE_GENERIC_KEYVALUE;
-				case JALREVEX.Interfaces.FileSubType.STORAGE_TEMPLATES:
-					return Ralsalio.ValsaRen.Maci.FileSubType.STORAGE_TEMPLATES;
-				case JALREVEX.Interfaces.FileSubType.STORAGE_DATABASE_USERS:
-					return Ralsalio.ValsaRen.Maci.FileSubType.STORAGE_DATABASE_USERS;
-				case JALREVEX.Interfaces.FileSubType.EXTENSION_MMI:
-					return Ralsalio.ValsaRen.Maci.FileSubType.EXTENSION_MMI;
-				case JALREVEX.Interfaces.FileSubType.MESSAGING_TIMELINE:
+				case JALREVEX.Interfaces.FileSubType.PICTURE_DYNAMIC_MESSAGE:
 					return Ralsalio.ValsaRen.Maci.FileSubType.MESSAGING_TIMELINE;
-				case JALREVEX.Interfaces.FileSubType.CONFIG_SCHEDULES:
-					return Ralsalio.ValsaRen.Maci.FileSubType.CONFIG_SCHEDULES;
-				case JALREVEX.Interfaces.FileSubType.CONFIG_JOBCODES:
-					return Ralsalio.ValsaRen.Maci.FileSubType.CONFIG_JOBCODES;
-				case JALREVEX.Interfaces.FileSubType.CONFIG_VIDEOPHONE:
-					return Ralsalio.ValsaRen.Maci.FileSubType.CONFIG_VIDEOPHONE;
-				case JALREVEX.Interfaces.FileSubType.CONFIG_CERTIFICATE:
+				case JALREVEX.Interfaces.FileSubType.SSL_PROFILE_0:
 					return Ralsalio.ValsaRen.Maci.FileSubType.CONFIG_CERTIFICATE;
-				case JALREVEX.Interfaces.FileSubType.CONFIG_SOUND:
+				case JALREVEX.Interfaces.FileSubType.AUDIO_VERIFICATION_FAILED:
 					return Ralsalio.ValsaRen.Maci.FileSubType.CONFIG_SOUND;
-				case JALREVEX.Interfaces.FileSubType.CONFIG_SECOND_SOUND:
+				case JALREVEX.Interfaces.FileSubType.AUDIO_VERIFICATION_SUCCEEDED:
 					return Ralsalio.ValsaRen.Maci.FileSubType.CONFIG_SECOND_SOUND;
-				case JALREVEX.Interfaces.FileSubType.CONFIG_THIRD_SOUND:
+				case JALREVEX.Interfaces.FileSubType.AUDIO_MESSAGE_ATTENTION:
 					return Ralsalio.ValsaRen.Maci.FileSubType.CONFIG_THIRD_SOUND;
-				case JALREVEX.Interfaces.FileSubType.CONFIG_FOURTH_SOUND:
+				case JALREVEX.Interfaces.FileSubType.AUDIO_TAMPER:
 					return Ralsalio.ValsaRen.Maci.FileSubType.CONFIG_FOURTH_SOUND;
-				case JALREVEX.Interfaces.FileSubType.CONFIG_THEME:
-					return Ralsalio.ValsaRen.Maci.FileSubType.CONFIG_THEME;
-				case JALREVEX.Interfaces.FileSubType.CONFIG_QRCODE:
-					return Ralsalio.ValsaRen.Maci.FileSubType.CONFIG_QRCODE;
-				case JALREVEX.Interfaces.FileSubType.CONFIG_FIRMWARE_CERT:
-					return Ralsalio.ValsaRen.Maci.FileSubType.CONFIG_FIRMWARE_CERT;
-				case JALREVEX.Interfaces.FileSubType.CONFIG_DEVICE_CERT:
+				case JALREVEX.Interfaces.FileSubType.TLS_WEBSERVER:
 					return Ralsalio.ValsaRen.Maci.FileSubType.CONFIG_DEVICE_CERT;
-				case JALREVEX.Interfaces.FileSubType.CONFIG_EXTERNAL_DEVICE:
-					return Ralsalio.ValsaRen.Maci.FileSubType.CONFIG_EXTERNAL_DEVICE;
-				case JALREVEX.Interfaces.FileSubType.BROWSER_BACKGROUND_TOP:
+				case JALREVEX.Interfaces.FileSubType.PICTURE_WALLPAPER:
 					return Ralsalio.ValsaRen.Maci.FileSubType.BROWSER_BACKGROUND_TOP;
-				case JALREVEX.Interfaces.FileSubType.BW_BROWSER_BACKGROUND_TOP:
-					return Ralsalio.ValsaRen.Maci.FileSubType.BW_BROWSER_BACKGROUND_TOP;
-				case JALREVEX.Interfaces.FileSubType.BROWSER_BACKGROUND_BOTTOM:
-					return Ralsalio.ValsaRen.Maci.FileSubType.BROWSER_BACKGROUND_BOTTOM;
 				default:
 					return Ralsalio.ValsaRen.Maci.FileSubType.UNKNOWN;
 			}
@@ -167,10 +114,8 @@ namespace JALREVEX.AccessDevice
 		{
 			switch (action)
 			{
-				case JALREVEX.Interfaces.FileAction.INSTALL:
+				case JALREVEX.Interfaces.FileAction.FORCE_LOAD:
 					return Ralsalio.ValsaRen.Maci.FileAction.INSTALL;
-				case JALREVEX.Interfaces.FileAction.REMOVE:
-					return Ralsalio.ValsaRen.Maci.FileAction.REMOVE;
 				default:
 					return Ralsalio.ValsaRen.Maci.FileAction.UNKNOWN;
 			}
@@ -217,66 +162,24 @@ namespace JALREVEX.AccessDevice
 		{
 			switch (type)
 			{
-				case Ralsalio.ValsaRen.Maci.FileSubType.UPGRADE_ATMEL:
-					return JALREVEX.Interfaces.FileSubType.UPGRADE_ATMEL;
-				case Ralsalio.ValsaRen.Maci.FileSubType.UPGRADE_NIOS:
-					return JALREVEX.Interfaces.FileSubType.UPGRADE_NIOS;
-				case Ralsalio.ValsaRen.Maci.FileSubType.UPGRADE_COMPLETE:
-					return JALREVEX.Interfaces.FileSubType.UPGRADE_COMPLETE;
-				case Ralsalio.ValsaRen.Maci.FileSubType.UPGRADE_SFP:
-					return JALREVEX.Interfaces.FileSubType.UPGRADE_SFP;
-				case Ralsalio.ValsaRen.Maci.FileSubType.UPGRADE_BLE:
-					return JALREVEX.Interfaces.FileSubType.UPGRADE_BLE;
-				case Ralsalio.ValsaRen.Maci.FileSubType.UPGRADE_MOIP:
-					return JALREVEX.Interfaces.FileSubType.UPGRADE_MOIP;
-				case Ralsalio.ValsaRen.Maci.FileSubType.STORAGE_KEYSET:
-					return JALREVEX.Interfaces.FileSubType.STORAGE_KEYSET;
-				case Ralsalio.ValsaRen.Maci.FileSubType.STORAGE_CONTEXTS:
-					return JALREVEX.Interfaces.FileSubType.STORAGE_CONTEXTS;
-				case Ralsalio.ValsaRen.Maci.FileSubType.STORAGE_GENERIC_KEYVALUE:
-					return JALREVEX.Interfaces.FileSubType.STORAGE_GENERIC_KEYVALUE;
-				case Ralsalio.ValsaRen.Maci.FileSubType.STORAGE_TEMPLATES:
-					return JALREVEX.Interfaces.FileSubType.STORAGE_TEMPLATES;
-				case Ralsalio.ValsaRen.Maci.FileSubType.STORAGE_DATABASE_USERS:
-					return JALREVEX.Interfaces.FileSubType.STORAGE_DATABASE_USERS;
-				case Ralsalio.ValsaRen.Maci.FileSubType.EXTENSION_MMI:
-					return JALREVEX.Interfaces.FileSubType.EXTENSION_MMI;
 				case Ralsalio.ValsaRen.Maci.FileSubType.MESSAGING_TIMELINE:
-					return JALREVEX.Interfaces.FileSubType.MESSAGING_TIMELINE;
-				case Ralsalio.ValsaRen.Maci.FileSubType.CONFIG_SCHEDULES:
-					return JALREVEX.Interfaces.FileSubType.CONFIG_SCHEDULES;
-				case Ralsalio.ValsaRen.Maci.FileSubType.CONFIG_JOBCODES:
-					return JALREVEX.Interfaces.FileSubType.CONFIG_JOBCODES;
-				case Ralsalio.ValsaRen.Maci.FileSubType.CONFIG_VIDEOPHONE:
-					return JALREVEX.Interfaces.FileSubType.CONFIG_VIDEOPHONE;
+					return JALREVEX.Interfaces.FileSubType.PICTURE_DYNAMIC_MESSAGE;
 				case Ralsalio.ValsaRen.Maci.FileSubType.CONFIG_CERTIFICATE:
-					return JALREVEX.Interfaces.FileSubType.CONFIG_CERTIFICATE;
+					return JALREVEX.Interfaces.FileSubType.SSL_PROFILE_0;
 				case Ralsalio.ValsaRen.Maci.FileSubType.CONFIG_SOUND:
-					return JALREVEX.Interfaces.FileSubType.CONFIG_SOUND;
+					return JALREVEX.Interfaces.FileSubType.AUDIO_VERIFICATION_FAILED;
 				case Ralsalio.ValsaRen.Maci.FileSubType.CONFIG_SECOND_SOUND:
-					return JALREVEX.Interfaces.FileSubType.CONFIG_SECOND_SOUND;
+					return JALREVEX.Interfaces.FileSubType.AUDIO_VERIFICATION_SUCCEEDED;
 				case Ralsalio.ValsaRen.Maci.FileSubType.CONFIG_THIRD_SOUND:
-					return JALREVEX.Interfaces.FileSubType.CONFIG_THIRD_SOUND;
+					return JALREVEX.Interfaces.FileSubType.AUDIO_MESSAGE_ATTENTION;
 				case Ralsalio.ValsaRen.Maci.FileSubType.CONFIG_FOURTH_SOUND:
-					return JALREVEX.Interfaces.FileSubType.CONFIG_FOURTH_SOUND;
-				case Ralsalio.ValsaRen.Maci.FileSubType.CONFIG_THEME:
-					return JALREVEX.Interfaces.FileSubType.CONFIG_THEME;
-				case Ralsalio.ValsaRen.Maci.FileSubType.CONFIG_QRCODE:
-					return JALREVEX.Interfaces.FileSubType.CONFIG_QRCODE;
-				case Ralsalio.ValsaRen.Maci.FileSubType.CONFIG_FIRMWARE_CERT:
-					return JALREVEX.Interfaces.FileSubType.CONFIG_FIRMWARE_CERT;
+					return JALREVEX.Interfaces.FileSubType.AUDIO_TAMPER;
 				case Ralsalio.ValsaRen.Maci.FileSubType.CONFIG_DEVICE_CERT:
-					return JALREVEX.Interfaces.FileSubType.CONFIG_DEVICE_CERT;
-				case Ralsalio.ValsaRen.Maci.FileSubType.CONFIG_EXTERNAL_DEVICE:
-					return JALREVEX.Interfaces.FileSubType.CONFIG_EXTERNAL_DEVICE;
+					return JALREVEX.Interfaces.FileSubType.TLS_WEBSERVER;
 				case Ralsalio.ValsaRen.Maci.FileSubType.BROWSER_BACKGROUND_TOP:
-					return JALREVEX.Interfaces.FileSubType.BROWSER_BACKGROUND_TOP;
-				case Ralsalio.ValsaRen.Maci.FileSubType.BW_BROWSER_BACKGROUND_TOP:
-					return JALREVEX.Interfaces.FileSubType.BW_BROWSER_BACKGROUND_TOP;
-				case Ralsalio.ValsaRen.Maci.FileSubType.BROWSER_BACKGROUND_BOTTOM:
-					return JALREVEX.Interfaces.FileSubType.BROWSER_BACKGROUND_BOTTOM;
+					return JALREVEX.Interfaces.FileSubType.PICTURE_WALLPAPER;
 				default:
-					return JALREVEX.Interfaces.FileSubType.UNKNOWN;
+					return JALREVEX.Interfaces.FileSubType.NO_SUBTYPE;
 			}
 		}
 
@@ -288,29 +191,29 @@ namespace JALREVEX.AccessDevice
 		{
 			switch (value)
 			{
-				case CaptureImageSource.CAPTURE_IMAGE_SOURCE_FINGERPRINT:
-					return ImagingDevice.IMAGING_DEVICE_FALCON;
-				case CaptureImageSource.CAPTURE_IMAGE_SOURCE_FACE:
-					return ImagingDevice.IMAGING_DEVICE_FACE;
+				case CaptureImageSource.SCREEN:
+					return ImagingDevice.IMAGER_SCREEN;
+				case CaptureImageSource.CAMERA:
+					return ImagingDevice.IMAGER_FRONT_CAMERA;
 				default:
 					throw new DeviceException(Resources.AccessDeviceResources.IMAGE_CAPTURE_DEVICE_NOT_SUPPORTED);
 			}
 		}
 
 		/// <summary>
-		/// Only BMP, WSQ and JPEG are accepted. Any other type throws before the terminal is
+		/// Only BMP, JPEG and PNG are accepted. Any other type throws before the terminal is
 		/// contacted.
 		/// </summary>
 		private MimeImageFormat ToMaciMimeImageFormat(CaptureImageType value)
 		{
 			switch (value)
 			{
-				case CaptureImageType.CAPTURE_IMAGE_TYPE_BMP:
-					return MimeImageFormat.MIME_IMG_FORMAT_BMP;
-				case CaptureImageType.CAPTURE_IMAGE_TYPE_WSQ:
-					return MimeImageFormat.MIME_IMG_FORMAT_WSQ;
-				case CaptureImageType.CAPTURE_IMAGE_TYPE_JPEG:
-					return MimeImageFormat.MIME_IMG_FORMAT_JPEG;
+				case CaptureImageType.BMP:
+					return MimeImageFormat.IMAGE_BMP;
+				case CaptureImageType.JPEG:
+					return MimeImageFormat.IMAGE_JPEG;
+				case CaptureImageType.PNG:
+					return MimeImageFormat.IMAGE_PNG;
 				default:
 					throw new DeviceException(Resources.AccessDeviceResources.IMAGE_FORMAT_NOT_SUPPORTED_ERROR);
 			}
@@ -384,7 +287,7 @@ namespace JALREVEX.AccessDevice
 			{
 				mTerminal.SetTimeoutInMs(mTimeout);
 				// Only addresses of the requested IP version are returned.
-				StringVector vectIpAddresses = mTerminal.CreateConfigProxy().RetrieveAuthorizedIps(version);
+				StringVector vectIpAddresses = mTerminal.CreateConfigProxy().RetrieveAuthorizedIps(ToMaciIpVersion(version));
 				// The list is created only after retrieval succeeds. On failure a DeviceException
 				// is thrown and no list is produced.
 				ipAddresses = new List<string>();
@@ -411,7 +314,7 @@ namespace JALREVEX.AccessDevice
 			try
 			{
 				mTerminal.SetTimeoutInMs(mTimeout);
-				IpRangeVector vectRange = mTerminal.CreateConfigProxy().RetrieveAuthorizedIpRanges(version);
+				IpRangeVector vectRange = mTerminal.CreateConfigProxy().RetrieveAuthorizedIpRanges(ToMaciIpVersion(version));
 				firstIPAddress = new List<string>();
 				lastIPAddress = new List<string>();
 				IpRangeVector.IpRangeVectorEnumerator enumRange = vectRange.GetEnumerator();
@@ -443,22 +346,22 @@ namespace JALREVEX.AccessDevice
 			// Get error code
 			switch (status)
 			{
-				case Ralsalio.ValsaRen.Maci.StatusValue.et_maci_job_code_invalid_list_of_jobcodes:
-					errorCode = DeviceJobcodeException.JobCodeErrorCode.JOBCODE_INVALID_JOB_CODE_LIST;
+				case Ralsalio.ValsaRen.Maci.StatusValue.TERMINAL_JC_INVALID_LIST_DATA_ERROR:
+					errorCode = DeviceJobcodeException.JobCodeErrorCode.TERMINAL_JC_INVALID_LIST_DATA_ERROR;
 					return true;
-				case Ralsalio.ValsaRen.Maci.StatusValue.et_maci_job_code_max_nb_job_code_categories_error:
-					errorCode = DeviceJobcodeException.JobCodeErrorCode.JOBCODE_MAX_CATEGORIES_REACHED;
+				case Ralsalio.ValsaRen.Maci.StatusValue.TERMINAL_JC_LIST_ARRAY_FULL_ERROR:
+					errorCode = DeviceJobcodeException.JobCodeErrorCode.TERMINAL_JC_LIST_ARRAY_FULL_ERROR;
 					return true;
-				case Ralsalio.ValsaRen.Maci.StatusValue.et_maci_job_code_existing_job_code_category:
-					errorCode = DeviceJobcodeException.JobCodeErrorCode.JOBCODE_EXISTING_CATEGORY;
+				case Ralsalio.ValsaRen.Maci.StatusValue.TERMINAL_JC_INVALID_LIST_ARRAY_SIZE_ERROR:
+					errorCode = DeviceJobcodeException.JobCodeErrorCode.TERMINAL_JC_INVALID_LIST_ARRAY_SIZE_ERROR;
 					return true;
-				case Ralsalio.ValsaRen.Maci.StatusValue.et_maci_job_code_nonexistent_job_code_category:
-					errorCode = DeviceJobcodeException.JobCodeErrorCode.JOBCODE_UNKNOWN_CATEGORY;
+				case Ralsalio.ValsaRen.Maci.StatusValue.TERMINAL_JC_CHECK_VALIDATION_ERROR:
+					errorCode = DeviceJobcodeException.JobCodeErrorCode.TERMINAL_JC_CHECK_VALIDATION_ERROR;
 					return true;
 			}
-			// The placeholder value is also JOBCODE_INVALID_JOB_CODE_LIST, so the return value,
+			// The placeholder value is also TERMINAL_JC_INVALID_LIST_DATA_ERROR, so the return value,
 			// not errorCode, tells whether the status was recognised.
-			errorCode = DeviceJobcodeException.JobCodeErrorCode.JOBCODE_INVALID_JOB_CODE_LIST;
+			errorCode = DeviceJobcodeException.JobCodeErrorCode.TERMINAL_JC_INVALID_LIST_DATA_ERROR;
 			return false;
 		}
 

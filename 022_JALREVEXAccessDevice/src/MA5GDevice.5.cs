@@ -35,7 +35,7 @@ namespace JALREVEX.AccessDevice
                 StatusValue status = ex.GetErrorCode();
                 // The initial value is only a placeholder, since the out parameter is always
                 // assigned by the conversion.
-                DeviceJobcodeException.JobCodeErrorCode jobCodeErrorCode = DeviceJobcodeException.JobCodeErrorCode.Unknown;
+                DeviceJobcodeException.JobCodeErrorCode jobCodeErrorCode = DeviceJobcodeException.JobCodeErrorCode.TERMINAL_JC_INVALID_LIST_DATA_ERROR;
                 if (ConvertJobCodeStatus(status, out jobCodeErrorCode))
                     throw new DeviceJobcodeException(ex.Message, jobCodeErrorCode);
                 else
@@ -58,17 +58,17 @@ namespace JALREVEX.AccessDevice
                     ids_list[cpt] = jobCodeIds[cpt];
                 mTerminal.SetTimeoutInMs(mTimeout);
                 // The removal reports its outcome in the returned file rather than by throwing, so
-                // any global status other than SUCCESS is turned into an exception here.
-                BinFile result = mTerminal.RemoveJobcodeCategories(ids_list);
+                // any global status other than OPERATION_OK is turned into an exception here.
+                StatusSet result = ((ITerminal)mTerminal).RemoveJobcodeCategories(ids_list);
                 // This plain exception is caught by the general handler below and so reaches the
                 // caller as a DeviceException, not as a DeviceJobcodeException.
-                if (result.GetGlobalStatus() != StatusValue.SUCCESS)
+                if (result.GetGlobalStatus() != StatusValue.OPERATION_OK)
                     throw new Exception();
             }
             catch (TerminalException ex)
             {
                 StatusValue status = ex.GetErrorCode();
-                DeviceJobcodeException.JobCodeErrorCode jobCodeErrorCode = DeviceJobcodeException.JobCodeErrorCode.Unknown;
+                DeviceJobcodeException.JobCodeErrorCode jobCodeErrorCode = DeviceJobcodeException.JobCodeErrorCode.TERMINAL_JC_INVALID_LIST_DATA_ERROR;
                 if (ConvertJobCodeStatus(status, out jobCodeErrorCode))
                     throw new DeviceJobcodeException(ex.Message, jobCodeErrorCode);
                 else
@@ -90,7 +90,7 @@ namespace JALREVEX.AccessDevice
             catch (TerminalException ex)
             {
                 StatusValue status = ex.GetErrorCode();
-                DeviceJobcodeException.JobCodeErrorCode jobCodeErrorCode = DeviceJobcodeException.JobCodeErrorCode.Unknown;
+                DeviceJobcodeException.JobCodeErrorCode jobCodeErrorCode = DeviceJobcodeException.JobCodeErrorCode.TERMINAL_JC_INVALID_LIST_DATA_ERROR;
                 if (ConvertJobCodeStatus(status, out jobCodeErrorCode))
                     throw new DeviceJobcodeException(ex.Message, jobCodeErrorCode);
                 else
@@ -171,13 +171,13 @@ namespace JALREVEX.AccessDevice
         /// </summary>
         void FillWeekSchedule(WeekSchedule from_Sched, Interfaces.WeekSchedule to_sched)
         {
-            setDaySchedule(from_Sched, to_sched, ScheduleDay.MONDAY, Interfaces.DayOfWeek.MONDAY);
-            setDaySchedule(from_Sched, to_sched, ScheduleDay.TUESDAY, Interfaces.DayOfWeek.TUESDAY);
-            setDaySchedule(from_Sched, to_sched, ScheduleDay.WEDNESDAY, Interfaces.DayOfWeek.WEDNESDAY);
-            setDaySchedule(from_Sched, to_sched, ScheduleDay.THURSDAY, Interfaces.DayOfWeek.THURSDAY);
-            setDaySchedule(from_Sched, to_sched, ScheduleDay.FRIDAY, Interfaces.DayOfWeek.FRIDAY);
-            setDaySchedule(from_Sched, to_sched, ScheduleDay.SATURDAY, Interfaces.DayOfWeek.SATURDAY);
-            setDaySchedule(from_Sched, to_sched, ScheduleDay.SUNDAY, Interfaces.DayOfWeek.SUNDAY);
+            setDaySchedule(from_Sched, to_sched, ScheduleDay.SCHEDULE_MONDAY, Interfaces.DayOfWeek.MONDAY);
+            setDaySchedule(from_Sched, to_sched, ScheduleDay.SCHEDULE_TUESDAY, Interfaces.DayOfWeek.TUESDAY);
+            setDaySchedule(from_Sched, to_sched, ScheduleDay.SCHEDULE_WEDNESDAY, Interfaces.DayOfWeek.WEDNESDAY);
+            setDaySchedule(from_Sched, to_sched, ScheduleDay.SCHEDULE_THURSDAY, Interfaces.DayOfWeek.THURSDAY);
+            setDaySchedule(from_Sched, to_sched, ScheduleDay.SCHEDULE_FRIDAY, Interfaces.DayOfWeek.FRIDAY);
+            setDaySchedule(from_Sched, to_sched, ScheduleDay.SCHEDULE_SATURDAY, Interfaces.DayOfWeek.SATURDAY);
+            setDaySchedule(from_Sched, to_sched, ScheduleDay.SCHEDULE_SUNDAY, Interfaces.DayOfWeek.SUNDAY);
         }
 
         /// <summary>
@@ -186,13 +186,13 @@ namespace JALREVEX.AccessDevice
         /// </summary>
         void FillWeekSchedule(Interfaces.WeekSchedule from_Sched, WeekSchedule to_sched)
         {
-            setDaySchedule(from_Sched, to_sched, Interfaces.DayOfWeek.MONDAY, ScheduleDay.MONDAY);
-            setDaySchedule(from_Sched, to_sched, Interfaces.DayOfWeek.TUESDAY, ScheduleDay.TUESDAY);
-            setDaySchedule(from_Sched, to_sched, Interfaces.DayOfWeek.WEDNESDAY, ScheduleDay.WEDNESDAY);
-            setDaySchedule(from_Sched, to_sched, Interfaces.DayOfWeek.THURSDAY, ScheduleDay.THURSDAY);
-            setDaySchedule(from_Sched, to_sched, Interfaces.DayOfWeek.FRIDAY, ScheduleDay.FRIDAY);
-            setDaySchedule(from_Sched, to_sched, Interfaces.DayOfWeek.SATURDAY, ScheduleDay.SATURDAY);
-            setDaySchedule(from_Sched, to_sched, Interfaces.DayOfWeek.SUNDAY, ScheduleDay.SUNDAY);
+            setDaySchedule(from_Sched, to_sched, Interfaces.DayOfWeek.MONDAY, ScheduleDay.SCHEDULE_MONDAY);
+            setDaySchedule(from_Sched, to_sched, Interfaces.DayOfWeek.TUESDAY, ScheduleDay.SCHEDULE_TUESDAY);
+            setDaySchedule(from_Sched, to_sched, Interfaces.DayOfWeek.WEDNESDAY, ScheduleDay.SCHEDULE_WEDNESDAY);
+            setDaySchedule(from_Sched, to_sched, Interfaces.DayOfWeek.THURSDAY, ScheduleDay.SCHEDULE_THURSDAY);
+            setDaySchedule(from_Sched, to_sched, Interfaces.DayOfWeek.FRIDAY, ScheduleDay.SCHEDULE_FRIDAY);
+            setDaySchedule(from_Sched, to_sched, Interfaces.DayOfWeek.SATURDAY, ScheduleDay.SCHEDULE_SATURDAY);
+            setDaySchedule(from_Sched, to_sched, Interfaces.DayOfWeek.SUNDAY, ScheduleDay.SCHEDULE_SUNDAY);
         }
 
         Interfaces.AccessSchedule getAccessSchedule(AccessSchedule maciSched)
@@ -414,7 +414,7 @@ namespace JALREVEX.AccessDevice
                     video_params.Add(parameter);
                 }
                 mTerminal.SetTimeoutInMs(mTimeout);
-                IConfigProxy config = mTerminal.CreateConfigProxy();
+                ConfigProxy config = mTerminal.CreateConfigProxy();
                 config.LoadVideoPhoneConfiguration(video_params);
             }
 
@@ -429,7 +429,7 @@ namespace JALREVEX.AccessDevice
             try
             {
                 mTerminal.SetTimeoutInMs(mTimeout);
-                IConfigProxy config = mTerminal.CreateConfigProxy();
+                ConfigProxy config = mTerminal.CreateConfigProxy();
                 VideoPhoneParametersVector video_params = config.RetrieveVideoPhoneConfiguration();
                 List<VideophoneParams> parameters = new List<VideophoneParams>();
                 // The vector's own enumerator is used; the result keeps the terminal's profile
@@ -462,11 +462,11 @@ namespace JALREVEX.AccessDevice
         {
             switch (status)
             {
-                case StatusValue.INVALID_SECURITY:
-                    errorCode = DevicePasswordException.PasswordErrorCode.IncorrectPassword;
+                case StatusValue.TERMINAL_SEC_PASSWORD_LOCKED_MAX_RETRY_LIMIT_REACHED:
+                    errorCode = DevicePasswordException.PasswordErrorCode.TERMINAL_SEC_PASSWORD_LOCKED_MAX_RETRY_LIMIT_REACHED;
                     return true;
                 default:
-                    errorCode = DevicePasswordException.PasswordErrorCode.IncorrectPassword;
+                    errorCode = DevicePasswordException.PasswordErrorCode.TERMINAL_SEC_PASSWORD_LOCKED_MAX_RETRY_LIMIT_REACHED;
                     return false;
             }
         }
@@ -477,7 +477,7 @@ namespace JALREVEX.AccessDevice
         {
             // Every configurability check below returns false over the Ralsalio SDK connection,
             // whatever the hardware.
-            if (ConnectionType == ConnectionType.Ralsalio_SDK)
+            if (ConnectionType == ConnectionType.NONE)
             {
                 return false;
             }
@@ -488,7 +488,7 @@ namespace JALREVEX.AccessDevice
         bool ICryptoDevice.isOSDPKeyConfigurable()
         {
             // The OSDP key also cannot be set on the RalsalioWave Tower OEM model.
-            if (ConnectionType == ConnectionType.Ralsalio_SDK || IsRalsalioWaveTowerOEM)
+            if (ConnectionType == ConnectionType.NONE || IsRalsalioWaveTowerOEM)
             {
                 return false;
             }
@@ -505,7 +505,7 @@ namespace JALREVEX.AccessDevice
         {
             get
             {
-                if (ConnectionType == ConnectionType.Ralsalio_SDK)
+                if (ConnectionType == ConnectionType.NONE)
                 {
                     return false;
                 }
@@ -517,7 +517,7 @@ namespace JALREVEX.AccessDevice
 
         bool ICryptoDevice.IsCardDataKeyConfigurable()
         {
-            if (ConnectionType == ConnectionType.Ralsalio_SDK)
+            if (ConnectionType == ConnectionType.NONE)
             {
                 return false;
             }
@@ -537,7 +537,7 @@ namespace JALREVEX.AccessDevice
 
         bool ICryptoDevice.isAESKeyConfigurable()
         {
-            if (ConnectionType == ConnectionType.Ralsalio_SDK)
+            if (ConnectionType == ConnectionType.NONE)
             {
                 return false;
             }
@@ -550,12 +550,12 @@ namespace JALREVEX.AccessDevice
             // none, returns false.
             switch (this.mContactlessReader)
             {
-                case TerminalPeripheral.MA_MIFARE_READER:
-                case TerminalPeripheral.MA_MULTI_TECHNO_READER:
-                case TerminalPeripheral.MA_HID_MULTI_TECHNO_READER:
-                case TerminalPeripheral.MA_MIFARE_HID_M4A_READER:
+                case TerminalPeripheral.PERIPH_CONTACTLESS_READER_MIFARE_DESFIRE:
+                case TerminalPeripheral.PERIPH_CONTACTLESS_READER_ALL_IN_ONE:
+                case TerminalPeripheral.PERIPH_CONTACTLESS_READER_ALL_IN_ONE_HIDMC:
+                case TerminalPeripheral.PERIPH_CONTACTLESS_READER_MIFARE_DESFIRE_ICLASS:
                     {
-                        if (ConnectionType == ConnectionType.Ralsalio_SDK)
+                        if (ConnectionType == ConnectionType.NONE)
                         {
                             return false;
                         }
@@ -570,10 +570,10 @@ namespace JALREVEX.AccessDevice
             // MIFARE Plus is narrower than Classic: the multi-techno readers are not listed.
             switch (this.mContactlessReader)
             {
-                case TerminalPeripheral.MA_MIFARE_READER:
-                case TerminalPeripheral.MA_MIFARE_HID_M4A_READER:
+                case TerminalPeripheral.PERIPH_CONTACTLESS_READER_MIFARE_DESFIRE:
+                case TerminalPeripheral.PERIPH_CONTACTLESS_READER_MIFARE_DESFIRE_ICLASS:
                     {
-                        if (ConnectionType == ConnectionType.Ralsalio_SDK)
+                        if (ConnectionType == ConnectionType.NONE)
                         {
                             return false;
                         }
@@ -587,12 +587,12 @@ namespace JALREVEX.AccessDevice
         {
             switch (this.mContactlessReader)
             {
-                case TerminalPeripheral.MA_MIFARE_READER:
-                case TerminalPeripheral.MA_MULTI_TECHNO_READER:
-                case TerminalPeripheral.MA_HID_MULTI_TECHNO_READER:
-                case TerminalPeripheral.MA_MIFARE_HID_M4A_READER:
+                case TerminalPeripheral.PERIPH_CONTACTLESS_READER_MIFARE_DESFIRE:
+                case TerminalPeripheral.PERIPH_CONTACTLESS_READER_ALL_IN_ONE:
+                case TerminalPeripheral.PERIPH_CONTACTLESS_READER_ALL_IN_ONE_HIDMC:
+                case TerminalPeripheral.PERIPH_CONTACTLESS_READER_MIFARE_DESFIRE_ICLASS:
                     {
-                        if (ConnectionType == ConnectionType.Ralsalio_SDK)
+                        if (ConnectionType == ConnectionType.NONE)
                         {
                             return false;
                         }
@@ -608,19 +608,19 @@ namespace JALREVEX.AccessDevice
             {
                 // SEOS follows the iClass reader list; the connection check repeats the one inside
                 // isIClassConfigurable.
-                return ConnectionType != ConnectionType.Ralsalio_SDK && ((ICryptoDevice)this).isIClassConfigurable();
+                return ConnectionType != ConnectionType.NONE && ((ICryptoDevice)this).isIClassConfigurable();
             }
         }
         bool ICryptoDevice.isIClassConfigurable()
         {
             switch (this.mContactlessReader)
             {
-                case TerminalPeripheral.MA_ICLASS_READER:
-                case TerminalPeripheral.MA_MULTI_TECHNO_READER:
-                case TerminalPeripheral.MA_HID_MULTI_TECHNO_READER:
-                case TerminalPeripheral.MA_MIFARE_HID_M4A_READER:
+                case TerminalPeripheral.PERIPH_CONTACTLESS_READER_ICLASS:
+                case TerminalPeripheral.PERIPH_CONTACTLESS_READER_ALL_IN_ONE:
+                case TerminalPeripheral.PERIPH_CONTACTLESS_READER_ALL_IN_ONE_HIDMC:
+                case TerminalPeripheral.PERIPH_CONTACTLESS_READER_MIFARE_DESFIRE_ICLASS:
                     {
-                        if (ConnectionType == ConnectionType.Ralsalio_SDK)
+                        if (ConnectionType == ConnectionType.NONE)
                         {
                             return false;
                         }
@@ -636,9 +636,9 @@ namespace JALREVEX.AccessDevice
             // the connection type is not tested here.
             switch (this.mContactlessReader)
             {
-                case TerminalPeripheral.MA_MIFARE_READER:
-                case TerminalPeripheral.MA_ICLASS_READER:
-                case TerminalPeripheral.MA_MIFARE_HID_M4A_READER:
+                case TerminalPeripheral.PERIPH_CONTACTLESS_READER_MIFARE_DESFIRE:
+                case TerminalPeripheral.PERIPH_CONTACTLESS_READER_ICLASS:
+                case TerminalPeripheral.PERIPH_CONTACTLESS_READER_MIFARE_DESFIRE_ICLASS:
                     {
                         return this.IsImx6Platform;
                     }
@@ -648,7 +648,7 @@ namespace JALREVEX.AccessDevice
 
         bool ICryptoDevice.isPasswordConfigurable()
         {
-            if (ConnectionType == ConnectionType.Ralsalio_SDK)
+            if (ConnectionType == ConnectionType.NONE)
             {
                 return false;
             }
@@ -657,7 +657,7 @@ namespace JALREVEX.AccessDevice
 
         bool ICryptoDevice.isPassphraseConfigurable()
         {
-            if (ConnectionType == ConnectionType.Ralsalio_SDK)
+            if (ConnectionType == ConnectionType.NONE)
             {
                 return false;
             }
@@ -684,7 +684,7 @@ namespace JALREVEX.AccessDevice
                 l1Key.Add(primaryL1Key);
                 l1Key.Add(secondaryL1Key);
                 mTerminal.SetTimeoutInMs(mTimeout);
-                IKeyManagementSystem keyMan = mTerminal.CreateKeyManagementSystem();
+                KeyManagementSystem keyMan = mTerminal.CreateKeyManagementSystem();
                 keyMan.LoadL1Keys(l1Key);
             }
             catch (Exception ex)
@@ -703,7 +703,7 @@ namespace JALREVEX.AccessDevice
                 {
                     ContactlessMifareKey ctlMifKeys = new ContactlessMifareKey();
                     ctlMifKeys.SetSectorNumber(mifKey.SectorNumber);
-                    ctlMifKeys.SetCipherAlgo(mifKey.cipherAlgo);
+                    ctlMifKeys.SetCipherAlgo((Ralsalio.ValsaRen.Maci.ContactlessCipherAlgo)mifKey.cipherAlgo);
                     ctlMifKeys.SetKeyA(new ByteVector(mifKey.keyA));
                     ctlMifKeys.SetKeyB(new ByteVector(mifKey.keyB));
                     ctlMifKeys.SetValidityStartDate(mifKey.startValidityDate);
@@ -712,7 +712,7 @@ namespace JALREVEX.AccessDevice
                     mifKeyVect.Add(ctlMifKeys);
                 }
                 mTerminal.SetTimeoutInMs(mTimeout);
-                IKeyManagementSystem keyMan = mTerminal.CreateKeyManagementSystem();
+                KeyManagementSystem keyMan = mTerminal.CreateKeyManagementSystem();
                 keyMan.LoadMifareKeys(mifKeyVect);
             }
             catch (Exception ex)
@@ -729,7 +729,7 @@ namespace JALREVEX.AccessDevice
                 foreach (DESFireKey key in desfireKeys)
                 {
                     ContactlessDesfireKey desfireKey = new ContactlessDesfireKey();
-                    desfireKey.SetCipherAlgo(key.cipherAlgo);
+                    desfireKey.SetCipherAlgo((Ralsalio.ValsaRen.Maci.ContactlessCipherAlgo)key.cipherAlgo);
                     // The key id is cast to uint for the MACI call.
                     desfireKey.SetKeyId((uint)key.keyId);
                     desfireKey.SetKeyValue(new ByteVector(key.keyValue));
@@ -739,7 +739,7 @@ namespace JALREVEX.AccessDevice
                     desfireKeyVect.Add(desfireKey);
                 }
                 mTerminal.SetTimeoutInMs(mTimeout);
-                IKeyManagementSystem keyMan = mTerminal.CreateKeyManagementSystem();
+                KeyManagementSystem keyMan = mTerminal.CreateKeyManagementSystem();
                 keyMan.LoadDesfireKeys(desfireKeyVect);
             }
             catch (Exception ex)
@@ -757,7 +757,7 @@ namespace JALREVEX.AccessDevice
                 {
                     // Unlike MIFARE, DESFire and iClass keys, SEOS keys carry no version.
                     ContactlessSeosKey seosKey = new ContactlessSeosKey();
-                    seosKey.SetCipherAlgo(key.CipherAlgo);
+                    seosKey.SetCipherAlgo((Ralsalio.ValsaRen.Maci.ContactlessCipherAlgo)key.CipherAlgo);
                     seosKey.SetKeyId((uint)key.KeyId);
                     seosKey.SetKeyValue(new ByteVector(key.KeyValue));
                     seosKey.SetValidityEndDate(key.EndValidityDate);
@@ -765,7 +765,7 @@ namespace JALREVEX.AccessDevice
                     seosKeyVect.Add(seosKey);
                 }
                 mTerminal.SetTimeoutInMs(mTimeout);
-                IKeyManagementSystem keyMan = mTerminal.CreateKeyManagementSystem();
+                KeyManagementSystem keyMan = mTerminal.CreateKeyManagementSystem();
                 keyMan.LoadSeosKeys(seosKeyVect);
             }
             catch (Exception ex)
@@ -792,7 +792,7 @@ namespace JALREVEX.AccessDevice
                     iClassKeyVect.Add(iClassKey);
                 }
                 mTerminal.SetTimeoutInMs(mTimeout);
-                IKeyManagementSystem keyMan = mTerminal.CreateKeyManagementSystem();
+                KeyManagementSystem keyMan = mTerminal.CreateKeyManagementSystem();
                 keyMan.LoadIclassKeys(iClassKeyVect);
             }
             catch (Exception ex)
@@ -812,7 +812,7 @@ namespace JALREVEX.AccessDevice
                     usbScriptKey
                 };
                 mTerminal.SetTimeoutInMs(mTimeout);
-                IKeyManagementSystem keyMan = mTerminal.CreateKeyManagementSystem();
+                KeyManagementSystem keyMan = mTerminal.CreateKeyManagementSystem();
                 keyMan.LoadUsbScriptKeys(usbScriptKeys);
             }
             catch (Exception ex)

@@ -10,6 +10,11 @@ using JALREVEX.Interfaces;
 using JALREVEX.AccessDevice.Resources;
 using System.Security.Cryptography.X509Certificates;
 using FileType = JALREVEX.Interfaces.FileType;
+using ConnectionParameters = JALREVEX.Device.ConnectionParameters;
+using DateDisplayFormat = JALREVEX.Interfaces.DateDisplayFormat;
+using IConnectionParameters = JALREVEX.Interfaces.IConnectionParameters;
+using PassphraseId = JALREVEX.Interfaces.PassphraseId;
+using TimeDisplayFormat = JALREVEX.Interfaces.TimeDisplayFormat;
 
 namespace JALREVEX.AccessDevice
 {
@@ -100,9 +105,9 @@ namespace JALREVEX.AccessDevice
         {
             try
             {
-                // A value that does not parse as a SpecialCardType falls back to NONE rather than
+                // A value that does not parse as a SpecialCardType falls back to SPECIAL_CARD_UNKNOWN rather than
                 // raising an error.
-                mTerminal.CreateCardEncoder(CARD_DETECTION_TIMEOUT).ProcessSpecialCard(!Enum.TryParse<SpecialCardType>(specialCardTypeValue, out var result) ? SpecialCardType.NONE : result);
+                mTerminal.CreateCardEncoder(CARD_DETECTION_TIMEOUT).ProcessSpecialCard(!Enum.TryParse<SpecialCardType>(specialCardTypeValue, out var result) ? SpecialCardType.SPECIAL_CARD_UNKNOWN : result);
             }
             catch (Exception)
             {
@@ -242,12 +247,11 @@ namespace JALREVEX.AccessDevice
                 mTerminal.SetCommitCallback(OnCommitEventCallback);
                 // The file path string itself is passed to the SDK as the byte vector, not the
                 // file's contents.
-                StatusSet statuses = mTerminal.UpdateSoftware(new ByteVector(filePath), FirmwareFileFormat.MA5G_ACE_UPGRADE_FILE, true);
+                StatusSet statuses = mTerminal.UpdateSoftware(new ByteVector(filePath), FirmwareFileFormat.MA5G_FIRMWARE_FILE_FORMAT, true);
                 mTerminal.SetTimeoutInMs(oldTimeout);
 
-                // Any global status other than OK is reported as ALREADY_UPDATED rather than as a
-                // failure.
-                return statuses.GetGlobalStatus() == StatusValue.OK ? UpgradeProcessStatus.SUCCEEDED : UpgradeProcessStatus.ALREADY_UPDATED;
+                // Any global status other than OK is reported as UPGRADE_ERROR.
+                return statuses.GetGlobalStatus() == StatusValue.OPERATION_OK ? UpgradeProcessStatus.NO_ERROR : UpgradeProcessStatus.UPGRADE_ERROR;
             }
             catch (MaciArgumentException)
             {
@@ -293,7 +297,7 @@ namespace JALREVEX.AccessDevice
 
             fileDetails.SetName(customModeFile.Name);
             fileDetails.SetFileType(Ralsalio.ValsaRen.Maci.FileType.CUSTOM_MODE_CONFIGURATION);
-            fileDetails.SetSubType(FileSubType.FINGERPRINT_SENSOR_UPGRADE_FILE);
+            fileDetails.SetSubType(Ralsalio.ValsaRen.Maci.FileSubType.FINGERPRINT_SENSOR_UPGRADE_FILE);
             // Reads the whole file into memory. A missing file throws an IO exception, which is
             // not wrapped in DeviceException here.
             fileDetails.SetData(new ByteVector(File.ReadAllBytes(filepath)));
@@ -302,7 +306,7 @@ namespace JALREVEX.AccessDevice
             // The file is uploaded first and then applied as the sensor update, using the same
             // bytes. SDK exceptions from either call propagate unwrapped.
             mTerminal.UploadFile(fileDetails);
-            mTerminal.UpdateSoftware(fileDetails.GetData(), FirmwareFileFormat.CUSTOM_MODE_CONFIGURATION, false);
+            mTerminal.UpdateSoftware(fileDetails.GetData(), FirmwareFileFormat.SENSOR_FIRMWARE_FILE_FORMAT, false);
             return true;
         }
 
@@ -421,9 +425,9 @@ namespace JALREVEX.AccessDevice
             {
                 mTerminal.SetTimeoutInMs(mTimeout);
                 DateTimeSettings settings = mTerminal.CreateConfigProxy().RetrieveLocalDateTimeSettings();
-                dateFormat = settings.GetDateDisplayFormat();
-                timeFormat = settings.GetTimeDisplayFormat();
-                hourDisplay = settings.GetHourDisplayFormat();
+                dateFormat = (DateDisplayFormat)settings.GetDateDisplayFormat();
+                timeFormat = (TimeDisplayFormat)settings.GetTimeDisplayFormat();
+                hourDisplay = (TimeHourDisplay)settings.GetHourDisplayFormat();
             }
             catch (Exception)
             {
@@ -436,9 +440,9 @@ namespace JALREVEX.AccessDevice
             try
             {
                 DateTimeSettings settings = new DateTimeSettings();
-                settings.SetDateDisplayFormat(dateFormat);
-                settings.SetTimeDisplayFormat(timeFormat);
-                settings.SetHourDisplayFormat(hourDisplay);
+                settings.SetDateDisplayFormat((Ralsalio.ValsaRen.Maci.DateDisplayFormat)dateFormat);
+                settings.SetTimeDisplayFormat((Ralsalio.ValsaRen.Maci.TimeDisplayFormat)timeFormat);
+                settings.SetHourDisplayFormat((TimeHourDisplayFormat)hourDisplay);
                 mTerminal.SetTimeoutInMs(mTimeout);
                 mTerminal.CreateConfigProxy().UpdateLocalDateTimeSettings(settings);
             }
@@ -456,7 +460,7 @@ namespace JALREVEX.AccessDevice
                 TimeZoneSettings timeZoneSettings = mTerminal.CreateConfigProxy().RetrieveLocalDateTimeSettings().GetTimeZone();
                 switch (timeZoneSettings.GetTimeZoneType())
                 {
-                    case TimeZoneType.PREDEFINED:
+                    case TimeZoneType.PREDEFINED_TIME_ZONE_TYPE:
                         {
                             PredefinedTimeZoneSettings predefined = timeZoneSettings as PredefinedTimeZoneSettings;
                             observeDaylightSavingTime = predefined.GetObserveDaylightSavingTime();
@@ -464,7 +468,7 @@ namespace JALREVEX.AccessDevice
                             customTimezone = null;
                             break;
                         }
-                    case TimeZoneType.CUSTOM:
+                    case TimeZoneType.CUSTOM_TIME_ZONE_TYPE:
                         {
                             CustomTimeZoneSettings cts = timeZoneSettings as CustomTimeZoneSettings;
                             observeDaylightSavingTime = cts.GetObserveDaylightSavingTime();
@@ -472,12 +476,12 @@ namespace JALREVEX.AccessDevice
                             customTimezone = new CustomTimezone()
                             {
                                 UTCOffsetInQuarter = cts.GetUtcOffsetInQuarter(),
-                                daylightStartMonth = cts.GetDaylightStartMonth(),
-                                daylightStartDayInWeek = cts.GetDaylightStartDayInWeek(),
+                                daylightStartMonth = (JALREVEX.Interfaces.MonthInYear)cts.GetDaylightStartMonth(),
+                                daylightStartDayInWeek = (JALREVEX.Interfaces.DayInWeek)cts.GetDaylightStartDayInWeek(),
                                 daylightStartWeekInMonth = cts.GetDaylightStartWeekInMonth(),
                                 daylightStartHourOfDay = cts.GetDaylightStartHourOfDay(),
-                                daylightEndMonth = cts.GetDaylightEndMonth(),
-                                daylightEndDayInWeek = cts.GetDaylightEndDayInWeek(),
+                                daylightEndMonth = (JALREVEX.Interfaces.MonthInYear)cts.GetDaylightEndMonth(),
+                                daylightEndDayInWeek = (JALREVEX.Interfaces.DayInWeek)cts.GetDaylightEndDayInWeek(),
                                 daylightEndWeekInMonth = cts.GetDaylightEndWeekInMonth(),
                                 daylightEndHourOfDay = cts.GetDaylightEndHourOfDay(),
                             };
@@ -517,12 +521,12 @@ namespace JALREVEX.AccessDevice
                     // On the custom path, customTimezone must not be null. If it is, the resulting
                     // exception is reported as DEVICE_SET_TIMEZONE_ERROR.
                     cts.SetUtcOffsetInQuarter(customTimezone.UTCOffsetInQuarter);
-                    cts.SetDaylightStartMonth(customTimezone.daylightStartMonth);
-                    cts.SetDaylightStartDayInWeek(customTimezone.daylightStartDayInWeek);
+                    cts.SetDaylightStartMonth((Ralsalio.ValsaRen.Maci.MonthInYear)customTimezone.daylightStartMonth);
+                    cts.SetDaylightStartDayInWeek((Ralsalio.ValsaRen.Maci.DayInWeek)customTimezone.daylightStartDayInWeek);
                     cts.SetDaylightStartWeekInMonth(customTimezone.daylightStartWeekInMonth);
                     cts.SetDaylightStartHourOfDay(customTimezone.daylightStartHourOfDay);
-                    cts.SetDaylightEndMonth(customTimezone.daylightEndMonth);
-                    cts.SetDaylightEndDayInWeek(customTimezone.daylightEndDayInWeek);
+                    cts.SetDaylightEndMonth((Ralsalio.ValsaRen.Maci.MonthInYear)customTimezone.daylightEndMonth);
+                    cts.SetDaylightEndDayInWeek((Ralsalio.ValsaRen.Maci.DayInWeek)customTimezone.daylightEndDayInWeek);
                     cts.SetDaylightEndWeekInMonth(customTimezone.daylightEndWeekInMonth);
                     cts.SetDaylightEndHourOfDay(customTimezone.daylightEndHourOfDay);
 
@@ -724,7 +728,7 @@ namespace JALREVEX.AccessDevice
             // The passphrase id is taken from the subtype before the type check, so a bad subtype
             // can fail before the type is checked.
             PassphraseId id = certificate.SubType.ToPassphraseId();
-            if (certificate.Type != FileType.TLS_CERTIFICATE)
+            if (certificate.Type != FileType.SSL_COMPONENT)
             {
                 throw new NotSupportedException(AccessDeviceResources.ERROR_BAD_PARAMETER_RESPONSE);
             }
@@ -738,7 +742,7 @@ namespace JALREVEX.AccessDevice
             {
                 throw new NotSupportedException(AccessDeviceResources.ERROR_COMMIT_ON_SECURED);
             }
-            if (certificate.Type != FileType.TLS_CERTIFICATE)
+            if (certificate.Type != FileType.SSL_COMPONENT)
             {
                 throw new NotSupportedException(AccessDeviceResources.ERROR_BAD_PARAMETER_RESPONSE);
             }
@@ -749,7 +753,7 @@ namespace JALREVEX.AccessDevice
 
         bool ISecuredDevice.CancelCertificate(JALREVEXFile certificate)
         {
-            if (certificate.Type != FileType.TLS_CERTIFICATE)
+            if (certificate.Type != FileType.SSL_COMPONENT)
             {
                 throw new NotSupportedException(AccessDeviceResources.ERROR_BAD_PARAMETER_RESPONSE);
             }

@@ -11,6 +11,10 @@ using JALREVEX.AccessDevice.Resources;
 using Convert = System.Convert;
 using Exception = System.Exception;
 using NotSupportedException = System.NotSupportedException;
+using FileSubType = JALREVEX.Interfaces.FileSubType;
+using SecurityState = Ralsalio.ValsaRen.Maci.SecurityState;
+using UserControlCheck = JALREVEX.Interfaces.UserControlCheck;
+using UserControlReference = JALREVEX.Interfaces.UserControlReference;
 
 namespace JALREVEX.AccessDevice
 {
@@ -28,10 +32,10 @@ namespace JALREVEX.AccessDevice
     {
       switch (id)
       {
-        case ProfileId.Authentic_ECC_256: return FileSubType.Conf;
-        case ProfileId.Authentic_ECC_384: return FileSubType.Confsha384;
-        case ProfileId.Content_RSA_2048: return FileSubType.CertTls;
-        case ProfileId.Content_RSA_4096: return FileSubType.CertTls4096;
+        case ProfileId.TLS_PROFILE_0: return FileSubType.SSL_PROFILE_0;
+        case ProfileId.TLS_PROFILE_1: return FileSubType.SSL_PROFILE_1;
+        case ProfileId.TLS_PROFILE_2: return FileSubType.SSL_PROFILE_2;
+        case ProfileId.TLS_PROFILE_3: return FileSubType.SSL_PROFILE_3;
         // Only these four profiles map to a file kind; any other id throws NotSupportedException.
         default: throw new NotSupportedException(string.Format(AccessDeviceResources.ERROR_TLS_PROFILE_NOT_SUPPORTED, id));
       }
@@ -45,7 +49,7 @@ namespace JALREVEX.AccessDevice
     {
       get
       {
-        return TerminalSecurityState != SecurityState.SECURITY_STATE_NOT_SUPPORTED;
+        return TerminalSecurityState != SecurityState.UNSUPPORTED;
       }
     }
 
@@ -55,7 +59,7 @@ namespace JALREVEX.AccessDevice
       {
         // Any terminal state other than classic, including not supported, is reported as advanced,
         // so check SupportsSecurityState first.
-        return (TerminalSecurityState == SecurityState.SECURITY_STATE_CLASSIC) ? JALREVEX.Interfaces.SecurityState.SECURITY_CLASSIC : JALREVEX.Interfaces.SecurityState.SECURITY_ADVANCED;
+        return (TerminalSecurityState == SecurityState.INSECURE) ? JALREVEX.Interfaces.SecurityState.UNSECURED : JALREVEX.Interfaces.SecurityState.SECURED;
       }
     }
 
@@ -64,7 +68,7 @@ namespace JALREVEX.AccessDevice
       try
       {
         TerminalSecurityState ttss = new TerminalSecurityState();
-        ttss.SetSecurityState(state == JALREVEX.Interfaces.SecurityState.SECURITY_ADVANCED ? SecurityState.SECURITY_STATE_ADVANCED : SecurityState.SECURITY_STATE_CLASSIC);
+        ttss.SetSecurityState(state == JALREVEX.Interfaces.SecurityState.SECURED ? SecurityState.SECURE : SecurityState.INSECURE);
         mTerminal.SetTerminalSecurityState(ttss);
 
         // Clearing the cached state makes the next TerminalSecurityState read go back to the
@@ -144,28 +148,28 @@ namespace JALREVEX.AccessDevice
     private Criteria GetTransactionLogFilter(TransactionLogFilter filter)
     {
       Criteria maciFilter = new Criteria();
-      maciFilter.SetFilter(filter.Type);
-      maciFilter.SetReadStatus(filter.ReadStatus);
+      maciFilter.SetFilter((OperationLogFilter)filter.Type);
+      maciFilter.SetReadStatus((ReadStatus)filter.ReadStatus);
 
       switch (filter.Type)
       {
-        case TransactionLogFilterType.STATUS:
-          maciFilter.SetActionStatus(filter.Status);
+        case TransactionLogFilterType.ACTION_STATUS:
+          maciFilter.SetActionStatus((OperationLogStatus)filter.Status);
           break;
-        case TransactionLogFilterType.DATE:
+        case TransactionLogFilterType.DATE_TIME:
           maciFilter.SetDateFrom(filter.DateFrom);
           maciFilter.SetDateTo(filter.DateTo);
           break;
-        case TransactionLogFilterType.ACTION_TYPE:
+        case TransactionLogFilterType.LOG_ACTION:
           maciFilter.SetLogAction(ToMaciLogAction(filter.ActionType));
           break;
-        case TransactionLogFilterType.PHOTO:
+        case TransactionLogFilterType.PHOTO_STATUS:
           maciFilter.SetPhotoStatus(filter.PhotoPresence);
           break;
         case TransactionLogFilterType.USER_ID:
           maciFilter.SetUserId(filter.UserID);
           break;
-        case TransactionLogFilterType.RANGE:
+        case TransactionLogFilterType.UNIQUE_ID:
           // Convert.ToUInt64 throws if a range bound is negative or cannot be read as a number.
           maciFilter.SetStartUniqueId(Convert.ToUInt64(filter.UniqueIdFrom));
           maciFilter.SetEndUniqueId(Convert.ToUInt64(filter.UniqueIdTo));
@@ -191,7 +195,7 @@ namespace JALREVEX.AccessDevice
       {
         // An invalid action type is reported with its own message so the caller can tell it apart
         // from a general retrieval failure.
-        if (e.GetErrorCode() == StatusValue.STATUS_INVALID_ACTION_TYPE)
+        if (e.GetErrorCode() == StatusValue.TERMINAL_BAD_PARAM_ERROR)
         {
           throw new DeviceException("Invalid Action Type");
         }
@@ -401,7 +405,7 @@ namespace JALREVEX.AccessDevice
         mTerminal.SetTimeoutInMs(15000 + mTimeout);
         // The same field list is sent to the terminal and then used again to choose which values
         // to copy, so the two stay in step.
-        LogIterator it = mTerminal.CreateLogProxy().RetrieveLogs(GetTransactionLogFilter(filter), fields.ToArray()).Iterator();
+        LogIterator it = ((ILogProxy)mTerminal.CreateLogProxy()).RetrieveLogs(GetTransactionLogFilter(filter), fields.ToArray()).Iterator();
         List<TransactionLogEntry> entries = new List<TransactionLogEntry>();
 
         while (it.HasNext())

@@ -6,6 +6,10 @@ using Ralsalio.ValsaRen.Maci;
 using JALREVEX.Device;
 using JALREVEX.Interfaces;
 using JALREVEX.AccessDevice.Resources;
+using SecurityState = Ralsalio.ValsaRen.Maci.SecurityState;
+using SerialPortBaudRate = JALREVEX.Interfaces.SerialPortBaudRate;
+using SerialPortParity = JALREVEX.Interfaces.SerialPortParity;
+using SerialPortStopBits = JALREVEX.Interfaces.SerialPortStopBits;
 
 namespace JALREVEX.AccessDevice
 {
@@ -116,7 +120,7 @@ namespace JALREVEX.AccessDevice
 		/// <summary>
 		/// Contactless reader detected on the device.
 		/// </summary>
-		private TerminalPeripheral mContactlessReader = TerminalPeripheral.PERIPH_NONE;
+		private TerminalPeripheral mContactlessReader = TerminalPeripheral.PERIPH_UNKNOWN;
 
 		#endregion
 
@@ -184,7 +188,7 @@ namespace JALREVEX.AccessDevice
 
 		public override DeviceType TerminalType
 		{
-			get { return DeviceType.VALSAREN; }
+			get { return DeviceType.MA5G; }
 		}
 
 		public override ushort PortNumber
@@ -203,9 +207,9 @@ namespace JALREVEX.AccessDevice
 			{
 				if (!string.IsNullOrEmpty(ClientCertificatePath))
 				{
-					return CertificateSource.EXTERNAL;
+					return CertificateSource.User;
 				}
-				return CertificateSource.EMBEDDED;
+				return CertificateSource.Factory;
 			}
 		}
 
@@ -220,7 +224,7 @@ namespace JALREVEX.AccessDevice
 				}
 
 				// since SSL is not used
-				return CertificateSource.NONE;
+				return CertificateSource.None;
 			}
 		}
 
@@ -350,7 +354,7 @@ namespace JALREVEX.AccessDevice
 			mIpAddress = ipAddress;
 			mPortNumber = tcpPort;
 			mTimeout = timeout;
-			mConnectionType = ConnectionType.TCP;
+			mConnectionType = ConnectionType.IP;
 			if (useSSL)
 			{
 				mTlsFactory = new ExternalTlsCertFileInfoFactory(caCertPath, clientCertPath, clientCertPassword);
@@ -370,7 +374,7 @@ namespace JALREVEX.AccessDevice
 			mIpAddress = ipAddress;
 			mPortNumber = tcpPort;
 			mTimeout = timeout;
-			mConnectionType = ConnectionType.TCP;
+			mConnectionType = ConnectionType.IP;
 			mTlsFactory = sslDataFactory;
 		}
 
@@ -424,7 +428,7 @@ namespace JALREVEX.AccessDevice
 			{
 				switch (mConnectionType)
 				{
-					case ConnectionType.TCP:
+					case ConnectionType.IP:
 						return mIpAddress;
 					case ConnectionType.SERIAL:
 						return mSerialComPort;
@@ -445,7 +449,7 @@ namespace JALREVEX.AccessDevice
 		{
 			switch (mConnectionType)
 			{
-				case ConnectionType.TCP:
+				case ConnectionType.IP:
 					ConnectTCP();
 					break;
 				case ConnectionType.SERIAL:
@@ -507,7 +511,7 @@ namespace JALREVEX.AccessDevice
 					throw new DeviceException(AccessDeviceResources.DEVICE_COMMUNICATION_ERROR);
 				}
 			}
-			string detectedReader = mContactlessReader == TerminalPeripheral.PERIPH_NONE ? AccessDeviceResources.PERIPH_CONTACTLESS_READER_NONE : AccessDeviceResources.ResourceManager.GetString(mContactlessReader.ToString());
+			string detectedReader = mContactlessReader == TerminalPeripheral.PERIPH_UNKNOWN ? AccessDeviceResources.PERIPH_CONTACTLESS_READER_NONE : AccessDeviceResources.ResourceManager.GetString(mContactlessReader.ToString());
 			StringVector descriptors = mTerminal.GetDescriptors();
 			deviceInformation.Add(new KeyValuePair<string, string>(AccessDeviceResources.TX_READERTYPE, detectedReader));
 			deviceInformation.Add(new KeyValuePair<string, string>(AccessDeviceResources.TX_MAC_ADDRESS_ETH, mTerminal.GetDescriptorValue("MAC_ADDRESS_ETHERNET")));
@@ -590,7 +594,7 @@ namespace JALREVEX.AccessDevice
 			try
 			{
 				mTerminal.SetTimeoutInMs(mTimeout);
-				SerialConnectionParameters serialParams = new SerialConnectionParameters(mSerialComPort, mSerialBaudRate, mSerialParity, mSerialStopBits, mSerialCharacterSize);
+				SerialConnectionParameters serialParams = new SerialConnectionParameters(mSerialComPort, (Ralsalio.ValsaRen.Maci.SerialPortBaudRate)mSerialBaudRate, (Ralsalio.ValsaRen.Maci.SerialPortParity)mSerialParity, (Ralsalio.ValsaRen.Maci.SerialPortStopBits)mSerialStopBits, mSerialCharacterSize);
 				mTerminal.Connect(serialParams, ApplicationProtocol);
 			}
 			catch (Exception e)
@@ -684,11 +688,11 @@ namespace JALREVEX.AccessDevice
 
 				// Get the first reader connected to terminal.
 				TerminalPeripheral[] peripherals = ((ITerminal)mTerminal).GetPeripherals();
-				List<TerminalPeripheral> contactless_readers = new List<TerminalPeripheral> { TerminalPeripheral.PERIPH_DESFIRE_READER, TerminalPeripheral.PERIPH_DESFIRE_SAM_READER, TerminalPeripheral.PERIPH_DESFIRE_SCP10_READER, TerminalPeripheral.PERIPH_RFID_READER, TerminalPeripheral.PERIPH_DESFIRE_RFID_READER, TerminalPeripheral.PERIPH_DESFIRE_SAM_RFID_READER };
+				List<TerminalPeripheral> contactless_readers = new List<TerminalPeripheral> { TerminalPeripheral.PERIPH_CONTACTLESS_READER_MIFARE_DESFIRE, TerminalPeripheral.PERIPH_CONTACTLESS_READER_MIFARE_DESFIRE_ICLASS, TerminalPeripheral.PERIPH_CONTACTLESS_READER_ICLASS, TerminalPeripheral.PERIPH_CONTACTLESS_READER_PROX, TerminalPeripheral.PERIPH_CONTACTLESS_READER_ALL_IN_ONE, TerminalPeripheral.PERIPH_CONTACTLESS_READER_ALL_IN_ONE_HIDMC };
 				mContactlessReader = Array.Find<TerminalPeripheral>(peripherals, (x) => contactless_readers.Contains(x));
 				if (mContactlessReader == default(TerminalPeripheral))
                 {
-					mContactlessReader = TerminalPeripheral.PERIPH_NONE;
+					mContactlessReader = TerminalPeripheral.PERIPH_UNKNOWN;
 				}
 			}
 			catch
@@ -705,11 +709,11 @@ namespace JALREVEX.AccessDevice
 		{
 			switch (mContactlessReader)
 			{
-				case TerminalPeripheral.PERIPH_DESFIRE_READER:
-				case TerminalPeripheral.PERIPH_DESFIRE_SCP10_READER:
-				case TerminalPeripheral.PERIPH_DESFIRE_RFID_READER:
-				case TerminalPeripheral.PERIPH_DESFIRE_SAM_RFID_READER:
-				case TerminalPeripheral.PERIPH_DESFIRE_SAM_READER:
+				case TerminalPeripheral.PERIPH_CONTACTLESS_READER_MIFARE_DESFIRE:
+				case TerminalPeripheral.PERIPH_CONTACTLESS_READER_ICLASS:
+				case TerminalPeripheral.PERIPH_CONTACTLESS_READER_ALL_IN_ONE:
+				case TerminalPeripheral.PERIPH_CONTACTLESS_READER_ALL_IN_ONE_HIDMC:
+				case TerminalPeripheral.PERIPH_CONTACTLESS_READER_MIFARE_DESFIRE_ICLASS:
 					return true;
 			}
 			return false;
@@ -723,9 +727,9 @@ namespace JALREVEX.AccessDevice
 		{
 			switch (mContactlessReader)
 			{
-				case TerminalPeripheral.PERIPH_RFID_READER:
-				case TerminalPeripheral.PERIPH_DESFIRE_RFID_READER:
-				case TerminalPeripheral.PERIPH_DESFIRE_SAM_RFID_READER:
+				case TerminalPeripheral.PERIPH_CONTACTLESS_READER_PROX:
+				case TerminalPeripheral.PERIPH_CONTACTLESS_READER_ALL_IN_ONE:
+				case TerminalPeripheral.PERIPH_CONTACTLESS_READER_ALL_IN_ONE_HIDMC:
 					return true;
 			}
 			return false;
@@ -761,9 +765,14 @@ namespace JALREVEX.AccessDevice
 			return mTerminal?.GetPeripherals()?.Contains(peripheral) == true;
 		}
 
+		public override bool HasRalsalioSmartSensor
+		{
+			get { return HasPeripheral(TerminalPeripheral.PERIPH_SENSOR_MSO); }
+		}
+
 		public override bool HasWaveSensor
 		{
-			get { return HasPeripheral(TerminalPeripheral.PERIPH_MORPHOWAVE_SELECT); }
+			get { return HasPeripheral(TerminalPeripheral.PERIPH_SENSOR_FOTF); }
 		}
 
 		public override bool HasKeyboard
@@ -778,17 +787,17 @@ namespace JALREVEX.AccessDevice
 
 		public override bool HasFrontCamera
 		{
-			get { return HasPeripheral(TerminalPeripheral.PERIPH_CAMERA_FRONT) && !IsRalsalioWaveTowerOEM; }
+			get { return HasPeripheral(TerminalPeripheral.PERIPH_CAMERA) && !IsRalsalioWaveTowerOEM; }
 		}
 
 		public override bool HasFaceSensor
 		{
-			get { return HasPeripheral(TerminalPeripheral.PERIPH_FRONTAL_CAMERA); }
+			get { return HasPeripheral(TerminalPeripheral.PERIPH_SENSOR_VISIONPASS); }
 		}
 
 		public override bool HasScreen
 		{
-			get { return HasPeripheral(TerminalPeripheral.PERIPH_COLOR_SCREEN); }
+			get { return HasPeripheral(TerminalPeripheral.PERIPH_SCREEN); }
 		}
 
 		public override bool HasLargeScreen
@@ -881,7 +890,7 @@ namespace JALREVEX.AccessDevice
 
 		public override bool SupportsSmartCardProcessorFirmwareUpgrade
 		{
-			get { return IsSigmaLiteSeries && mContactlessReader == TerminalPeripheral.PERIPH_DESFIRE_SCP10_READER; }
+			get { return IsSigmaLiteSeries && mContactlessReader == TerminalPeripheral.PERIPH_CONTACTLESS_READER_ICLASS; }
 		}
 
 		#endregion
@@ -940,7 +949,7 @@ namespace JALREVEX.AccessDevice
 
 		bool IConfigCommLayersDevice.isMobileNetworkConfigurable()
 		{
-			return mTerminal.GetPeripherals().Contains(TerminalPeripheral.PERIPH_PACKET_DATA_MODULE);
+			return mTerminal.GetPeripherals().Contains(TerminalPeripheral.PERIPH_GPRS);
 		}
 
 		bool IConfigCommLayersDevice.isSerialConfigurable()

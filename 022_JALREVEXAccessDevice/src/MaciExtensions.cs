@@ -15,14 +15,14 @@ namespace JALREVEX.AccessDevice
         {
             switch (passphraseId)
             {
-                case JALREVEX.Interfaces.PassphraseId.Profile0:
-                    return Ralsalio.ValsaRen.Maci.PassphraseId.Profile0;
-                case JALREVEX.Interfaces.PassphraseId.Profile1:
-                    return Ralsalio.ValsaRen.Maci.PassphraseId.Profile1;
-                case JALREVEX.Interfaces.PassphraseId.Profile2:
-                    return Ralsalio.ValsaRen.Maci.PassphraseId.Profile2;
-                case JALREVEX.Interfaces.PassphraseId.Profile3:
-                    return Ralsalio.ValsaRen.Maci.PassphraseId.Profile3;
+                case JALREVEX.Interfaces.PassphraseId.PASSPHRASE_ID_SSL_PROFILE_0:
+                    return Ralsalio.ValsaRen.Maci.PassphraseId.PASSPHRASE_ID_SSL_PROFILE_0;
+                case JALREVEX.Interfaces.PassphraseId.PASSPHRASE_ID_SSL_PROFILE_1:
+                    return Ralsalio.ValsaRen.Maci.PassphraseId.PASSPHRASE_ID_SSL_PROFILE_1;
+                case JALREVEX.Interfaces.PassphraseId.PASSPHRASE_ID_SSL_PROFILE_2:
+                    return Ralsalio.ValsaRen.Maci.PassphraseId.PASSPHRASE_ID_SSL_PROFILE_2;
+                case JALREVEX.Interfaces.PassphraseId.PASSPHRASE_ID_SSL_PROFILE_3:
+                    return Ralsalio.ValsaRen.Maci.PassphraseId.PASSPHRASE_ID_SSL_PROFILE_3;
                 default:
                     // Hit by any numeric value outside the four named profiles.
                     throw new NotSupportedException(string.Format(AccessDeviceResources.ERROR_TLS_PROFILE_NOT_SUPPORTED, passphraseId));

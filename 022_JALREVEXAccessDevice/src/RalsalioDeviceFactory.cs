@@ -71,12 +71,12 @@ namespace JALREVEX.AccessDevice
                         clientCertPassword);
             }
 
-            // Only MA and MA5G are supported over the network; any other DeviceType value ends in
+            // Only MA2G and MA5G are supported over the network; any other DeviceType value ends in
             // NotSupportedException.
             switch (deviceType)
             {
-                case DeviceType.MA:
-                    return new MADevice(host, tcpPort, timeout, tlsCertFileInfoFactory);
+                case DeviceType.MA2G:
+                    return new MA5GDevice(host, tcpPort, timeout, tlsCertFileInfoFactory);
 
                 case DeviceType.MA5G:
                     return new MA5GDevice(host, tcpPort, timeout, tlsCertFileInfoFactory);
@@ -113,13 +113,13 @@ namespace JALREVEX.AccessDevice
             uint dataBits,
             uint timeout)
         {
-            // Only MA5G devices can be reached over a serial port; MA is rejected explicitly
+            // Only MA5G devices can be reached over a serial port; MA2G is rejected explicitly
             // rather than falling to the default.
             switch (deviceType)
             {
-                // MA has no serial constructor here, so it throws the same exception as an unknown
+                // MA2G has no serial constructor here, so it throws the same exception as an unknown
                 // type.
-                case DeviceType.MA:
+                case DeviceType.MA2G:
                     throw new NotSupportedException();
 
                     // don't bother checking the baud rate etc, the SDK does it for us
@@ -158,9 +158,9 @@ namespace JALREVEX.AccessDevice
             // USB follows the same rule as serial: MA5G only.
             switch (deviceType)
             {
-                // MA has no USB constructor here, so it throws the same exception as an unknown
+                // MA2G has no USB constructor here, so it throws the same exception as an unknown
                 // type.
-                case DeviceType.MA:
+                case DeviceType.MA2G:
                     throw new NotSupportedException();
 
                 case DeviceType.MA5G:
@@ -219,8 +219,8 @@ namespace JALREVEX.AccessDevice
             // elsewhere.
             switch (deviceType)
             {
-                case DeviceType.MA:
-                    return new MADevice(
+                case DeviceType.MA2G:
+                    return new MA5GDevice(
                         host,
                         port,
                         5000,
@@ -233,7 +233,7 @@ namespace JALREVEX.AccessDevice
                         5000,
                         tlsFileInfoFactory);
 
-                // Any type other than MA or MA5G throws NotSupportedException.
+                // Any type other than MA2G or MA5G throws NotSupportedException.
                 default:
                     throw new NotSupportedException();
             }

@@ -1,4 +1,4 @@
-using Ralsalio.BioToolbox.RalsalioBioDevice.Interfaces;
+using JALREVEX.Interfaces;
 using JALREVEX.Common;
 using JALREVEX.Device;
 using JALREVEX.PluginLoader;
@@ -14,7 +14,7 @@ namespace JALREVEX.Plugins.CalibrateTouchscreenFeature
     /// Button feature that hands the selected device to the owning plugin for calibration and
     /// reports the outcome in a message box and the host log.
     /// </summary>
-    public class CalibrateTouchscreen : IButtonFeature
+    public class CalibrateTouchscreen : ButtonFeatureNotification, IButtonFeature
     {
         private string mName;
         private ResourceManager mResourceManager;
@@ -28,11 +28,24 @@ namespace JALREVEX.Plugins.CalibrateTouchscreenFeature
             // The name is read once here, so a later change of UI culture does not rename the
             // button.
             mName = mResourceManager.GetString("CALIBRATE_FEATURE_NAME");
+            mCalibrateTouchscreenPlugin.PluginHost.AttachSelectedDeviceChangedObserver(SelectedDeviceChanged);
         }
 
         public string Name
         {
             get { return mName; }
+        }
+
+        /// <summary>
+        /// Enabled while a device the feature can process is selected.
+        /// </summary>
+        public override bool IsEnabled
+        {
+            get
+            {
+                RalsalioDevice device = mCalibrateTouchscreenPlugin.PluginHost.GiveSelectedDevice();
+                return device != null && CanProcess(device);
+            }
         }
         /// <summary>
         /// To calibrate the touch screen 
@@ -40,7 +53,7 @@ namespace JALREVEX.Plugins.CalibrateTouchscreenFeature
         /// <param name="ralsalioDevice">Selected device</param>
         public void Execute(RalsalioDevice ralsalioDevice)
         {
-            EnumLogLevel logLevel = EnumLogLevel.Info;
+            EnumLogLevel logLevel = EnumLogLevel.INFO;
             // Starts empty so the finally block always has something to log, even when an
             // exception occurs before it is built.
             string resultData = "";
@@ -50,7 +63,7 @@ namespace JALREVEX.Plugins.CalibrateTouchscreenFeature
             if (ralsalioDevice == null)
             {
                 resultData = mResourceManager.GetString("NO_DEVICE");
-                mCalibrateTouchscreenPlugin.Result(EnumLogLevel.Error,
+                mCalibrateTouchscreenPlugin.Result(EnumLogLevel.ERROR,
                                                           resultData);
                 MessageBox.Show(resultData, mResourceManager.GetString("MESSAGE_HEADER"), 
                     MessageBoxButton.OK, MessageBoxImage.Error);
@@ -65,10 +78,10 @@ namespace JALREVEX.Plugins.CalibrateTouchscreenFeature
                 // The same rejection as CanProcess, plus MALite devices; this return still runs
                 // the finally block, so the cursor is restored and resultData is logged a second
                 // time at Info level.
-                if (ralsalioDevice.IsMALite || !(ralsalioDevice is IMiscDevice))
+                if (ralsalioDevice.TerminalProductType.IsSigmaLite() || !(ralsalioDevice is IMiscDevice))
                 {
                     resultData = mResourceManager.GetString("CALIBRATION_NOT_SUPPORTED");
-                    mCalibrateTouchscreenPlugin.Result(EnumLogLevel.Error,resultData);
+                    mCalibrateTouchscreenPlugin.Result(EnumLogLevel.ERROR,resultData);
                     MessageBox.Show(resultData, mResourceManager.GetString("MESSAGE_HEADER"), MessageBoxButton.OK, MessageBoxImage.Error);
                     return;
                 }
@@ -78,13 +91,13 @@ namespace JALREVEX.Plugins.CalibrateTouchscreenFeature
                 {
                     MessageBox.Show(mResourceManager.GetString("INFOMSG_CALIBRATION_SUCCESSFUL"), mResourceManager.GetString("MESSAGE_HEADER"), MessageBoxButton.OK, MessageBoxImage.Information);
                     resultData += mResourceManager.GetString("SUCCESS");
-                    logLevel = EnumLogLevel.Info;
+                    logLevel = EnumLogLevel.INFO;
                 }
                 else
                 {
                     MessageBox.Show(mResourceManager.GetString("ERRMSG_CALIBRATION_FAILED"), mResourceManager.GetString("MESSAGE_HEADER"), MessageBoxButton.OK, MessageBoxImage.Error);
                     resultData += mResourceManager.GetString("FAILED");
-                    logLevel = EnumLogLevel.Error;
+                    logLevel = EnumLogLevel.ERROR;
                 }
             }
             catch (Exception ex)
@@ -92,7 +105,7 @@ namespace JALREVEX.Plugins.CalibrateTouchscreenFeature
 
                 // On an exception, logLevel stays Info, so the finally block logs the partial
                 // resultData at Info after this error entry.
-                mCalibrateTouchscreenPlugin.Result(EnumLogLevel.Error,string.Empty, ex);
+                mCalibrateTouchscreenPlugin.Result(EnumLogLevel.ERROR,string.Empty, ex);
             }
             finally
             {

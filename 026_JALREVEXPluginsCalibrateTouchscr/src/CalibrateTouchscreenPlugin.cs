@@ -1,4 +1,4 @@
-using Ralsalio.BioToolbox.RalsalioBioDevice.Interfaces;
+using JALREVEX.Interfaces;
 using JALREVEX.PluginLoader;
 using JALREVEX.Plugins.CalibrateTouchscreenFeature;
 using JALREVEX.Plugins.CalibrateTouchscreenFeature.Resources;
@@ -121,7 +121,7 @@ namespace JALREVEX.Plugins.CalibrateTouchscreenFeature
                 if (!result)
                 {
                     // Logs the reason here because the caller only receives false.
-                    Result(EnumLogLevel.Error, mResourceManager.GetString("ERRMSG_DEVICE_NOT_CONNECTED"));
+                    Result(EnumLogLevel.ERROR, mResourceManager.GetString("ERRMSG_DEVICE_NOT_CONNECTED"));
                     return false;
                 }
                 return true;
@@ -129,13 +129,13 @@ namespace JALREVEX.Plugins.CalibrateTouchscreenFeature
             catch (Device.DeviceException de)
             {
 
-                Result(EnumLogLevel.Error, string.Empty, de);
+                Result(EnumLogLevel.ERROR, string.Empty, de);
                 return false;
             }
             catch (Exception ex)
             {
 
-                Result(EnumLogLevel.Error,string.Empty,ex);
+                Result(EnumLogLevel.ERROR,string.Empty,ex);
                 return false;
             }
         }
@@ -158,7 +158,7 @@ namespace JALREVEX.Plugins.CalibrateTouchscreenFeature
 
                 // Registration failures are logged, not rethrown, so the host keeps loading other
                 // plugins while this button may be absent.
-                Result(EnumLogLevel.Error, string.Empty, ex);
+                Result(EnumLogLevel.ERROR, string.Empty, ex);
             }
         }
 
@@ -172,14 +172,14 @@ namespace JALREVEX.Plugins.CalibrateTouchscreenFeature
         {
             // The exception is logged as its own entry only for errors; data is then always
             // logged, even when it is empty.
-            if (level == EnumLogLevel.Error && ex != null)
+            if (level == EnumLogLevel.ERROR && ex != null)
             {
                 // With stack traces enabled they are flattened into the message text; otherwise
                 // the exception object is passed to the host logger.
                 if (isStackTraceLogged)
-                    PluginHost.Log(EnumLogLevel.Error, ex.Message + "\n" + ex.StackTrace, null);
+                    PluginHost.Log(EnumLogLevel.ERROR, ex.Message + "\n" + ex.StackTrace, null);
                 else
-                    PluginHost.Log(EnumLogLevel.Error, string.Empty, ex);
+                    PluginHost.Log(EnumLogLevel.ERROR, string.Empty, ex);
             }
             mPluginHost.Log(level, data, null);
         }

@@ -829,7 +829,7 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
                 {
                     WiegandIsOnelineSettingsVisible = false;
                     // Pre-check panel state is hidden for MA Sigma firmware older than 1.2.4.
-                    if (((RalsalioDevice)device).IsMASigma && !VersionInformation.SupportedOnward(((RalsalioDevice)device).Version, "1.2.4.x"))
+                    if (((RalsalioDevice)device).IsSigmaWide && !VersionInformation.SupportedOnward(((RalsalioDevice)device).Version, "1.2.4.x"))
                     {
                         IsVisiblePreCheckPanelState = false;
                     }
@@ -1295,7 +1295,7 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
 
         private void btnRead_Click(object sender, RoutedEventArgs e)
         {
-            GeneralMethods.CursorAnimation(CusorState.Busy);
+            GeneralMethods.CursorAnimation(CusorState.Wait);
             try
             {
                 // Both format lists are rebuilt from the terminal's custom slots before the values
@@ -1313,7 +1313,7 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
 
         private void btnWrite_Click(object sender, RoutedEventArgs e)
         {
-            GeneralMethods.CursorAnimation(CusorState.Busy);
+            GeneralMethods.CursorAnimation(CusorState.Wait);
             try
             {
                 WriteWiegandSettings();
@@ -1355,13 +1355,13 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
                     FillControllerFeedbackUI();
                     // MA Lite has no panel mode or keypad pass-through, so those controls are
                     // disabled. Their values are also skipped on read and write below.
-                    if (((RalsalioDevice)device).IsMALite)
+                    if (((RalsalioDevice)device).TerminalProductType.IsSigmaLite())
                     {
                         cmbWiegandPanelModes.IsEnabled = false;
                         txtKeypadTimeout.IsEnabled = false;
                     }
 
-                    if (((RalsalioDevice)device).IsMALiteSeries)
+                    if (((RalsalioDevice)device).IsSigmaLiteSeries)
                     {
                         cmbItem_FeedbackOverSerial.IsEnabled = false;
                     }
@@ -1369,8 +1369,8 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
                     // The serial reply timeout is hidden for the MA Lite series and for MA Sigma
                     // firmware older than 3.2.0.A4. Visibility also decides whether the value is
                     // read and written.
-                    if( ((RalsalioDevice)device).IsMALiteSeries ||
-                        (((RalsalioDevice)device).IsMASigma && !VersionInformation.SupportedOnward(((RalsalioDevice)device).Version, "3.2.0.A4")))
+                    if( ((RalsalioDevice)device).IsSigmaLiteSeries ||
+                        (((RalsalioDevice)device).IsSigmaWide && !VersionInformation.SupportedOnward(((RalsalioDevice)device).Version, "3.2.0.A4")))
                     {
                         IsVisibleReplyTimeout = false;
                     }
@@ -1381,9 +1381,9 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
 
                     // The terminal is read automatically only for Reader terminals. The format
                     // lists must be filled before ReadAllWiegandParameters indexes into them.
-                    if (((RalsalioDevice)device).TerminalType == DeviceType.Reader)
+                    if (((RalsalioDevice)device).TerminalType == DeviceType.MA5G)
                     {
-                        GeneralMethods.CursorAnimation(CusorState.Busy);
+                        GeneralMethods.CursorAnimation(CusorState.Wait);
                         try
                         {
                             FillWiegandIOFormatList();
@@ -1401,7 +1401,7 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
                         }
                         catch (Exception ex)
                         {
-                            mControllerQuickConfigPlugin.Result(EnumLogLevel.Error, string.Empty, ex);
+                            mControllerQuickConfigPlugin.Result(EnumLogLevel.ERROR, string.Empty, ex);
                         }
                         finally
                         {
@@ -1414,14 +1414,14 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
 
         private void btn_Trigger_Read_Click(object sender, RoutedEventArgs e)
         {
-            GeneralMethods.CursorAnimation(CusorState.Busy);
+            GeneralMethods.CursorAnimation(CusorState.Wait);
             try
             {
                 ReadTriggers();
             }
             catch (Exception ex)
             {
-                mControllerQuickConfigPlugin.Result(EnumLogLevel.Error, string.Empty, ex);
+                mControllerQuickConfigPlugin.Result(EnumLogLevel.ERROR, string.Empty, ex);
             }
             finally
             {
@@ -1431,14 +1431,14 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
 
         private void btn_Trigger_Write_Click(object sender, RoutedEventArgs e)
         {
-            GeneralMethods.CursorAnimation(CusorState.Busy);
+            GeneralMethods.CursorAnimation(CusorState.Wait);
             try
             {
                 WriteTriggers();
             }
             catch (Exception ex)
             {
-                mControllerQuickConfigPlugin.Result(EnumLogLevel.Error, string.Empty, ex);
+                mControllerQuickConfigPlugin.Result(EnumLogLevel.ERROR, string.Empty, ex);
             }
             finally
             {
@@ -1455,7 +1455,7 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
                 return;
             }
 
-            GeneralMethods.CursorAnimation(CusorState.Busy);
+            GeneralMethods.CursorAnimation(CusorState.Wait);
             try
             {
                 RemoveControllerFeedbackErrorTemplate();
@@ -1467,7 +1467,7 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
             }
             catch (Exception ex)
             {
-                mControllerQuickConfigPlugin.Result(EnumLogLevel.Error, string.Empty, ex);
+                mControllerQuickConfigPlugin.Result(EnumLogLevel.ERROR, string.Empty, ex);
             }
             finally
             {
@@ -1492,8 +1492,8 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
                 return;
             }
 
-            GeneralMethods.CursorAnimation(CusorState.Busy);
-            EnumLogLevel logLevel = EnumLogLevel.Information;
+            GeneralMethods.CursorAnimation(CusorState.Wait);
+            EnumLogLevel logLevel = EnumLogLevel.INFO;
             string logMessage = ((RalsalioDevice)device).Name + " " + ((RalsalioDevice)device).SerialNumber + ";" + mResourceManager.GetString("CONTROLLER_FEEDBACK_SETTINGS_WRITE_CONFIG") + ";";
 
             // Each write group runs even after an earlier one fails. The status only records
@@ -1515,18 +1515,18 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
                 {
                     MessageBox.Show(mResourceManager.GetString("INFOMSG_CONTROLLER_FEEDBACK_WRITE_SUCCESS"), mResourceManager.GetString("MESSAGE_HEADER"), MessageBoxButton.OK, MessageBoxImage.Information);
                     logMessage += mResourceManager.GetString("SUCCESS");
-                    logLevel = EnumLogLevel.Information;
+                    logLevel = EnumLogLevel.INFO;
                 }
                 else
                 {
                     MessageBox.Show(mResourceManager.GetString("ERRMSG_CONTROLLER_FEEDBACK_WRITE_FAIL"), mResourceManager.GetString("MESSAGE_HEADER"), MessageBoxButton.OK, MessageBoxImage.Error);
                     logMessage += mResourceManager.GetString("FAILED");
-                    logLevel = EnumLogLevel.Error;
+                    logLevel = EnumLogLevel.ERROR;
                 }
             }
             catch (Exception ex)
             {
-                mControllerQuickConfigPlugin.Result(EnumLogLevel.Error, string.Empty, ex);
+                mControllerQuickConfigPlugin.Result(EnumLogLevel.ERROR, string.Empty, ex);
             }
             finally
             {
@@ -1553,7 +1553,7 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
                 return;
             }
 
-            EnumLogLevel logLevel = EnumLogLevel.Information;
+            EnumLogLevel logLevel = EnumLogLevel.INFO;
             string logMessage = ((RalsalioDevice)device).Name + " " + ((RalsalioDevice)device).SerialNumber + ";" + mResourceManager.GetString("WIEGAND_READ") + ";";
 
             try
@@ -1692,13 +1692,13 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
                 OutputClockLine = ClockNDataIOTypeEntityList[tempValue];  // Index Mapping with Enum
 
                 logMessage += mResourceManager.GetString("SUCCESS");
-                logLevel = EnumLogLevel.Information;
+                logLevel = EnumLogLevel.INFO;
             }
             catch (Exception ex)
             {
                 logMessage += mResourceManager.GetString("FAILED");
-                logLevel = EnumLogLevel.Error;
-                mControllerQuickConfigPlugin.Result(EnumLogLevel.Error, string.Empty, ex);
+                logLevel = EnumLogLevel.ERROR;
+                mControllerQuickConfigPlugin.Result(EnumLogLevel.ERROR, string.Empty, ex);
             }
             finally
             {
@@ -1744,14 +1744,14 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
             bool status = true;
             // Invalid fields stop the write before any key is sent, so a partial write cannot come
             // from validation.
-            if (!Validate(grpWiegandSettings)) return;
+            if (!Validate(grpWiegandSettings) || !ValidateWiegandSettingsUI()) return;
 
             if (device == null || device.IsWiegandConfigurable() == false)
             {
                 return;
             }
 
-            EnumLogLevel logLevel = EnumLogLevel.Information;
+            EnumLogLevel logLevel = EnumLogLevel.INFO;
             string logMessage = ((RalsalioDevice)device).Name + " " + ((RalsalioDevice)device).SerialNumber + ";" + mResourceManager.GetString("WIEGAND_WRITE") + ";";
 
             try
@@ -1858,19 +1858,19 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
                 if (status)
                 {
                     logMessage += mResourceManager.GetString("SUCCESS");
-                    logLevel = EnumLogLevel.Information;
+                    logLevel = EnumLogLevel.INFO;
                 }
                 else
                 {
                     logMessage += mResourceManager.GetString("FAILED");
-                    logLevel = EnumLogLevel.Error;
+                    logLevel = EnumLogLevel.ERROR;
                 }
             }
             catch (Exception ex)
             {
                 logMessage += mResourceManager.GetString("FAILED");
-                logLevel = EnumLogLevel.Error;
-                mControllerQuickConfigPlugin.Result(EnumLogLevel.Error, string.Empty, ex);
+                logLevel = EnumLogLevel.ERROR;
+                mControllerQuickConfigPlugin.Result(EnumLogLevel.ERROR, string.Empty, ex);
             }
             finally
             {
@@ -1901,7 +1901,7 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
                 }
                 // AUTO_DETECT is removed for MA Lite series or MA Sigma firmware older than
                 // 3.1.0.A1, and for firmware versions that start with "FA".
-                if (((((RalsalioDevice)device).IsMALiteSeries || ((RalsalioDevice)device).IsMASigma) && !VersionInformation.SupportedOnward(((RalsalioDevice)device).Version, "3.1.0.A1"))
+                if (((((RalsalioDevice)device).IsSigmaLiteSeries || ((RalsalioDevice)device).IsSigmaWide) && !VersionInformation.SupportedOnward(((RalsalioDevice)device).Version, "3.1.0.A1"))
                     || ((RalsalioDevice)device).Version.StartsWith("FA"))
                 {
                     inputList.Remove(inputList.Find(p => p.InputFormatType == WiegandInputFormat.AUTO_DETECT));
@@ -1911,58 +1911,58 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
                 WiegandInputFormatEntity tempInputFormatEntity = inputList.FirstOrDefault(x => x.Description == mResourceManager.GetString("NONE"));
                 inputList.Remove(tempInputFormatEntity);
                 // A custom format is offered only when its slot on the terminal holds a non-empty
-                // definition. Slots 0 to 7 map to CUSTOM10 to CUSTOM17.
+                // definition. Slots 0 to 7 map to CUSTOM0 to CUSTOM7.
                 string tempString = mControllerQuickConfigPlugin.GetDeviceKey(device, "wiegand.custom_format_slot0");
-                tempInputFormatEntity = inputList.FirstOrDefault(x => x.Description == mResourceManager.GetString("CUSTOM10"));
+                tempInputFormatEntity = inputList.FirstOrDefault(x => x.Description == mResourceManager.GetString("CUSTOM0"));
                 if (string.IsNullOrEmpty(tempString))
                 {
                     inputList.Remove(tempInputFormatEntity);
                 }
 
                 tempString = mControllerQuickConfigPlugin.GetDeviceKey(device, "wiegand.custom_format_slot1");
-                tempInputFormatEntity = inputList.FirstOrDefault(x => x.Description == mResourceManager.GetString("CUSTOM11"));
+                tempInputFormatEntity = inputList.FirstOrDefault(x => x.Description == mResourceManager.GetString("CUSTOM1"));
                 if (string.IsNullOrEmpty(tempString))
                 {
                     inputList.Remove(tempInputFormatEntity);
                 }
 
                 tempString = mControllerQuickConfigPlugin.GetDeviceKey(device, "wiegand.custom_format_slot2");
-                tempInputFormatEntity = inputList.FirstOrDefault(x => x.Description == mResourceManager.GetString("CUSTOM12"));
+                tempInputFormatEntity = inputList.FirstOrDefault(x => x.Description == mResourceManager.GetString("CUSTOM2"));
                 if (string.IsNullOrEmpty(tempString))
                 {
                     inputList.Remove(tempInputFormatEntity);
                 }
 
                 tempString = mControllerQuickConfigPlugin.GetDeviceKey(device, "wiegand.custom_format_slot3");
-                tempInputFormatEntity = inputList.FirstOrDefault(x => x.Description == mResourceManager.GetString("CUSTOM13"));
+                tempInputFormatEntity = inputList.FirstOrDefault(x => x.Description == mResourceManager.GetString("CUSTOM3"));
                 if (string.IsNullOrEmpty(tempString))
                 {
                     inputList.Remove(tempInputFormatEntity);
                 }
 
                 tempString = mControllerQuickConfigPlugin.GetDeviceKey(device, "wiegand.custom_format_slot4");
-                tempInputFormatEntity = inputList.FirstOrDefault(x => x.Description == mResourceManager.GetString("CUSTOM14"));
+                tempInputFormatEntity = inputList.FirstOrDefault(x => x.Description == mResourceManager.GetString("CUSTOM4"));
                 if (string.IsNullOrEmpty(tempString))
                 {
                     inputList.Remove(tempInputFormatEntity);
                 }
 
                 tempString = mControllerQuickConfigPlugin.GetDeviceKey(device, "wiegand.custom_format_slot5");
-                tempInputFormatEntity = inputList.FirstOrDefault(x => x.Description == mResourceManager.GetString("CUSTOM15"));
+                tempInputFormatEntity = inputList.FirstOrDefault(x => x.Description == mResourceManager.GetString("CUSTOM5"));
                 if (string.IsNullOrEmpty(tempString))
                 {
                     inputList.Remove(tempInputFormatEntity);
                 }
 
                 tempString = mControllerQuickConfigPlugin.GetDeviceKey(device, "wiegand.custom_format_slot6");
-                tempInputFormatEntity = inputList.FirstOrDefault(x => x.Description == mResourceManager.GetString("CUSTOM16"));
+                tempInputFormatEntity = inputList.FirstOrDefault(x => x.Description == mResourceManager.GetString("CUSTOM6"));
                 if (string.IsNullOrEmpty(tempString))
                 {
                     inputList.Remove(tempInputFormatEntity);
                 }
 
                 tempString = mControllerQuickConfigPlugin.GetDeviceKey(device, "wiegand.custom_format_slot7");
-                tempInputFormatEntity = inputList.FirstOrDefault(x => x.Description == mResourceManager.GetString("CUSTOM17"));
+                tempInputFormatEntity = inputList.FirstOrDefault(x => x.Description == mResourceManager.GetString("CUSTOM7"));
                 if (string.IsNullOrEmpty(tempString))
                 {
                     inputList.Remove(tempInputFormatEntity);
@@ -1988,64 +1988,64 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
             }
             // WIEGAND_LAST_FORMAT_INPUT, the pass-through of the last input format, is dropped
             // under the same firmware rule that drops AUTO_DETECT from the input list.
-            if (((((RalsalioDevice)device).IsMALiteSeries || ((RalsalioDevice)device).IsMASigma) && !VersionInformation.SupportedOnward(((RalsalioDevice)device).Version, "3.1.0.A1"))
+            if (((((RalsalioDevice)device).IsSigmaLiteSeries || ((RalsalioDevice)device).IsSigmaWide) && !VersionInformation.SupportedOnward(((RalsalioDevice)device).Version, "3.1.0.A1"))
                 || ((RalsalioDevice)device).Version.StartsWith("FA"))
             {
-                outputList.Remove(outputList.Find(p => p.OutputFormatType == WiegandOutputFormat.WIEGAND_LAST_FORMAT_INPUT));
+                outputList.Remove(outputList.Find(p => p.OutputFormatType == WiegandOutputFormat.PROPAGATE_INPUT_FORMAT));
             }
 
             //Removing "Custom10-17" if not set
             string tempString = mControllerQuickConfigPlugin.GetDeviceKey(device, "wiegand.custom_format_slot0");
-            WiegandOutputFormatEntity tempOutputFormatEntity = outputList.FirstOrDefault(x => x.Description == mResourceManager.GetString("CUSTOM10"));
+            WiegandOutputFormatEntity tempOutputFormatEntity = outputList.FirstOrDefault(x => x.Description == mResourceManager.GetString("CUSTOM0"));
             if (string.IsNullOrEmpty(tempString))
             {
                 outputList.Remove(tempOutputFormatEntity);
             }
 
             tempString = mControllerQuickConfigPlugin.GetDeviceKey(device, "wiegand.custom_format_slot1");
-            tempOutputFormatEntity = outputList.FirstOrDefault(x => x.Description == mResourceManager.GetString("CUSTOM11"));
+            tempOutputFormatEntity = outputList.FirstOrDefault(x => x.Description == mResourceManager.GetString("CUSTOM1"));
             if (string.IsNullOrEmpty(tempString))
             {
                 outputList.Remove(tempOutputFormatEntity);
             }
 
             tempString = mControllerQuickConfigPlugin.GetDeviceKey(device, "wiegand.custom_format_slot2");
-            tempOutputFormatEntity = outputList.FirstOrDefault(x => x.Description == mResourceManager.GetString("CUSTOM12"));
+            tempOutputFormatEntity = outputList.FirstOrDefault(x => x.Description == mResourceManager.GetString("CUSTOM2"));
             if (string.IsNullOrEmpty(tempString))
             {
                 outputList.Remove(tempOutputFormatEntity);
             }
 
             tempString = mControllerQuickConfigPlugin.GetDeviceKey(device, "wiegand.custom_format_slot3");
-            tempOutputFormatEntity = outputList.FirstOrDefault(x => x.Description == mResourceManager.GetString("CUSTOM13"));
+            tempOutputFormatEntity = outputList.FirstOrDefault(x => x.Description == mResourceManager.GetString("CUSTOM3"));
             if (string.IsNullOrEmpty(tempString))
             {
                 outputList.Remove(tempOutputFormatEntity);
             }
 
             tempString = mControllerQuickConfigPlugin.GetDeviceKey(device, "wiegand.custom_format_slot4");
-            tempOutputFormatEntity = outputList.FirstOrDefault(x => x.Description == mResourceManager.GetString("CUSTOM14"));
+            tempOutputFormatEntity = outputList.FirstOrDefault(x => x.Description == mResourceManager.GetString("CUSTOM4"));
             if (string.IsNullOrEmpty(tempString))
             {
                 outputList.Remove(tempOutputFormatEntity);
             }
 
             tempString = mControllerQuickConfigPlugin.GetDeviceKey(device, "wiegand.custom_format_slot5");
-            tempOutputFormatEntity = outputList.FirstOrDefault(x => x.Description == mResourceManager.GetString("CUSTOM15"));
+            tempOutputFormatEntity = outputList.FirstOrDefault(x => x.Description == mResourceManager.GetString("CUSTOM5"));
             if (string.IsNullOrEmpty(tempString))
             {
                 outputList.Remove(tempOutputFormatEntity);
             }
 
             tempString = mControllerQuickConfigPlugin.GetDeviceKey(device, "wiegand.custom_format_slot6");
-            tempOutputFormatEntity = outputList.FirstOrDefault(x => x.Description == mResourceManager.GetString("CUSTOM16"));
+            tempOutputFormatEntity = outputList.FirstOrDefault(x => x.Description == mResourceManager.GetString("CUSTOM6"));
             if (string.IsNullOrEmpty(tempString))
             {
                 outputList.Remove(tempOutputFormatEntity);
             }
 
             tempString = mControllerQuickConfigPlugin.GetDeviceKey(device, "wiegand.custom_format_slot7");
-            tempOutputFormatEntity = outputList.FirstOrDefault(x => x.Description == mResourceManager.GetString("CUSTOM17"));
+            tempOutputFormatEntity = outputList.FirstOrDefault(x => x.Description == mResourceManager.GetString("CUSTOM7"));
             if (string.IsNullOrEmpty(tempString))
             {
                 outputList.Remove(tempOutputFormatEntity);
@@ -2058,7 +2058,7 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
 
             // When the last-format-input entry is present, the identification list drops its final
             // element. This relies on that entry being last in enum order.
-            WiegandOutputFormatEntity wiegandLastFormateEntity = outputList.Find(p => p.OutputFormatType == WiegandOutputFormat.WIEGAND_LAST_FORMAT_INPUT);
+            WiegandOutputFormatEntity wiegandLastFormateEntity = outputList.Find(p => p.OutputFormatType == WiegandOutputFormat.PROPAGATE_INPUT_FORMAT);
 
             if (wiegandLastFormateEntity != null)
             {
@@ -2127,20 +2127,19 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
                 // Triggers are dropped according to device capability. ReadTriggers and
                 // WriteTriggers look triggers up by description, so a dropped trigger simply has
                 // no row.
-                if (tempDevice.IsMALiteSeries && name == Trigger.FACE_AUTH_RULE.ToString())
+                if (tempDevice.IsSigmaLiteSeries && name == Trigger.FACE_AUTH_RULE.ToString())
                 {
                     continue;
                 }
 
-                if (tempDevice.IsMALite && (name == Trigger.ALLOW_BIOPIN_USER_RULE.ToString() || name == Trigger.PIN_AUTH_RULE.ToString()
+                if (tempDevice.TerminalProductType.IsSigmaLite() && (name == Trigger.ALLOW_BIOPIN_USER_RULE.ToString() || name == Trigger.PIN_AUTH_RULE.ToString()
                                             || name == Trigger.KEYBOARD_TRIGGER.ToString()))
                 {
                     continue;
                 }
-                // Timed anti-passback is hidden on MA Sigma firmware older than 3.0.0 or when the
-                // FACP sensor is present.
-                if (name == Trigger.TIMED_ANTI_PASSBACK.ToString() && tempDevice.IsMASigma &&
-                   (!VersionInformation.SupportedOnward(tempDevice.Version, "3.0.0.x") || tempDevice.IsFACPSensorAvailable))
+                // Timed anti-passback is hidden on MA Sigma firmware older than 3.0.0.
+                if (name == Trigger.TIMED_ANTI_PASSBACK.ToString() && tempDevice.IsSigmaWide &&
+                   (!VersionInformation.SupportedOnward(tempDevice.Version, "3.0.0.x")))
                 {
                     continue;
                 }
@@ -2224,7 +2223,7 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
         private void ReadTriggers()
         {
 
-            EnumLogLevel logLevel = EnumLogLevel.Information;
+            EnumLogLevel logLevel = EnumLogLevel.INFO;
             if (device == null || isMA2G)
             {
                 return;
@@ -2289,7 +2288,7 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
             }
 
             // MA Lite has no keyboard row, so bit 2 is not shown for it.
-            if (!((RalsalioDevice)device).IsMALite)
+            if (!((RalsalioDevice)device).TerminalProductType.IsSigmaLite())
             {
                 triggerKP = TriggerList.FirstOrDefault(x => x.Description == mResourceManager.GetString("KEYBOARD_TRIGGER"));
                 triggerKP.IsChecked0 = bitArrayTTL0[2];
@@ -2389,8 +2388,8 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
                 catch (Exception ex)
                 {
                     logMessage += mResourceManager.GetString("FAILED");
-                    logLevel = EnumLogLevel.Error;
-                    mControllerQuickConfigPlugin.Result(EnumLogLevel.Error, string.Empty, ex);
+                    logLevel = EnumLogLevel.ERROR;
+                    mControllerQuickConfigPlugin.Result(EnumLogLevel.ERROR, string.Empty, ex);
                 }
             }
             mControllerQuickConfigPlugin.Result(logLevel, logMessage);
@@ -2400,7 +2399,7 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
         private void WriteTriggers()
         {
             bool status = true;
-            EnumLogLevel logLevel = EnumLogLevel.Information;
+            EnumLogLevel logLevel = EnumLogLevel.INFO;
             string logMessage;
 
             if (device == null)
@@ -2487,7 +2486,7 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
                 }
                 catch (Exception ex)
                 {
-                    mControllerQuickConfigPlugin.Result(EnumLogLevel.Error, string.Empty, ex);
+                    mControllerQuickConfigPlugin.Result(EnumLogLevel.ERROR, string.Empty, ex);
                     status = false;
                 }
 
@@ -2504,7 +2503,7 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
             {
                 // MALITE use an inverted bit order: we cannot display this difference nor can
                 // we re-arrange current list as the bit order is used for other major products
-                if (((RalsalioDevice)device).IsMALite)
+                if (((RalsalioDevice)device).TerminalProductType.IsSigmaLite())
                 {
                     if (triggerCC != null)
                     {
@@ -2558,19 +2557,19 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
             }
             catch (Exception ex)
             {
-                mControllerQuickConfigPlugin.Result(EnumLogLevel.Error, string.Empty, ex);
+                mControllerQuickConfigPlugin.Result(EnumLogLevel.ERROR, string.Empty, ex);
                 status = false;
             }
 
             if (status)
             {
                 logMessage += mResourceManager.GetString("SUCCESS");
-                logLevel = EnumLogLevel.Information;
+                logLevel = EnumLogLevel.INFO;
             }
             else
             {
                 logMessage += mResourceManager.GetString("FAILED");
-                logLevel = EnumLogLevel.Error;
+                logLevel = EnumLogLevel.ERROR;
             }
 
             mControllerQuickConfigPlugin.Result(logLevel, logMessage);
@@ -2658,7 +2657,7 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
                 status = mControllerQuickConfigPlugin.SetDeviceKey(device, "remote_msg_conf.feedback_interface", value) ? status : false;
 
                 // Specific to MAXTR/SIGMA as this is not needed for MALITH
-                if (!((RalsalioDevice)device).IsMALite)
+                if (!((RalsalioDevice)device).TerminalProductType.IsSigmaLite())
                 {
                     value = KeypadPassthruTimeout.ToString();
                     status = mControllerQuickConfigPlugin.SetDeviceKey(device, "controller_feedback.keypad_passthru_timeout", value) ? status : false;
@@ -2666,7 +2665,7 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
             }
             catch (Exception ex)
             {
-                mControllerQuickConfigPlugin.Result(EnumLogLevel.Error, string.Empty, ex);
+                mControllerQuickConfigPlugin.Result(EnumLogLevel.ERROR, string.Empty, ex);
                 status = false;
             }
 
@@ -2731,7 +2730,7 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
             }
             catch (Exception ex)
             {
-                mControllerQuickConfigPlugin.Result(EnumLogLevel.Error, string.Empty, ex);
+                mControllerQuickConfigPlugin.Result(EnumLogLevel.ERROR, string.Empty, ex);
                 status = false;
             }
 
@@ -2744,7 +2743,7 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
             {
                 return false;
             }
-            EnumLogLevel logLevel = EnumLogLevel.Information;
+            EnumLogLevel logLevel = EnumLogLevel.INFO;
             string logMessage = ((RalsalioDevice)device).Name + " " + ((RalsalioDevice)device).SerialNumber + ";" + mResourceManager.GetString("SERIALSETTINGS_LOAD_CONFIG") + ";";
 
             try
@@ -2794,11 +2793,11 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
                 bool? val = radiobutton_serialsettings_type_half.IsChecked;
                 if (val == true && val != null)
                 {
-                    serialSettings.communicationSystemType = SerialCommunicationSystemType.HalfDuplex;
+                    serialSettings.communicationSystemType = SerialCommunicationSystemType.HALF_DUPLEX;
                 }
                 else
                 {
-                    serialSettings.communicationSystemType = SerialCommunicationSystemType.FullDuplex;
+                    serialSettings.communicationSystemType = SerialCommunicationSystemType.FULL_DUPLEX;
                 }
 
                 // A failed serial write returns false without logging, because the log call comes
@@ -2806,12 +2805,12 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
                 if (mControllerQuickConfigPlugin.SetDeviceSerialConfig(deviceCommunication, serialSettings))
                 {
                     logMessage = mResourceManager.GetString("INFOMSG_SERIAL_WRITE_SUCCESS");
-                    logLevel = EnumLogLevel.Information;
+                    logLevel = EnumLogLevel.INFO;
                 }
                 else
                 {
                     logMessage = mResourceManager.GetString("ERRMSG_SERIAL_WRITE_FAIL");
-                    logLevel = EnumLogLevel.Error;
+                    logLevel = EnumLogLevel.ERROR;
 
                     return false;
                 }
@@ -2819,7 +2818,7 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
             }
             catch (Exception ex)
             {
-                mControllerQuickConfigPlugin.Result(EnumLogLevel.Error, mResourceManager.GetString("ERRMSG_SERIAL_WRITE_FAIL"), ex);
+                mControllerQuickConfigPlugin.Result(EnumLogLevel.ERROR, mResourceManager.GetString("ERRMSG_SERIAL_WRITE_FAIL"), ex);
             }
 
             return true;
@@ -2833,7 +2832,7 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
             // other choice counts as success.
             if (FeedbackInterface != 3) return status = true;
 
-            EnumLogLevel logLevel = EnumLogLevel.Information;
+            EnumLogLevel logLevel = EnumLogLevel.INFO;
             string logMessage = ((RalsalioDevice)device).Name + " " + ((RalsalioDevice)device).SerialNumber + ";" + mResourceManager.GetString("SERIALSETTINGS_LOAD_CONFIG") + ";";
 
             try
@@ -2877,7 +2876,7 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
                 status = mControllerQuickConfigPlugin.SetDeviceKey(device, "controller_feedback.denied_pulse_interval", pulseInterval) ? status : false;
 
                 // Specific to MAXTR/SIGMA as this is not needed for MALITH
-                if (!((RalsalioDevice)device).IsMALite)
+                if (!((RalsalioDevice)device).TerminalProductType.IsSigmaLite())
                 {
                     string panelMode = (WiegandPanelMode + 1).ToString();
                     status = mControllerQuickConfigPlugin.SetDeviceKey(device, "controller_feedback.panel_mode", panelMode) ? status : false;
@@ -2893,12 +2892,12 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
                 if (status)
                 {
                     logMessage = mResourceManager.GetString("INFOMSG_WIEGAND_WRITE_SUCCESS");
-                    logLevel = EnumLogLevel.Information;
+                    logLevel = EnumLogLevel.INFO;
                 }
                 else
                 {
                     logMessage = mResourceManager.GetString("ERRMSG_WIEGAND_WRITE_FAIL");
-                    logLevel = EnumLogLevel.Error;
+                    logLevel = EnumLogLevel.ERROR;
                 }
             }
             finally
@@ -2982,7 +2981,7 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
             try
             {
                 // Specific to MAXTR/SIGMA as this is not needed for MALITH
-                if (!((RalsalioDevice)device).IsMALite)
+                if (!((RalsalioDevice)device).TerminalProductType.IsSigmaLite())
                 {
                     // A non-numeric timeout reads as 0 rather than failing.
                     string keypadTimeout = mControllerQuickConfigPlugin.GetDeviceKey(device, "controller_feedback.keypad_passthru_timeout");
@@ -2999,7 +2998,7 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
             }
             catch (Exception ex)
             {
-                mControllerQuickConfigPlugin.Result(EnumLogLevel.Error, string.Empty, ex);
+                mControllerQuickConfigPlugin.Result(EnumLogLevel.ERROR, string.Empty, ex);
             }
         }
 
@@ -3010,7 +3009,7 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
                 return;
             }
 
-            EnumLogLevel logLevel = EnumLogLevel.Information;
+            EnumLogLevel logLevel = EnumLogLevel.INFO;
             string logMessage = ((RalsalioDevice)device).Name + " " + ((RalsalioDevice)device).SerialNumber + ";" + mResourceManager.GetString("INFOMSG_IP_RETRIEVE_CONFIG") + ";";
 
             try
@@ -3146,12 +3145,12 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
                 }
 
                 logMessage += mResourceManager.GetString("SUCCESS");
-                logLevel = EnumLogLevel.Information;
+                logLevel = EnumLogLevel.INFO;
                 mControllerQuickConfigPlugin.Result(logLevel, logMessage);
             }
             catch (Exception ex)
             {
-                mControllerQuickConfigPlugin.Result(EnumLogLevel.Error, string.Empty, ex);
+                mControllerQuickConfigPlugin.Result(EnumLogLevel.ERROR, string.Empty, ex);
             }
         }
 
@@ -3162,7 +3161,7 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
                 return;
             }
 
-            EnumLogLevel logLevel = EnumLogLevel.Information;
+            EnumLogLevel logLevel = EnumLogLevel.INFO;
             string logMessage = ((RalsalioDevice)device).Name + " " + ((RalsalioDevice)device).SerialNumber + ";" + mResourceManager.GetString("INFOMSG_SERIAL_RETRIEVE_CONFIG") + ";";
 
             try
@@ -3190,7 +3189,7 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
                 if (mControllerQuickConfigPlugin.GetDeviceSerialConfig(deviceCommunication, out serialSettings))
                 {
                     logMessage += mResourceManager.GetString("SUCCESS");
-                    logLevel = EnumLogLevel.Information;
+                    logLevel = EnumLogLevel.INFO;
 
                     textbox_serialsettings_netid.Text = serialSettings.netID.ToString();
 
@@ -3202,19 +3201,19 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
 
                     combobox_serialsettings_paritybit.SelectedIndex = (int)(serialSettings.parityBit);
 
-                    if (serialSettings.communicationSystemType == SerialCommunicationSystemType.HalfDuplex) { radiobutton_serialsettings_type_half.IsChecked = true; }
+                    if (serialSettings.communicationSystemType == SerialCommunicationSystemType.HALF_DUPLEX) { radiobutton_serialsettings_type_half.IsChecked = true; }
                     else { radiobutton_serialsettings_type_full.IsChecked = true; }
                 }
                 else
                 {
                     logMessage += mResourceManager.GetString("FAILED");
-                    logLevel = EnumLogLevel.Error;
+                    logLevel = EnumLogLevel.ERROR;
                 }
                 mControllerQuickConfigPlugin.Result(logLevel, logMessage);
             }
             catch (Exception ex)
             {
-                mControllerQuickConfigPlugin.Result(EnumLogLevel.Error, string.Empty, ex);
+                mControllerQuickConfigPlugin.Result(EnumLogLevel.ERROR, string.Empty, ex);
             }
         }
 
@@ -3225,7 +3224,7 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
                 return;
             }
 
-            EnumLogLevel logLevel = EnumLogLevel.Information;
+            EnumLogLevel logLevel = EnumLogLevel.INFO;
             string logMessage = ((RalsalioDevice)device).Name + " " + ((RalsalioDevice)device).SerialNumber + ";" + mResourceManager.GetString("INFOMSG_WIEGAND_RETRIEVE_CONFIG") + ";";
 
             try
@@ -3235,7 +3234,7 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
                 bool MethodInvokationStatus = true;
 
                 // Valid for MAXTR only, as MALite series will have a default value of ONE LINE
-                if (((RalsalioDevice)device).TerminalType == DeviceType.Reader)
+                if (((RalsalioDevice)device).TerminalType == DeviceType.MA5G)
                 {
                     returnValue = mControllerQuickConfigPlugin.GetDeviceKey(device, "controller_feedback.feedback_lines");
                     // Device values of 0 or less map to -1, which leaves the combo box without a
@@ -3256,7 +3255,7 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
                 }
 
                 // Valid for MAXTR and SIGMA but not MA LITE as this will always have a default value of PIN CARD
-                if (((RalsalioDevice)device).IsMALite)
+                if (((RalsalioDevice)device).TerminalProductType.IsSigmaLite())
                 {
                     WiegandPanelMode = 0;
                 }
@@ -3329,7 +3328,7 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
                 }
 
                 // Specific to MAXTR/SIGMA as this is not needed for MALITH
-                if (!((RalsalioDevice)device).IsMALite)
+                if (!((RalsalioDevice)device).TerminalProductType.IsSigmaLite())
                 {
                     MethodInvokationStatus = GetPINPulseWidth() ? MethodInvokationStatus : false;
                     MethodInvokationStatus = GetPINPulseInterval() ? MethodInvokationStatus : false;
@@ -3375,12 +3374,12 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
 
 
                 logMessage += mResourceManager.GetString("SUCCESS");
-                logLevel = EnumLogLevel.Information;
+                logLevel = EnumLogLevel.INFO;
                 mControllerQuickConfigPlugin.Result(logLevel, logMessage);
             }
             catch (Exception ex)
             {
-                mControllerQuickConfigPlugin.Result(EnumLogLevel.Error, string.Empty, ex);
+                mControllerQuickConfigPlugin.Result(EnumLogLevel.ERROR, string.Empty, ex);
             }
         }
 
@@ -3546,13 +3545,13 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
             ProductType productType = ((RalsalioDevice)device).TerminalProductType;
             switch (productType)
             {
-                case ProductType.MSOC_HYBRID_IClass:
-                case ProductType.MSO1300_E3_IClass:
-                case ProductType.MSO300_E3_IClass:
-                case ProductType.MSO_1350_IClass:
-                case ProductType.MSO_1350_E3_IClass:
-                case ProductType.MSO_250_E3_IClass:
-                case ProductType.MSO_350_E3_IClass:
+                case ProductType.Sigma_Wide_iCLASS:
+                case ProductType.Sigma_Wide_iCLASS_WR:
+                case ProductType.Sigma_Lite_iCLASS:
+                case ProductType.Sigma_Lite_iCLASS_WR:
+                case ProductType.Sigma_Lite_Plus_iCLASS_WR:
+                case ProductType.Sigma_Extreme_iCLASS:
+                case ProductType.Sigma_Extreme_iCLASS_FFD:
                     {
                         return true;
                     }

@@ -22,7 +22,6 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
     using JALREVEX.Common.Infrastructure;
     using JALREVEX.Common.Utility;
     using JALREVEX.Interfaces;
-    using JALREVEX.Plugins.ControllerQuickConfigTabFeature.ErrorProvider;
     using JALREVEX.Plugins.ControllerQuickConfigTabFeature.Utility;
 
     using Microsoft.Win32;
@@ -366,7 +365,7 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
         private void btnDelUserField_Click(object sender, RoutedEventArgs e)
         {
             //Code for display cursor animation.
-            GeneralMethods.CursorAnimation(CusorState.Processing);
+            GeneralMethods.CursorAnimation(CusorState.Wait);
 
             if (this.lstUserField.SelectedIndex >= 0)
             {
@@ -389,7 +388,7 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
             }
 
             //Code for display cursor animation.
-            GeneralMethods.CursorAnimation(CusorState.Ready);
+            GeneralMethods.CursorAnimation(CusorState.Normal);
         }
 
         /// <summary>
@@ -399,7 +398,7 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
         /// <param name="e"> Further information about a key event is available using this parameter</param>
         private void btnDelParityField_Click(object sender, RoutedEventArgs e)
         {
-            GeneralMethods.CursorAnimation(CusorState.Processing);
+            GeneralMethods.CursorAnimation(CusorState.Wait);
 
             if (this.lstParityBit.SelectedIndex >= 0)
             {
@@ -421,7 +420,7 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
                 }
             }
 
-            GeneralMethods.CursorAnimation(CusorState.Ready);
+            GeneralMethods.CursorAnimation(CusorState.Normal);
         }
 
         /// <summary>
@@ -577,7 +576,7 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
             }
             try
             {
-                GeneralMethods.CursorAnimation(CusorState.Processing);
+                GeneralMethods.CursorAnimation(CusorState.Wait);
                 // Returns true only when the UI converts and validates. The dialog then closes
                 // after the format is handed to AddCustomWiegandInfo.
                 bool isMsgDisplayed = ApplyCustomWiegandChanges();
@@ -592,7 +591,7 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
             }
             finally
             {
-                GeneralMethods.CursorAnimation(CusorState.Ready);
+                GeneralMethods.CursorAnimation(CusorState.Normal);
             }
         }
 
@@ -613,7 +612,7 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
         /// <param name="e"> Further information about a key event is available using this parameter</param>
         private void btnParity_Click(object sender, System.Windows.RoutedEventArgs e)
         {
-            GeneralMethods.CursorAnimation(CusorState.Processing);
+            GeneralMethods.CursorAnimation(CusorState.Wait);
             uint[] maskArray;
             // The button's Tag is the row item through the cell template's Tag="{Binding}".
             AddEditCustomWiegandParityField editingParityField = (AddEditCustomWiegandParityField)((Button)sender).Tag;
@@ -633,7 +632,7 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
             wpB.Owner = Application.Current.Windows[0];
             wpB.ShowDialog();
 
-            GeneralMethods.CursorAnimation(CusorState.Ready);
+            GeneralMethods.CursorAnimation(CusorState.Normal);
 
             if (wpB.DialogResult == true)
             {
@@ -643,7 +642,7 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
                 LargeInteger hexString = new LargeInteger();
                 // The mask's uint words are wrapped in a LargeInteger only to produce the hex text
                 // shown in the Parity Mask column.
-                hexString.data = maskArray;
+                hexString.Data = maskArray;
 
                 // The CommandParameter is bound to the ancestor ListViewItem. The row is selected
                 // through it so that IndexOf below finds this row.
@@ -704,7 +703,7 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
             }
             try
             {
-                GeneralMethods.CursorAnimation(CusorState.Processing);
+                GeneralMethods.CursorAnimation(CusorState.Wait);
                 // GetCustomWiegandInfoFromUI also runs WiegandValidator, so only a format that
                 // passes validation is written.
                 if (this.GetCustomWiegandInfoFromUI())
@@ -740,7 +739,7 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
             }
             finally
             {
-                GeneralMethods.CursorAnimation(CusorState.Ready);
+                GeneralMethods.CursorAnimation(CusorState.Normal);
             }
         }
 
@@ -760,7 +759,7 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
                 // If name is null, then user cancelled the screen.
                 if (!String.IsNullOrEmpty(openXmlFile.FileName))
                 {
-                    GeneralMethods.CursorAnimation(CusorState.Processing);
+                    GeneralMethods.CursorAnimation(CusorState.Wait);
 
                     // The working copy is replaced before deserializing. If the file fails to
                     // load, the UI still shows the previous values while m_CustomWiegandInfo holds
@@ -793,7 +792,7 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
             }
             finally
             {
-                GeneralMethods.CursorAnimation(CusorState.Ready);
+                GeneralMethods.CursorAnimation(CusorState.Normal);
             }
         }
 
@@ -826,14 +825,14 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
                     btnExport.IsEnabled = true;
                     break;
 
-                case WiegandInputFormat.CUSTOM10:
-                case WiegandInputFormat.CUSTOM11:
-                case WiegandInputFormat.CUSTOM12:
-                case WiegandInputFormat.CUSTOM13:
-                case WiegandInputFormat.CUSTOM14:
-                case WiegandInputFormat.CUSTOM15:
-                case WiegandInputFormat.CUSTOM16:
-                case WiegandInputFormat.CUSTOM17:
+                case WiegandInputFormat.CUSTOM0:
+                case WiegandInputFormat.CUSTOM1:
+                case WiegandInputFormat.CUSTOM2:
+                case WiegandInputFormat.CUSTOM3:
+                case WiegandInputFormat.CUSTOM4:
+                case WiegandInputFormat.CUSTOM5:
+                case WiegandInputFormat.CUSTOM6:
+                case WiegandInputFormat.CUSTOM7:
                     // Only the eight custom slots can be imported and written to the device.
                     btnImport.IsEnabled = true;
                     btnApply.IsEnabled = true;
@@ -903,7 +902,7 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
         /// </summary>
         /// <param name="validator"> Validator that holds rules to validate</param>
         /// <returns> true, the data is valid and in case of false,the data is invalid </returns>
-        private bool DoValidation(ErrorProvider.ErrorProvider validator)
+        private bool DoValidation(ErrorProvider validator)
         {
             // Returns false when any rule under the given ErrorProvider fails.
             if (!validator.Validate())
@@ -1264,7 +1263,7 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
                 System.Windows.Controls.Validation.ClearInvalid(txtFailValue.GetBindingExpression(TextBox.TextProperty));
             }
 
-            customWiegandIDObj.FailValue = objLargeInt.data;
+            customWiegandIDObj.FailValue = objLargeInt.Data;
             customWiegandIDObj.StartPosition = Convert.ToUInt32(this.txtWIDStartPosition.Text);
             customWiegandIDObj.Length = Convert.ToUInt32(this.txtWIDLength.Text);
 
@@ -1288,7 +1287,7 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
                 if (lviUserFiledObj.SuccessValue != string.Empty)
                 {
                     objLargeInt = LargeInteger.Parse(lviUserFiledObj.SuccessValue);
-                    userFieldObj.SuccessValue = objLargeInt.data;
+                    userFieldObj.SuccessValue = objLargeInt.Data;
                 }
                 else
                 {
@@ -1298,7 +1297,7 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
                 if (lviUserFiledObj.FailValue != string.Empty)
                 {
                     objLargeInt = LargeInteger.Parse(lviUserFiledObj.FailValue);
-                    userFieldObj.FailedValue = objLargeInt.data;
+                    userFieldObj.FailedValue = objLargeInt.Data;
                 }
                 else
                 {
@@ -1453,37 +1452,37 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
                 case WiegandInputFormat.HID_CORPORATE_35:
                 case WiegandInputFormat.HID_37:
                     return;
-                case WiegandInputFormat.CUSTOM10:
+                case WiegandInputFormat.CUSTOM0:
                     // ID is the slot index 0..7. It is written as the first field of the device
                     // string.
                     m_CustomWiegandInfo.ID = 0;
                     WiegandID = "wiegand.custom_format_slot0";
                     break;
-                case WiegandInputFormat.CUSTOM11:
+                case WiegandInputFormat.CUSTOM1:
                     m_CustomWiegandInfo.ID = 1;
                     WiegandID = "wiegand.custom_format_slot1";
                     break;
-                case WiegandInputFormat.CUSTOM12:
+                case WiegandInputFormat.CUSTOM2:
                     m_CustomWiegandInfo.ID = 2;
                     WiegandID = "wiegand.custom_format_slot2";
                     break;
-                case WiegandInputFormat.CUSTOM13:
+                case WiegandInputFormat.CUSTOM3:
                     m_CustomWiegandInfo.ID = 3;
                     WiegandID = "wiegand.custom_format_slot3";
                     break;
-                case WiegandInputFormat.CUSTOM14:
+                case WiegandInputFormat.CUSTOM4:
                     m_CustomWiegandInfo.ID = 4;
                     WiegandID = "wiegand.custom_format_slot4";
                     break;
-                case WiegandInputFormat.CUSTOM15:
+                case WiegandInputFormat.CUSTOM5:
                     m_CustomWiegandInfo.ID = 5;
                     WiegandID = "wiegand.custom_format_slot5";
                     break;
-                case WiegandInputFormat.CUSTOM16:
+                case WiegandInputFormat.CUSTOM6:
                     m_CustomWiegandInfo.ID = 6;
                     WiegandID = "wiegand.custom_format_slot6";
                     break;
-                case WiegandInputFormat.CUSTOM17:
+                case WiegandInputFormat.CUSTOM7:
                     m_CustomWiegandInfo.ID = 7;
                     WiegandID = "wiegand.custom_format_slot7";
                     break;
@@ -1995,59 +1994,59 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
                     // "undefined" text. These lookups assume each CUSTOM entry is present; a
                     // missing one gives null and the rename throws.
                     string deviceConfigValue = mControllerQuickConfigPlugin.GetDeviceKey(m_Device, "wiegand.custom_format_slot0");
-                    WiegandInputFormatEntity param2 = wiegandIOFormat.FirstOrDefault(x => x.Description == mResourceManager.GetString("CUSTOM10"));
+                    WiegandInputFormatEntity param2 = wiegandIOFormat.FirstOrDefault(x => x.Description == mResourceManager.GetString("CUSTOM0"));
                     if (string.IsNullOrEmpty(deviceConfigValue))
                     {
-                        param2.Description = mResourceManager.GetString("CUSTOM10_UNDEFINED");
+                        param2.Description = mResourceManager.GetString("CUSTOM0_UNDEFINED");
                     }
 
                     deviceConfigValue = mControllerQuickConfigPlugin.GetDeviceKey(m_Device, "wiegand.custom_format_slot1");
-                    WiegandInputFormatEntity param3 = wiegandIOFormat.FirstOrDefault(x => x.Description == mResourceManager.GetString("CUSTOM11"));
+                    WiegandInputFormatEntity param3 = wiegandIOFormat.FirstOrDefault(x => x.Description == mResourceManager.GetString("CUSTOM1"));
                     if (string.IsNullOrEmpty(deviceConfigValue))
                     {
-                        param3.Description = mResourceManager.GetString("CUSTOM11_UNDEFINED");
+                        param3.Description = mResourceManager.GetString("CUSTOM1_UNDEFINED");
                     }
 
                     deviceConfigValue = mControllerQuickConfigPlugin.GetDeviceKey(m_Device, "wiegand.custom_format_slot2");
-                    WiegandInputFormatEntity param4 = wiegandIOFormat.FirstOrDefault(x => x.Description == mResourceManager.GetString("CUSTOM12"));
+                    WiegandInputFormatEntity param4 = wiegandIOFormat.FirstOrDefault(x => x.Description == mResourceManager.GetString("CUSTOM2"));
                     if (string.IsNullOrEmpty(deviceConfigValue))
                     {
-                        param4.Description = mResourceManager.GetString("CUSTOM12_UNDEFINED");
+                        param4.Description = mResourceManager.GetString("CUSTOM2_UNDEFINED");
                     }
 
                     deviceConfigValue = mControllerQuickConfigPlugin.GetDeviceKey(m_Device, "wiegand.custom_format_slot3");
-                    WiegandInputFormatEntity param5 = wiegandIOFormat.FirstOrDefault(x => x.Description == mResourceManager.GetString("CUSTOM13"));
+                    WiegandInputFormatEntity param5 = wiegandIOFormat.FirstOrDefault(x => x.Description == mResourceManager.GetString("CUSTOM3"));
                     if (string.IsNullOrEmpty(deviceConfigValue))
                     {
-                        param5.Description = mResourceManager.GetString("CUSTOM13_UNDEFINED");
+                        param5.Description = mResourceManager.GetString("CUSTOM3_UNDEFINED");
                     }
 
                     deviceConfigValue = mControllerQuickConfigPlugin.GetDeviceKey(m_Device, "wiegand.custom_format_slot4");
-                    WiegandInputFormatEntity param6 = wiegandIOFormat.FirstOrDefault(x => x.Description == mResourceManager.GetString("CUSTOM14"));
+                    WiegandInputFormatEntity param6 = wiegandIOFormat.FirstOrDefault(x => x.Description == mResourceManager.GetString("CUSTOM4"));
                     if (string.IsNullOrEmpty(deviceConfigValue))
                     {
-                        param6.Description = mResourceManager.GetString("CUSTOM14_UNDEFINED");
+                        param6.Description = mResourceManager.GetString("CUSTOM4_UNDEFINED");
                     }
 
                     deviceConfigValue = mControllerQuickConfigPlugin.GetDeviceKey(m_Device, "wiegand.custom_format_slot5");
-                    WiegandInputFormatEntity param7 = wiegandIOFormat.FirstOrDefault(x => x.Description == mResourceManager.GetString("CUSTOM15"));
+                    WiegandInputFormatEntity param7 = wiegandIOFormat.FirstOrDefault(x => x.Description == mResourceManager.GetString("CUSTOM5"));
                     if (string.IsNullOrEmpty(deviceConfigValue))
                     {
-                        param7.Description = mResourceManager.GetString("CUSTOM15_UNDEFINED");
+                        param7.Description = mResourceManager.GetString("CUSTOM5_UNDEFINED");
                     }
 
                     deviceConfigValue = mControllerQuickConfigPlugin.GetDeviceKey(m_Device, "wiegand.custom_format_slot6");
-                    WiegandInputFormatEntity param8 = wiegandIOFormat.FirstOrDefault(x => x.Description == mResourceManager.GetString("CUSTOM16"));
+                    WiegandInputFormatEntity param8 = wiegandIOFormat.FirstOrDefault(x => x.Description == mResourceManager.GetString("CUSTOM6"));
                     if (string.IsNullOrEmpty(deviceConfigValue))
                     {
-                        param8.Description = mResourceManager.GetString("CUSTOM16_UNDEFINED");
+                        param8.Description = mResourceManager.GetString("CUSTOM6_UNDEFINED");
                     }
 
                     deviceConfigValue = mControllerQuickConfigPlugin.GetDeviceKey(m_Device, "wiegand.custom_format_slot7");
-                    WiegandInputFormatEntity param9 = wiegandIOFormat.FirstOrDefault(x => x.Description == mResourceManager.GetString("CUSTOM17"));
+                    WiegandInputFormatEntity param9 = wiegandIOFormat.FirstOrDefault(x => x.Description == mResourceManager.GetString("CUSTOM7"));
                     if (string.IsNullOrEmpty(deviceConfigValue))
                     {
-                        param9.Description = mResourceManager.GetString("CUSTOM17_UNDEFINED");
+                        param9.Description = mResourceManager.GetString("CUSTOM7_UNDEFINED");
                     }
                 }
 
@@ -2094,28 +2093,28 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
                     }
 
                     return;
-                case WiegandInputFormat.CUSTOM10:
+                case WiegandInputFormat.CUSTOM0:
                     WiegandID = "wiegand.custom_format_slot0";
                     break;
-                case WiegandInputFormat.CUSTOM11:
+                case WiegandInputFormat.CUSTOM1:
                     WiegandID = "wiegand.custom_format_slot1";
                     break;
-                case WiegandInputFormat.CUSTOM12:
+                case WiegandInputFormat.CUSTOM2:
                     WiegandID = "wiegand.custom_format_slot2";
                     break;
-                case WiegandInputFormat.CUSTOM13:
+                case WiegandInputFormat.CUSTOM3:
                     WiegandID = "wiegand.custom_format_slot3";
                     break;
-                case WiegandInputFormat.CUSTOM14:
+                case WiegandInputFormat.CUSTOM4:
                     WiegandID = "wiegand.custom_format_slot4";
                     break;
-                case WiegandInputFormat.CUSTOM15:
+                case WiegandInputFormat.CUSTOM5:
                     WiegandID = "wiegand.custom_format_slot5";
                     break;
-                case WiegandInputFormat.CUSTOM16:
+                case WiegandInputFormat.CUSTOM6:
                     WiegandID = "wiegand.custom_format_slot6";
                     break;
-                case WiegandInputFormat.CUSTOM17:
+                case WiegandInputFormat.CUSTOM7:
                     WiegandID = "wiegand.custom_format_slot7";
                     break;
             }
@@ -2363,13 +2362,13 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
                 customWiegandUserFieldObj.StartPosition = m_CustomWiegandInfo.UserFields[itr1].StartPosition;
 
                 LargeInteger objLargeInt = new LargeInteger();
-                objLargeInt.data = m_CustomWiegandInfo.UserFields[itr1].SuccessValue;
+                objLargeInt.Data = m_CustomWiegandInfo.UserFields[itr1].SuccessValue;
                 // Value arrays are shown as LargeInteger text. Apply parses them back with
                 // LargeInteger.Parse.
                 customWiegandUserFieldObj.SuccessValue = objLargeInt.StringRep();
 
                 LargeInteger objFailLargeInt = new LargeInteger();
-                objFailLargeInt.data = m_CustomWiegandInfo.UserFields[itr1].FailedValue;
+                objFailLargeInt.Data = m_CustomWiegandInfo.UserFields[itr1].FailedValue;
                 customWiegandUserFieldObj.FailValue = objFailLargeInt.StringRep();
 
                 addEditCustomWiegandUserFieldList.Add(customWiegandUserFieldObj);
@@ -2392,7 +2391,7 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
                 customWiegandParityFieldObj.ParityType = (uint)(int)m_CustomWiegandInfo.ParityFields[itr1].ParityType;
 
                 LargeInteger objLargeInt = new LargeInteger();
-                objLargeInt.data = m_CustomWiegandInfo.ParityFields[itr1].ParityMask;
+                objLargeInt.Data = m_CustomWiegandInfo.ParityFields[itr1].ParityMask;
                 customWiegandParityFieldObj.ParityMaskString = objLargeInt.ToHexString();
                 addEditCustomWiegandParityFieldList.Add(customWiegandParityFieldObj);
             }

@@ -257,10 +257,10 @@ namespace JALREVEX.Plugins.DateConfigurationTabFeature {
                 }
 
                 switch(hourFormat) {
-                    case TimeHourDisplay.HR12:
+                    case TimeHourDisplay.TIME_12_HOUR:
                         format_hour_12.IsSelected = true;
                         break;
-                    case TimeHourDisplay.HR24:
+                    case TimeHourDisplay.TIME_24_HOUR:
                         format_hour_24.IsSelected = true;
                         break;
                 }
@@ -325,24 +325,24 @@ namespace JALREVEX.Plugins.DateConfigurationTabFeature {
         }
 
         private void button_Read_DateTime_Click(object sender, RoutedEventArgs e) {
-            GeneralMethods.CursorAnimation(CusorState.SHOW_WAIT);
+            GeneralMethods.CursorAnimation(CusorState.Wait);
             try {
                 ReadDateTimeFromTerminal();
             } finally {
-                GeneralMethods.CursorAnimation(CusorState.SHOW_ARROW);
+                GeneralMethods.CursorAnimation(CusorState.Normal);
             }
         }
 
         private void button_Write_DateTime_Click(object sender, RoutedEventArgs e) {
-            GeneralMethods.CursorAnimation(CusorState.SHOW_WAIT);
+            GeneralMethods.CursorAnimation(CusorState.Wait);
             try {
                 bool result = true;
-                // Time zone and display formats are written only for XS2 terminals, and formats
-                // not for IsMALite ones; the clock is written for every terminal. Each write runs
+                // Time zone and display formats are written only for MA5G terminals, and formats
+                // not for Sigma Lite ones; the clock is written for every terminal. Each write runs
                 // even if an earlier one failed, and the result is their combined success.
-                if(((RalsalioDevice)device).TerminalType == JALREVEX.Device.DeviceType.XS2) {
+                if(((RalsalioDevice)device).TerminalType == JALREVEX.Device.DeviceType.MA5G) {
                     result = WriteTimeZone() && result;
-                    if(!((RalsalioDevice)device).IsMALite) {
+                    if(!((RalsalioDevice)device).TerminalProductType.IsSigmaLite()) {
                         result = WriteDateTimeFormats() && result;
                     }
                 }
@@ -358,12 +358,12 @@ namespace JALREVEX.Plugins.DateConfigurationTabFeature {
                         , MessageBoxImage.Asterisk);
                 }
             } finally {
-                GeneralMethods.CursorAnimation(CusorState.SHOW_ARROW);
+                GeneralMethods.CursorAnimation(CusorState.Normal);
             }
         }
 
         private void btnSetLocalPCDateTime_Click(object sender, RoutedEventArgs e) {
-            GeneralMethods.CursorAnimation(CusorState.SHOW_WAIT);
+            GeneralMethods.CursorAnimation(CusorState.Wait);
             try {
                 if(WritePCDateTime()) {
                     this.ReadDateTimeFromTerminal();
@@ -378,7 +378,7 @@ namespace JALREVEX.Plugins.DateConfigurationTabFeature {
                         , MessageBoxImage.Hand);
                 }
             } finally {
-                GeneralMethods.CursorAnimation(CusorState.SHOW_ARROW);
+                GeneralMethods.CursorAnimation(CusorState.Normal);
             }
         }
 
@@ -392,7 +392,7 @@ namespace JALREVEX.Plugins.DateConfigurationTabFeature {
                 ReadDateTimeFromTerminal();
 
                 //RalsalioSmart Mini having DateTime Configuration page but disabled, hence disable the configuration page
-                if(((RalsalioDevice)device).IsMALite) {
+                if(((RalsalioDevice)device).TerminalProductType.IsSigmaLite()) {
                     groupbox_datetimeformat.IsEnabled = false;
                 }                
             }

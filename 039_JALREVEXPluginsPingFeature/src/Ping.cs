@@ -12,7 +12,7 @@ namespace JALREVEX.Plugins.PingFeature
     /// Button feature that checks whether the selected device answers and reports the outcome both
     /// in a message box and in the host log.
     /// </summary>
-    public class Ping : IButtonFeature
+    public class Ping : ButtonFeatureNotification, IButtonFeature
     {
         private String mName;
         private List<RalsalioDevice> mRalsalioDeviceList;
@@ -23,16 +23,28 @@ namespace JALREVEX.Plugins.PingFeature
             this.mPingPlugin = PingPlugin;
             this.mResourceManager = resourceManager;
             this.mName = this.mResourceManager.GetString("PING");
+            this.mPingPlugin.PluginHost.AttachSelectedDeviceChangedObserver(SelectedDeviceChanged);
         }
         public String Name
         {
             get { return this.mName; }
         }
+        /// <summary>
+        /// Enabled while a device the feature can process is selected.
+        /// </summary>
+        public override bool IsEnabled
+        {
+            get
+            {
+                RalsalioDevice device = this.mPingPlugin.PluginHost.GiveSelectedDevice();
+                return device != null && CanProcess(device);
+            }
+        }
         public void Execute(RalsalioDevice selectedRalsalioDevice)
         {
             // The finally block restores the cursor on every path, including the early return for
             // a missing device.
-            GeneralMethods.CursorAnimation(CusorState.BUSY);
+            GeneralMethods.CursorAnimation(CusorState.Wait);
             try
             {
                 String data = "";
@@ -74,7 +86,7 @@ namespace JALREVEX.Plugins.PingFeature
             }
             finally
             {
-                GeneralMethods.CursorAnimation(CusorState.FREE);
+                GeneralMethods.CursorAnimation(CusorState.Normal);
             }
         }
         public bool CanProcess(RalsalioDevice ralsalioDevice)

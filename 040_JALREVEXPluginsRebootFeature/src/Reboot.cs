@@ -14,7 +14,7 @@ namespace JALREVEX.Plugins.RebootFeature
     /// The IButtonFeature interface provides methods and properties to implement a custom feature.
     /// This feature should perform the reboot functionality.
     /// </summary>
-    public class Reboot : IButtonFeature
+    public class Reboot : ButtonFeatureNotification, IButtonFeature
     {
         #region Private Fields
         private string mName;
@@ -33,6 +33,7 @@ namespace JALREVEX.Plugins.RebootFeature
             mRebootPlugin = rebootPlugin;
             mResourceManager = resourceManager;
             mName = mResourceManager.GetString("REBOOT_FEATURE_NAME");
+            mRebootPlugin.PluginHost.AttachSelectedDeviceChangedObserver(SelectedDeviceChanged);
         }
         #endregion
 
@@ -43,6 +44,18 @@ namespace JALREVEX.Plugins.RebootFeature
         public string Name
         {
             get { return mName;}
+        }
+
+        /// <summary>
+        /// Enabled while a device the feature can process is selected.
+        /// </summary>
+        public override bool IsEnabled
+        {
+            get
+            {
+                RalsalioDevice device = mRebootPlugin.PluginHost.GiveSelectedDevice();
+                return device != null && CanProcess(device);
+            }
         }
         #endregion
 
@@ -83,7 +96,7 @@ namespace JALREVEX.Plugins.RebootFeature
                     {
                         MessageBox.Show(mResourceManager.GetString("REBOOT_SUCCESSFUL"), mResourceManager.GetString("MESSAGEBOX_HEADER"), MessageBoxButton.OK, MessageBoxImage.Information);
                         logString += mResourceManager.GetString("SUCCESS");
-                        mRebootPlugin.Result(EnumLogLevel.SUCCESS, logString, null);
+                        mRebootPlugin.Result(EnumLogLevel.INFO, logString, null);
                     }
                     else
                     {
@@ -100,7 +113,7 @@ namespace JALREVEX.Plugins.RebootFeature
             }
             finally
             {
-                GeneralMethods.CursorAnimation(CusorState.Standard);
+                GeneralMethods.CursorAnimation(CusorState.Normal);
             }
         }
         #endregion

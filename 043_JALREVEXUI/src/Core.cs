@@ -146,15 +146,15 @@ namespace JALREVEX.UI
 			try
 			{					
 				// A factory-secured source ignores timeout and certificate arguments. Otherwise
-				// "Local" turns on TLS with the given files, and any other source connects without
+				// "User" turns on TLS with the given files, and any other source connects without
 				// TLS.
-				AccessDeviceModel morphodevice = (tlsSource == CertificateSource.Factory) ? RalsalioDeviceFactory.CreateFactorySecuredDevice(deviceType, host, tcpPort) : RalsalioDeviceFactory.CreateNetworkDevice(deviceType, host, tcpPort, timeout, tlsSource == CertificateSource.Local, caCertPath, clientCertPath, clientCertPassword);
+				AccessDeviceModel morphodevice = (tlsSource == CertificateSource.Factory) ? RalsalioDeviceFactory.CreateFactorySecuredDevice(deviceType, host, tcpPort) : RalsalioDeviceFactory.CreateNetworkDevice(deviceType, host, tcpPort, timeout, tlsSource == CertificateSource.User, caCertPath, clientCertPath, clientCertPassword);
 				serialNumber = DoConnectRalsalioDevice(morphodevice, isNewConnection);
 			}
 			catch (NotSupportedException)
 			{
 				MessageBox.Show(UI.Resources.MBTBUI.DEVICE_CONNECTION_ERROR, UI.Resources.MBTBUI.JALREVEX, MessageBoxButton.OK, MessageBoxImage.Error);
-				Result(EnumLogLevel.Error, UI.Resources.MBTBUI.DEVICE_CONNECTION_MODE_NOT_SUPPORTED);
+				Result(EnumLogLevel.ERROR, UI.Resources.MBTBUI.DEVICE_CONNECTION_MODE_NOT_SUPPORTED);
 			}
 			catch (Exception ex)
 			{
@@ -162,7 +162,7 @@ namespace JALREVEX.UI
 				// generic error box.
 				if (tlsSource != CertificateSource.None && tcpPort != 11011)
 				{
-					Result(EnumLogLevel.Warning, UI.Resources.MBTBUI.DEVICE_CONNECTION_PORT_WARNING,ex);
+					Result(EnumLogLevel.WARN, UI.Resources.MBTBUI.DEVICE_CONNECTION_PORT_WARNING,ex);
 				}
 				MessageBox.Show(UI.Resources.MBTBUI.DEVICE_CONNECTION_ERROR, UI.Resources.MBTBUI.JALREVEX, MessageBoxButton.OK, MessageBoxImage.Error);
 			}
@@ -192,12 +192,12 @@ namespace JALREVEX.UI
 			catch (NotSupportedException)
 			{
 				MessageBox.Show(UI.Resources.MBTBUI.DEVICE_CONNECTION_ERROR, UI.Resources.MBTBUI.JALREVEX, MessageBoxButton.OK, MessageBoxImage.Error);
-				Result(EnumLogLevel.Error, UI.Resources.MBTBUI.DEVICE_CONNECTION_MODE_NOT_SUPPORTED);
+				Result(EnumLogLevel.ERROR, UI.Resources.MBTBUI.DEVICE_CONNECTION_MODE_NOT_SUPPORTED);
 			}
 			catch (Exception ex)
 			{
 				MessageBox.Show(UI.Resources.MBTBUI.DEVICE_CONNECTION_ERROR, UI.Resources.MBTBUI.JALREVEX, MessageBoxButton.OK, MessageBoxImage.Error);
-				Result(EnumLogLevel.Error, string.Empty, ex);
+				Result(EnumLogLevel.ERROR, string.Empty, ex);
 
 			}
 		}
@@ -222,12 +222,12 @@ namespace JALREVEX.UI
 			catch (NotSupportedException)
 			{
 				MessageBox.Show(UI.Resources.MBTBUI.DEVICE_CONNECTION_ERROR, UI.Resources.MBTBUI.JALREVEX, MessageBoxButton.OK, MessageBoxImage.Error);
-				Result(EnumLogLevel.Error, UI.Resources.MBTBUI.DEVICE_CONNECTION_MODE_NOT_SUPPORTED);
+				Result(EnumLogLevel.ERROR, UI.Resources.MBTBUI.DEVICE_CONNECTION_MODE_NOT_SUPPORTED);
 			}
 			catch (Exception ex)
 			{
 				MessageBox.Show(UI.Resources.MBTBUI.DEVICE_CONNECTION_ERROR, UI.Resources.MBTBUI.JALREVEX, MessageBoxButton.OK, MessageBoxImage.Error);
-				Result(EnumLogLevel.Error, string.Empty, ex);
+				Result(EnumLogLevel.ERROR, string.Empty, ex);
 			}
 
 		}
@@ -311,7 +311,7 @@ namespace JALREVEX.UI
 				}
 				catch (Exception ex)
 				{
-					Result(EnumLogLevel.Error, string.Empty, ex);
+					Result(EnumLogLevel.ERROR, string.Empty, ex);
 				}
 			}
 		}
@@ -394,23 +394,23 @@ namespace JALREVEX.UI
 		/// <param name="ex">exception.</param>
 		private void CreateLog(EnumLogLevel level, string data, Exception ex = null)
 		{
-			if (level == EnumLogLevel.Debug)
+			if (level == EnumLogLevel.DEBUG)
 			{
 				mLog.Debug(data);
 			}
-			else if (level == EnumLogLevel.Information)
+			else if (level == EnumLogLevel.INFO)
 			{
 				mLog.Info(data);
 			}
-			else if (level == EnumLogLevel.Warning)
+			else if (level == EnumLogLevel.WARN)
 			{
 				mLog.Warn(data);
 			}
-			else if (level == EnumLogLevel.Error)
+			else if (level == EnumLogLevel.ERROR)
 			{
 				mLog.Error(data, ex);
 			}
-			else if (level == EnumLogLevel.Fatal)
+			else if (level == EnumLogLevel.FATAL)
 			{
 				mLog.Fatal(data);
 			}
@@ -437,15 +437,15 @@ namespace JALREVEX.UI
 		/// <param name="ex">exception</param>
 		private void Result(EnumLogLevel level, string data, Exception ex = null)
 		{
-			if (level == EnumLogLevel.Error && ex != null)
+			if (level == EnumLogLevel.ERROR && ex != null)
 			{
 				if(isStackTraceLogged)
 				{
-					Log(EnumLogLevel.Error, ex.Message + "\n" + ex.StackTrace);
+					Log(EnumLogLevel.ERROR, ex.Message + "\n" + ex.StackTrace);
 				}
 				else
 				{
-					Log(EnumLogLevel.Error, string.Empty, ex);
+					Log(EnumLogLevel.ERROR, string.Empty, ex);
 				}
 			}
 
@@ -524,7 +524,7 @@ namespace JALREVEX.UI
 							catch (BadImageFormatException ex)
 							{
 								string message = UI.Resources.MBTBUI.LOAD_DEPENDENCY_ERROR + " " + Path.GetFileNameWithoutExtension(dll);
-                                Result(EnumLogLevel.Error, message, ex);
+                                Result(EnumLogLevel.ERROR, message, ex);
 							}
 						}
 					}
@@ -565,7 +565,7 @@ namespace JALREVEX.UI
 
 						MessageBox.Show(message,UI.Resources.MBTBUI.JALREVEX, MessageBoxButton.OK, MessageBoxImage.Error);
 
-						Result(EnumLogLevel.Error, message, ex);
+						Result(EnumLogLevel.ERROR, message, ex);
 
 						// A PluginLoadException ends the application with exit code -1 instead of
 						// continuing with part of the plugins.
@@ -607,13 +607,13 @@ namespace JALREVEX.UI
 					}
 					catch (Exception ex)
 					{
-						Result(EnumLogLevel.Error, pluginType.Name, ex);
+						Result(EnumLogLevel.ERROR, pluginType.Name, ex);
 					}
 				}
 			}
 			catch (Exception ex)
 			{
-				Result(EnumLogLevel.Error, pluginAssembly.FullName, ex);
+				Result(EnumLogLevel.ERROR, pluginAssembly.FullName, ex);
 			}
 		}
 
@@ -708,9 +708,9 @@ namespace JALREVEX.UI
 				{
 					string path = coreExpectedList.GetValues(key).FirstOrDefault();
 					// The config value is appended straight to the base directory, so it must be a
-					// path relative to the application folder. ReflectionOnlyLoadFrom reads only
-					// the version metadata and does not make the assembly runnable.
-					Assembly dll = Assembly.ReflectionOnlyLoadFrom(directory + path);
+					// path relative to the application folder. These core libraries are the ones
+					// the application already loads, so LoadFrom returns the loaded assembly.
+					Assembly dll = Assembly.LoadFrom(directory + path);
 					coreList.Add(dll);
 				}
 			}
@@ -908,7 +908,7 @@ namespace JALREVEX.UI
 			}
 			catch (Exception ex)
 			{
-				Result(EnumLogLevel.Error, string.Empty, ex);
+				Result(EnumLogLevel.ERROR, string.Empty, ex);
 			}
 
 			return null;
@@ -944,7 +944,7 @@ namespace JALREVEX.UI
 		/// <param name="timeout">The timeout.</param>
 		AccessDeviceModel IPluginHost.CreateNetworkDevice(DeviceType deviceType, string host, ushort tcpPort, uint timeout)
 		{
-			return RalsalioDeviceFactory.CreateNetworkDevice(deviceType: deviceType, host: host, tcpPort: tcpPort, timeout: timeout, useTlsFromLocal: false, caCertPath:null, clientCertPath: null, clientCertPassword: null);
+			return RalsalioDeviceFactory.CreateNetworkDevice(deviceType: deviceType, host: host, tcpPort: tcpPort, timeout: timeout, useTLS: false, caCertPath:null, clientCertPath: null, clientCertPassword: null);
 		}
 
 		/// <summary>
@@ -962,7 +962,7 @@ namespace JALREVEX.UI
 			// Local TLS is used only when both certificate paths are non-empty and a password is
 			// given. An empty password counts as given; a null one turns TLS off.
 			bool useTlsFromLocal = !(string.IsNullOrEmpty(caCertPath) || string.IsNullOrEmpty(clientCertPath) || clientCertPassword == null);
-			return RalsalioDeviceFactory.CreateNetworkDevice(deviceType: deviceType, host: host, tcpPort: tcpPort, timeout: timeout, useTlsFromLocal: useTlsFromLocal, caCertPath: caCertPath, clientCertPath: clientCertPath, clientCertPassword: clientCertPassword);
+			return RalsalioDeviceFactory.CreateNetworkDevice(deviceType: deviceType, host: host, tcpPort: tcpPort, timeout: timeout, useTLS: useTlsFromLocal, caCertPath: caCertPath, clientCertPath: clientCertPath, clientCertPassword: clientCertPassword);
 		}
 
 		/// <summary>
@@ -1083,13 +1083,13 @@ namespace JALREVEX.UI
 				if (GetFeatureByName(featureName) is IButtonFeature feature)
 				{
 					AccessDeviceModel device = GiveSelectedDevice();
-					feature.Execute(morphodevice: device);
+					feature.Execute(selectedRalsalioDevice: device);
 				}
 			}
 			catch (Exception error)
 			{
 				MessageBox.Show(error.Message, UI.Resources.MBTBUI.JALREVEX, MessageBoxButton.OK, MessageBoxImage.Error);
-				Result(EnumLogLevel.Error, error.Message, error);
+				Result(EnumLogLevel.ERROR, error.Message, error);
 			}
 		}
 
@@ -1117,7 +1117,7 @@ namespace JALREVEX.UI
 				catch (Exception ex)
 				{
 					MessageBox.Show(ex.Message, UI.Resources.MBTBUI.JALREVEX, MessageBoxButton.OK, MessageBoxImage.Error);
-					Result(EnumLogLevel.Error, ex.Message, ex);
+					Result(EnumLogLevel.ERROR, ex.Message, ex);
 				}
 			}
 		}
@@ -1144,7 +1144,7 @@ namespace JALREVEX.UI
 				catch (Exception ex)
 				{
 					MessageBox.Show(ex.Message, UI.Resources.MBTBUI.JALREVEX, MessageBoxButton.OK, MessageBoxImage.Error);
-					Result(EnumLogLevel.Error, ex.Message, ex);
+					Result(EnumLogLevel.ERROR, ex.Message, ex);
 				}
 			}
 		}
@@ -1169,7 +1169,7 @@ namespace JALREVEX.UI
 				catch (Exception ex)
 				{
 					MessageBox.Show(ex.Message, UI.Resources.MBTBUI.JALREVEX, MessageBoxButton.OK, MessageBoxImage.Error);
-					Result(EnumLogLevel.Error, ex.Message, ex);
+					Result(EnumLogLevel.ERROR, ex.Message, ex);
 				}
 			}
 		}
@@ -1195,7 +1195,7 @@ namespace JALREVEX.UI
 				catch (Exception ex)
 				{
 					MessageBox.Show(ex.Message, UI.Resources.MBTBUI.JALREVEX, MessageBoxButton.OK, MessageBoxImage.Error);
-					Result(EnumLogLevel.Error, ex.Message, ex);
+					Result(EnumLogLevel.ERROR, ex.Message, ex);
 				}
 			}
 		}
@@ -1222,7 +1222,7 @@ namespace JALREVEX.UI
 				}
 				catch (Exception ex)
 				{
-					Result(EnumLogLevel.Error, string.Empty, ex);
+					Result(EnumLogLevel.ERROR, string.Empty, ex);
 				}
 			}
 		}
@@ -1240,7 +1240,7 @@ namespace JALREVEX.UI
 			catch (Exception ex)
 			{
 				MessageBox.Show(ex.Message, UI.Resources.MBTBUI.JALREVEX, MessageBoxButton.OK, MessageBoxImage.Error);
-				Result(EnumLogLevel.Error, ex.Message, ex);
+				Result(EnumLogLevel.ERROR, ex.Message, ex);
 			}
 		}
 
@@ -1264,7 +1264,7 @@ namespace JALREVEX.UI
 				catch (Exception ex)
 				{
 					MessageBox.Show(ex.Message, UI.Resources.MBTBUI.JALREVEX, MessageBoxButton.OK, MessageBoxImage.Error);
-					Result(EnumLogLevel.Error, ex.Message, ex);
+					Result(EnumLogLevel.ERROR, ex.Message, ex);
 				}
 			}
 		}
@@ -1300,7 +1300,7 @@ namespace JALREVEX.UI
 				catch (Exception ex)
 				{
 					MessageBox.Show(ex.Message, UI.Resources.MBTBUI.JALREVEX, MessageBoxButton.OK, MessageBoxImage.Error);
-					Result(EnumLogLevel.Error, ex.Message, ex);
+					Result(EnumLogLevel.ERROR, ex.Message, ex);
 				}
 			}
 		}
@@ -1422,11 +1422,11 @@ namespace JALREVEX.UI
 									PluginList.Add(plugin);
 									try
 									{
-										plugin.Register(host: this);
+										plugin.Register(pluginHost: this);
 									}
 									catch (Exception ex)
 									{
-										Result(EnumLogLevel.Error, ex.Message, ex);
+										Result(EnumLogLevel.ERROR, ex.Message, ex);
 									}
 								}
 							}
@@ -1441,16 +1441,16 @@ namespace JALREVEX.UI
 						// the "Video Settings" group is reported under the audio group label.
 						if(selectedDevice.IsRalsalioWaveXP && groupHeader == "Video Settings")
 						{							
-							Log(EnumLogLevel.Information, $"{UI.Resources.MBTBUI.LOAD_SUCCESSFULL};{UI.Resources.MBTBUI.GROUP_BUTTON_AUDIO}"); 
+							Log(EnumLogLevel.INFO, $"{UI.Resources.MBTBUI.LOAD_SUCCESSFULL};{UI.Resources.MBTBUI.GROUP_BUTTON_AUDIO}"); 
 						}
 						else
 						{							
-							Log(EnumLogLevel.Information, $"{UI.Resources.MBTBUI.LOAD_SUCCESSFULL};{groupHeader}"); 
+							Log(EnumLogLevel.INFO, $"{UI.Resources.MBTBUI.LOAD_SUCCESSFULL};{groupHeader}"); 
 						}
 					}					
 					else
 					{
-						Log(EnumLogLevel.Information, $"{UI.Resources.MBTBUI.LOAD_SUCCESSFULL};{groupHeader}"); 				
+						Log(EnumLogLevel.INFO, $"{UI.Resources.MBTBUI.LOAD_SUCCESSFULL};{groupHeader}"); 				
 					}
 				}
 			}

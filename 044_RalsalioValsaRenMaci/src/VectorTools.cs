@@ -220,6 +220,14 @@ namespace Ralsalio.ValsaRen.Maci
 			return array;
 		}
 
+		/// <summary>
+		/// Copies any vector whose element type is named by the caller, e.g. ToArray&lt;TimeRange&gt;(vec).
+		/// </summary>
+		public static T[] ToArray<T>(System.Collections.Generic.IEnumerable<T> vec)
+		{
+			return new System.Collections.Generic.List<T>(vec).ToArray();
+		}
+
 
 
 	}

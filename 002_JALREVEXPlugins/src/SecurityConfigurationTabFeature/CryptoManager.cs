@@ -61,7 +61,7 @@ namespace JALREVEX.Plugins.SecurityConfigurationTabFeature
 
         public bool CanProcess(RalsalioDevice ralsalioDevice)
         {
-            return ralsalioDevice is ICryptoDevice && ralsalioDevice.CertificateSource != CertificateSource.MIFINTERFACE;
+            return ralsalioDevice is ICryptoDevice;
         }
 
         public void SelectedDeviceChanged()
@@ -160,7 +160,7 @@ namespace JALREVEX.Plugins.SecurityConfigurationTabFeature
 
         internal void ChangeTerminalPassword(PasswordId id, string oldPassword, string newPassword)
         {
-            GeneralMethods.CursorAnimation(CusorState.WAIT);
+            GeneralMethods.CursorAnimation(CusorState.Wait);
             try
             {
                 EnumLogLevel level; 
@@ -186,7 +186,7 @@ namespace JALREVEX.Plugins.SecurityConfigurationTabFeature
             }
             finally
             {
-                GeneralMethods.CursorAnimation(CusorState.REGULAR);
+                GeneralMethods.CursorAnimation(CusorState.Normal);
             }
         }
     
@@ -214,6 +214,7 @@ namespace JALREVEX.Plugins.SecurityConfigurationTabFeature
                                     MessageBoxImage.Error);
                     LogMessage(EnumLogLevel.ERROR, device, Resources.SecurityConfigurationResource.WRONG_KEY_LENGTH,
                                new Exception(Resources.SecurityConfigurationResource.WRONG_KEY_LENGTH));
+                    return false;
                 }
             }
             catch (Exception exception)

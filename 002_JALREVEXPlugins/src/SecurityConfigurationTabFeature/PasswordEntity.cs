@@ -37,8 +37,8 @@ namespace JALREVEX.Plugins.SecurityConfigurationTabFeature
             get
             {
                 return SelectedPasswordType.Equals(Resources.SecurityConfigurationResource.WEBSERVER_PASSWORD_TYPE)
-                           ? Interfaces.PasswordId.WEB_SERVER_PASSWORD
-                           : Interfaces.PasswordId.TERMINAL_PASSWORD;
+                           ? Interfaces.PasswordId.WEBSERVER
+                           : Interfaces.PasswordId.LOCAL_MENU;
             }
         }
     }

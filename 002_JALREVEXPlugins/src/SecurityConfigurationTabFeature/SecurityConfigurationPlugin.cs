@@ -61,7 +61,7 @@ namespace JALREVEX.Plugins.SecurityConfigurationTabFeature
             }
             catch (DevicePasswordException newException)
             {
-                string data = newException.PasswordError == DevicePasswordException.PasswordErrorCode.NOT_ALLOWED
+                string data = newException.PasswordError == DevicePasswordException.PasswordErrorCode.TERMINAL_SEC_PASSWORD_LOCKED_MAX_RETRY_LIMIT_REACHED
                               ? Resources.SecurityConfigurationResource.ERRMSG_PASSWORD_LOCKED
                               : string.Empty;
                 Result(EnumLogLevel.ERROR, data, newException);

@@ -132,13 +132,12 @@ namespace JALREVEX.Plugins.SecurityConfigurationTabFeature
         }
 
         /// <summary>
-        /// This tab only handles crypto devices that are not managed through remote management and
-        /// that report a configurable password.
+        /// This tab only handles crypto devices that report a configurable password.
         /// </summary>
         public Boolean CanProcess(RalsalioDevice ralsalioDevice)
         {
             ICryptoDevice device = ralsalioDevice as ICryptoDevice;
-            return device != null && !ralsalioDevice.CertificateSource.Equals(CertificateSource.RemoteManagement) && device.isPasswordConfigurable();
+            return device != null && device.isPasswordConfigurable();
         }
 
         public TabItem TabFeatureItem
@@ -312,7 +311,7 @@ namespace JALREVEX.Plugins.SecurityConfigurationTabFeature
         /// </summary>
         private void button_GenerateKeys_Click(object sender, RoutedEventArgs e)
         {
-            GeneralMethods.CursorAnimation(CusorState.Busy);
+            GeneralMethods.CursorAnimation(CusorState.Wait);
             bool result = false;
             try
             {
@@ -364,7 +363,7 @@ namespace JALREVEX.Plugins.SecurityConfigurationTabFeature
             }
             finally
             {
-                GeneralMethods.CursorAnimation(CusorState.Idle);
+                GeneralMethods.CursorAnimation(CusorState.Normal);
             }
         }
 
@@ -375,13 +374,10 @@ namespace JALREVEX.Plugins.SecurityConfigurationTabFeature
         private void OnSecurityKeySelect(object sender, RoutedEventArgs e)
         {
             ICryptoDevice cryptoDevice = this.mCryptoManager.GetCryptoDevice();
-            // Terminals on the Bio link are treated like no device at all, so only file output is
-            // offered for them.
-            bool isBio = (mCryptoManager.GetCryptoDevice() as RalsalioDevice)?.ConnectionLink == EnumConnectionLink.Bio;
             bool isCustomKey = encryptionKey.SelectedKeyType.Equals(SecurityConfigurationResource.CUSTOM_KEYS);
             bool isSSCPKey = encryptionKey.SelectedKeyType.Equals(SecurityConfigurationResource.SSCP_KEY);
 
-            if (cryptoDevice != null && !isBio)
+            if (cryptoDevice != null)
             {
                 // USB and OSDP keys allow free choice of source and destinations, but only when
                 // the device reports that the key kind is configurable.
@@ -492,7 +488,7 @@ namespace JALREVEX.Plugins.SecurityConfigurationTabFeature
                             {
                                 return false;
                             }
-                            this.mCryptoManager.LogMessage(EnumLogLevel.logINFO, SecurityConfigurationResource.SUCCESS_KEYLOADED_TO_FILE, null);
+                            this.mCryptoManager.LogMessage(EnumLogLevel.INFO, SecurityConfigurationResource.SUCCESS_KEYLOADED_TO_FILE, null);
                             MessageBox.Show(SecurityConfigurationResource.FILE_WRITE_SUCCESSFUL, SecurityConfigurationResource.MESSAGEBOX_HEADER, MessageBoxButton.OK, MessageBoxImage.Information);
                         }
                         else
@@ -509,7 +505,7 @@ namespace JALREVEX.Plugins.SecurityConfigurationTabFeature
                         {
                             return false;
                         }
-                        this.mCryptoManager.LogMessage(EnumLogLevel.logINFO, SecurityConfigurationResource.KEY_LOAD_SUCCESSFUL_DEVICE, null);
+                        this.mCryptoManager.LogMessage(EnumLogLevel.INFO, SecurityConfigurationResource.KEY_LOAD_SUCCESSFUL_DEVICE, null);
                         MessageBox.Show(SecurityConfigurationResource.KEY_LOAD_SUCCESSFUL_DEVICE, SecurityConfigurationResource.MESSAGEBOX_HEADER, MessageBoxButton.OK, MessageBoxImage.Information);
                     }
                     return true;
@@ -517,7 +513,7 @@ namespace JALREVEX.Plugins.SecurityConfigurationTabFeature
             }
             catch (Exception exp)
             {
-                this.mCryptoManager.LogMessage(EnumLogLevel.logERROR, SecurityConfigurationResource.ERRMSG_KEY_GENERATION_FAILED, exp);
+                this.mCryptoManager.LogMessage(EnumLogLevel.ERROR, SecurityConfigurationResource.ERRMSG_KEY_GENERATION_FAILED, exp);
                 MessageBox.Show(SecurityConfigurationResource.ERRMSG_KEY_GENERATION_FAILED, SecurityConfigurationResource.MESSAGEBOX_HEADER, MessageBoxButton.OK, MessageBoxImage.Error);
             }
             return false;
@@ -538,7 +534,7 @@ namespace JALREVEX.Plugins.SecurityConfigurationTabFeature
             // The FileInfo is built before the empty-name check.
             if (String.IsNullOrEmpty(fileFullName) || !fileInfo.Exists)
             {
-                this.mCryptoManager.LogMessage(EnumLogLevel.logERROR, SecurityConfigurationResource.ERRMSG_KEY_FILE_NOT_FOUND, null);
+                this.mCryptoManager.LogMessage(EnumLogLevel.ERROR, SecurityConfigurationResource.ERRMSG_KEY_FILE_NOT_FOUND, null);
                 return false;
             }
 
@@ -558,20 +554,20 @@ namespace JALREVEX.Plugins.SecurityConfigurationTabFeature
                     if (usbKeyList.Count == 0 || usbKeyByte == null)
                     {
                         MessageBox.Show(SecurityConfigurationResource.ERRMSG_KEY_NOT_LOADED_FROM_FILE, SecurityConfigurationResource.MESSAGEBOX_HEADER, MessageBoxButton.OK, MessageBoxImage.Error);
-                        this.mCryptoManager.LogMessage(EnumLogLevel.logERROR, SecurityConfigurationResource.ERRMSG_KEY_NOT_LOADED_FROM_FILE, new Exception(SecurityConfigurationResource.ERRMSG_KEY_NOT_LOADED_FROM_FILE));
+                        this.mCryptoManager.LogMessage(EnumLogLevel.ERROR, SecurityConfigurationResource.ERRMSG_KEY_NOT_LOADED_FROM_FILE, new Exception(SecurityConfigurationResource.ERRMSG_KEY_NOT_LOADED_FROM_FILE));
                         return false;
                     }
                 }
                 else
                 {
                     MessageBox.Show(SecurityConfigurationResource.ERRMSG_KEY_NOT_LOADED_FROM_FILE, SecurityConfigurationResource.MESSAGEBOX_HEADER, MessageBoxButton.OK, MessageBoxImage.Error);
-                    this.mCryptoManager.LogMessage(EnumLogLevel.logERROR, SecurityConfigurationResource.ERRMSG_KEY_COUNT_NOT_CORRECT, new Exception(SecurityConfigurationResource.ERRMSG_KEY_NOT_LOADED_FROM_FILE));
+                    this.mCryptoManager.LogMessage(EnumLogLevel.ERROR, SecurityConfigurationResource.ERRMSG_KEY_COUNT_NOT_CORRECT, new Exception(SecurityConfigurationResource.ERRMSG_KEY_NOT_LOADED_FROM_FILE));
                     return false;
                 }
             }
             catch (Exception exception)
             {
-                this.mCryptoManager.LogMessage(EnumLogLevel.logERROR, SecurityConfigurationResource.ERRMSG_FILE_COULD_NOT_BE_READ, exception);
+                this.mCryptoManager.LogMessage(EnumLogLevel.ERROR, SecurityConfigurationResource.ERRMSG_FILE_COULD_NOT_BE_READ, exception);
                 MessageBox.Show(SecurityConfigurationResource.ERRMSG_FILE_COULD_NOT_BE_READ, SecurityConfigurationResource.MESSAGEBOX_HEADER, MessageBoxButton.OK, MessageBoxImage.Error);
                 return false;
             }
@@ -605,7 +601,7 @@ namespace JALREVEX.Plugins.SecurityConfigurationTabFeature
             catch (Exception ex)
             {
                 var exceptionErrorMessage = SecurityConfigurationResource.ERRMSG_FILE_WRITE_FAILED;
-                this.mCryptoManager.LogMessage(EnumLogLevel.logERROR, exceptionErrorMessage, ex);
+                this.mCryptoManager.LogMessage(EnumLogLevel.ERROR, exceptionErrorMessage, ex);
                 MessageBox.Show(SecurityConfigurationResource.ERRMSG_FILE_WRITE_FAILED, SecurityConfigurationResource.MESSAGEBOX_HEADER, MessageBoxButton.OK, MessageBoxImage.Information);
                 return false;
             }
@@ -635,7 +631,7 @@ namespace JALREVEX.Plugins.SecurityConfigurationTabFeature
             catch (Exception ex)
             {
                 var exceptionErrorMessage = SecurityConfigurationResource.ERRMSG_FILE_WRITE_FAILED;
-                this.mCryptoManager.LogMessage(EnumLogLevel.logERROR, exceptionErrorMessage, ex);
+                this.mCryptoManager.LogMessage(EnumLogLevel.ERROR, exceptionErrorMessage, ex);
                 MessageBox.Show(SecurityConfigurationResource.ERRMSG_FILE_WRITE_FAILED, SecurityConfigurationResource.MESSAGEBOX_HEADER, MessageBoxButton.OK, MessageBoxImage.Information);
                 return false;
             }
@@ -651,7 +647,7 @@ namespace JALREVEX.Plugins.SecurityConfigurationTabFeature
             if (!mCryptoManager.IsOSDPKeysConfigurable() && !mCryptoManager.SupportsSSCP)
             {
                 MessageBox.Show(SecurityConfigurationResource.WARN_NOTCOMPATIBLEDEVICE, SecurityConfigurationResource.MESSAGE_HEADER, MessageBoxButton.OK, MessageBoxImage.Error);
-                mCryptoManager.LogMessage(EnumLogLevel.logERROR, SecurityConfigurationResource.WARN_NOTCOMPATIBLEDEVICE, null);
+                mCryptoManager.LogMessage(EnumLogLevel.ERROR, SecurityConfigurationResource.WARN_NOTCOMPATIBLEDEVICE, null);
                 return false;
             }
 
@@ -659,7 +655,7 @@ namespace JALREVEX.Plugins.SecurityConfigurationTabFeature
 
             if (String.IsNullOrEmpty(fileFullName) || !fileInfo.Exists)
             {
-                this.mCryptoManager.LogMessage(EnumLogLevel.logERROR, SecurityConfigurationResource.ERRMSG_KEY_FILE_NOT_FOUND, null);
+                this.mCryptoManager.LogMessage(EnumLogLevel.ERROR, SecurityConfigurationResource.ERRMSG_KEY_FILE_NOT_FOUND, null);
                 return false;
             }
 
@@ -678,14 +674,14 @@ namespace JALREVEX.Plugins.SecurityConfigurationTabFeature
                 else
                 {
                     MessageBox.Show(SecurityConfigurationResource.ERRMSG_KEY_NOT_LOADED_FROM_FILE, SecurityConfigurationResource.MESSAGEBOX_HEADER, MessageBoxButton.OK, MessageBoxImage.Error);
-                    this.mCryptoManager.LogMessage(EnumLogLevel.logERROR, SecurityConfigurationResource.ERRMSG_KEY_COUNT_NOT_CORRECT, null);
+                    this.mCryptoManager.LogMessage(EnumLogLevel.ERROR, SecurityConfigurationResource.ERRMSG_KEY_COUNT_NOT_CORRECT, null);
                     return false;
                 }
 
                 if (entity == null || entity.AESKey == null)
                 {
                     MessageBox.Show(SecurityConfigurationResource.ERRMSG_KEY_NOT_LOADED_FROM_FILE, SecurityConfigurationResource.MESSAGEBOX_HEADER, MessageBoxButton.OK, MessageBoxImage.Error);
-                    this.mCryptoManager.LogMessage(EnumLogLevel.logERROR, SecurityConfigurationResource.ERRMSG_KEY_COUNT_NOT_CORRECT, null);
+                    this.mCryptoManager.LogMessage(EnumLogLevel.ERROR, SecurityConfigurationResource.ERRMSG_KEY_COUNT_NOT_CORRECT, null);
                     return false;
                 }
                 // Only 16-byte keys are accepted. A file whose AESKey element holds any other
@@ -693,7 +689,7 @@ namespace JALREVEX.Plugins.SecurityConfigurationTabFeature
                 if (entity.AESKey.Length != 16)
                 {
                     MessageBox.Show(SecurityConfigurationResource.ERRMSG_KEY_NOT_LOADED_FROM_FILE, SecurityConfigurationResource.MESSAGEBOX_HEADER, MessageBoxButton.OK, MessageBoxImage.Error);
-                    this.mCryptoManager.LogMessage(EnumLogLevel.logERROR, SecurityConfigurationResource.ERRMSG_KEY_COUNT_NOT_CORRECT, new Exception(SecurityConfigurationResource.ERRMSG_KEY_NOT_LOADED_FROM_FILE));
+                    this.mCryptoManager.LogMessage(EnumLogLevel.ERROR, SecurityConfigurationResource.ERRMSG_KEY_COUNT_NOT_CORRECT, new Exception(SecurityConfigurationResource.ERRMSG_KEY_NOT_LOADED_FROM_FILE));
                     return false;
                 }
             }
@@ -702,7 +698,7 @@ namespace JALREVEX.Plugins.SecurityConfigurationTabFeature
                 // After an exception, entity is set to null, so callers must rely on the return
                 // value and not on the entity.
                 entity = null;
-                this.mCryptoManager.LogMessage(EnumLogLevel.logERROR, SecurityConfigurationResource.ERRMSG_FILE_COULD_NOT_BE_READ, exception);
+                this.mCryptoManager.LogMessage(EnumLogLevel.ERROR, SecurityConfigurationResource.ERRMSG_FILE_COULD_NOT_BE_READ, exception);
                 MessageBox.Show(SecurityConfigurationResource.ERRMSG_FILE_COULD_NOT_BE_READ, SecurityConfigurationResource.MESSAGEBOX_HEADER, MessageBoxButton.OK, MessageBoxImage.Error);
                 return false;
             }
@@ -737,7 +733,7 @@ namespace JALREVEX.Plugins.SecurityConfigurationTabFeature
                     if (result && id != entity.Identifier)
                     {
                         result = false;
-                        this.mCryptoManager.LogMessage(EnumLogLevel.logERROR, SecurityConfigurationResource.ERRMSG_INVALID_KEY_ID, null);
+                        this.mCryptoManager.LogMessage(EnumLogLevel.ERROR, SecurityConfigurationResource.ERRMSG_INVALID_KEY_ID, null);
                         MessageBox.Show(SecurityConfigurationResource.ERRMSG_INVALID_KEY_ID, SecurityConfigurationResource.MESSAGEBOX_HEADER, MessageBoxButton.OK, MessageBoxImage.Error);
                     }
                 }
@@ -760,7 +756,7 @@ namespace JALREVEX.Plugins.SecurityConfigurationTabFeature
             }
             catch (Exception exp)
             {
-                this.mCryptoManager.LogMessage(EnumLogLevel.logERROR, SecurityConfigurationResource.ERRMSG_KEY_GENERATION_FAILED, exp);
+                this.mCryptoManager.LogMessage(EnumLogLevel.ERROR, SecurityConfigurationResource.ERRMSG_KEY_GENERATION_FAILED, exp);
                 MessageBox.Show(SecurityConfigurationResource.ERRMSG_KEY_GENERATION_FAILED, SecurityConfigurationResource.MESSAGEBOX_HEADER, MessageBoxButton.OK, MessageBoxImage.Error);
             }
             return false;
@@ -781,7 +777,7 @@ namespace JALREVEX.Plugins.SecurityConfigurationTabFeature
                     {
                         return false;
                     }
-                    this.mCryptoManager.LogMessage(EnumLogLevel.logINFO, SecurityConfigurationResource.SUCCESS_KEYLOADED_TO_FILE, null);
+                    this.mCryptoManager.LogMessage(EnumLogLevel.INFO, SecurityConfigurationResource.SUCCESS_KEYLOADED_TO_FILE, null);
                     MessageBox.Show(SecurityConfigurationResource.FILE_WRITE_SUCCESSFUL, SecurityConfigurationResource.MESSAGEBOX_HEADER, MessageBoxButton.OK, MessageBoxImage.Information);
                 }
                 else
@@ -811,7 +807,7 @@ namespace JALREVEX.Plugins.SecurityConfigurationTabFeature
                 {
                     return false;
                 }
-                this.mCryptoManager.LogMessage(EnumLogLevel.logINFO, SecurityConfigurationResource.KEY_LOAD_SUCCESSFUL_DEVICE, null);
+                this.mCryptoManager.LogMessage(EnumLogLevel.INFO, SecurityConfigurationResource.KEY_LOAD_SUCCESSFUL_DEVICE, null);
                 MessageBox.Show(SecurityConfigurationResource.KEY_LOAD_SUCCESSFUL_DEVICE, SecurityConfigurationResource.MESSAGEBOX_HEADER, MessageBoxButton.OK, MessageBoxImage.Information);
             }
             return true;
@@ -830,7 +826,7 @@ namespace JALREVEX.Plugins.SecurityConfigurationTabFeature
 
             if (String.IsNullOrEmpty(fileFullName) || !fileInfo.Exists)
             {
-                this.mCryptoManager.LogMessage(EnumLogLevel.logERROR, SecurityConfigurationResource.ERRMSG_KEY_FILE_NOT_FOUND, null);
+                this.mCryptoManager.LogMessage(EnumLogLevel.ERROR, SecurityConfigurationResource.ERRMSG_KEY_FILE_NOT_FOUND, null);
                 return false;
             }
 
@@ -848,7 +844,7 @@ namespace JALREVEX.Plugins.SecurityConfigurationTabFeature
                 else
                 {
                     MessageBox.Show(SecurityConfigurationResource.ERRMSG_KEY_NOT_LOADED_FROM_FILE, SecurityConfigurationResource.MESSAGEBOX_HEADER, MessageBoxButton.OK, MessageBoxImage.Error);
-                    this.mCryptoManager.LogMessage(EnumLogLevel.logERROR, SecurityConfigurationResource.ERRMSG_KEY_COUNT_NOT_CORRECT, null);
+                    this.mCryptoManager.LogMessage(EnumLogLevel.ERROR, SecurityConfigurationResource.ERRMSG_KEY_COUNT_NOT_CORRECT, null);
                     return false;
                 }
 
@@ -857,14 +853,14 @@ namespace JALREVEX.Plugins.SecurityConfigurationTabFeature
                 if (customkeyList == null || customkeyList.Count == 0)
                 {
                     MessageBox.Show(SecurityConfigurationResource.ERRMSG_KEY_NOT_LOADED_FROM_FILE, SecurityConfigurationResource.MESSAGEBOX_HEADER, MessageBoxButton.OK, MessageBoxImage.Error);
-                    this.mCryptoManager.LogMessage(EnumLogLevel.logERROR, SecurityConfigurationResource.ERRMSG_KEY_COUNT_NOT_CORRECT, null);
+                    this.mCryptoManager.LogMessage(EnumLogLevel.ERROR, SecurityConfigurationResource.ERRMSG_KEY_COUNT_NOT_CORRECT, null);
                     return false;
                 }
             }
             catch (Exception exception)
             {
                 customkeyList = null;
-                this.mCryptoManager.LogMessage(EnumLogLevel.logERROR, SecurityConfigurationResource.ERRMSG_FILE_COULD_NOT_BE_READ, exception);
+                this.mCryptoManager.LogMessage(EnumLogLevel.ERROR, SecurityConfigurationResource.ERRMSG_FILE_COULD_NOT_BE_READ, exception);
                 MessageBox.Show(SecurityConfigurationResource.ERRMSG_FILE_COULD_NOT_BE_READ, SecurityConfigurationResource.MESSAGEBOX_HEADER, MessageBoxButton.OK, MessageBoxImage.Error);
                 return false;
             }
@@ -898,7 +894,7 @@ namespace JALREVEX.Plugins.SecurityConfigurationTabFeature
                 else
                 {
                     MessageBox.Show(SecurityConfigurationResource.ERRMSG_KEY_GENERATION_FAILED, SecurityConfigurationResource.MESSAGEBOX_HEADER, MessageBoxButton.OK, MessageBoxImage.Error);
-                    this.mCryptoManager.LogMessage(EnumLogLevel.logERROR, SecurityConfigurationResource.ERRMSG_KEY_GENERATION_FAILED, null);
+                    this.mCryptoManager.LogMessage(EnumLogLevel.ERROR, SecurityConfigurationResource.ERRMSG_KEY_GENERATION_FAILED, null);
                     return false;
                 }
 
@@ -908,13 +904,13 @@ namespace JALREVEX.Plugins.SecurityConfigurationTabFeature
                 {
                     if (this.mCryptoManager.LoadCustomKeyToTerminal(cryptoDevice, customKeyList))
                     {
-                        this.mCryptoManager.LogMessage(EnumLogLevel.logINFO, SecurityConfigurationResource.KEY_LOAD_SUCCESSFUL_DEVICE, null);
+                        this.mCryptoManager.LogMessage(EnumLogLevel.INFO, SecurityConfigurationResource.KEY_LOAD_SUCCESSFUL_DEVICE, null);
                         MessageBox.Show(SecurityConfigurationResource.KEY_LOAD_SUCCESSFUL_DEVICE, SecurityConfigurationResource.MESSAGEBOX_HEADER, MessageBoxButton.OK, MessageBoxImage.Information);
                         return true;
                     }
                     else
                     {
-                        this.mCryptoManager.LogMessage(EnumLogLevel.logINFO, SecurityConfigurationResource.ERRMSG_KEY_LOAD_FAILED, null);
+                        this.mCryptoManager.LogMessage(EnumLogLevel.INFO, SecurityConfigurationResource.ERRMSG_KEY_LOAD_FAILED, null);
                         MessageBox.Show(SecurityConfigurationResource.ERRMSG_KEY_LOAD_FAILED, SecurityConfigurationResource.MESSAGEBOX_HEADER, MessageBoxButton.OK, MessageBoxImage.Information);
                         return false;
                     }
@@ -922,13 +918,13 @@ namespace JALREVEX.Plugins.SecurityConfigurationTabFeature
                 else
                 {
                     MessageBox.Show(SecurityConfigurationResource.ERRMSG_KEY_GENERATION_FAILED, SecurityConfigurationResource.MESSAGEBOX_HEADER, MessageBoxButton.OK, MessageBoxImage.Error);
-                    this.mCryptoManager.LogMessage(EnumLogLevel.logERROR, SecurityConfigurationResource.ERRMSG_KEY_GENERATION_FAILED, null);
+                    this.mCryptoManager.LogMessage(EnumLogLevel.ERROR, SecurityConfigurationResource.ERRMSG_KEY_GENERATION_FAILED, null);
                 }
 
             }
             catch (Exception exp)
             {
-                this.mCryptoManager.LogMessage(EnumLogLevel.logERROR, SecurityConfigurationResource.ERRMSG_KEY_GENERATION_FAILED, exp);
+                this.mCryptoManager.LogMessage(EnumLogLevel.ERROR, SecurityConfigurationResource.ERRMSG_KEY_GENERATION_FAILED, exp);
                 MessageBox.Show(SecurityConfigurationResource.ERRMSG_KEY_GENERATION_FAILED, SecurityConfigurationResource.MESSAGEBOX_HEADER, MessageBoxButton.OK, MessageBoxImage.Error);
             }
             return false;

@@ -21,6 +21,17 @@ namespace JALREVEX.Plugins.WiegandTabFeature.Utility
         public const uint customWiegandNameLimit = 32;
         public const uint userFieldNameLimit = 16;
 
+        /// <summary>
+        /// Which part of the form a validation error is shown on.
+        /// </summary>
+        public enum ErrorType
+        {
+            WiegandID,
+            UserField,
+            ParityField,
+            WiegandNameField,
+            WiegandLengthField
+        }
 
         /// <summary>
         /// Validates custom wiegand info.

@@ -43,7 +43,7 @@ namespace JALREVEX.UI.Model {
         /// <summary>
         /// <see cref="TerminalType"/>
         /// </summary>
-        private DeviceType _TerminalType = DeviceType.MA_Series;
+        private DeviceType _TerminalType = DeviceType.MA2G;
 
         /// <summary>
         /// <see cref="CertificateSource"/>
@@ -258,15 +258,15 @@ namespace JALREVEX.UI.Model {
         [Obsolete("IsSSLUsed attribute should not be used anymore. Prefer the use of CertificateSource instead.")]
         public bool IsSSLUsed {
             // Both FACTORY and USER count as SSL in use; only NONE reads as false.
-            get { return CertificateSource != CertificateSource.NONE; }
+            get { return CertificateSource != CertificateSource.None; }
             set
             {
                 // Setting true while the source is USER keeps USER, so user-chosen certificates
                 // are not replaced by FACTORY. Setting false always gives NONE. Setting true from
                 // NONE or FACTORY gives FACTORY.
-                if (!value || this.CertificateSource != CertificateSource.USER)
+                if (!value || this.CertificateSource != CertificateSource.User)
                 {
-                    this.CertificateSource = value ? CertificateSource.FACTORY : CertificateSource.NONE;
+                    this.CertificateSource = value ? CertificateSource.Factory : CertificateSource.None;
                 }
             }
         }

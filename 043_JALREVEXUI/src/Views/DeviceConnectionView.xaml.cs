@@ -75,7 +75,7 @@ namespace JALREVEX.UI.Views
         {
             if (CurrentConnectedDevice != null)
             {
-                terminalTypeComboBox.SelectedIndex = mCurrentConnectedDevice.TerminalType == DeviceType.FVP ? 0 : 1;
+                terminalTypeComboBox.SelectedIndex = mCurrentConnectedDevice.TerminalType == DeviceType.MA2G ? 0 : 1;
             }
         }
 
@@ -112,9 +112,9 @@ namespace JALREVEX.UI.Views
             // dereference it.
             CurrentConnectedDevice = currentConnectedDevice;
 
-            // The address type is only inferred for an OFFLINE device; otherwise the IPv4 default
+            // The address type is only inferred for a TCP device; otherwise the IPv4 default
             // from the XAML stays checked.
-            if (CurrentConnectedDevice.ConnectionLink == EnumConnectionLink.OFFLINE)
+            if (CurrentConnectedDevice.ConnectionLink == EnumConnectionLink.TCP)
             {
                 CheckIpAddressType();
             }
@@ -163,12 +163,12 @@ namespace JALREVEX.UI.Views
                     tcpRadioButton.IsChecked = true;
                     serialRadioButton.Visibility = Visibility.Hidden;
                     usbRadioButton.Visibility = Visibility.Hidden;
-                    CurrentConnectedDevice.TerminalType = DeviceType.FVP;
+                    CurrentConnectedDevice.TerminalType = DeviceType.MA2G;
                     break;
                 case 1:
                     serialRadioButton.Visibility = Visibility.Hidden;
                     usbRadioButton.Visibility = Visibility.Visible;
-                    CurrentConnectedDevice.TerminalType = DeviceType.FX;
+                    CurrentConnectedDevice.TerminalType = DeviceType.MA5G;
                     break;
                 default:
                     serialRadioButton.Visibility = Visibility.Hidden;
@@ -179,12 +179,12 @@ namespace JALREVEX.UI.Views
         private void browseCACertButton_Click(object sender, RoutedEventArgs e)
         {
             // BrowseFile returns an empty string on cancel, so cancelling clears the stored path.
-            CurrentConnectedDevice.CACertificatePath = BrowseFile(MBTBUI.PEMFILE_TEXT + @" (*.pem;*.crt)|*.pem;*.crt");
+            CurrentConnectedDevice.CACertificatePath = BrowseFile(MBTBUI.PEMFILE_TEXT.Split('|')[0] + @" (*.pem;*.crt)|*.pem;*.crt");
         }
 
         private void browseClientCertButton_Click(object sender, RoutedEventArgs e)
         {
-            CurrentConnectedDevice.ClientCertificatePath = BrowseFile(MBTBUI.PEMFILE_TEXT + @" (*.pem)|*.pem");
+            CurrentConnectedDevice.ClientCertificatePath = BrowseFile(MBTBUI.PEMFILE_TEXT.Split('|')[0] + @" (*.pem)|*.pem");
         }
 
         private bool ValidateUI()
@@ -291,7 +291,7 @@ namespace JALREVEX.UI.Views
 
         private void connectButton_Click(object sender, RoutedEventArgs e)
         {
-            DeviceType deviceType = terminalTypeComboBox.SelectedIndex == 0 ? DeviceType.FVP : DeviceType.FX;
+            DeviceType deviceType = terminalTypeComboBox.SelectedIndex == 0 ? DeviceType.MA2G : DeviceType.MA5G;
             string serialNumber = string.Empty;
             // The TCP validator runs first and only for TCP, so its errors are shown before
             // ValidateUI touches the field styles.
@@ -304,7 +304,7 @@ namespace JALREVEX.UI.Views
                 return;
 
             // The wait cursor is reset only at the end of this method.
-            GeneralMethods.CursorAnimation(CusorState.WAIT);
+            GeneralMethods.CursorAnimation(CusorState.Wait);
             // The UI takes seconds and the controller gets milliseconds, so 5 becomes 5000.
             uint _timeout = 1000 * timeout;
             if (tcpRadioButton.IsChecked.GetValueOrDefault())
@@ -343,7 +343,7 @@ namespace JALREVEX.UI.Views
                 SerialPortStopBits stopBits = GetSelectedStopBits();
 
                 // ValidateUI required a selected port, so SelectedValue is set here.
-                mController.ConnectMA(deviceType, combobox_serialsettings_COMPort.SelectedValue.ToString(), baudRate, parity, stopBits, databits, _timeout, out serialNumber, isNewConnection);
+                mController.ConnectMA(deviceType, combobox_serialsettings_COMPort.SelectedValue.ToString(), baudRate, parity, stopBits, uint.Parse(combobox_serialsettings_databits.Text), _timeout, out serialNumber, isNewConnection);
                 Settings.Default.LAST_CONNECTION_LINK = 1;
             }
             else if (usbRadioButton.IsChecked.GetValueOrDefault())
@@ -374,7 +374,7 @@ namespace JALREVEX.UI.Views
             // The returned serial number is saved even when it is empty.
             Settings.Default.LAST_SERIAL_NUMBER = serialNumber;
             Settings.Default.Save();
-            GeneralMethods.CursorAnimation(CusorState.NORMAL);
+            GeneralMethods.CursorAnimation(CusorState.Normal);
         }
 
         #endregion Event Handler
@@ -404,11 +404,11 @@ namespace JALREVEX.UI.Views
             // Matched on the displayed text; any other text, including empty, gives 115200.
             return (combobox_serialsettings_baudrate.Text) switch
             {
-                "9600" => SerialPortBaudRate.BAUD_9600,
-                "19200" => SerialPortBaudRate.BAUD_19200,
-                "38400" => SerialPortBaudRate.BAUD_38400,
-                "57600" => SerialPortBaudRate.BAUD_57600,
-                _ => SerialPortBaudRate.BAUD_115200,
+                "9600" => SerialPortBaudRate.Serial_9600_baud_rate,
+                "19200" => SerialPortBaudRate.Serial_19200_baud_rate,
+                "38400" => SerialPortBaudRate.Serial_38400_baud_rate,
+                "57600" => SerialPortBaudRate.Serial_57600_baud_rate,
+                _ => SerialPortBaudRate.Serial_115200_baud_rate,
             };
         }
 
@@ -419,15 +419,15 @@ namespace JALREVEX.UI.Views
         {
             if (RadioUserTLS.IsChecked == true)
             {
-                return CertificateSource.CERTIFICATE_SOURCE_USER;
+                return CertificateSource.User;
             }
             else if (RadioFactoryTLS.IsChecked == true)
             {
-                return CertificateSource.CERTIFICATE_SOURCE_FACTORY;
+                return CertificateSource.Factory;
             }
             else
             {
-                return CertificateSource.CERTIFICATE_SOURCE_NONE;
+                return CertificateSource.None;
             }
         }
         #endregion Private Members

@@ -79,5 +79,13 @@ namespace JALREVEX.Device
             }
             return Parse(deviceVersion) >= featureVersion;
         }
+
+        /// <summary>
+        /// The feature version given as text, read like a device version (e.g. "1.2.6.x", "3.1.0.A1").
+        /// </summary>
+        public static Boolean SupportedOnward(String deviceVersion, String featureVersion)
+        {
+            return SupportedOnward(deviceVersion, Parse(featureVersion));
+        }
     }
 }

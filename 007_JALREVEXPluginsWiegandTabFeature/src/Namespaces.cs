@@ -1,0 +1,4 @@
+// Namespace that files of this part name in using directives and that holds no type.
+namespace JALREVEX.Common.Validation
+{
+}

@@ -1,0 +1,213 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using JALREVEX.AccessDevice;
+using JALREVEX.Device;
+using JALREVEX.Interfaces;
+using JALREVEX.AccessDevice.Resources;
+using MaciStandIn = Ralsalio.ValsaRen.Maci.MaciStandIn;
+using Xunit;
+
+namespace JALREVEX.Tests.AccessDevice
+{
+    /// <summary>
+    /// MA5GDevice on the Maci stand-in, created and connected through RalsalioDeviceFactory as
+    /// Core does. The terminal listens on 127.0.0.1 only.
+    /// </summary>
+    [Collection("MaciStandIn")]
+    public class MA5GDeviceTests : IDisposable
+    {
+        private readonly TcpListener mListener = new TcpListener(IPAddress.Loopback, 0);
+        private readonly RalsalioDevice mDevice;
+
+        public MA5GDeviceTests()
+        {
+            mListener.Start();
+            using (MaciStandIn.LicensedForTest())
+            {
+                mDevice = RalsalioDeviceFactory.CreateNetworkDevice(DeviceType.MA5G, "127.0.0.1", Port, 5000, false, null, null, null);
+                Assert.True(mDevice.Connect());
+            }
+        }
+
+        private ushort Port => (ushort)((IPEndPoint)mListener.LocalEndpoint).Port;
+
+        public void Dispose()
+        {
+            mDevice.Close();
+            mListener.Stop();
+        }
+
+        [Fact]
+        public void ConnectOverTcpReadsNameSerialNumberAndVersion()
+        {
+            Assert.Equal(DeviceType.MA5G, mDevice.TerminalType);
+            Assert.Equal("127.0.0.1", mDevice.Address);
+            // The values the stand-in terminal reports for its descriptors.
+            Assert.Equal(("Stand-in terminal", "0", "0.0.0"), (mDevice.Name, mDevice.SerialNumber, mDevice.Version));
+            var info = mDevice.GetInformationsEx();
+            Assert.Contains(new KeyValuePair<string, string>(AccessDeviceResources.TX_SN, "0"), info);
+        }
+
+        [Fact]
+        public void PingAnswersWhileConnected()
+        {
+            ((IDevice)mDevice).IsConnected();
+        }
+
+        [Fact]
+        public void DateTimeIsSetAndReadBack()
+        {
+            var rtc = (IRTCDevice)mDevice;
+            var when = new DateTime(2024, 2, 29, 13, 45, 7);
+            rtc.SetDateTime(when);
+            Assert.Equal(when, rtc.GetDateTime());
+        }
+
+        [Fact]
+        public void JobCodeCategoriesAreWrittenReadBackAndErased()
+        {
+            var jobCodes = (IConfigJobcodesDevice)mDevice;
+            jobCodes.addJobCodeCategories(new List<JobCodeCategory> { new JobCodeCategory(3, "Shift", new List<uint> { 10, 20 }) });
+
+            var read = jobCodes.getJobCodeCategories(new List<uint> { 3 }).Single();
+            Assert.Equal("Shift", read.name);
+            Assert.Equal(new List<uint> { 10, 20 }, read.values);
+
+            jobCodes.eraseAllJobCodeCategories();
+            Assert.Empty(jobCodes.getAllJobCodeCategoriesIndexes());
+        }
+
+        [Fact]
+        public void AccessScheduleIsWrittenAndReadBack()
+        {
+            var schedules = (IConfigSchedulesDevice)mDevice;
+            var schedule = new JALREVEX.Interfaces.AccessSchedule { index = 2, name = "Office" };
+            schedule.setDaySchedule(JALREVEX.Interfaces.DayOfWeek.MONDAY, new List<JALREVEX.Interfaces.TimeRange> { new JALREVEX.Interfaces.TimeRange("0800", "1700") });
+            schedules.setAccessSchedule(new List<JALREVEX.Interfaces.AccessSchedule> { schedule });
+
+            var read = schedules.getAccessSchedule(2);
+            Assert.Equal("Office", read.name);
+            var monday = read.getDaySchedule(JALREVEX.Interfaces.DayOfWeek.MONDAY).Single();
+            Assert.Equal(("0800", "1700"), (monday.start, monday.stop));
+            Assert.Empty(read.getDaySchedule(JALREVEX.Interfaces.DayOfWeek.SUNDAY));
+        }
+
+        [Fact]
+        public void AuthorizedIpsAreAddedListedAndDeleted()
+        {
+            var restriction = (IConfigIPRestrictionDevice)mDevice;
+            restriction.addAuthorizedIP("10.0.0.5");
+            restriction.addAuthorizedIPRange("10.0.1.1", "10.0.1.9");
+
+            restriction.getAuthorizedIP(IPVersion.IPv4, out List<string> ips);
+            restriction.getAuthorizedIPRange(IPVersion.IPv4, out List<string> first, out List<string> last);
+            Assert.Equal(new[] { "10.0.0.5" }, ips);
+            Assert.Equal(("10.0.1.1", "10.0.1.9"), (first.Single(), last.Single()));
+
+            restriction.deleteAuthorizedIP("10.0.0.5");
+            restriction.getAuthorizedIP(IPVersion.IPv4, out ips);
+            Assert.Empty(ips);
+        }
+
+        [Fact]
+        public void ConfigurationParametersAreWrittenAndReadBack()
+        {
+            var config = (IConfigDevice)mDevice;
+            config.SetConfig("ucc.check_stolen_card_list", "1");
+            Assert.Equal("1", config.GetConfig("ucc.check_stolen_card_list"));
+            Assert.Equal("1", config.GetFullConfig()["ucc.check_stolen_card_list"]);
+        }
+
+        [Fact]
+        public void FileIsUploadedListedDownloadedAndErased()
+        {
+            var files = (IConfigFilesDevice)mDevice;
+            var data = new byte[] { 1, 2, 3 };
+            files.LoadFile(new JALREVEXFile(FileType.PICTURE, FileSubType.PICTURE_WALLPAPER, "logo.png") { Data = data });
+
+            files.GetFileList(FileType.PICTURE, out List<JALREVEXFile> listed);
+            var entry = listed.Single();
+            Assert.Equal(("logo.png", FileSubType.PICTURE_WALLPAPER), (entry.Name, entry.SubType));
+
+            var download = new JALREVEXFile(FileType.PICTURE, FileSubType.PICTURE_WALLPAPER, "logo.png");
+            files.GetFile(ref download);
+            Assert.Equal(data, download.Data);
+
+            files.EraseFile(download);
+            files.GetFileList(FileType.PICTURE, out listed);
+            Assert.Empty(listed);
+        }
+
+        [Fact]
+        public void TransactionLogsStartEmptyAndCanBeErased()
+        {
+            var logs = (ITransactionLogsDevice)mDevice;
+            var all = new TransactionLogFilter { Type = TransactionLogFilterType.ALL };
+            Assert.Empty(logs.GetLogs(all, new List<string> { "action", "date_time" }));
+            logs.GetLogStatus(all, out uint capacity, out uint size);
+            Assert.Equal(0u, size);
+            logs.EraseLogs(all);
+        }
+
+        [Fact]
+        public void RebootIsSentToTheTerminal()
+        {
+            ((IDevice)mDevice).Reboot();
+        }
+
+        [Fact]
+        public void DisconnectLeavesTheDeviceReadyToConnectAgain()
+        {
+            mDevice.Close();
+            Assert.True(mDevice.Connect());
+            ((IDevice)mDevice).IsConnected();
+        }
+
+        [Fact]
+        public void ConnectWhereNothingListensFailsWithConnectionError()
+        {
+            mListener.Stop();
+            using (MaciStandIn.LicensedForTest())
+            {
+                var device = RalsalioDeviceFactory.CreateNetworkDevice(DeviceType.MA5G, "127.0.0.1", Port, 1000, false, null, null, null);
+                Assert.Throws<DeviceConnectionException>(() => device.Connect());
+            }
+        }
+
+        [Fact]
+        public void FactorySecuredConnectWithoutEmbeddedCertificatesFailsWithCommunicationError()
+        {
+            using (MaciStandIn.LicensedForTest())
+            {
+                var device = RalsalioDeviceFactory.CreateFactorySecuredDevice(DeviceType.MA5G, "127.0.0.1", Port);
+                var e = Assert.Throws<DeviceConnectionException>(() => device.Connect());
+                Assert.StartsWith(AccessDeviceResources.DEVICE_COMMUNICATION_ERROR, e.Message);
+            }
+        }
+
+        [Fact]
+        public void SerialAndUsbFindNoDevice()
+        {
+            using (MaciStandIn.LicensedForTest())
+            {
+                var serial = RalsalioDeviceFactory.CreateSerialDevice(DeviceType.MA5G, "COM9", SerialPortBaudRate.Serial_115200_baud_rate,
+                    SerialPortParity.Serial_parity_none, SerialPortStopBits.Serial_stop_bits_one, 8, 1000);
+                var usb = RalsalioDeviceFactory.CreateUsbDevice(DeviceType.MA5G, "SN0001", 1000);
+                Assert.Throws<DeviceConnectionException>(() => serial.Connect());
+                Assert.Throws<DeviceConnectionException>(() => usb.Connect());
+                Assert.Empty(new EnumerateDevice().EnumerateUsbDevice());
+            }
+            Assert.Throws<NotSupportedException>(() => RalsalioDeviceFactory.CreateUsbDevice(DeviceType.MA2G, "SN0001", 1000));
+        }
+
+        [Fact]
+        public void WithoutTheLicenceTheSdkRefusalBecomesLicenseError()
+        {
+            var e = Assert.Throws<DeviceException>(() => RalsalioDeviceFactory.CreateNetworkDevice(DeviceType.MA5G, "127.0.0.1", Port, 1000, false, null, null, null));
+            Assert.Equal(AccessDeviceResources.DEVICE_INIT_COM_ERROR_LICENSE, e.Message);
+        }
+    }
+}
