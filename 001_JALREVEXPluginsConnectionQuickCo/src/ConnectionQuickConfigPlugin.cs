@@ -62,7 +62,7 @@ namespace JALREVEX.Plugins.ConnectionQuickConfigTabFeature
             }
             catch (Exception ex)
             {
-                Result(EnumLogLevel.LogLevelError, string.Empty, ex);
+                Result(EnumLogLevel.ERROR, string.Empty, ex);
                 return false;
             }
         }
@@ -73,18 +73,18 @@ namespace JALREVEX.Plugins.ConnectionQuickConfigTabFeature
             {
                 // Profile numbers other than 0 to 3 fall back to profile 0 rather than being
                 // rejected.
-                var subType = FileSubType.SslProfileId0;
+                var subType = FileSubType.SSL_PROFILE_0;
                 switch (profileNumber)
                 {
-                    case 0: subType = FileSubType.SslProfileId0; break;
-                    case 1: subType = FileSubType.SslProfileId1; break;
-                    case 2: subType = FileSubType.SslProfileId2; break;
-                    case 3: subType = FileSubType.SslProfileId3; break;
+                    case 0: subType = FileSubType.SSL_PROFILE_0; break;
+                    case 1: subType = FileSubType.SSL_PROFILE_1; break;
+                    case 2: subType = FileSubType.SSL_PROFILE_2; break;
+                    case 3: subType = FileSubType.SSL_PROFILE_3; break;
                 }
                 var file = new JALREVEXFile
                 {
                     Data = securityData,
-                    Type = FileType.FileTypeSecurity,
+                    Type = FileType.SSL_COMPONENT,
                     Name = fileName,
                     SubType = subType
                 };
@@ -93,7 +93,7 @@ namespace JALREVEX.Plugins.ConnectionQuickConfigTabFeature
             }
             catch (Exception ex)
             {
-                Result(EnumLogLevel.LogLevelError, string.Empty, ex);
+                Result(EnumLogLevel.ERROR, string.Empty, ex);
                 return false;
             }
         }
@@ -104,20 +104,20 @@ namespace JALREVEX.Plugins.ConnectionQuickConfigTabFeature
             {
                 // As with the file sub-type, an unknown profile number falls back to the profile 0
                 // passphrase.
-                var passphraseId = PassphraseId.Passphrase;
+                var passphraseId = PassphraseId.PASSPHRASE_ID_SSL_PROFILE_0;
                 switch (profileNumber)
                 {
-                    case 0: passphraseId = PassphraseId.Passphrase; break;
-                    case 1: passphraseId = PassphraseId.SslProfile1; break;
-                    case 2: passphraseId = PassphraseId.SslProfile2; break;
-                    case 3: passphraseId = PassphraseId.SslProfile3; break;
+                    case 0: passphraseId = PassphraseId.PASSPHRASE_ID_SSL_PROFILE_0; break;
+                    case 1: passphraseId = PassphraseId.PASSPHRASE_ID_SSL_PROFILE_1; break;
+                    case 2: passphraseId = PassphraseId.PASSPHRASE_ID_SSL_PROFILE_2; break;
+                    case 3: passphraseId = PassphraseId.PASSPHRASE_ID_SSL_PROFILE_3; break;
                 }
                 device.SetPassphrase(passphraseId, passphrase);
                 return true;
             }
             catch (Exception ex)
             {
-                Result(EnumLogLevel.LogLevelError, string.Empty, ex);
+                Result(EnumLogLevel.ERROR, string.Empty, ex);
                 return false;
             }
         }
@@ -176,7 +176,7 @@ namespace JALREVEX.Plugins.ConnectionQuickConfigTabFeature
             catch (Exception ex)
             {
                 tcpPortCfg = null;
-                Result(EnumLogLevel.LogLevelError, string.Empty, ex);
+                Result(EnumLogLevel.ERROR, string.Empty, ex);
                 return false;
             }
         }
@@ -190,7 +190,7 @@ namespace JALREVEX.Plugins.ConnectionQuickConfigTabFeature
             }
             catch (Exception ex)
             {
-                Result(EnumLogLevel.LogLevelError, string.Empty, ex);
+                Result(EnumLogLevel.ERROR, string.Empty, ex);
                 return false;
             }
         }
@@ -231,7 +231,7 @@ namespace JALREVEX.Plugins.ConnectionQuickConfigTabFeature
             catch (Exception ex)
             {
                 tcpPortCfg = null;
-                Result(EnumLogLevel.LogLevelError, string.Empty, ex);
+                Result(EnumLogLevel.ERROR, string.Empty, ex);
                 return false;
             }
         }
@@ -271,7 +271,7 @@ namespace JALREVEX.Plugins.ConnectionQuickConfigTabFeature
         private bool RollbackCertificate(ISecuredDevice securedDevice, ref JALREVEXFile file)
         {
             if (!securedDevice.CancelCertificate(file))
-                Result(EnumLogLevel.LogLevelError, Resources.ConnectionQuickConfigResource.ERROR_CANCELLATION_FAILED);
+                Result(EnumLogLevel.ERROR, Resources.ConnectionQuickConfigResource.ERROR_CANCELLATION_FAILED);
 
             return false;
         }
@@ -289,16 +289,16 @@ namespace JALREVEX.Plugins.ConnectionQuickConfigTabFeature
                 var fileSubType = tlsProfile.ProfileIndex.ToFileSubType();
                 if (!(ralsalioDevice is ISecuredDevice securedDevice))
                 {
-                    Result(EnumLogLevel.LogLevelError, Resources.ConnectionQuickConfigResource.ERROR_TLS_ROTATION_NOT_AVAILABLE);
+                    Result(EnumLogLevel.ERROR, Resources.ConnectionQuickConfigResource.ERROR_TLS_ROTATION_NOT_AVAILABLE);
                     return false;
                 }
 
                 var file = new JALREVEXFile
                 {
                     Name = $"{fileSubType}.p12",
-                    Type = FileType.FileTypeSecurity,
+                    Type = FileType.SSL_COMPONENT,
                     SubType = fileSubType,
-                    Action = FileAction.Update,
+                    Action = FileAction.FORCE_LOAD,
                     Data = File.ReadAllBytes(tlsProfile.Pkcs12Path)
                 };
 
@@ -307,7 +307,7 @@ namespace JALREVEX.Plugins.ConnectionQuickConfigTabFeature
 
                 // The reconnection goes through the configured TLS port and certificates, so a
                 // successful connect shows that the device accepts the new certificate.
-                var tcpDevice = PluginHost.CreateNetworkDevice(DeviceType.Tcp, ralsalioDevice.Address, connectionParameters.ConnectionPort, ralsalioDevice.Timeout,
+                var tcpDevice = PluginHost.CreateNetworkDevice(ralsalioDevice.TerminalType, ralsalioDevice.Address, connectionParameters.ConnectionPort, ralsalioDevice.Timeout,
                     connectionParameters.TerminalCaPath, connectionParameters.ClientCertPath, connectionParameters.CertPassphrase);
 
                 // Exceptions from Connect are retried until _maxNumberTriesConnectTLS attempts
@@ -341,7 +341,7 @@ namespace JALREVEX.Plugins.ConnectionQuickConfigTabFeature
             }
             catch (DeviceException ex)
             {
-                Result(EnumLogLevel.LogLevelError, ex.Message, ex);
+                Result(EnumLogLevel.ERROR, ex.Message, ex);
                 return false;
             }
         }

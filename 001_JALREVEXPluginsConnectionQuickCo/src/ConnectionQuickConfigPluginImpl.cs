@@ -96,15 +96,15 @@ namespace JALREVEX.Plugins.ConnectionQuickConfigTabFeature
         /// </summary>
         internal void Result(EnumLogLevel level, string data, Exception ex = null)
         {
-            if (level == EnumLogLevel.LogLevelError && ex != null)
+            if (level == EnumLogLevel.ERROR && ex != null)
             {
                 if (isStackTraceLogged)
                 {
-                    PluginHost.Log(EnumLogLevel.LogLevelError, ex.Message + "\n" + ex.StackTrace, null);
+                    PluginHost.Log(EnumLogLevel.ERROR, ex.Message + "\n" + ex.StackTrace, null);
                 }
                 else
                 {
-                    PluginHost.Log(EnumLogLevel.LogLevelError, string.Empty, ex);
+                    PluginHost.Log(EnumLogLevel.ERROR, string.Empty, ex);
                 }
             }
             PluginHost.Log(level, data, null);
@@ -123,7 +123,7 @@ namespace JALREVEX.Plugins.ConnectionQuickConfigTabFeature
             string serialNumber = device == null ? "" : device.SerialNumber;
             string data = $"{modelName} {serialNumber};{deviceName};{success}";
 
-            EnumLogLevel level = (status ? EnumLogLevel.LogLevelInfo : EnumLogLevel.LogLevelError);
+            EnumLogLevel level = (status ? EnumLogLevel.INFO : EnumLogLevel.ERROR);
             Result(level, data);
         }
 
@@ -135,7 +135,7 @@ namespace JALREVEX.Plugins.ConnectionQuickConfigTabFeature
             string serialNumber = device == null ? "" : device.SerialNumber;
             string data = $"{modelName} {serialNumber};{deviceName};{success}";
 
-            Result(EnumLogLevel.LogLevelError, data, ex);
+            Result(EnumLogLevel.ERROR, data, ex);
         }
         public bool GetDeviceIPConfig(IConfigCommLayersDevice device, IPChannel channel, IPVersion version, out IPSettings ipSeetings)
         {
@@ -146,7 +146,7 @@ namespace JALREVEX.Plugins.ConnectionQuickConfigTabFeature
             }
             catch (Exception ex)
             {
-                Result(EnumLogLevel.LogLevelError, string.Empty, ex);
+                Result(EnumLogLevel.ERROR, string.Empty, ex);
                 ipSeetings = null;
                 return false;
             }
@@ -161,7 +161,7 @@ namespace JALREVEX.Plugins.ConnectionQuickConfigTabFeature
             }
             catch (Exception ex)
             {
-                Result(EnumLogLevel.LogLevelError, string.Empty, ex);
+                Result(EnumLogLevel.ERROR, string.Empty, ex);
                 return false;
             }
         }
@@ -178,7 +178,7 @@ namespace JALREVEX.Plugins.ConnectionQuickConfigTabFeature
             }
             catch (Exception ex)
             {
-                Result(EnumLogLevel.LogLevelError, string.Empty, ex);
+                Result(EnumLogLevel.ERROR, string.Empty, ex);
                 serialSeetings = null;
                 return false;
             }
@@ -196,7 +196,7 @@ namespace JALREVEX.Plugins.ConnectionQuickConfigTabFeature
             }
             catch (Exception ex)
             {
-                Result(EnumLogLevel.LogLevelError, string.Empty, ex);
+                Result(EnumLogLevel.ERROR, string.Empty, ex);
                 return false;
             }
         }
@@ -210,7 +210,7 @@ namespace JALREVEX.Plugins.ConnectionQuickConfigTabFeature
             }
             catch (Exception ex)
             {
-                Result(EnumLogLevel.LogLevelError, string.Empty, ex);
+                Result(EnumLogLevel.ERROR, string.Empty, ex);
                 mobileNetworkConfig = null;
                 return false;
             }
@@ -225,7 +225,7 @@ namespace JALREVEX.Plugins.ConnectionQuickConfigTabFeature
             }
             catch (Exception ex)
             {
-                Result(EnumLogLevel.LogLevelError, string.Empty, ex);
+                Result(EnumLogLevel.ERROR, string.Empty, ex);
                 return false;
             }
         }
@@ -253,9 +253,9 @@ namespace JALREVEX.Plugins.ConnectionQuickConfigTabFeature
                 // The "SD card not found" device error code is reported as the Wi-Fi license
                 // message; this check is repeated in each Wi-Fi method.
                 if (GeneralMethods.GetMACIExceptionCode(ex).Contains("SD card not found"))
-                    Result(EnumLogLevel.LogLevelError, Resources.ConnectionQuickConfigResource.WIFI_LICENSE_NOT_FOUND, ex);
+                    Result(EnumLogLevel.ERROR, Resources.ConnectionQuickConfigResource.WIFI_LICENSE_NOT_FOUND, ex);
                 else
-                    Result(EnumLogLevel.LogLevelError, string.Empty, ex);
+                    Result(EnumLogLevel.ERROR, string.Empty, ex);
                 networks = null;
                 return false;
             }
@@ -289,9 +289,9 @@ namespace JALREVEX.Plugins.ConnectionQuickConfigTabFeature
             catch (Exception ex)
             {
                 if (GeneralMethods.GetMACIExceptionCode(ex).Contains("SD card not found"))
-                    Result(EnumLogLevel.LogLevelError, Resources.ConnectionQuickConfigResource.WIFI_LICENSE_NOT_FOUND, ex);
+                    Result(EnumLogLevel.ERROR, Resources.ConnectionQuickConfigResource.WIFI_LICENSE_NOT_FOUND, ex);
                 else
-                    Result(EnumLogLevel.LogLevelError, string.Empty, ex);
+                    Result(EnumLogLevel.ERROR, string.Empty, ex);
                 network = null;
                 isWifiConnected = false;
                 return false;
@@ -319,9 +319,9 @@ namespace JALREVEX.Plugins.ConnectionQuickConfigTabFeature
             catch (Exception ex)
             {
                 if (GeneralMethods.GetMACIExceptionCode(ex).Contains("SD card not found"))
-                    Result(EnumLogLevel.LogLevelError, Resources.ConnectionQuickConfigResource.WIFI_LICENSE_NOT_FOUND, ex);
+                    Result(EnumLogLevel.ERROR, Resources.ConnectionQuickConfigResource.WIFI_LICENSE_NOT_FOUND, ex);
                 else
-                    Result(EnumLogLevel.LogLevelError, string.Empty, ex);
+                    Result(EnumLogLevel.ERROR, string.Empty, ex);
                 return false;
             }
         }
@@ -359,25 +359,25 @@ namespace JALREVEX.Plugins.ConnectionQuickConfigTabFeature
             var newEntities = new List<ExportXMLCommonEntity>();
             string keyStart;
 
-            if (GetDeviceIPConfig(targetSelectedDevice, IPChannel.Ethernet, IPVersion.IPv4, out var ipSeetingsEth))
+            if (GetDeviceIPConfig(targetSelectedDevice, IPChannel.ETHERNET, IPVersion.IPv4, out var ipSeetingsEth))
             {
                 keyStart = ConnectionQuickConfigResource.IPSETTINGS_LABEL_LINK_ETHERNET + "_" + ConnectionQuickConfigResource.IPSETTINGS_LABEL_VERSION_4;
                 GetKeyValueFromIPSettings(ipSeetingsEth, newEntities, keyStart);
             }
 
-            if (GetDeviceIPConfig(targetSelectedDevice, IPChannel.Ethernet, IPVersion.IPv6, out var ipSeetingsEth6))
+            if (GetDeviceIPConfig(targetSelectedDevice, IPChannel.ETHERNET, IPVersion.IPv6, out var ipSeetingsEth6))
             {
                 keyStart = ConnectionQuickConfigResource.IPSETTINGS_LABEL_LINK_ETHERNET + "_" + ConnectionQuickConfigResource.IPSETTINGS_LABEL_VERSION_6;
                 GetKeyValueFromIPSettings(ipSeetingsEth6, newEntities, keyStart);
             }
 
-            if (GetDeviceIPConfig(targetSelectedDevice, IPChannel.Wifi, IPVersion.IPv4, out var ipSeetingsWifi))
+            if (GetDeviceIPConfig(targetSelectedDevice, IPChannel.WIFI, IPVersion.IPv4, out var ipSeetingsWifi))
             {
                 keyStart = ConnectionQuickConfigResource.IPSETTINGS_LABEL_LINK_WIFI + "_" + ConnectionQuickConfigResource.IPSETTINGS_LABEL_VERSION_4;
                 GetKeyValueFromIPSettings(ipSeetingsWifi, newEntities, keyStart);
             }
 
-            if (GetDeviceIPConfig(targetSelectedDevice, IPChannel.Wifi, IPVersion.IPv6, out var ipSeetingsWifi6))
+            if (GetDeviceIPConfig(targetSelectedDevice, IPChannel.WIFI, IPVersion.IPv6, out var ipSeetingsWifi6))
             {
                 keyStart = ConnectionQuickConfigResource.IPSETTINGS_LABEL_LINK_WIFI + "_" + ConnectionQuickConfigResource.IPSETTINGS_LABEL_VERSION_6;
                 GetKeyValueFromIPSettings(ipSeetingsWifi6, newEntities, keyStart);
@@ -447,16 +447,16 @@ namespace JALREVEX.Plugins.ConnectionQuickConfigTabFeature
             switch (wiFiSettings.encryption)
             {
 
-                case WifiEncryptionType.None:
+                case WifiEncryptionType.NONE:
                     newEntity.Value = ConnectionQuickConfigResource.WIFISETTINGS_LABEL_ENCRYPTION_TYPE_NONE;
                     break;
-                case WifiEncryptionType.Wep:
+                case WifiEncryptionType.WEP:
                     newEntity.Value = ConnectionQuickConfigResource.WIFISETTINGS_LABEL_ENCRYPTION_TYPE_WEP;
                     break;
-                case WifiEncryptionType.WpaPsk:
+                case WifiEncryptionType.WPA_PSK:
                     newEntity.Value = ConnectionQuickConfigResource.WIFISETTINGS_LABEL_ENCRYPTION_TYPE_WPA_PSK;
                     break;
-                case WifiEncryptionType.Wpa2Psk:
+                case WifiEncryptionType.WPA2_PSK:
                     newEntity.Value = ConnectionQuickConfigResource.WIFISETTINGS_LABEL_ENCRYPTION_TYPE_WPA2_PSK;
                     break;
                 default:
@@ -526,11 +526,11 @@ namespace JALREVEX.Plugins.ConnectionQuickConfigTabFeature
             };
             // A type that is neither Half nor Full is exported as null, unlike the empty string
             // used for unknown parity.
-            if (serialSettings.communicationSystemType is SerialCommunicationSystemType.Half)
+            if (serialSettings.communicationSystemType is SerialCommunicationSystemType.HALF_DUPLEX)
             {
                 newEntity.Value = ConnectionQuickConfigResource.SERIALSETTINGS_LABEL_TYPE_HALF;
             }
-            else if (serialSettings.communicationSystemType is SerialCommunicationSystemType.Full)
+            else if (serialSettings.communicationSystemType is SerialCommunicationSystemType.FULL_DUPLEX)
             {
                 newEntity.Value = ConnectionQuickConfigResource.SERIALSETTINGS_LABEL_TYPE_FULL;
             }
@@ -574,13 +574,13 @@ namespace JALREVEX.Plugins.ConnectionQuickConfigTabFeature
             switch (serialSettings.parityBit)
             {
 
-                case ParityBit.No:
+                case ParityBit.NO_PARITY:
                     newEntity.Value = ConnectionQuickConfigResource.SERIALSETTINGS_LABEL_PARITYBIT_NO;
                     break;
-                case ParityBit.Odd:
+                case ParityBit.ODD_PARITY:
                     newEntity.Value = ConnectionQuickConfigResource.SERIALSETTINGS_LABEL_PARITYBIT_ODD;
                     break;
-                case ParityBit.Even:
+                case ParityBit.EVEN_PARITY:
                     newEntity.Value = ConnectionQuickConfigResource.SERIALSETTINGS_LABEL_PARITYBIT_EVEN;
                     break;
                 default:
@@ -618,7 +618,7 @@ namespace JALREVEX.Plugins.ConnectionQuickConfigTabFeature
             {
                 Key = key + " " + ConnectionQuickConfigResource.IPSETTINGS_LABEL_LINK
             };
-            if (ipSettings.Channel == IPChannel.Ethernet)
+            if (ipSettings.Channel == IPChannel.ETHERNET)
             {
                 newEntity.Value = ConnectionQuickConfigResource.IPSETTINGS_LABEL_LINK_ETHERNET;
             }

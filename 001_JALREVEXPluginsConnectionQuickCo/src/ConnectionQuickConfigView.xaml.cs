@@ -48,11 +48,11 @@ namespace JALREVEX.Plugins.ConnectionQuickConfigTabFeature {
       // With neither radio button checked the version is UNKNOWN, which setIPVersion maps back to
       // both unchecked.
       if (radiobutton_ipsettings_version_4.IsChecked == true) {
-        return IPVersion.IP_VERSION_4;
+        return IPVersion.IPv4;
       } else if (radiobutton_ipsettings_version_6.IsChecked == true) {
-        return IPVersion.IP_VERSION_6;
+        return IPVersion.IPv6;
       } else {
-        return IPVersion.UNKNOWN;
+        return IPVersion.NO_VERSION;
       }
     }
 
@@ -62,11 +62,11 @@ namespace JALREVEX.Plugins.ConnectionQuickConfigTabFeature {
     /// <param name="version">version</param>
     private void setIPVersion(IPVersion version) {
       switch (version) {
-        case IPVersion.IP_VERSION_4:
+        case IPVersion.IPv4:
           this.radiobutton_ipsettings_version_4.IsChecked = true;
           break;
 
-        case IPVersion.IP_VERSION_6:
+        case IPVersion.IPv6:
           this.radiobutton_ipsettings_version_6.IsChecked = true;
           break;
 
@@ -333,11 +333,11 @@ namespace JALREVEX.Plugins.ConnectionQuickConfigTabFeature {
     /// <returns>IP channel based on radio button</returns>
     private IPChannel getIPChannel() {
       if (this.radiobutton_ipsettings_link_ethernet.IsChecked == true) {
-        return IPChannel.IP_CHANNEL_ETHERNET;
+        return IPChannel.ETHERNET;
       } else if (this.radiobutton_ipsettings_link_wifi.IsChecked == true) {
-        return IPChannel.IP_CHANNEL_WIFI;
+        return IPChannel.WIFI;
       } else {
-        return IPChannel.IP_CHANNEL_UNKNOWN;
+        return IPChannel.NO_CHANNEL;
       }
     }
 
@@ -347,11 +347,11 @@ namespace JALREVEX.Plugins.ConnectionQuickConfigTabFeature {
     /// <param name="channel">options</param>
     private void setIPChannel(IPChannel channel) {
       switch (channel) {
-        case IPChannel.IP_CHANNEL_ETHERNET:
+        case IPChannel.ETHERNET:
           this.radiobutton_ipsettings_link_ethernet.IsChecked = true;
           break;
 
-        case IPChannel.IP_CHANNEL_WIFI:
+        case IPChannel.WIFI:
           this.radiobutton_ipsettings_link_wifi.IsChecked = true;
           break;
 
@@ -502,7 +502,7 @@ namespace JALREVEX.Plugins.ConnectionQuickConfigTabFeature {
         var sslDevice = ralsalioDevice as ISecuredDevice;
         // The clear-text port can be disabled when the device is not an ISecuredDevice at all, or
         // when its security state is active.
-        this.myDataContext.CanDisableCleartextPort = sslDevice == null || sslDevice.SecurityState == SecurityState.SecurityStateActive;
+        this.myDataContext.CanDisableCleartextPort = sslDevice == null || sslDevice.SecurityState == SecurityState.SECURED;
         this.myDataContext.CanChangeTlsConfiguration = false;
       } else {
         this.myDataContext.CanDisableCleartextPort = false;
@@ -512,7 +512,7 @@ namespace JALREVEX.Plugins.ConnectionQuickConfigTabFeature {
       // This is true only for a legacy device that does not report itself as a new terminal in
       // legacy mode. A device without ILegacyDevice always gets the profile file type.
       var isLegacyTlsModeDevice = legacyDevice != null ? !legacyDevice.isNewterminalInLegacyModeDevice() : false;
-      this.myDataContext.TlsFileType = isLegacyTlsModeDevice ? TlsFileType.LEGACY_TLS : TlsFileType.TLS_PROFILE;
+      this.myDataContext.TlsFileType = isLegacyTlsModeDevice ? TlsFileType.LegacyTlsFiles : TlsFileType.TlsProfileFile;
 
       // MA-3500/50 has DigiDoor 'like' profiles that cannot be read reliably, so just use index 1 if not 'readable'
       var securedDevice = ralsalioDevice as ISecuredDevice;
@@ -583,7 +583,7 @@ namespace JALREVEX.Plugins.ConnectionQuickConfigTabFeature {
     /// <param name="sender">sender control</param>
     /// <param name="e">event</param>
     private void button_ipsettings_write_Click(object sender, RoutedEventArgs e) {
-      GeneralMethods.CursorAnimation(CusorState.WaitCursor);
+      GeneralMethods.CursorAnimation(CusorState.Wait);
 
       try {
         this.WriteIPSettings();
@@ -592,7 +592,7 @@ namespace JALREVEX.Plugins.ConnectionQuickConfigTabFeature {
         // device call.
         myPlugin.LogFormattedResult(null, null, exception);
       } finally {
-        GeneralMethods.CursorAnimation(CusorState.DefaultCursor);
+        GeneralMethods.CursorAnimation(CusorState.Normal);
       }
     }
 
@@ -602,7 +602,7 @@ namespace JALREVEX.Plugins.ConnectionQuickConfigTabFeature {
     /// <param name="sender">sender control</param>
     /// <param name="e">event</param>
     private void button_ipsettings_read_Click(object sender, RoutedEventArgs e) {
-      GeneralMethods.CursorAnimation(CusorState.WaitCursor);
+      GeneralMethods.CursorAnimation(CusorState.Wait);
 
       try {
         this.RemoveErrorTemplates();
@@ -610,7 +610,7 @@ namespace JALREVEX.Plugins.ConnectionQuickConfigTabFeature {
       } catch (Exception exception) {
         myPlugin.LogFormattedResult(null, null, exception);
       } finally {
-        GeneralMethods.CursorAnimation(CusorState.DefaultCursor);
+        GeneralMethods.CursorAnimation(CusorState.Normal);
       }
     }
 
@@ -620,14 +620,14 @@ namespace JALREVEX.Plugins.ConnectionQuickConfigTabFeature {
     /// <param name="sender">sender control</param>
     /// <param name="e">event</param>
     private void button_serialsettings_write_Click(object sender, RoutedEventArgs e) {
-      GeneralMethods.CursorAnimation(CusorState.WaitCursor);
+      GeneralMethods.CursorAnimation(CusorState.Wait);
 
       try {
         this.WriteSerialSettings();
       } catch (Exception exception) {
         myPlugin.LogFormattedResult(null, null, exception);
       } finally {
-        GeneralMethods.CursorAnimation(CusorState.DefaultCursor);
+        GeneralMethods.CursorAnimation(CusorState.Normal);
       }
     }
 
@@ -637,14 +637,14 @@ namespace JALREVEX.Plugins.ConnectionQuickConfigTabFeature {
     /// <param name="sender">sender control</param>
     /// <param name="e">event</param>
     private void button_serialsettings_read_Click(object sender, RoutedEventArgs e) {
-      GeneralMethods.CursorAnimation(CusorState.WaitCursor);
+      GeneralMethods.CursorAnimation(CusorState.Wait);
 
       try {
         this.ReadSerialSettings();
       } catch (Exception exception) {
         myPlugin.LogFormattedResult(null, null, exception);
       } finally {
-        GeneralMethods.CursorAnimation(CusorState.DefaultCursor);
+        GeneralMethods.CursorAnimation(CusorState.Normal);
       }
     }
 
@@ -654,14 +654,14 @@ namespace JALREVEX.Plugins.ConnectionQuickConfigTabFeature {
     /// <param name="sender">sender control</param>
     /// <param name="e">event</param>
     private void button_wifisettings_scan_Click(object sender, RoutedEventArgs e) {
-      GeneralMethods.CursorAnimation(CusorState.WaitCursor);
+      GeneralMethods.CursorAnimation(CusorState.Wait);
 
       try {
         this.ScanWifiNetworks();
       } catch (Exception exception) {
         myPlugin.LogFormattedResult(null, null, exception);
       } finally {
-        GeneralMethods.CursorAnimation(CusorState.DefaultCursor);
+        GeneralMethods.CursorAnimation(CusorState.Normal);
       }
     }
 
@@ -671,14 +671,14 @@ namespace JALREVEX.Plugins.ConnectionQuickConfigTabFeature {
     /// <param name="sender">sender control</param>
     /// <param name="e">event</param>
     private void button_wifisettings_read_Click(object sender, RoutedEventArgs e) {
-      GeneralMethods.CursorAnimation(CusorState.WaitCursor);
+      GeneralMethods.CursorAnimation(CusorState.Wait);
 
       try {
         this.ReadWifiSettings();
       } catch (Exception exception) {
         myPlugin.LogFormattedResult(null, null, exception);
       } finally {
-        GeneralMethods.CursorAnimation(CusorState.DefaultCursor);
+        GeneralMethods.CursorAnimation(CusorState.Normal);
       }
     }
 
@@ -688,14 +688,14 @@ namespace JALREVEX.Plugins.ConnectionQuickConfigTabFeature {
     /// <param name="sender">sender control</param>
     /// <param name="e">event</param>
     private void button_wifisettings_write_Click(object sender, RoutedEventArgs e) {
-      GeneralMethods.CursorAnimation(CusorState.WaitCursor);
+      GeneralMethods.CursorAnimation(CusorState.Wait);
 
       try {
         this.WriteWifiSetings();
       } catch (Exception exception) {
         myPlugin.LogFormattedResult(null, null, exception);
       } finally {
-        GeneralMethods.CursorAnimation(CusorState.DefaultCursor);
+        GeneralMethods.CursorAnimation(CusorState.Normal);
       }
     }
 
@@ -727,7 +727,7 @@ namespace JALREVEX.Plugins.ConnectionQuickConfigTabFeature {
       }
 
       try {
-        GeneralMethods.CursorAnimation(CusorState.WaitCursor);
+        GeneralMethods.CursorAnimation(CusorState.Wait);
 
         if (this.combobox_wifisettings_accesspoints.SelectedIndex > -1) {
           if (this.combobox_wifisettings_accesspoints.SelectedValue.ToString() != ConnectionQuickConfigResource.OTHER_NETWORK) {
@@ -754,7 +754,7 @@ namespace JALREVEX.Plugins.ConnectionQuickConfigTabFeature {
       } catch (Exception exception) {
         myPlugin.LogFormattedResult(ralsalioDevice, "DATETIMESETTINGS_SET_DATETIMEFORMAT", exception);
       } finally {
-        GeneralMethods.CursorAnimation(CusorState.DefaultCursor);
+        GeneralMethods.CursorAnimation(CusorState.Normal);
       }
     }
 
@@ -764,7 +764,7 @@ namespace JALREVEX.Plugins.ConnectionQuickConfigTabFeature {
     /// <param name="sender">sender control</param>
     /// <param name="e">event</param>
     private void button_mobilenetworksettings_write_Click(object sender, RoutedEventArgs e) {
-      GeneralMethods.CursorAnimation(CusorState.WaitCursor);
+      GeneralMethods.CursorAnimation(CusorState.Wait);
 
       try {
         // The write only runs for a device with IConfigCommLayersDevice. Other devices return
@@ -799,7 +799,7 @@ namespace JALREVEX.Plugins.ConnectionQuickConfigTabFeature {
       } catch (Exception exc) {
         myPlugin.Result(EnumLogLevel.ERROR, string.Empty, exc);
       } finally {
-        GeneralMethods.CursorAnimation(CusorState.DefaultCursor);
+        GeneralMethods.CursorAnimation(CusorState.Normal);
       }
     }
 
@@ -809,14 +809,14 @@ namespace JALREVEX.Plugins.ConnectionQuickConfigTabFeature {
     /// <param name="sender">sender control</param>
     /// <param name="e">event</param>
     private void button_mobilenetworksettings_read_Click(object sender, RoutedEventArgs e) {
-      GeneralMethods.CursorAnimation(CusorState.WaitCursor);
+      GeneralMethods.CursorAnimation(CusorState.Wait);
 
       try {
         this.ReadMobileNetworkSettings();
       } catch (Exception exc) {
         myPlugin.Result(EnumLogLevel.ERROR, string.Empty, exc);
       } finally {
-        GeneralMethods.CursorAnimation(CusorState.DefaultCursor);
+        GeneralMethods.CursorAnimation(CusorState.Normal);
       }
     }
 
@@ -895,7 +895,7 @@ namespace JALREVEX.Plugins.ConnectionQuickConfigTabFeature {
         try {
           // Only configuration files are listed. The profile entries are derived from their
           // subtypes below.
-          configFilesDevice.GetFileList(FileType.TYPE_CONF_FILE, out files);
+          configFilesDevice.GetFileList(FileType.SSL_COMPONENT, out files);
         } catch (Exception exc) {
           var resultMessage = ralsalioDevice.Name + " " + ralsalioDevice.SerialNumber + "; " + ConnectionQuickConfigResource.FAILED + ";";
           myPlugin.Result(EnumLogLevel.ERROR, resultMessage, exc);
@@ -973,7 +973,7 @@ namespace JALREVEX.Plugins.ConnectionQuickConfigTabFeature {
       // order as getSerialSettingsInGui.
       this.combobox_serialsettings_paritybit.SelectedIndex = (int)settings.parityBit;
       // Any type other than half duplex is shown as full duplex.
-      if (settings.communicationSystemType == SerialCommunicationSystemType.HALF_DUPLEX_SYSTEM) {
+      if (settings.communicationSystemType == SerialCommunicationSystemType.HALF_DUPLEX) {
         this.radiobutton_serialsettings_type_half.IsChecked = true;
       } else {
         this.radiobutton_serialsettings_type_full.IsChecked = true;
@@ -1046,10 +1046,10 @@ namespace JALREVEX.Plugins.ConnectionQuickConfigTabFeature {
 
       // When neither button is checked, full duplex is written.
       if (this.radiobutton_serialsettings_type_half.IsChecked == true) {
-        setup.communicationSystemType = SerialCommunicationSystemType.HALF_DUPLEX_SYSTEM;
+        setup.communicationSystemType = SerialCommunicationSystemType.HALF_DUPLEX;
       } else {
         // default
-        setup.communicationSystemType = SerialCommunicationSystemType.FULL_DUPLEX_SYSTEM;
+        setup.communicationSystemType = SerialCommunicationSystemType.FULL_DUPLEX;
       }
 
       return setup;
@@ -1058,7 +1058,7 @@ namespace JALREVEX.Plugins.ConnectionQuickConfigTabFeature {
 
     #region TLS Configuration region
     private void buttonBrowseTlsProfileFile_Click(object sender, RoutedEventArgs e) {
-      GeneralMethods.CursorAnimation(CusorState.WaitCursor);
+      GeneralMethods.CursorAnimation(CusorState.Wait);
 
       try {
         this.RemoveErrorTemplates();
@@ -1070,12 +1070,12 @@ namespace JALREVEX.Plugins.ConnectionQuickConfigTabFeature {
       } catch (Exception exception) {
         myPlugin.LogFormattedResult(null, null, exception);
       } finally {
-        GeneralMethods.CursorAnimation(CusorState.DefaultCursor);
+        GeneralMethods.CursorAnimation(CusorState.Normal);
       }
     }
 
     private void buttonUploadTlsProfile_Click(object sender, RoutedEventArgs e) {
-      GeneralMethods.CursorAnimation(CusorState.WaitCursor);
+      GeneralMethods.CursorAnimation(CusorState.Wait);
 
       try {
         // Validation marks every missing field before returning, so all errors show at once.
@@ -1087,12 +1087,12 @@ namespace JALREVEX.Plugins.ConnectionQuickConfigTabFeature {
       } catch (Exception exception) {
         myPlugin.LogFormattedResult(null, null, exception);
       } finally {
-        GeneralMethods.CursorAnimation(CusorState.DefaultCursor);
+        GeneralMethods.CursorAnimation(CusorState.Normal);
       }
     }
 
     private void buttonBrowseTerminalCertificateFile_Click(object sender, RoutedEventArgs e) {
-      GeneralMethods.CursorAnimation(CusorState.WaitCursor);
+      GeneralMethods.CursorAnimation(CusorState.Wait);
 
       try {
         this.RemoveErrorTemplates();
@@ -1102,12 +1102,12 @@ namespace JALREVEX.Plugins.ConnectionQuickConfigTabFeature {
       } catch (Exception exception) {
         myPlugin.LogFormattedResult(null, null, exception);
       } finally {
-        GeneralMethods.CursorAnimation(CusorState.DefaultCursor);
+        GeneralMethods.CursorAnimation(CusorState.Normal);
       }
     }
 
     private void buttonBrowsePeerCertificateAuthorityFile_Click(object sender, RoutedEventArgs e) {
-      GeneralMethods.CursorAnimation(CusorState.WaitCursor);
+      GeneralMethods.CursorAnimation(CusorState.Wait);
 
       try {
         this.RemoveErrorTemplates();
@@ -1117,12 +1117,12 @@ namespace JALREVEX.Plugins.ConnectionQuickConfigTabFeature {
       } catch (Exception exception) {
         myPlugin.LogFormattedResult(null, null, exception);
       } finally {
-        GeneralMethods.CursorAnimation(CusorState.DefaultCursor);
+        GeneralMethods.CursorAnimation(CusorState.Normal);
       }
     }
 
     private void buttonUploadLegacyTlsFiles_Click(object sender, RoutedEventArgs e) {
-      GeneralMethods.CursorAnimation(CusorState.WaitCursor);
+      GeneralMethods.CursorAnimation(CusorState.Wait);
 
       try {
         if (!this.ValidateLegacyTlsFilesUI()) {
@@ -1132,12 +1132,12 @@ namespace JALREVEX.Plugins.ConnectionQuickConfigTabFeature {
       } catch (Exception exception) {
         myPlugin.LogFormattedResult(null, null, exception);
       } finally {
-        GeneralMethods.CursorAnimation(CusorState.DefaultCursor);
+        GeneralMethods.CursorAnimation(CusorState.Normal);
       }
     }
 
     private void buttonEnableTls_Click(object sender, RoutedEventArgs e) {
-      GeneralMethods.CursorAnimation(CusorState.WaitCursor);
+      GeneralMethods.CursorAnimation(CusorState.Wait);
 
       try {
         if (!this.ValidateRequestedTlsPortUI()) {
@@ -1153,12 +1153,12 @@ namespace JALREVEX.Plugins.ConnectionQuickConfigTabFeature {
       } catch (Exception exception) {
         myPlugin.LogFormattedResult(null, null, exception);
       } finally {
-        GeneralMethods.CursorAnimation(CusorState.DefaultCursor);
+        GeneralMethods.CursorAnimation(CusorState.Normal);
       }
     }
 
     private void buttonDisableTcp_Click(object sender, RoutedEventArgs e) {
-      GeneralMethods.CursorAnimation(CusorState.WaitCursor);
+      GeneralMethods.CursorAnimation(CusorState.Wait);
 
       try {
         // This check repeats the button binding, so a disabled state from SetTlsConfiguration also
@@ -1174,12 +1174,12 @@ namespace JALREVEX.Plugins.ConnectionQuickConfigTabFeature {
       } catch (Exception exception) {
         myPlugin.LogFormattedResult(null, null, exception);
       } finally {
-        GeneralMethods.CursorAnimation(CusorState.DefaultCursor);
+        GeneralMethods.CursorAnimation(CusorState.Normal);
       }
     }
 
     private void buttonEnableTcp_Click(object sender, RoutedEventArgs e) {
-      GeneralMethods.CursorAnimation(CusorState.WaitCursor);
+      GeneralMethods.CursorAnimation(CusorState.Wait);
 
       try {
         TlsConfiguration.EnableTcp(myPlugin, myDataContext, true, out string message);
@@ -1190,12 +1190,12 @@ namespace JALREVEX.Plugins.ConnectionQuickConfigTabFeature {
       } catch (Exception exception) {
         myPlugin.LogFormattedResult(null, null, exception);
       } finally {
-        GeneralMethods.CursorAnimation(CusorState.DefaultCursor);
+        GeneralMethods.CursorAnimation(CusorState.Normal);
       }
     }
 
     private void ButtonBrowseTlsConnectTerminalAuthorityPath_Click(object sender, RoutedEventArgs e) {
-      GeneralMethods.CursorAnimation(CusorState.WaitCursor);
+      GeneralMethods.CursorAnimation(CusorState.Wait);
 
       try {
         this.RemoveErrorTemplates();
@@ -1208,12 +1208,12 @@ namespace JALREVEX.Plugins.ConnectionQuickConfigTabFeature {
       } catch (Exception exception) {
         myPlugin.LogFormattedResult(null, "BROWSE_TERMINAL_AUTHORITY", exception);
       } finally {
-        GeneralMethods.CursorAnimation(CusorState.DefaultCursor);
+        GeneralMethods.CursorAnimation(CusorState.Normal);
       }
     }
 
     private void ButtonBrowseTlsConnectClientCertificatePath_Click(object sender, RoutedEventArgs e) {
-      GeneralMethods.CursorAnimation(CusorState.WaitCursor);
+      GeneralMethods.CursorAnimation(CusorState.Wait);
 
       try {
         this.RemoveErrorTemplates();
@@ -1226,12 +1226,12 @@ namespace JALREVEX.Plugins.ConnectionQuickConfigTabFeature {
       } catch (Exception exception) {
         myPlugin.LogFormattedResult(null, "BROWSE_CLIENT_CERTIFICATE", exception);
       } finally {
-        GeneralMethods.CursorAnimation(CusorState.DefaultCursor);
+        GeneralMethods.CursorAnimation(CusorState.Normal);
       }
     }
 
     private void ButtonUploadTlsProfile_Click(object sender, RoutedEventArgs e) {
-      GeneralMethods.CursorAnimation(CusorState.WaitCursor);
+      GeneralMethods.CursorAnimation(CusorState.Wait);
 
       try {
         if (!this.ValidateTlsProfileUI()) {
@@ -1243,7 +1243,7 @@ namespace JALREVEX.Plugins.ConnectionQuickConfigTabFeature {
       } catch (Exception exception) {
         myPlugin.LogFormattedResult(null, null, exception);
       } finally {
-        GeneralMethods.CursorAnimation(CusorState.DefaultCursor);
+        GeneralMethods.CursorAnimation(CusorState.Normal);
       }
     }
 
@@ -1371,9 +1371,8 @@ namespace JALREVEX.Plugins.ConnectionQuickConfigTabFeature {
     /// 	<c>true</c> if this instance can process the specified ralsalio device; otherwise, <c>false</c>.
     /// </returns>
     public bool CanProcess(RalsalioDevice ralsalioDevice) {
-      // A device with IConfigCommLayersDevice is refused on a Vcom link. An ILegacyDevice is
-      // accepted on any link.
-      if (ralsalioDevice is IConfigCommLayersDevice && ralsalioDevice.ConnectionLink != EnumConnectionLink.Vcom) {
+      // A device with IConfigCommLayersDevice or an ILegacyDevice is accepted.
+      if (ralsalioDevice is IConfigCommLayersDevice) {
         return true;
       }
 

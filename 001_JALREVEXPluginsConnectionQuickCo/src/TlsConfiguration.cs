@@ -151,7 +151,7 @@ namespace JALREVEX.Plugins.ConnectionQuickConfigTabFeature
                     Passphrase = terminalPass,
                 };
 
-                ConnectionParameters connectParams = new ConnectionParameters()
+                ConnectionQuickConfigPlugin.ConnectionParameters connectParams = new ConnectionQuickConfigPlugin.ConnectionParameters()
                 {
                     TerminalCaPath = data.TlsConnectTerminalCaPath,
                     ClientCertPath = data.TlsConnectClientCertificatePath,

@@ -158,28 +158,7 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
         /// </summary>
         private void UpdateBooleanValues(string value)
         {
-            // The 128 and 256 bit PK keys both use the DESFire inputs and need a validity date.
-            if (value == mResourceManager.GetString(CryptographicKeyType.KEY_A_128BIT_PK.ToString())||
-                value == mResourceManager.GetString(CryptographicKeyType.KEY_A_256BIT_PK.ToString()))
-            {
-                IsDESFire = true;
-                IsL1Key = false;
-                IsDateRequired = true;
-            }
-            else if(value == mResourceManager.GetString(CryptographicKeyType.LEPTON_HEADER_ENC_KEY.ToString()))
-            {
-                IsDESFire = false;
-                IsL1Key = true;
-                IsDateRequired = false;
-            }
-            else if(value == mResourceManager.GetString(CryptographicKeyType.FRAM_ENCRYPTION_KEY.ToString()) ||
-                    value == mResourceManager.GetString(CryptographicKeyType.APP_DATA_ENCRYPTION_KEY.ToString()))
-            {
-                IsDESFire = false;
-                IsL1Key = false;
-                IsDateRequired = false;
-            }
-            else if(value == mResourceManager.GetString(AesKeyId.CARD_DATA_KEY.ToString()))
+            if(value == mResourceManager.GetString(AesKeyId.CARD_DATA_KEY.ToString()))
             {
                 IsDESFire = true;
                 IsL1Key = false;

@@ -60,18 +60,18 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
         /// </summary>
         internal void Result(EnumLogLevel level, string data, Exception ex = null)
         {
-            if (level == EnumLogLevel.LOG_LEVEL_ERROR && ex != null)
+            if (level == EnumLogLevel.ERROR && ex != null)
             {
                 // With stack traces enabled the message and trace are joined into one text entry;
                 // otherwise the exception object goes to the host with empty data.
                 if (isStackTraceLogged)
                 {
                     // Logging stacktrace of an exception.
-                    PluginHost.Log(EnumLogLevel.LOG_LEVEL_ERROR, ex.Message + "\n" + ex.StackTrace);
+                    PluginHost.Log(EnumLogLevel.ERROR, ex.Message + "\n" + ex.StackTrace);
                 }
                 else
                 {
-                    PluginHost.Log(EnumLogLevel.LOG_LEVEL_ERROR, data: string.Empty, ex: ex);
+                    PluginHost.Log(EnumLogLevel.ERROR, data: string.Empty, ex: ex);
                 }
             }
 

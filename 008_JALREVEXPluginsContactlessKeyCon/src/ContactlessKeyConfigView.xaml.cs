@@ -1106,7 +1106,7 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
 
         private void button_GenerateKeys_Click(object sender, RoutedEventArgs e)
         {
-            GeneralMethods.CursorAnimation(JALREVEX.Common.CusorState.BUSY);
+            GeneralMethods.CursorAnimation(JALREVEX.Common.CusorState.Wait);
             try
             {
                 // Error styling from a previous attempt is removed before validating again, so
@@ -1187,7 +1187,7 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
             {
                 // The cursor is reset in finally, so the early validation returns do not leave it
                 // busy.
-                JALREVEX.Common.GeneralMethods.CursorAnimation(JALREVEX.Common.CusorState.NORMAL);
+                JALREVEX.Common.GeneralMethods.CursorAnimation(JALREVEX.Common.CusorState.Normal);
             }
         }
 
@@ -1459,7 +1459,7 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
             catch (Exception exception)
             {
                 String errorMsg = ContactlessKeyConfigResource.ERRMSG_FILE_WRITE_FAILED;
-                mCryptoManager.LogMessage(EnumLogLevel.Error, errorMsg, exception);
+                mCryptoManager.LogMessage(EnumLogLevel.ERROR, errorMsg, exception);
                 // A write failure is logged with the exception and shown to the user. The caller
                 // then returns false, which skips any device load.
                 MessageBox.Show(ContactlessKeyConfigResource.ERRMSG_FILE_WRITE_FAILED, ContactlessKeyConfigResource.MESSAGEBOX_HEADER, MessageBoxButton.OK, MessageBoxImage.Information);
@@ -1545,7 +1545,7 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
                         }
                         // The combined mode logs and shows a success message different from the
                         // device-only and file-only ones.
-                        mCryptoManager.LogMessage(EnumLogLevel.Information, ContactlessKeyConfigResource.KEY_LOAD_SUCCESSFUL, null);
+                        mCryptoManager.LogMessage(EnumLogLevel.INFO, ContactlessKeyConfigResource.KEY_LOAD_SUCCESSFUL, null);
                         MessageBox.Show(ContactlessKeyConfigResource.KEY_LOAD_SUCCESSFUL, ContactlessKeyConfigResource.MESSAGEBOX_HEADER, MessageBoxButton.OK, MessageBoxImage.Information);
                         return true;
                     }
@@ -1557,7 +1557,7 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
                             if (SaveDESFire3DESKeysToFile(saveFileDiologue.FileName, DESFire3DESKeyEntity))
                             {
                                 // The file-only branch logs one resource string and shows another.
-                                mCryptoManager.LogMessage(EnumLogLevel.Information, ContactlessKeyConfigResource.SUCCESS_KEYLOADED_TO_FILE, null);
+                                mCryptoManager.LogMessage(EnumLogLevel.INFO, ContactlessKeyConfigResource.SUCCESS_KEYLOADED_TO_FILE, null);
                                 MessageBox.Show(ContactlessKeyConfigResource.FILE_WRITE_SUCCESSFUL, ContactlessKeyConfigResource.MESSAGEBOX_HEADER, MessageBoxButton.OK, MessageBoxImage.Information);
                                 return true;
                             }
@@ -1574,7 +1574,7 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
                         // Device-only loading skips the save dialog entirely.
                         if (mCryptoManager.LoadDESFire3DESKeysToTerminal(DESFire3DESKeyEntity.SelectedStartDate, DESFire3DESKeyEntity.Version, DESFire3DESKeyEntity.Duration, crypto_device, DESFire3DESKeyEntity.PICC_MasterKey, DESFire3DESKeyEntity.APP_MasterKey, DESFire3DESKeyEntity.APP_ReadKey))
                         {
-                            mCryptoManager.LogMessage(EnumLogLevel.Information, ContactlessKeyConfigResource.KEY_LOAD_SUCCESSFUL_DEVICE, null);
+                            mCryptoManager.LogMessage(EnumLogLevel.INFO, ContactlessKeyConfigResource.KEY_LOAD_SUCCESSFUL_DEVICE, null);
                             MessageBox.Show(ContactlessKeyConfigResource.KEY_LOAD_SUCCESSFUL_DEVICE, ContactlessKeyConfigResource.MESSAGEBOX_HEADER, MessageBoxButton.OK, MessageBoxImage.Information);
                             return true;
                         }
@@ -1586,7 +1586,7 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
             {
                 // Any exception from reading, deriving, saving or loading ends up here and is
                 // reported as a key generation failure.
-                mCryptoManager.LogMessage(EnumLogLevel.Error, ContactlessKeyConfigResource.ERRMSG_KEY_GENERATION_FAILED, e);
+                mCryptoManager.LogMessage(EnumLogLevel.ERROR, ContactlessKeyConfigResource.ERRMSG_KEY_GENERATION_FAILED, e);
                 MessageBox.Show(ContactlessKeyConfigResource.ERRMSG_KEY_GENERATION_FAILED, ContactlessKeyConfigResource.MESSAGEBOX_HEADER, MessageBoxButton.OK, MessageBoxImage.Hand);
             }
             // Reached when key retrieval fails, when neither target is ticked, or after an
@@ -1617,7 +1617,7 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
             catch (Exception exception)
             {
                 String errorMsg = ContactlessKeyConfigResource.ERRMSG_FILE_WRITE_FAILED;
-                mCryptoManager.LogMessage(EnumLogLevel.Error, errorMsg, exception);
+                mCryptoManager.LogMessage(EnumLogLevel.ERROR, errorMsg, exception);
                 MessageBox.Show(ContactlessKeyConfigResource.ERRMSG_FILE_WRITE_FAILED, ContactlessKeyConfigResource.MESSAGEBOX_HEADER, MessageBoxButton.OK, MessageBoxImage.Information);
                 return false;
             }
@@ -1678,7 +1678,7 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
                         {
                             return false;
                         }
-                        mCryptoManager.LogMessage(EnumLogLevel.Information, ContactlessKeyConfigResource.KEY_LOAD_SUCCESSFUL, null);
+                        mCryptoManager.LogMessage(EnumLogLevel.INFO, ContactlessKeyConfigResource.KEY_LOAD_SUCCESSFUL, null);
                         MessageBox.Show(ContactlessKeyConfigResource.KEY_LOAD_SUCCESSFUL, ContactlessKeyConfigResource.MESSAGEBOX_HEADER, MessageBoxButton.OK, MessageBoxImage.Information);
                         return true;
                     }
@@ -1689,7 +1689,7 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
                         {
                             if (SaveDESFireAESKeysToFile(saveFileDiologue.FileName, DESFireAESKeyEntity))
                             {
-                                mCryptoManager.LogMessage(EnumLogLevel.Information, ContactlessKeyConfigResource.SUCCESS_KEYLOADED_TO_FILE, null);
+                                mCryptoManager.LogMessage(EnumLogLevel.INFO, ContactlessKeyConfigResource.SUCCESS_KEYLOADED_TO_FILE, null);
                                 MessageBox.Show(ContactlessKeyConfigResource.FILE_WRITE_SUCCESSFUL, ContactlessKeyConfigResource.MESSAGEBOX_HEADER, MessageBoxButton.OK, MessageBoxImage.Information);
                                 return true;
                             }
@@ -1705,7 +1705,7 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
                     {
                         if (mCryptoManager.LoadDESFireAESKeysToTerminal(DESFireAESKeyEntity.SelectedStartDate, DESFireAESKeyEntity.Version, DESFireAESKeyEntity.Duration, crypto_device, DESFireAESKeyEntity.PICC_MasterKey, DESFireAESKeyEntity.APP_MasterKey, DESFireAESKeyEntity.APP_ReadKey))
                         {
-                            mCryptoManager.LogMessage(EnumLogLevel.Information, ContactlessKeyConfigResource.KEY_LOAD_SUCCESSFUL_DEVICE, null);
+                            mCryptoManager.LogMessage(EnumLogLevel.INFO, ContactlessKeyConfigResource.KEY_LOAD_SUCCESSFUL_DEVICE, null);
                             MessageBox.Show(ContactlessKeyConfigResource.KEY_LOAD_SUCCESSFUL_DEVICE, ContactlessKeyConfigResource.MESSAGEBOX_HEADER, MessageBoxButton.OK, MessageBoxImage.Information);
                             return true;
                         }
@@ -1715,7 +1715,7 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
             }
             catch (Exception e)
             {
-                mCryptoManager.LogMessage(EnumLogLevel.Error, ContactlessKeyConfigResource.ERRMSG_KEY_GENERATION_FAILED, e);
+                mCryptoManager.LogMessage(EnumLogLevel.ERROR, ContactlessKeyConfigResource.ERRMSG_KEY_GENERATION_FAILED, e);
                 MessageBox.Show(ContactlessKeyConfigResource.ERRMSG_KEY_GENERATION_FAILED, ContactlessKeyConfigResource.MESSAGEBOX_HEADER, MessageBoxButton.OK, MessageBoxImage.Hand);
             }
 
@@ -1760,14 +1760,14 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
                         return false;
                     }
 
-                    mCryptoManager.LogMessage(EnumLogLevel.Information, ContactlessKeyConfigResource.KEY_LOAD_SUCCESSFUL_DEVICE, null);
+                    mCryptoManager.LogMessage(EnumLogLevel.INFO, ContactlessKeyConfigResource.KEY_LOAD_SUCCESSFUL_DEVICE, null);
                     MessageBox.Show(ContactlessKeyConfigResource.KEY_LOAD_SUCCESSFUL_DEVICE, ContactlessKeyConfigResource.MESSAGEBOX_HEADER, MessageBoxButton.OK, MessageBoxImage.Information);
                     return true;
                 }
             }
             catch (Exception e)
             {
-                mCryptoManager.LogMessage(EnumLogLevel.Error, ContactlessKeyConfigResource.ERRMSG_KEY_GENERATION_FAILED, e);
+                mCryptoManager.LogMessage(EnumLogLevel.ERROR, ContactlessKeyConfigResource.ERRMSG_KEY_GENERATION_FAILED, e);
                 MessageBox.Show(ContactlessKeyConfigResource.ERRMSG_KEY_GENERATION_FAILED, ContactlessKeyConfigResource.MESSAGEBOX_HEADER, MessageBoxButton.OK, MessageBoxImage.Hand);
             }
             return false;
@@ -1794,7 +1794,7 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
             catch (Exception exception)
             {
                 String errorMsg = ContactlessKeyConfigResource.ERRMSG_FILE_WRITE_FAILED;
-                mCryptoManager.LogMessage(EnumLogLevel.Error, errorMsg, exception);
+                mCryptoManager.LogMessage(EnumLogLevel.ERROR, errorMsg, exception);
                 MessageBox.Show(ContactlessKeyConfigResource.ERRMSG_FILE_WRITE_FAILED, ContactlessKeyConfigResource.MESSAGEBOX_HEADER, MessageBoxButton.OK, MessageBoxImage.Information);
                 return false;
             }
@@ -1857,7 +1857,7 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
                         {
                             return false;
                         }
-                        mCryptoManager.LogMessage(EnumLogLevel.Information, ContactlessKeyConfigResource.KEY_LOAD_SUCCESSFUL, null);
+                        mCryptoManager.LogMessage(EnumLogLevel.INFO, ContactlessKeyConfigResource.KEY_LOAD_SUCCESSFUL, null);
                         MessageBox.Show(ContactlessKeyConfigResource.KEY_LOAD_SUCCESSFUL, ContactlessKeyConfigResource.MESSAGEBOX_HEADER, MessageBoxButton.OK, MessageBoxImage.Information);
                         return true;
                     }
@@ -1868,7 +1868,7 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
                         {
                             if (SaveIClassKeysToFile(saveFileDiologue.FileName, Iclass_key_list))
                             {
-                                mCryptoManager.LogMessage(EnumLogLevel.Information, ContactlessKeyConfigResource.SUCCESS_KEYLOADED_TO_FILE, null);
+                                mCryptoManager.LogMessage(EnumLogLevel.INFO, ContactlessKeyConfigResource.SUCCESS_KEYLOADED_TO_FILE, null);
                                 MessageBox.Show(ContactlessKeyConfigResource.FILE_WRITE_SUCCESSFUL, ContactlessKeyConfigResource.MESSAGEBOX_HEADER, MessageBoxButton.OK, MessageBoxImage.Information);
                                 return true;
                             }
@@ -1884,7 +1884,7 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
                     {
                         if (mCryptoManager.LoadIClassKeysToTerminal(crypto_device, Iclass_key_list))
                         {
-                            mCryptoManager.LogMessage(EnumLogLevel.Information, ContactlessKeyConfigResource.KEY_LOAD_SUCCESSFUL_DEVICE, null);
+                            mCryptoManager.LogMessage(EnumLogLevel.INFO, ContactlessKeyConfigResource.KEY_LOAD_SUCCESSFUL_DEVICE, null);
                             MessageBox.Show(ContactlessKeyConfigResource.KEY_LOAD_SUCCESSFUL_DEVICE, ContactlessKeyConfigResource.MESSAGEBOX_HEADER, MessageBoxButton.OK, MessageBoxImage.Information);
                             return true;
                         }
@@ -1894,7 +1894,7 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
             }
             catch (Exception e)
             {
-                mCryptoManager.LogMessage(EnumLogLevel.Error, ContactlessKeyConfigResource.ERRMSG_KEY_GENERATION_FAILED, e);
+                mCryptoManager.LogMessage(EnumLogLevel.ERROR, ContactlessKeyConfigResource.ERRMSG_KEY_GENERATION_FAILED, e);
                 MessageBox.Show(ContactlessKeyConfigResource.ERRMSG_KEY_GENERATION_FAILED, ContactlessKeyConfigResource.MESSAGEBOX_HEADER, MessageBoxButton.OK, MessageBoxImage.Hand);
             }
             return false;
@@ -1920,7 +1920,7 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
             catch (Exception exception)
             {
                 String errorMsg = ContactlessKeyConfigResource.ERRMSG_FILE_WRITE_FAILED;
-                mCryptoManager.LogMessage(EnumLogLevel.Error, errorMsg, exception);
+                mCryptoManager.LogMessage(EnumLogLevel.ERROR, errorMsg, exception);
                 MessageBox.Show(ContactlessKeyConfigResource.ERRMSG_FILE_WRITE_FAILED, ContactlessKeyConfigResource.MESSAGEBOX_HEADER, MessageBoxButton.OK, MessageBoxImage.Information);
                 return false;
             }
@@ -1979,7 +1979,7 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
                         {
                             return false;
                         }
-                        mCryptoManager.LogMessage(EnumLogLevel.Information, ContactlessKeyConfigResource.KEY_LOAD_SUCCESSFUL, null);
+                        mCryptoManager.LogMessage(EnumLogLevel.INFO, ContactlessKeyConfigResource.KEY_LOAD_SUCCESSFUL, null);
                         MessageBox.Show(ContactlessKeyConfigResource.KEY_LOAD_SUCCESSFUL, ContactlessKeyConfigResource.MESSAGEBOX_HEADER, MessageBoxButton.OK, MessageBoxImage.Information);
                         return true;
                     }
@@ -1990,7 +1990,7 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
                         {
                             if (SaveMifareClassicKeysToFile(saveFileDiologue.FileName, Mifare_key_list))
                             {
-                                mCryptoManager.LogMessage(EnumLogLevel.Information, ContactlessKeyConfigResource.SUCCESS_KEYLOADED_TO_FILE, null);
+                                mCryptoManager.LogMessage(EnumLogLevel.INFO, ContactlessKeyConfigResource.SUCCESS_KEYLOADED_TO_FILE, null);
                                 MessageBox.Show(ContactlessKeyConfigResource.FILE_WRITE_SUCCESSFUL, ContactlessKeyConfigResource.MESSAGEBOX_HEADER, MessageBoxButton.OK, MessageBoxImage.Information);
                                 return true;
                             }
@@ -2006,7 +2006,7 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
                     {
                         if (mCryptoManager.LoadMifareClassicKeysToTerminal(crypto_device, Mifare_key_list))
                         {
-                            mCryptoManager.LogMessage(EnumLogLevel.Information, ContactlessKeyConfigResource.KEY_LOAD_SUCCESSFUL_DEVICE, null);
+                            mCryptoManager.LogMessage(EnumLogLevel.INFO, ContactlessKeyConfigResource.KEY_LOAD_SUCCESSFUL_DEVICE, null);
                             MessageBox.Show(ContactlessKeyConfigResource.KEY_LOAD_SUCCESSFUL_DEVICE, ContactlessKeyConfigResource.MESSAGEBOX_HEADER, MessageBoxButton.OK, MessageBoxImage.Information);
                             return true;
                         }
@@ -2016,7 +2016,7 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
             }
             catch (Exception e)
             {
-                mCryptoManager.LogMessage(EnumLogLevel.Error, ContactlessKeyConfigResource.ERRMSG_KEY_GENERATION_FAILED, e);
+                mCryptoManager.LogMessage(EnumLogLevel.ERROR, ContactlessKeyConfigResource.ERRMSG_KEY_GENERATION_FAILED, e);
                 MessageBox.Show(ContactlessKeyConfigResource.ERRMSG_KEY_GENERATION_FAILED, ContactlessKeyConfigResource.MESSAGEBOX_HEADER, MessageBoxButton.OK, MessageBoxImage.Hand);
             }
 
@@ -2075,7 +2075,7 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
                         {
                             return false;
                         }
-                        mCryptoManager.LogMessage(EnumLogLevel.Information, ContactlessKeyConfigResource.KEY_LOAD_SUCCESSFUL, null);
+                        mCryptoManager.LogMessage(EnumLogLevel.INFO, ContactlessKeyConfigResource.KEY_LOAD_SUCCESSFUL, null);
                         MessageBox.Show(ContactlessKeyConfigResource.KEY_LOAD_SUCCESSFUL, ContactlessKeyConfigResource.MESSAGEBOX_HEADER, MessageBoxButton.OK, MessageBoxImage.Information);
                         return true;
                     }
@@ -2086,7 +2086,7 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
                         {
                             if (SaveMifarePlusKeysToFile(saveFileDiologue.FileName, Mifare_key_list))
                             {
-                                mCryptoManager.LogMessage(EnumLogLevel.Information, ContactlessKeyConfigResource.SUCCESS_KEYLOADED_TO_FILE, null);
+                                mCryptoManager.LogMessage(EnumLogLevel.INFO, ContactlessKeyConfigResource.SUCCESS_KEYLOADED_TO_FILE, null);
                                 MessageBox.Show(ContactlessKeyConfigResource.FILE_WRITE_SUCCESSFUL, ContactlessKeyConfigResource.MESSAGEBOX_HEADER, MessageBoxButton.OK, MessageBoxImage.Information);
                                 return true;
                             }
@@ -2102,7 +2102,7 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
                     {
                         if (mCryptoManager.LoadMifarePlusKeysToTerminal(crypto_device, Mifare_key_list))
                         {
-                            mCryptoManager.LogMessage(EnumLogLevel.Information, ContactlessKeyConfigResource.KEY_LOAD_SUCCESSFUL_DEVICE, null);
+                            mCryptoManager.LogMessage(EnumLogLevel.INFO, ContactlessKeyConfigResource.KEY_LOAD_SUCCESSFUL_DEVICE, null);
                             MessageBox.Show(ContactlessKeyConfigResource.KEY_LOAD_SUCCESSFUL_DEVICE, ContactlessKeyConfigResource.MESSAGEBOX_HEADER, MessageBoxButton.OK, MessageBoxImage.Information);
                             return true;
                         }
@@ -2112,7 +2112,7 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
             }
             catch (Exception e)
             {
-                mCryptoManager.LogMessage(EnumLogLevel.Error, ContactlessKeyConfigResource.ERRMSG_KEY_GENERATION_FAILED, e);
+                mCryptoManager.LogMessage(EnumLogLevel.ERROR, ContactlessKeyConfigResource.ERRMSG_KEY_GENERATION_FAILED, e);
                 MessageBox.Show(ContactlessKeyConfigResource.ERRMSG_KEY_GENERATION_FAILED, ContactlessKeyConfigResource.MESSAGEBOX_HEADER, MessageBoxButton.OK, MessageBoxImage.Hand);
             }
 
@@ -2137,7 +2137,7 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
             catch (Exception exception)
             {
                 String errorMsg = ContactlessKeyConfigResource.ERRMSG_FILE_WRITE_FAILED;
-                mCryptoManager.LogMessage(EnumLogLevel.Error, errorMsg, exception);
+                mCryptoManager.LogMessage(EnumLogLevel.ERROR, errorMsg, exception);
                 MessageBox.Show(ContactlessKeyConfigResource.ERRMSG_FILE_WRITE_FAILED, ContactlessKeyConfigResource.MESSAGEBOX_HEADER, MessageBoxButton.OK, MessageBoxImage.Information);
                 return false;
             }
@@ -2199,7 +2199,7 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
                         {
                             return false;
                         }
-                        mCryptoManager.LogMessage(EnumLogLevel.Information, ContactlessKeyConfigResource.KEY_LOAD_SUCCESSFUL, null);
+                        mCryptoManager.LogMessage(EnumLogLevel.INFO, ContactlessKeyConfigResource.KEY_LOAD_SUCCESSFUL, null);
                         MessageBox.Show(ContactlessKeyConfigResource.KEY_LOAD_SUCCESSFUL, ContactlessKeyConfigResource.MESSAGEBOX_HEADER, MessageBoxButton.OK, MessageBoxImage.Information);
                         return true;
                     }
@@ -2210,7 +2210,7 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
                         {
                             if (SaveL1KeysToFile(saveFileDiologue.FileName, primaryKey, secondaryKey))
                             {
-                                mCryptoManager.LogMessage(EnumLogLevel.Information, ContactlessKeyConfigResource.SUCCESS_KEYLOADED_TO_FILE, null);
+                                mCryptoManager.LogMessage(EnumLogLevel.INFO, ContactlessKeyConfigResource.SUCCESS_KEYLOADED_TO_FILE, null);
                                 MessageBox.Show(ContactlessKeyConfigResource.FILE_WRITE_SUCCESSFUL, ContactlessKeyConfigResource.MESSAGEBOX_HEADER, MessageBoxButton.OK, MessageBoxImage.Information);
                                 return true;
                             }
@@ -2226,7 +2226,7 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
                     {
                         if (mCryptoManager.LoadL1ContactlessKeysToTerminal(crypto_device, primaryKey, secondaryKey))
                         {
-                            mCryptoManager.LogMessage(EnumLogLevel.Information, ContactlessKeyConfigResource.KEY_LOAD_SUCCESSFUL_DEVICE, null);
+                            mCryptoManager.LogMessage(EnumLogLevel.INFO, ContactlessKeyConfigResource.KEY_LOAD_SUCCESSFUL_DEVICE, null);
                             MessageBox.Show(ContactlessKeyConfigResource.KEY_LOAD_SUCCESSFUL_DEVICE, ContactlessKeyConfigResource.MESSAGEBOX_HEADER, MessageBoxButton.OK, MessageBoxImage.Information);
                             return true;
                         }
@@ -2236,7 +2236,7 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
             }
             catch (Exception e)
             {
-                mCryptoManager.LogMessage(EnumLogLevel.Error, ContactlessKeyConfigResource.ERRMSG_KEY_GENERATION_FAILED, e);
+                mCryptoManager.LogMessage(EnumLogLevel.ERROR, ContactlessKeyConfigResource.ERRMSG_KEY_GENERATION_FAILED, e);
                 MessageBox.Show(ContactlessKeyConfigResource.ERRMSG_KEY_GENERATION_FAILED, ContactlessKeyConfigResource.MESSAGEBOX_HEADER, MessageBoxButton.OK, MessageBoxImage.Hand);
             }
             return false;
@@ -2266,7 +2266,7 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
             catch (Exception exception)
             {
                 String errorMsg = ContactlessKeyConfigResource.ERRMSG_FILE_WRITE_FAILED;
-                mCryptoManager.LogMessage(EnumLogLevel.Error, errorMsg, exception);
+                mCryptoManager.LogMessage(EnumLogLevel.ERROR, errorMsg, exception);
                 MessageBox.Show(ContactlessKeyConfigResource.ERRMSG_FILE_WRITE_FAILED, ContactlessKeyConfigResource.MESSAGEBOX_HEADER, MessageBoxButton.OK, MessageBoxImage.Information);
                 return false;
             }
@@ -2299,7 +2299,7 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
                 // Logs the exception and shows the file-write failure message, matching the other
                 // save methods.
                 String errorMsg = ContactlessKeyConfigResource.ERRMSG_FILE_WRITE_FAILED;
-                mCryptoManager.LogMessage(EnumLogLevel.Error, errorMsg, exception);
+                mCryptoManager.LogMessage(EnumLogLevel.ERROR, errorMsg, exception);
                 MessageBox.Show(ContactlessKeyConfigResource.ERRMSG_FILE_WRITE_FAILED, ContactlessKeyConfigResource.MESSAGEBOX_HEADER, MessageBoxButton.OK, MessageBoxImage.Information);
                 return false;
             }
@@ -2326,7 +2326,7 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
             FileInfo keyRepoInfo = new FileInfo(fileFullName);
             if (String.IsNullOrEmpty(fileFullName) || !keyRepoInfo.Exists)
             {
-                mCryptoManager.LogMessage(EnumLogLevel.Error, ContactlessKeyConfigResource.ERRMSG_KEY_FILE_NOT_FOUND, null);
+                mCryptoManager.LogMessage(EnumLogLevel.ERROR, ContactlessKeyConfigResource.ERRMSG_KEY_FILE_NOT_FOUND, null);
                 return false;
             }
 
@@ -2345,7 +2345,7 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
                 {
                     // An empty file logs a key-count error and also shows a load failure message.
                     MessageBox.Show(ContactlessKeyConfigResource.ERRMSG_KEY_NOT_LOADED_FROM_FILE, ContactlessKeyConfigResource.MESSAGEBOX_HEADER, MessageBoxButton.OK, MessageBoxImage.Hand);
-                    mCryptoManager.LogMessage(EnumLogLevel.Error, ContactlessKeyConfigResource.ERRMSG_KEY_COUNT_NOT_CORRECT, null);
+                    mCryptoManager.LogMessage(EnumLogLevel.ERROR, ContactlessKeyConfigResource.ERRMSG_KEY_COUNT_NOT_CORRECT, null);
                     return false;
                 }
 
@@ -2354,7 +2354,7 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
                 if (entity == null || entity.AESKey == null)
                 {
                     MessageBox.Show(ContactlessKeyConfigResource.ERRMSG_KEY_NOT_LOADED_FROM_FILE, ContactlessKeyConfigResource.MESSAGEBOX_HEADER, MessageBoxButton.OK, MessageBoxImage.Hand);
-                    mCryptoManager.LogMessage(EnumLogLevel.Error, ContactlessKeyConfigResource.ERRMSG_KEY_COUNT_NOT_CORRECT, null);
+                    mCryptoManager.LogMessage(EnumLogLevel.ERROR, ContactlessKeyConfigResource.ERRMSG_KEY_COUNT_NOT_CORRECT, null);
                     return false;
                 }
 
@@ -2363,7 +2363,7 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
                 if (entity.AESKey.Length != 16)
                 {
                     MessageBox.Show(ContactlessKeyConfigResource.ERRMSG_KEY_NOT_LOADED_FROM_FILE, ContactlessKeyConfigResource.MESSAGEBOX_HEADER, MessageBoxButton.OK, MessageBoxImage.Hand);
-                    mCryptoManager.LogMessage(EnumLogLevel.Error, ContactlessKeyConfigResource.ERRMSG_KEY_COUNT_NOT_CORRECT, new Exception(ContactlessKeyConfigResource.ERRMSG_KEY_NOT_LOADED_FROM_FILE));
+                    mCryptoManager.LogMessage(EnumLogLevel.ERROR, ContactlessKeyConfigResource.ERRMSG_KEY_COUNT_NOT_CORRECT, new Exception(ContactlessKeyConfigResource.ERRMSG_KEY_NOT_LOADED_FROM_FILE));
                     return false;
                 }
             }
@@ -2373,7 +2373,7 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
                 // returns it stays the default-constructed entity, so callers must rely on the
                 // return value, not the entity.
                 entity = null;
-                mCryptoManager.LogMessage(EnumLogLevel.Error, ContactlessKeyConfigResource.ERRMSG_FILE_COULD_NOT_BE_READ, exception);
+                mCryptoManager.LogMessage(EnumLogLevel.ERROR, ContactlessKeyConfigResource.ERRMSG_FILE_COULD_NOT_BE_READ, exception);
                 MessageBox.Show(ContactlessKeyConfigResource.ERRMSG_FILE_COULD_NOT_BE_READ, ContactlessKeyConfigResource.MESSAGEBOX_HEADER, MessageBoxButton.OK, MessageBoxImage.Hand);
                 return false;
             }
@@ -2395,7 +2395,7 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
         /// Handles single AES-128 keys tagged by an identifier. The default UNDEFINED cannot reach
         /// the terminal, because only CARD_DATA_KEY passes the check below.
         /// </summary>
-        private bool GenerateAES128Keys(JALREVEX.Interfaces.AesKeyId id = JALREVEX.Interfaces.AesKeyId.UNDEFINED)
+        private bool GenerateAES128Keys(AesKeyId id = AesKeyId.UNDEFINED)
         {
             try
             {
@@ -2469,7 +2469,7 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
                         {
                             return false;
                         }
-                        mCryptoManager.LogMessage(EnumLogLevel.Information, ContactlessKeyConfigResource.KEY_LOAD_SUCCESSFUL, null);
+                        mCryptoManager.LogMessage(EnumLogLevel.INFO, ContactlessKeyConfigResource.KEY_LOAD_SUCCESSFUL, null);
                         MessageBox.Show(ContactlessKeyConfigResource.KEY_LOAD_SUCCESSFUL, ContactlessKeyConfigResource.MESSAGEBOX_HEADER, MessageBoxButton.OK, MessageBoxImage.Information);
                         return true;
                     }
@@ -2480,7 +2480,7 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
                         {
                             if (SaveAESKeysToFile(saveFileDiologue.FileName, aesKeyEntity))
                             {
-                                mCryptoManager.LogMessage(EnumLogLevel.Information, ContactlessKeyConfigResource.SUCCESS_KEYLOADED_TO_FILE, null);
+                                mCryptoManager.LogMessage(EnumLogLevel.INFO, ContactlessKeyConfigResource.SUCCESS_KEYLOADED_TO_FILE, null);
                                 MessageBox.Show(ContactlessKeyConfigResource.FILE_WRITE_SUCCESSFUL, ContactlessKeyConfigResource.MESSAGEBOX_HEADER, MessageBoxButton.OK, MessageBoxImage.Information);
                                 return true;
                             }
@@ -2507,7 +2507,7 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
 
                         if (mCryptoManager.LoadAESKeysToTerminal(aesKeyEntity.SelectedStartDate, aesKeyEntity.Version, aesKeyEntity.Duration, crypto_device, CardDataKey))
                         {
-                            mCryptoManager.LogMessage(EnumLogLevel.Information, ContactlessKeyConfigResource.KEY_LOAD_SUCCESSFUL_DEVICE, null);
+                            mCryptoManager.LogMessage(EnumLogLevel.INFO, ContactlessKeyConfigResource.KEY_LOAD_SUCCESSFUL_DEVICE, null);
                             MessageBox.Show(ContactlessKeyConfigResource.KEY_LOAD_SUCCESSFUL_DEVICE, ContactlessKeyConfigResource.MESSAGEBOX_HEADER, MessageBoxButton.OK, MessageBoxImage.Information);
                             return true;
                         }
@@ -2517,7 +2517,7 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
             }
             catch (Exception e)
             {
-                mCryptoManager.LogMessage(EnumLogLevel.Error, ContactlessKeyConfigResource.ERRMSG_KEY_GENERATION_FAILED, e);
+                mCryptoManager.LogMessage(EnumLogLevel.ERROR, ContactlessKeyConfigResource.ERRMSG_KEY_GENERATION_FAILED, e);
                 MessageBox.Show(ContactlessKeyConfigResource.ERRMSG_KEY_GENERATION_FAILED, ContactlessKeyConfigResource.MESSAGEBOX_HEADER, MessageBoxButton.OK, MessageBoxImage.Hand);
             }
 

@@ -126,10 +126,9 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
 
         public bool CanProcess(RalsalioDevice ralsalioDevice)
         {
-            // The tab handles a device only if it supports the crypto interface, does not get its
-            // certificates from the operator database, and is not a border control device.
-            return ralsalioDevice is ICryptoDevice &&
-                   ralsalioDevice.CertificateSource != CertificateSource.OperatorDatabase
+            // The tab handles a device only if it supports the crypto interface and is not a
+            // border control device.
+            return ralsalioDevice is ICryptoDevice
                    && !ralsalioDevice.IsBorderControlDevice;
         }
 
@@ -195,7 +194,7 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
                         mResourceManager.GetString("MESSAGEBOX_HEADER"), MessageBoxButton.OK, MessageBoxImage.Error);
                     LogMessage(EnumLogLevel.WARN, dev,
                         mResourceManager.GetString("ERRMSG_WRONG_KEY_LENGTH"),
-                        new Exception(mResourceManager.GetString("WRONG_KEY_LENGTH")));
+                        new Exception(mResourceManager.GetString("ERRMSG_WRONG_KEY_LENGTH")));
                 }
 
                 return mKeyManager.GetDESFire3DESKeysConfig(passPhrase, out entity);
@@ -219,7 +218,7 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
             if (!mKeyManager.IsDESFireConfigurable(mContactlessKeyConfigPlugin.PluginHost))
             {
                 MessageBox.Show(mResourceManager.GetString("ERRMSG_NOTCOMPATIBLEDEVICE"),
-                    mResourceManager.GetString("MESSAGE_HEADER"), MessageBoxButton.OK, MessageBoxImage.Error);
+                    mResourceManager.GetString("MESSAGEBOX_HEADER"), MessageBoxButton.OK, MessageBoxImage.Error);
                 LogMessage(EnumLogLevel.WARN, mResourceManager.GetString("ERRMSG_NOTCOMPATIBLEDEVICE"), null);
                 return false;
             }
@@ -248,8 +247,8 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
                 var key_list = new List<DESFireKey>();
                 var desfire1 = new DESFireKey
                 {
-                    cipherAlgo = ContactlessCipherAlgo._3DES,
-                    keyId = DESFireKeyId.PICC_MasterKey,
+                    cipherAlgo = ContactlessCipherAlgo.LEGACY3DES,
+                    keyId = DESFireKeyId.PICC_MASTER_KEY,
                     keyValue = DESFIRE_3DES_PICC_MASTERKEY,
                     version = version,
                     startValidityDate = date.ToString("yyyyMMdd'T'HHmmss"),
@@ -258,8 +257,8 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
                 key_list.Add(desfire1);
                 var desfire2 = new DESFireKey
                 {
-                    cipherAlgo = ContactlessCipherAlgo._3DES,
-                    keyId = DESFireKeyId.App_MasterKey,
+                    cipherAlgo = ContactlessCipherAlgo.LEGACY3DES,
+                    keyId = DESFireKeyId.APP_KEY_0,
                     keyValue = DESFIRE_3DES_APP_MASTERKEY,
                     version = version,
                     startValidityDate = date.ToString("yyyyMMdd'T'HHmmss"),
@@ -268,8 +267,8 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
                 key_list.Add(desfire2);
                 var desfire3 = new DESFireKey
                 {
-                    cipherAlgo = ContactlessCipherAlgo._3DES,
-                    keyId = DESFireKeyId.App_ReadKey,
+                    cipherAlgo = ContactlessCipherAlgo.LEGACY3DES,
+                    keyId = DESFireKeyId.APP_KEY_1,
                     keyValue = DESFIRE_3DES_APP_READKEY,
                     version = version,
                     startValidityDate = date.ToString("yyyyMMdd'T'HHmmss"),
@@ -304,11 +303,11 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
             {
                 if (!mKeyManager.GetDESFireAESKeysConfig(passPhrase, out entity))
                 {
-                    MessageBox.Show(mResourceManager.GetString("WRONG_KEY_LENGTH"),
+                    MessageBox.Show(mResourceManager.GetString("ERRMSG_WRONG_KEY_LENGTH"),
                                 mResourceManager.GetString("MESSAGEBOX_HEADER"), MessageBoxButton.OK, MessageBoxImage.Error);
                     LogMessage(EnumLogLevel.WARN, dev,
-                        mResourceManager.GetString("WRONG_KEY_LENGTH"),
-                        new Exception(mResourceManager.GetString("WRONG_KEY_LENGTH")));
+                        mResourceManager.GetString("ERRMSG_WRONG_KEY_LENGTH"),
+                        new Exception(mResourceManager.GetString("ERRMSG_WRONG_KEY_LENGTH")));
                 }
                 entity.APP_MasterKey = DESFIRE_AES_APP_MASTERKEY;
                 entity.APP_ReadKey = DESFIRE_AES_APP_READKEY;
@@ -319,9 +318,9 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
             }
             catch (Exception ex)
             {
-                string msg = mResourceManager.GetString("ERROR_KEYGENERATION");
+                string msg = mResourceManager.GetString("ERRMSG_KEYGENERATION");
                 LogMessage(EnumLogLevel.WARN, dev, msg, ex);
-                MessageBox.Show(mResourceManager.GetString("ERROR_KEYGENERATION"),
+                MessageBox.Show(mResourceManager.GetString("ERRMSG_KEYGENERATION"),
                     mResourceManager.GetString("MESSAGEBOX_HEADER"), MessageBoxButton.OK, MessageBoxImage.Error);
                 return false;
             }
@@ -336,7 +335,7 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
             if (DESFIRE_AES_PICC_MASTERKEY.Length != 16 || DESFIRE_AES_APP_MASTERKEY.Length != 16 ||
                 DESFIRE_AES_APP_READKEY.Length != 16)
             {
-                LogMessage(EnumLogLevel.WARN, mResourceManager.GetString("WRONG_KEY_LENGTH"), null);
+                LogMessage(EnumLogLevel.WARN, mResourceManager.GetString("ERRMSG_WRONG_KEY_LENGTH"), null);
                 return false;
             }
 
@@ -348,8 +347,8 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
                 // loader, but with the AES algorithm.
                 var desfire1 = new DESFireKey
                 {
-                    cipherAlgo = ContactlessCipherAlgo.AES,
-                    keyId = DESFireKeyId.PICC_MasterKey,
+                    cipherAlgo = ContactlessCipherAlgo.AES128,
+                    keyId = DESFireKeyId.PICC_MASTER_KEY,
                     keyValue = DESFIRE_AES_PICC_MASTERKEY,
                     version = version,
                     startValidityDate = date.ToString("yyyyMMdd'T'HHmmss"),
@@ -358,8 +357,8 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
                 key_list.Add(desfire1);
                 var desfire2 = new DESFireKey
                 {
-                    cipherAlgo = ContactlessCipherAlgo.AES,
-                    keyId = DESFireKeyId.App_MasterKey,
+                    cipherAlgo = ContactlessCipherAlgo.AES128,
+                    keyId = DESFireKeyId.APP_KEY_0,
                     keyValue = DESFIRE_AES_APP_MASTERKEY,
                     version = version,
                     startValidityDate = date.ToString("yyyyMMdd'T'HHmmss"),
@@ -368,8 +367,8 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
                 key_list.Add(desfire2);
                 var desfire3 = new DESFireKey
                 {
-                    cipherAlgo = ContactlessCipherAlgo.AES,
-                    keyId = DESFireKeyId.App_ReadKey,
+                    cipherAlgo = ContactlessCipherAlgo.AES128,
+                    keyId = DESFireKeyId.APP_KEY_1,
                     keyValue = DESFIRE_AES_APP_READKEY,
                     version = version,
                     startValidityDate = date.ToString("yyyyMMdd'T'HHmmss"),
@@ -416,8 +415,8 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
                 // loaders, so a duration of 0 means no end date.
                 var ENCKey = new SeosKey
                 {
-                    CipherAlgo = ContactlessCipherAlgo.AES,
-                    KeyId = SeosKeyId.ENC,
+                    CipherAlgo = ContactlessCipherAlgo.AES128,
+                    KeyId = SeosKeyId.ENC_SEOSKey,
                     KeyValue = ENC_SEOSKey,
                     StartValidityDate = date.ToString("yyyyMMdd'T'HHmmss"),
                     EndValidityDate = (duration == 0) ? "" : date.AddDays(duration).ToString("yyyyMMdd'T'HHmmss")
@@ -425,8 +424,8 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
                 key_list.Add(ENCKey);
                 var MACKey = new SeosKey
                 {
-                    CipherAlgo = ContactlessCipherAlgo.AES,
-                    KeyId = SeosKeyId.MAC,
+                    CipherAlgo = ContactlessCipherAlgo.AES128,
+                    KeyId = SeosKeyId.MAC_SEOSKey,
                     KeyValue = MAC_SEOSKey,
                     StartValidityDate = date.ToString("yyyyMMdd'T'HHmmss"),
                     EndValidityDate = (duration == 0) ? "" : date.AddDays(duration).ToString("yyyyMMdd'T'HHmmss")
@@ -434,8 +433,8 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
                 key_list.Add(MACKey);
                 var AUTHKey = new SeosKey
                 {
-                    CipherAlgo = ContactlessCipherAlgo.AES,
-                    KeyId = SeosKeyId.AUTH,
+                    CipherAlgo = ContactlessCipherAlgo.AES128,
+                    KeyId = SeosKeyId.AUTH_SEOSKey,
                     KeyValue = AUTH_SEOSKey,
                     StartValidityDate = date.ToString("yyyyMMdd'T'HHmmss"),
                     EndValidityDate = (duration == 0) ? "" : date.AddDays(duration).ToString("yyyyMMdd'T'HHmmss")
@@ -486,8 +485,8 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
             if (!mKeyManager.IsIClassConfigurable(mContactlessKeyConfigPlugin.PluginHost))
             {
                 MessageBox.Show(mResourceManager.GetString("ERRMSG_NOTCOMPATIBLEDEVICE"),
-                    mResourceManager.GetString("MESSAGE_HEADER"), MessageBoxButton.OK, MessageBoxImage.Error);
-                LogMessage(EnumLogLevel.WARN, mResourceManager.GetString("ERRMSG_NOTCOMPATIBLEDEVICE"), new Exception(mResourceManager.GetString("WARN_NOTCOMPATIBLEDEVICE")));
+                    mResourceManager.GetString("MESSAGEBOX_HEADER"), MessageBoxButton.OK, MessageBoxImage.Error);
+                LogMessage(EnumLogLevel.WARN, mResourceManager.GetString("ERRMSG_NOTCOMPATIBLEDEVICE"), new Exception(mResourceManager.GetString("ERRMSG_NOTCOMPATIBLEDEVICE")));
                 return false;
             }
 
@@ -555,7 +554,7 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
             if (!mKeyManager.IsMifareClassicConfigurable(mContactlessKeyConfigPlugin.PluginHost))
             {
                 MessageBox.Show(mResourceManager.GetString("ERRMSG_NOTCOMPATIBLEDEVICE"),
-                    mResourceManager.GetString("MESSAGE_HEADER"), MessageBoxButton.OK, MessageBoxImage.Error);
+                    mResourceManager.GetString("MESSAGEBOX_HEADER"), MessageBoxButton.OK, MessageBoxImage.Error);
                 LogMessage(EnumLogLevel.WARN, mResourceManager.GetString("ERRMSG_NOTCOMPATIBLEDEVICE"), null);
                 return false;
             }
@@ -625,7 +624,7 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
             if (!mKeyManager.IsMifarePlusConfigurable(mContactlessKeyConfigPlugin.PluginHost))
             {
                 MessageBox.Show(mResourceManager.GetString("ERRMSG_NOTCOMPATIBLEDEVICE"),
-                    mResourceManager.GetString("MESSAGE_HEADER"), MessageBoxButton.OK, MessageBoxImage.Error);
+                    mResourceManager.GetString("MESSAGEBOX_HEADER"), MessageBoxButton.OK, MessageBoxImage.Error);
                 LogMessage(EnumLogLevel.WARN, mResourceManager.GetString("ERRMSG_NOTCOMPATIBLEDEVICE"), null);
                 return false;
             }
@@ -668,7 +667,7 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
             if (!mKeyManager.IsL1KeysConfigurable(mContactlessKeyConfigPlugin.PluginHost))
             {
                 MessageBox.Show(mResourceManager.GetString("ERRMSG_NOTCOMPATIBLEDEVICE"),
-                    mResourceManager.GetString("MESSAGE_HEADER"), MessageBoxButton.OK, MessageBoxImage.Error);
+                    mResourceManager.GetString("MESSAGEBOX_HEADER"), MessageBoxButton.OK, MessageBoxImage.Error);
                 LogMessage(EnumLogLevel.WARN, mResourceManager.GetString("ERRMSG_NOTCOMPATIBLEDEVICE"), null);
                 return false;
             }
@@ -743,7 +742,7 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
             if (!mKeyManager.IsUSBKeysConfigurable(mContactlessKeyConfigPlugin.PluginHost))
             {
                 MessageBox.Show(mResourceManager.GetString("ERRMSG_NOTCOMPATIBLEDEVICE"),
-                    mResourceManager.GetString("MESSAGE_HEADER"), MessageBoxButton.OK, MessageBoxImage.Error);
+                    mResourceManager.GetString("MESSAGEBOX_HEADER"), MessageBoxButton.OK, MessageBoxImage.Error);
                 LogMessage(EnumLogLevel.WARN, mResourceManager.GetString("ERRMSG_NOTCOMPATIBLEDEVICE"), null);
                 return false;
             }
@@ -788,7 +787,7 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
 			if (usbKeyByte.Length != 16)
 			{
 				LogMessage(EnumLogLevel.WARN, mResourceManager.GetString("ERRMSG_WRONG_KEY_LENGTH"),
-					   new Exception(mResourceManager.GetString("WRONG_KEY_LENGTH")));
+					   new Exception(mResourceManager.GetString("ERRMSG_WRONG_KEY_LENGTH")));
 				return false;
 			}
 
@@ -819,7 +818,7 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
             if (!mKeyManager.IsAESKeyConfigurable(mContactlessKeyConfigPlugin.PluginHost))
             {
                 MessageBox.Show(mResourceManager.GetString("ERRMSG_NOTCOMPATIBLEDEVICE"),
-                   mResourceManager.GetString("MESSAGE_HEADER"), MessageBoxButton.OK, MessageBoxImage.Error);
+                   mResourceManager.GetString("MESSAGEBOX_HEADER"), MessageBoxButton.OK, MessageBoxImage.Error);
                 LogMessage(EnumLogLevel.WARN, mResourceManager.GetString("ERRMSG_NOTCOMPATIBLEDEVICE"), null);
                 return false;
             }
@@ -920,7 +919,7 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
             {
                 // The cursor is switched before the device call. The finally block restores it
                 // whether the call succeeds or throws.
-                GeneralMethods.CursorAnimation(CusorState.Erase);
+                GeneralMethods.CursorAnimation(CusorState.Wait);
                 mDevice.SetSpecialCardTypeValue(specialCardTypeValue);
                 LogMessage(EnumLogLevel.INFO,
                     mResourceManager.GetString("SET_HID_CONFIGURATION") + ";" + 
@@ -940,7 +939,7 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
             }
             finally
             {
-                GeneralMethods.CursorAnimation(CusorState.Display);
+                GeneralMethods.CursorAnimation(CusorState.Normal);
             }
         }
 

@@ -43,7 +43,7 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
 
 			if (string.IsNullOrEmpty(fileFullName))
 			{
-				errorMessage = mResourceManager.GetString("NULL_KEY_FILE_PATH");
+				errorMessage = mResourceManager.GetString("FILE_NAME_EMPTY");
 				pluginhost.Log(EnumLogLevel.ERROR, errorMessage, null);
 				throw new ArgumentException(errorMessage, nameof(fileFullName));
 			}
@@ -157,7 +157,7 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
 
 			if (string.IsNullOrEmpty(fileFullName))
 			{
-				errorMessage = mResourceManager.GetString("NULL_KEY_FILE_PATH");
+				errorMessage = mResourceManager.GetString("FILE_NAME_EMPTY");
 				pluginhost.Log(EnumLogLevel.ERROR, errorMessage, null);
 				throw new ArgumentException(errorMessage, nameof(fileFullName));
 			}
@@ -301,7 +301,7 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
 
 			if (string.IsNullOrEmpty(fileFullName))
 			{
-				errorMessage = mResourceManager.GetString("NULL_KEY_FILE_PATH");
+				errorMessage = mResourceManager.GetString("FILE_NAME_EMPTY");
 				pluginhost.Log(EnumLogLevel.ERROR, errorMessage, null);
 				throw new ArgumentException(errorMessage, nameof(fileFullName));
 			}
@@ -416,7 +416,7 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
 
 			if (string.IsNullOrEmpty(fileFullName))
 			{
-				errorMessage = mResourceManager.GetString("NULL_KEY_FILE_PATH");
+				errorMessage = mResourceManager.GetString("FILE_NAME_EMPTY");
 				pluginhost.Log(EnumLogLevel.ERROR, errorMessage, null);
 				throw new ArgumentException(errorMessage, nameof(fileFullName));
 			}
@@ -491,7 +491,7 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
 
 			if (string.IsNullOrEmpty(fileFullName))
 			{
-				errorMessage = mResourceManager.GetString("NULL_KEY_FILE_PATH");
+				errorMessage = mResourceManager.GetString("FILE_NAME_EMPTY");
 				pluginhost.Log(EnumLogLevel.ERROR, errorMessage, null);
 				throw new ArgumentException(errorMessage, nameof(fileFullName));
 			}
@@ -616,7 +616,7 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
 
 			if (string.IsNullOrEmpty(fileFullName))
 			{
-				errorMessage = mResourceManager.GetString("NULL_KEY_FILE_PATH");
+				errorMessage = mResourceManager.GetString("FILE_NAME_EMPTY");
 				pluginhost.Log(EnumLogLevel.ERROR, errorMessage, null);
 				throw new ArgumentException(errorMessage, nameof(fileFullName));
 			}
@@ -733,7 +733,7 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
 
 			if (string.IsNullOrEmpty(fileFullName))
 			{
-				errorMessage = mResourceManager.GetString("NULL_KEY_FILE_PATH");
+				errorMessage = mResourceManager.GetString("FILE_NAME_EMPTY");
 				pluginhost.Log(EnumLogLevel.ERROR, errorMessage, null);
 				throw new ArgumentException(errorMessage, nameof(fileFullName));
 			}
@@ -852,7 +852,7 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
 			String errorMessage;
 			if (string.IsNullOrEmpty(fileFullName))
 			{
-				errorMessage = mResourceManager.GetString("NULL_KEY_FILE_PATH");
+				errorMessage = mResourceManager.GetString("FILE_NAME_EMPTY");
 				pluginhost.Log(EnumLogLevel.ERROR, errorMessage, null);
 				throw new ArgumentException(errorMessage, nameof(fileFullName));
 			}

@@ -182,15 +182,15 @@ namespace JALREVEX.Plugins.VideoSettingsTabFeature
         {
             // An error with an exception is logged twice: once for the exception, then once more
             // with the data text, which may be empty.
-            if (level == EnumLogLevel.Error && ex != null)
+            if (level == EnumLogLevel.ERROR && ex != null)
             {
                 if (isStackTraceLogged == true)
                 {
-                    this.PluginHost.Log(EnumLogLevel.Error, ex.Message + "\n" + ex.StackTrace);
+                    this.PluginHost.Log(EnumLogLevel.ERROR, ex.Message + "\n" + ex.StackTrace);
                 }
                 else
                 {
-                    this.PluginHost.Log(EnumLogLevel.Error, string.Empty, ex);
+                    this.PluginHost.Log(EnumLogLevel.ERROR, string.Empty, ex);
                 }
             }
             this.PluginHost.Log(level, data);
@@ -214,13 +214,13 @@ namespace JALREVEX.Plugins.VideoSettingsTabFeature
             }
             catch (DeviceException ex)
             {
-                Result(EnumLogLevel.Error, string.Empty, ex);
+                Result(EnumLogLevel.ERROR, string.Empty, ex);
                 settings = null;
                 return false;
             }
             catch (Exception ex)
             {
-                Result(EnumLogLevel.Error, string.Empty, ex);
+                Result(EnumLogLevel.ERROR, string.Empty, ex);
                 settings = null;
                 return false;
             }
@@ -243,12 +243,12 @@ namespace JALREVEX.Plugins.VideoSettingsTabFeature
             }
             catch (DeviceException ex)
             {
-                Result(EnumLogLevel.Error, string.Empty, ex);
+                Result(EnumLogLevel.ERROR, string.Empty, ex);
                 return false;
             }
             catch (Exception ex)
             {
-                Result(EnumLogLevel.Error, string.Empty, ex);
+                Result(EnumLogLevel.ERROR, string.Empty, ex);
                 return false;
             }
 
@@ -263,6 +263,8 @@ namespace JALREVEX.Plugins.VideoSettingsTabFeature
         /// <returns>The generated xml nodes which consists the data to be written to file.</returns>
         public XmlNode GenerateDiagnosticExportNode(object device, object pluginHost,bool isAllSelected)
         {
+            // The export caller's host is used for logging during export.
+            PluginHost = (IPluginHost)pluginHost;
             var ralsalioDevice = device as IConfigVideophoneDevice;
             if (ralsalioDevice == null)
             {
@@ -279,7 +281,8 @@ namespace JALREVEX.Plugins.VideoSettingsTabFeature
             }
             else
             {
-                videoPhoneSettingsNode = rootNode.AppendChild(doc.CreateElement(ExportableName.Replace(' ', '_')));
+                // The export name holds commas, which an element name cannot.
+                videoPhoneSettingsNode = rootNode.AppendChild(doc.CreateElement(XmlConvert.EncodeLocalName(ExportableName.Replace(' ', '_'))));
             }
 
             List<ExportXMLCommonEntity> videoPhoneSettings = new List<ExportXMLCommonEntity>();
@@ -332,9 +335,8 @@ namespace JALREVEX.Plugins.VideoSettingsTabFeature
         public bool CanExportFrom(object device)
         {
             RalsalioDevice ralsalioDevice = device as RalsalioDevice;
-            // Export needs a speaker and a non-remote link; these differ from the tab's CanProcess
-            // checks.
-            return ralsalioDevice != null && ralsalioDevice.HasSpeaker && ralsalioDevice.ConnectionLink != EnumConnectionLink.Remote;
+            // Export needs a speaker; this differs from the tab's CanProcess checks.
+            return ralsalioDevice != null && ralsalioDevice.HasSpeaker;
         }
         #endregion
     }

@@ -157,7 +157,6 @@ namespace JALREVEX.Plugins.VideoSettingsTabFeature
         public bool CanProcess(RalsalioDevice ralsalioDevice)
         {
             return (ralsalioDevice is IConfigVideophoneDevice &&
-                    ralsalioDevice.ConnectionLink != EnumConnectionLink.Remote &&
                     ralsalioDevice.CertificateSource != CertificateSource.None &&
                     ralsalioDevice.SupportsVideophoneConfiguration);
         }
@@ -185,7 +184,7 @@ namespace JALREVEX.Plugins.VideoSettingsTabFeature
         /// <param name="e">Routed event arguments</param>
         private void button_read_Click(object sender, RoutedEventArgs e)
         {
-            GeneralMethods.CursorAnimation(CusorState.Busy);
+            GeneralMethods.CursorAnimation(CusorState.Wait);
             try
             {
                 RemoveErrorTemplates();
@@ -194,11 +193,11 @@ namespace JALREVEX.Plugins.VideoSettingsTabFeature
             }
             catch (Exception ex)
             {
-                mVideoPhoneSettingsPlugin.Result(EnumLogLevel.Error, string.Empty, ex);
+                mVideoPhoneSettingsPlugin.Result(EnumLogLevel.ERROR, string.Empty, ex);
             }
             finally
             {
-                GeneralMethods.CursorAnimation(CusorState.Idle);
+                GeneralMethods.CursorAnimation(CusorState.Normal);
             }
         }
 
@@ -209,7 +208,7 @@ namespace JALREVEX.Plugins.VideoSettingsTabFeature
         /// <param name="e">Routed event arguments</param>
         private void button_delete_Click(object sender, RoutedEventArgs e)
         {
-            GeneralMethods.CursorAnimation(CusorState.Busy);
+            GeneralMethods.CursorAnimation(CusorState.Wait);
             try
             {
                 RemoveErrorTemplates();
@@ -253,7 +252,7 @@ namespace JALREVEX.Plugins.VideoSettingsTabFeature
                 if (mVideoPhoneSettingsPlugin.SetDeviceVideophoneConfig(mDevice, videoPhoneParametersToDevice))
                 {
                     result += mResourceManager.GetString("SUCCESS");
-                    level = EnumLogLevel.Info;
+                    level = EnumLogLevel.INFO;
                     // Reading back replaces the local list with what the device actually keeps.
                     ReadVideoPhoneParameter();
                     
@@ -269,7 +268,7 @@ namespace JALREVEX.Plugins.VideoSettingsTabFeature
                 else
                 {
                     result += mResourceManager.GetString("FAILED");
-                    level = EnumLogLevel.Error;
+                    level = EnumLogLevel.ERROR;
                     if ((mDevice as RalsalioDevice).IsRalsalioWaveXP)
                     {
                         MessageBox.Show(mResourceManager.GetString("DELETE_FAILED_AUDIO"), mResourceManager.GetString("MESSAGE_HEADER"), MessageBoxButton.OK, MessageBoxImage.Error);
@@ -285,11 +284,11 @@ namespace JALREVEX.Plugins.VideoSettingsTabFeature
             }
             catch (Exception ex)
             {
-                mVideoPhoneSettingsPlugin.Result(EnumLogLevel.Error, string.Empty, ex);
+                mVideoPhoneSettingsPlugin.Result(EnumLogLevel.ERROR, string.Empty, ex);
             }
             finally
             {
-                GeneralMethods.CursorAnimation(CusorState.Idle);
+                GeneralMethods.CursorAnimation(CusorState.Normal);
             }
         }
 
@@ -300,7 +299,7 @@ namespace JALREVEX.Plugins.VideoSettingsTabFeature
         /// <param name="e">Routed event arguments</param>
         private void button_write_Click(object sender, RoutedEventArgs e)
         {
-            GeneralMethods.CursorAnimation(CusorState.Busy);
+            GeneralMethods.CursorAnimation(CusorState.Wait);
             try
             {
                 if (!ValidateUI())
@@ -325,7 +324,7 @@ namespace JALREVEX.Plugins.VideoSettingsTabFeature
                 if (mVideoPhoneSettingsPlugin.SetDeviceVideophoneConfig(mDevice, videoPhoneParametersToDevice))
                 {
                     result += mResourceManager.GetString("SUCCESS");
-                    level = EnumLogLevel.Info;
+                    level = EnumLogLevel.INFO;
                     ReadVideoPhoneParameter();
                     if((mDevice as RalsalioDevice).IsRalsalioWaveXP)
                     {
@@ -339,7 +338,7 @@ namespace JALREVEX.Plugins.VideoSettingsTabFeature
                 else
                 {
                     result += mResourceManager.GetString("FAILED");
-                    level = EnumLogLevel.Error;
+                    level = EnumLogLevel.ERROR;
                     if ((mDevice as RalsalioDevice).IsRalsalioWaveXP)
                     {
                         MessageBox.Show(mResourceManager.GetString("WRITE_FAILED_AUDIO"), mResourceManager.GetString("MESSAGE_HEADER"), MessageBoxButton.OK, MessageBoxImage.Error);
@@ -357,11 +356,11 @@ namespace JALREVEX.Plugins.VideoSettingsTabFeature
             }
             catch (Exception ex)
             {
-                mVideoPhoneSettingsPlugin.Result(EnumLogLevel.Error, string.Empty, ex);
+                mVideoPhoneSettingsPlugin.Result(EnumLogLevel.ERROR, string.Empty, ex);
             }
             finally
             {
-                GeneralMethods.CursorAnimation(CusorState.Idle);
+                GeneralMethods.CursorAnimation(CusorState.Normal);
             }
         }
 
@@ -408,7 +407,7 @@ namespace JALREVEX.Plugins.VideoSettingsTabFeature
             //if UI is getting Displayed and Tab is already selected
             if (this._tabItem.IsSelected && this.mDevice != null)
             {
-                GeneralMethods.CursorAnimation(CusorState.Busy);
+                GeneralMethods.CursorAnimation(CusorState.Wait);
                 try
                 {
                     RemoveErrorTemplates();
@@ -416,11 +415,11 @@ namespace JALREVEX.Plugins.VideoSettingsTabFeature
                 }
                 catch (Exception ex)
                 {
-                    mVideoPhoneSettingsPlugin.Result(EnumLogLevel.Error, string.Empty, ex);
+                    mVideoPhoneSettingsPlugin.Result(EnumLogLevel.ERROR, string.Empty, ex);
                 }
                 finally
                 {
-                    GeneralMethods.CursorAnimation(CusorState.Idle);
+                    GeneralMethods.CursorAnimation(CusorState.Normal);
                 }
             }
         }
@@ -462,7 +461,7 @@ namespace JALREVEX.Plugins.VideoSettingsTabFeature
             if (mVideoPhoneSettingsPlugin.GetDeviceVideophoneConfig(mDevice, out videoPhoneParameterFromDevice))
             {
                 result += mResourceManager.GetString("SUCCESS");
-                level = EnumLogLevel.Info;
+                level = EnumLogLevel.INFO;
                 VideoPhoneParameters = new List<VideophoneParameters>();
                 foreach (VideophoneParams record in videoPhoneParameterFromDevice)
                 {
@@ -483,7 +482,7 @@ namespace JALREVEX.Plugins.VideoSettingsTabFeature
             else
             {
                 result += mResourceManager.GetString("FAILED");
-                level = EnumLogLevel.Error;
+                level = EnumLogLevel.ERROR;
             }
             SetDisplayView();
             mVideoPhoneSettingsPlugin.Result(level, result);

@@ -91,14 +91,14 @@ namespace JALREVEX.Plugins.ControllerFeedbackTabFeature
         {
             // Exception details are logged only for Error level with a non-null exception. Any
             // other level logs just the data line.
-            if (level == EnumLogLevel.Error && ex != null)
+            if (level == EnumLogLevel.ERROR && ex != null)
             {
                 // With stack traces on, message and trace are written as one text entry. With them
                 // off, the exception object is passed through and the host decides how to show it.
                 if (isStackTraceLogged)
-                    PluginHost.Log(EnumLogLevel.Error, ex.Message + "\n" + ex.StackTrace, null);
+                    PluginHost.Log(EnumLogLevel.ERROR, ex.Message + "\n" + ex.StackTrace, null);
                 else
-                    PluginHost.Log(EnumLogLevel.Error, string.Empty, ex);
+                    PluginHost.Log(EnumLogLevel.ERROR, string.Empty, ex);
             }
 
             // This always runs, so an error produces two log entries: the exception detail first,
@@ -127,12 +127,12 @@ namespace JALREVEX.Plugins.ControllerFeedbackTabFeature
             {
                 // The DeviceException and general branches do the same thing here, and every
                 // failure is returned as an empty string.
-                Result(EnumLogLevel.Error, ControllerFeedbackResource.ERRMSG_FAILED_TO_RETRIEVE_KEY + key, dex);
+                Result(EnumLogLevel.ERROR, ControllerFeedbackResource.ERRMSG_FAILED_TO_RETRIEVE_KEY + key, dex);
                 return string.Empty;
             }
             catch (Exception ex)
             {
-                Result(EnumLogLevel.Error, ControllerFeedbackResource.ERRMSG_FAILED_TO_RETRIEVE_KEY + key, ex);
+                Result(EnumLogLevel.ERROR, ControllerFeedbackResource.ERRMSG_FAILED_TO_RETRIEVE_KEY + key, ex);
                 return string.Empty;
             }
         }
@@ -157,12 +157,12 @@ namespace JALREVEX.Plugins.ControllerFeedbackTabFeature
             catch (DeviceException dex)
             {
                 // The exception code text is added straight after the key name with no separator.
-                Result(EnumLogLevel.Error, ControllerFeedbackResource.ERRMSG_FAILED_TO_SET_KEY + key + GeneralMethods.GetMACIExceptionCode(dex), dex);
+                Result(EnumLogLevel.ERROR, ControllerFeedbackResource.ERRMSG_FAILED_TO_SET_KEY + key + GeneralMethods.GetMACIExceptionCode(dex), dex);
                 return false;
             }
             catch (Exception ex)
             {
-                Result(EnumLogLevel.Error, ControllerFeedbackResource.ERRMSG_FAILED_TO_SET_KEY + key + GeneralMethods.GetMACIExceptionCode(ex), ex);
+                Result(EnumLogLevel.ERROR, ControllerFeedbackResource.ERRMSG_FAILED_TO_SET_KEY + key + GeneralMethods.GetMACIExceptionCode(ex), ex);
                 return false;
             }
         }
@@ -184,7 +184,7 @@ namespace JALREVEX.Plugins.ControllerFeedbackTabFeature
             {
                 // Failures are logged with an empty data line, so the second log entry carries no
                 // message.
-                Result(EnumLogLevel.Error, string.Empty, ex);
+                Result(EnumLogLevel.ERROR, string.Empty, ex);
                 return false;
             }
         }
@@ -206,7 +206,7 @@ namespace JALREVEX.Plugins.ControllerFeedbackTabFeature
             }
             catch (Exception ex)
             {
-                Result(EnumLogLevel.Error, string.Empty, ex);
+                Result(EnumLogLevel.ERROR, string.Empty, ex);
                 serialSettings = null;
                 return false;
             }

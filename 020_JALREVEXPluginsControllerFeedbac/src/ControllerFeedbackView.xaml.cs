@@ -805,13 +805,9 @@ namespace JALREVEX.Plugins.ControllerFeedbackTabFeature
         /// <returns></returns>
         public bool CanProcess(RalsalioDevice ralsalioDevice)
         {
-            // Both configuration interfaces are required. Readers, AC links, Wiegand certificate
-            // sources and border control devices are all excluded.
+            // Both configuration interfaces are required. Border control devices are excluded.
             return (ralsalioDevice as IConfigDevice != null) &&
                    (ralsalioDevice as IConfigCommLayersDevice != null) &&
-                   (ralsalioDevice.TerminalType != DeviceType.Reader) &&
-                   (ralsalioDevice.ConnectionLink != EnumConnectionLink.AC) &&
-                   (ralsalioDevice.CertificateSource != CertificateSource.Wiegand) &&
                    (!ralsalioDevice.IsBorderControlDevice);
         }
 
@@ -859,7 +855,7 @@ namespace JALREVEX.Plugins.ControllerFeedbackTabFeature
                     IsVisibleReplyTimeout = !ralsalioDevice.IsSigmaLiteSeries && (!ralsalioDevice.IsSigmaWide || VersionInformation.SupportedOnward(ralsalioDevice.Version, VersionInformation.Version_MA3_2_0));
                     // Only bio terminals are read automatically on load, and only after the
                     // connection check passes. Other terminals need the read button.
-                    if (ralsalioDevice.TerminalType == DeviceType.BioTerminal)
+                    if (ralsalioDevice.TerminalType == DeviceType.MA5G)
                     {
                         GeneralMethods.CursorAnimation(CusorState.Wait);
                         try
@@ -879,7 +875,7 @@ namespace JALREVEX.Plugins.ControllerFeedbackTabFeature
                         }
                         catch (Exception exc)
                         {
-                            mControllerFeedbackPlugin.Result(EnumLogLevel.error, string.Empty, exc);
+                            mControllerFeedbackPlugin.Result(EnumLogLevel.ERROR, string.Empty, exc);
                         }
                         finally
                         {
@@ -911,7 +907,7 @@ namespace JALREVEX.Plugins.ControllerFeedbackTabFeature
             }
             catch (Exception exc)
             {
-                mControllerFeedbackPlugin.Result(EnumLogLevel.error, string.Empty, exc);
+                mControllerFeedbackPlugin.Result(EnumLogLevel.ERROR, string.Empty, exc);
             }
             finally
             {
@@ -937,7 +933,7 @@ namespace JALREVEX.Plugins.ControllerFeedbackTabFeature
                 return;
 
             GeneralMethods.CursorAnimation(CusorState.Wait);
-            EnumLogLevel logLevel = EnumLogLevel.info;
+            EnumLogLevel logLevel = EnumLogLevel.INFO;
             string contextInfo = (device as RalsalioDevice).Name + " " + (device as RalsalioDevice).SerialNumber + ";" +
                                   ControllerFeedbackResource.CONTROLLER_FEEDBACK_SETTINGS_WRITE_CONFIG + ";";
             try
@@ -962,7 +958,7 @@ namespace JALREVEX.Plugins.ControllerFeedbackTabFeature
                                     MessageBoxButton.OK,
                                     MessageBoxImage.Information);
                     contextInfo += ControllerFeedbackResource.SUCCESS;
-                    logLevel = EnumLogLevel.info;
+                    logLevel = EnumLogLevel.INFO;
                 }
                 else
                 {
@@ -971,12 +967,12 @@ namespace JALREVEX.Plugins.ControllerFeedbackTabFeature
                                     MessageBoxButton.OK,
                                     MessageBoxImage.Error);
                     contextInfo += ControllerFeedbackResource.FAILED;
-                    logLevel = EnumLogLevel.error;
+                    logLevel = EnumLogLevel.ERROR;
                 }
             }
             catch (Exception exc)
             {
-                mControllerFeedbackPlugin.Result(EnumLogLevel.error, string.Empty, exc);
+                mControllerFeedbackPlugin.Result(EnumLogLevel.ERROR, string.Empty, exc);
             }
             finally
             {
@@ -1032,7 +1028,7 @@ namespace JALREVEX.Plugins.ControllerFeedbackTabFeature
             }
             catch (Exception e)
             {
-                mControllerFeedbackPlugin.Result(EnumLogLevel.error, string.Empty, e);
+                mControllerFeedbackPlugin.Result(EnumLogLevel.ERROR, string.Empty, e);
                 return false;
             }
         }
@@ -1095,7 +1091,7 @@ namespace JALREVEX.Plugins.ControllerFeedbackTabFeature
             }
             catch (Exception e)
             {
-                mControllerFeedbackPlugin.Result(EnumLogLevel.error, string.Empty, e);
+                mControllerFeedbackPlugin.Result(EnumLogLevel.ERROR, string.Empty, e);
                 writeSuccess = false;
             }
             return writeSuccess;
@@ -1160,19 +1156,19 @@ namespace JALREVEX.Plugins.ControllerFeedbackTabFeature
                     parityBit = (ParityBit)combobox_serialsettings_paritybit.SelectedIndex
                 };
                 if (radiobutton_serialsettings_type_half.IsChecked == true)
-                    settings.communicationSystemType = SerialCommunicationSystemType.HALF;
+                    settings.communicationSystemType = SerialCommunicationSystemType.HALF_DUPLEX;
                 else
-                    settings.communicationSystemType = SerialCommunicationSystemType.FULL;
+                    settings.communicationSystemType = SerialCommunicationSystemType.FULL_DUPLEX;
 
                 if (mControllerFeedbackPlugin.SetDeviceSerialConfig(deviceCommunication, settings))
                 {
                     contextInfo = ControllerFeedbackResource.INFOMSG_SERIAL_WRITE_SUCCESS;
-                    logLevel = EnumLogLevel.info;
+                    logLevel = EnumLogLevel.INFO;
                 }
                 else
                 {
                     contextInfo = ControllerFeedbackResource.ERRMSG_SERIAL_WRITE_FAIL;
-                    logLevel = EnumLogLevel.error;
+                    logLevel = EnumLogLevel.ERROR;
                     return false;
                 }
 
@@ -1180,7 +1176,7 @@ namespace JALREVEX.Plugins.ControllerFeedbackTabFeature
             }
             catch (Exception e)
             {
-                mControllerFeedbackPlugin.Result(EnumLogLevel.error, ControllerFeedbackResource.ERRMSG_SERIAL_WRITE_FAIL, e);
+                mControllerFeedbackPlugin.Result(EnumLogLevel.ERROR, ControllerFeedbackResource.ERRMSG_SERIAL_WRITE_FAIL, e);
                 return false;
             }
             return true;
@@ -1202,7 +1198,7 @@ namespace JALREVEX.Plugins.ControllerFeedbackTabFeature
             if (FeedbackInterface != 3)
                 return true;
 
-            EnumLogLevel logLevel = EnumLogLevel.info;
+            EnumLogLevel logLevel = EnumLogLevel.INFO;
             string contextInfo = ralsalioDevice.Name + " " + ralsalioDevice.SerialNumber + ";" +
                                   ControllerFeedbackResource.SERIALSETTINGS_LOAD_CONFIG + ";";
             try
@@ -1257,12 +1253,12 @@ namespace JALREVEX.Plugins.ControllerFeedbackTabFeature
                 if (writeSuccess)
                 {
                     contextInfo = ControllerFeedbackResource.INFOMSG_WIEGAND_WRITE_SUCCESS;
-                    logLevel = EnumLogLevel.info;
+                    logLevel = EnumLogLevel.INFO;
                 }
                 else
                 {
                     contextInfo = ControllerFeedbackResource.ERRMSG_WIEGAND_WRITE_FAIL;
-                    logLevel = EnumLogLevel.error;
+                    logLevel = EnumLogLevel.ERROR;
                 }
             }
             finally
@@ -1335,7 +1331,7 @@ namespace JALREVEX.Plugins.ControllerFeedbackTabFeature
             }
             catch (Exception exc)
             {
-                mControllerFeedbackPlugin.Result(EnumLogLevel.error, string.Empty, exc);
+                mControllerFeedbackPlugin.Result(EnumLogLevel.ERROR, string.Empty, exc);
             }
         }
 
@@ -1347,7 +1343,7 @@ namespace JALREVEX.Plugins.ControllerFeedbackTabFeature
             if (device == null || isMA2G)
                 return;
 
-            EnumLogLevel logLevel = EnumLogLevel.info;
+            EnumLogLevel logLevel = EnumLogLevel.INFO;
             string contextInfo = (device as RalsalioDevice).Name + " " + (device as RalsalioDevice).SerialNumber + ";" +
                                   ControllerFeedbackResource.INFOMSG_IP_RETRIEVE_CONFIG + ";";
 
@@ -1470,14 +1466,14 @@ namespace JALREVEX.Plugins.ControllerFeedbackTabFeature
 
 
                 contextInfo += ControllerFeedbackResource.SUCCESS;
-                logLevel = EnumLogLevel.info;
+                logLevel = EnumLogLevel.INFO;
 
                 mControllerFeedbackPlugin.Result(logLevel, contextInfo, null);
 
             }
             catch (Exception exc)
             {
-                mControllerFeedbackPlugin.Result(EnumLogLevel.error, string.Empty, exc);
+                mControllerFeedbackPlugin.Result(EnumLogLevel.ERROR, string.Empty, exc);
             }
         }
 
@@ -1509,7 +1505,7 @@ namespace JALREVEX.Plugins.ControllerFeedbackTabFeature
                 if (mControllerFeedbackPlugin.GetDeviceSerialConfig(deviceCommunication, out settings))
                 {
                     contextInfo += ControllerFeedbackResource.SUCCESS;
-                    logLevel = EnumLogLevel.info;
+                    logLevel = EnumLogLevel.INFO;
                     // The combos are set by text, so the device value must match one of the listed
                     // entries. Otherwise the combo shows no item, and the later write would fail
                     // to parse.
@@ -1518,7 +1514,7 @@ namespace JALREVEX.Plugins.ControllerFeedbackTabFeature
                     combobox_serialsettings_databits.Text = ((uint)settings.dataBits).ToString();
                     combobox_serialsettings_stopbits.Text = ((uint)settings.stopBits).ToString();
                     combobox_serialsettings_paritybit.SelectedIndex = (int)settings.parityBit;
-                    if (settings.communicationSystemType == SerialCommunicationSystemType.HALF)
+                    if (settings.communicationSystemType == SerialCommunicationSystemType.HALF_DUPLEX)
                         radiobutton_serialsettings_type_half.IsChecked = true;
                     else
                         radiobutton_serialsettings_type_full.IsChecked = true;
@@ -1526,14 +1522,14 @@ namespace JALREVEX.Plugins.ControllerFeedbackTabFeature
                 else
                 {
                     contextInfo += ControllerFeedbackResource.FAILED;
-                    logLevel = EnumLogLevel.error;
+                    logLevel = EnumLogLevel.ERROR;
                 }
 
                 mControllerFeedbackPlugin.Result(logLevel, contextInfo, null);
             }
             catch (Exception e)
             {
-                mControllerFeedbackPlugin.Result(EnumLogLevel.error, string.Empty, e);
+                mControllerFeedbackPlugin.Result(EnumLogLevel.ERROR, string.Empty, e);
             }
         }
 
@@ -1618,7 +1614,7 @@ namespace JALREVEX.Plugins.ControllerFeedbackTabFeature
             if (ralsalioDevice == null || isMA2G)
                 return;
 
-            EnumLogLevel logLevel = EnumLogLevel.info;
+            EnumLogLevel logLevel = EnumLogLevel.INFO;
             string contextInfo = ralsalioDevice.Name + " " + ralsalioDevice.SerialNumber + ";" +
                                   ControllerFeedbackResource.INFOMSG_WIEGAND_RETRIEVE_CONFIG + ";";
             try
@@ -1628,7 +1624,7 @@ namespace JALREVEX.Plugins.ControllerFeedbackTabFeature
 
                 // Only bio terminals store the line count. Other terminals are always shown in
                 // two-line mode.
-                if (ralsalioDevice.TerminalType == DeviceType.BioTerminal) //fill remote settings
+                if (ralsalioDevice.TerminalType == DeviceType.MA5G) //fill remote settings
                 {
                     if (int.TryParse(mControllerFeedbackPlugin.GetDeviceKey(device, "controller_feedback.feedback_lines"), out intValue)
                         && intValue > 0)
@@ -1698,14 +1694,14 @@ namespace JALREVEX.Plugins.ControllerFeedbackTabFeature
 
                 
                 contextInfo += ControllerFeedbackResource.SUCCESS;
-                logLevel = EnumLogLevel.info;
+                logLevel = EnumLogLevel.INFO;
 
                 mControllerFeedbackPlugin.Result(logLevel, contextInfo, null);
 
             }
             catch (Exception exc)
             {
-                mControllerFeedbackPlugin.Result(EnumLogLevel.error, string.Empty, exc);
+                mControllerFeedbackPlugin.Result(EnumLogLevel.ERROR, string.Empty, exc);
             }
         }
 
@@ -1910,7 +1906,7 @@ namespace JALREVEX.Plugins.ControllerFeedbackTabFeature
                 catch (Exception exc)
                 {
                     string context = device.Name + " " + device.SerialNumber + "; " + ControllerFeedbackResource.DEVICE_CONNECTION_FAILED + ";";
-                    mControllerFeedbackPlugin.Result(EnumLogLevel.error, context, exc);
+                    mControllerFeedbackPlugin.Result(EnumLogLevel.ERROR, context, exc);
                     return false;
                 }
             }

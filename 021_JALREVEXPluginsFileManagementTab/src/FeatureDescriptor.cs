@@ -183,7 +183,7 @@ namespace JALREVEX.Plugins.FileManagementTabFeature
             {
                 // The device fills the passed file in place, so callers read the content back
                 // through the same reference.
-                device.getFile(ref file);
+                device.GetFile(ref file);
                 return true;
             }
             catch (Exception exp)
@@ -197,7 +197,7 @@ namespace JALREVEX.Plugins.FileManagementTabFeature
         {
             try
             {
-                device.loadFile(file);
+                device.LoadFile(file);
                 return true;
             }
             catch (Exception exp)
@@ -211,7 +211,7 @@ namespace JALREVEX.Plugins.FileManagementTabFeature
         {
             try
             {
-                device.eraseFile(file);
+                device.EraseFile(file);
                 return true;
             }
             catch (Exception exp)
@@ -251,7 +251,7 @@ namespace JALREVEX.Plugins.FileManagementTabFeature
         {
             try
             {
-                device.getFilesList(type, out files);
+                device.GetFileList(type, out files);
                 return true;
             }
             catch (Exception)
@@ -267,7 +267,7 @@ namespace JALREVEX.Plugins.FileManagementTabFeature
         /// Builds a Diagnostics element listing each file's name and data size per supported type.
         /// Returns null when the host is null or the device does not offer config files.
         /// </summary>
-        public XmlNode GenerateDiagnosticExportNode(object pdevice, object pluginHost)
+        public XmlNode GenerateDiagnosticExportNode(object pdevice, object pluginHost, bool isAllSelected)
         {
             XmlDocument owner = new XmlDocument();
             XmlNode parentNode = owner.AppendChild(owner.CreateElement("Diagnostics"));
@@ -292,15 +292,11 @@ namespace JALREVEX.Plugins.FileManagementTabFeature
                 RalsalioDevice mdevice = device as RalsalioDevice;
                 foreach (FileType type in Enum.GetValues(typeof(FileType)))
                 {
-                    if (type != FileType.None)
+                    if (type != FileType.NO_TYPE)
                     {
-                        // Skips file kinds that the lite series does not support. HTML is skipped
-                        // only on the plain lite model.
-                        if (mdevice.IsMALiteSeries && (type == FileType.HTMLFile && mdevice.IsMALite || type == FileType.ETL || type == FileType.INIT || type == FileType.FourXXCertificate))
-                            continue;
                         // The stolen card list is skipped when that setting may not be changed on
                         // a device that has a card reader.
-                        if (type == FileType.StolenCardList && (!mdevice.IsConfigurationChangeAllowed("ucc.check_stolen_card_list") && (mdevice.IsSmartCardSupported() || mdevice.IsProxCardSupported())))
+                        if (type == FileType.BLACK_LIST && (!mdevice.IsConfigurationChangeAllowed("ucc.check_stolen_card_list") && (mdevice.IsSmartCardSupported() || mdevice.IsProxCardSupported())))
                             continue;
 
                         if (FileGetList(device, type, out files) && (files != null && files.Count > 0))
@@ -317,7 +313,7 @@ namespace JALREVEX.Plugins.FileManagementTabFeature
                                     // A copy of the reference is needed because a foreach variable
                                     // cannot be passed by ref.
                                     JALREVEXFile sFile = file;
-                                    device.getFile(ref sFile);
+                                    device.GetFile(ref sFile);
 
                                     entiry = new ExportXMLCommonEntity();
                                     // For example, a file with 2048 bytes of data produces a "...
@@ -354,6 +350,14 @@ namespace JALREVEX.Plugins.FileManagementTabFeature
         public string ExportableName
         {
             get { return this.mResourceManager.GetString("FILESETTING_EXPORT_XML_HEADER"); }
+        }
+
+        /// <summary>
+        /// Export is offered for devices that hold configuration files.
+        /// </summary>
+        public bool CanExportFrom(object device)
+        {
+            return device is IConfigFilesDevice;
         }
 
         #endregion

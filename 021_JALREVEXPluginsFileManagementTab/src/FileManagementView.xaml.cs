@@ -113,7 +113,7 @@ namespace JALREVEX.Plugins.FileManagementTabFeature
 
                             // SSL files always keep Retrieve disabled, even when a matching file
                             // exists. All other types enable it.
-                            if(this.mSelectedFileType.Type == FileType.FT_SSL)
+                            if(this.mSelectedFileType.Type == FileType.SSL_COMPONENT)
                             {
                                 this.button_read.IsEnabled = false;
                             }
@@ -290,7 +290,7 @@ namespace JALREVEX.Plugins.FileManagementTabFeature
         {
             if (this.device == null) return;
 
-            EnumLogLevel logLevel = EnumLogLevel.LOGLEVEL_INFO;
+            EnumLogLevel logLevel = EnumLogLevel.INFO;
             string logString = ((RalsalioDevice)device).Name + " "
                              + ((RalsalioDevice)device).SerialNumber + ";"
                              + this.mResourceManager.GetString("DATETIMESETTINGS_GET_DATETIMEFORMAT") + ";";
@@ -306,14 +306,14 @@ namespace JALREVEX.Plugins.FileManagementTabFeature
                     this.FillFileSubType();
                     
                     logString += mResourceManager.GetString("SUCCESS");
-                    logLevel = EnumLogLevel.LOGLEVEL_INFO;
+                    logLevel = EnumLogLevel.INFO;
                 }
 
                 this.mFileManagementPlugin.Result(logLevel, logString, null);
             }
             catch (Exception ex)
             {
-                this.mFileManagementPlugin.Result(EnumLogLevel.LOGLEVEL_ERROR, logString + this.mResourceManager.GetString("FAILED"), ex);
+                this.mFileManagementPlugin.Result(EnumLogLevel.ERROR, logString + this.mResourceManager.GetString("FAILED"), ex);
                 this.fileTypeList.Clear();
                 this.NotifyPropertyChange("FileTypeList");
                 this.fileSubTypeList.Clear();
@@ -332,7 +332,7 @@ namespace JALREVEX.Plugins.FileManagementTabFeature
             if (!ValidateUI("Read all")) return;
             if (this.device == null) return;
 
-            EnumLogLevel logLevel = EnumLogLevel.LOGLEVEL_INFO;
+            EnumLogLevel logLevel = EnumLogLevel.INFO;
             string logString = ((RalsalioDevice)device).Name + " "
                              + ((RalsalioDevice)device).SerialNumber + ";"
                              + this.mResourceManager.GetString("FILES_RETRIEVE_LIST") + ";";
@@ -341,20 +341,20 @@ namespace JALREVEX.Plugins.FileManagementTabFeature
                 if (this.ReadAll())
                 {
                     logString += mResourceManager.GetString("SUCCESS");
-                    logLevel = EnumLogLevel.LOGLEVEL_INFO;
+                    logLevel = EnumLogLevel.INFO;
                 }
                 else
                 {
                     logString += mResourceManager.GetString("FAILED");
-                    logLevel = EnumLogLevel.LOGLEVEL_ERROR;
+                    logLevel = EnumLogLevel.ERROR;
                 }
 
                 this.mFileManagementPlugin.Result(logLevel, logString, null);
             }
             catch (Exception ex)
             {
-                this.mFileManagementPlugin.Result(EnumLogLevel.LOGLEVEL_ERROR, logString + this.mResourceManager.GetString("FAILED"), ex);
-                this.mFileManagementPlugin.Result(EnumLogLevel.LOGLEVEL_ERROR, string.Empty, ex);
+                this.mFileManagementPlugin.Result(EnumLogLevel.ERROR, logString + this.mResourceManager.GetString("FAILED"), ex);
+                this.mFileManagementPlugin.Result(EnumLogLevel.ERROR, string.Empty, ex);
             }
         }
 
@@ -364,7 +364,7 @@ namespace JALREVEX.Plugins.FileManagementTabFeature
         /// </summary>
         private void button_choose_Click(object sender, RoutedEventArgs e)
         {
-            GeneralMethods.CursorAnimation(CusorState.Busy);
+            GeneralMethods.CursorAnimation(CusorState.Wait);
 
             try
             {
@@ -386,11 +386,11 @@ namespace JALREVEX.Plugins.FileManagementTabFeature
             }
             catch (Exception ex)
             {
-                this.mFileManagementPlugin.Result(EnumLogLevel.LOGLEVEL_ERROR, string.Empty, ex);
+                this.mFileManagementPlugin.Result(EnumLogLevel.ERROR, string.Empty, ex);
             }
             finally
             {
-                GeneralMethods.CursorAnimation(CusorState.Idle);
+                GeneralMethods.CursorAnimation(CusorState.Normal);
             }
         }
 
@@ -400,9 +400,9 @@ namespace JALREVEX.Plugins.FileManagementTabFeature
         /// </summary>
         private void button_read_Click(object sender, RoutedEventArgs e)
         {
-            GeneralMethods.CursorAnimation(CusorState.Busy);
+            GeneralMethods.CursorAnimation(CusorState.Wait);
 
-            EnumLogLevel logLevel = EnumLogLevel.LOGLEVEL_INFO;
+            EnumLogLevel logLevel = EnumLogLevel.INFO;
             // The log prefix is built before the try and casts device straight away, so this line
             // runs even if the device is null.
             string logString = ((RalsalioDevice)this.device).Name + " "
@@ -443,12 +443,12 @@ namespace JALREVEX.Plugins.FileManagementTabFeature
                                 File.WriteAllBytes(targetPath, fileToBeSaved.Data);
 
                                 logString += mResourceManager.GetString("SUCCESS");
-                                logLevel = EnumLogLevel.LOGLEVEL_INFO;
+                                logLevel = EnumLogLevel.INFO;
                             }
                             else
                             {
                                 logString += mResourceManager.GetString("FAILED");
-                                logLevel = EnumLogLevel.LOGLEVEL_ERROR;
+                                logLevel = EnumLogLevel.ERROR;
                             }
                         }
                         catch (Exception writeDataEx)
@@ -457,14 +457,14 @@ namespace JALREVEX.Plugins.FileManagementTabFeature
 
                             // The write exception is logged on its own. The summary line is still
                             // logged once below with FAILED appended.
-                            mFileManagementPlugin.Result(EnumLogLevel.LOGLEVEL_ERROR, string.Empty, writeDataEx);                            
-                            logLevel = EnumLogLevel.LOGLEVEL_ERROR;
+                            mFileManagementPlugin.Result(EnumLogLevel.ERROR, string.Empty, writeDataEx);                            
+                            logLevel = EnumLogLevel.ERROR;
                         }
                     }
                     else
                     {
                         logString += "\n" + mResourceManager.GetString("FAILED");
-                        logLevel = EnumLogLevel.LOGLEVEL_ERROR;
+                        logLevel = EnumLogLevel.ERROR;
                     }
                    
                     this.mFileManagementPlugin.Result(logLevel, logString, null);
@@ -472,11 +472,11 @@ namespace JALREVEX.Plugins.FileManagementTabFeature
             }
             catch (Exception ex)
             {
-                this.mFileManagementPlugin.Result(EnumLogLevel.LOGLEVEL_ERROR, string.Empty, ex);
+                this.mFileManagementPlugin.Result(EnumLogLevel.ERROR, string.Empty, ex);
             }
             finally
             {
-                GeneralMethods.CursorAnimation(CusorState.Idle);
+                GeneralMethods.CursorAnimation(CusorState.Normal);
             }
         }
 
@@ -486,9 +486,9 @@ namespace JALREVEX.Plugins.FileManagementTabFeature
         /// </summary>
         private void button_write_Click(object sender, RoutedEventArgs e)
         {
-            GeneralMethods.CursorAnimation(CusorState.Busy);
+            GeneralMethods.CursorAnimation(CusorState.Wait);
 
-            EnumLogLevel logLevel = EnumLogLevel.LOGLEVEL_INFO;
+            EnumLogLevel logLevel = EnumLogLevel.INFO;
             string logString = ((RalsalioDevice)device).Name + " "
                              + ((RalsalioDevice)device).SerialNumber + ";"
                              + this.mResourceManager.GetString("FILES_LOAD_FILE") + ";";
@@ -509,7 +509,7 @@ namespace JALREVEX.Plugins.FileManagementTabFeature
                     // Check file name valid
                     if (!IsFileNameValid(ref temp))
                     {
-                        logLevel = EnumLogLevel.LOGLEVEL_ERROR;
+                        logLevel = EnumLogLevel.ERROR;
                         // On an extension failure the log entry is replaced by the message text
                         // rather than appended to the device prefix.
                         logString = temp;
@@ -524,7 +524,7 @@ namespace JALREVEX.Plugins.FileManagementTabFeature
                     // Check if file exist
                     if (new FileInfo(FileName).Exists == false)
                     {
-                        logLevel = EnumLogLevel.LOGLEVEL_ERROR;
+                        logLevel = EnumLogLevel.ERROR;
                         // Replaces the prefix the same way, so this log line carries no device
                         // name or serial.
                         logString = mResourceManager.GetString("CONFIG_FILE_BAD_PARAM");
@@ -542,7 +542,7 @@ namespace JALREVEX.Plugins.FileManagementTabFeature
                 {
                     // Read failures are logged with the prefix here and then again by the finally
                     // block.
-                    this.mFileManagementPlugin.Result(EnumLogLevel.LOGLEVEL_ERROR, logString, ex);
+                    this.mFileManagementPlugin.Result(EnumLogLevel.ERROR, logString, ex);
                     return;
                 }
 
@@ -561,7 +561,7 @@ namespace JALREVEX.Plugins.FileManagementTabFeature
                         this.ReadAll(); // List new file list
 
                         logString += mResourceManager.GetString("SUCCESS");
-                        logLevel = EnumLogLevel.LOGLEVEL_INFO;
+                        logLevel = EnumLogLevel.INFO;
 
                         System.Windows.MessageBox.Show(this.mResourceManager.GetString("FILE_SAVED"), 
                                                        this.mResourceManager.GetString("MESSAGE_HEADER"), 
@@ -577,7 +577,7 @@ namespace JALREVEX.Plugins.FileManagementTabFeature
                     else
                     {
                         logString += mResourceManager.GetString("FAILED");
-                        logLevel = EnumLogLevel.LOGLEVEL_ERROR;
+                        logLevel = EnumLogLevel.ERROR;
 
                         System.Windows.MessageBox.Show(this.mResourceManager.GetString("FILE_SAVE_FAILED"), 
                                                        this.mResourceManager.GetString("MESSAGE_HEADER"), 
@@ -589,8 +589,8 @@ namespace JALREVEX.Plugins.FileManagementTabFeature
                 {
                     logString += mResourceManager.GetString("FAILED");
 
-                    mFileManagementPlugin.Result(EnumLogLevel.LOGLEVEL_ERROR, string.Empty, sendEx);                    
-                    logLevel = EnumLogLevel.LOGLEVEL_ERROR;
+                    mFileManagementPlugin.Result(EnumLogLevel.ERROR, string.Empty, sendEx);                    
+                    logLevel = EnumLogLevel.ERROR;
                     
                     System.Windows.MessageBox.Show(this.mResourceManager.GetString("FILE_SAVE_FAILED"), 
                                                    this.mResourceManager.GetString("MESSAGE_HEADER"), 
@@ -600,12 +600,12 @@ namespace JALREVEX.Plugins.FileManagementTabFeature
             }
             catch (Exception ex)
             {
-                this.mFileManagementPlugin.Result(EnumLogLevel.LOGLEVEL_ERROR, string.Empty, ex);
+                this.mFileManagementPlugin.Result(EnumLogLevel.ERROR, string.Empty, ex);
             }
             finally
             {
                 this.mFileManagementPlugin.Result(logLevel, logString, null);
-                GeneralMethods.CursorAnimation(CusorState.Idle);
+                GeneralMethods.CursorAnimation(CusorState.Normal);
             }
         }
 
@@ -625,7 +625,7 @@ namespace JALREVEX.Plugins.FileManagementTabFeature
 
             switch (this.SelectedFileType.Type)
             {
-                case FileType.FT_VIDEO:
+                case FileType.VIDEO:
                     if (!fileExtension.Equals(".avi", StringComparison.InvariantCultureIgnoreCase) &&
                         !fileExtension.Equals(".mp4", StringComparison.InvariantCultureIgnoreCase) &&
                         !fileExtension.Equals(".mkv", StringComparison.InvariantCultureIgnoreCase) &&
@@ -639,7 +639,7 @@ namespace JALREVEX.Plugins.FileManagementTabFeature
                     }
                     break;
 
-                case FileType.FT_AUDIO:
+                case FileType.AUDIO:
                     if (!fileExtension.Equals(".mp4", StringComparison.InvariantCultureIgnoreCase) &&
                         !fileExtension.Equals(".ogg", StringComparison.InvariantCultureIgnoreCase) &&
                         !fileExtension.Equals(".wav", StringComparison.InvariantCultureIgnoreCase) &&
@@ -652,7 +652,7 @@ namespace JALREVEX.Plugins.FileManagementTabFeature
                     }
                     break;
 
-                case FileType.FT_PICTURE:
+                case FileType.PICTURE:
                     if (!fileExtension.Equals(".bmp", StringComparison.InvariantCultureIgnoreCase) &&
                         !fileExtension.Equals(".jpg", StringComparison.InvariantCultureIgnoreCase) &&
                         !fileExtension.Equals(".png", StringComparison.InvariantCultureIgnoreCase) &&
@@ -667,8 +667,8 @@ namespace JALREVEX.Plugins.FileManagementTabFeature
                     break;
 
                 // The web server subtype needs .pem. Every other SSL subtype needs .p12.
-                case FileType.FT_SSL:
-                    if (this.SelectedFileSubType.SubType == FileSubType.FS_SSL_WEBSERVER)
+                case FileType.SSL_COMPONENT:
+                    if (this.SelectedFileSubType.SubType == FileSubType.TLS_WEBSERVER)
                     {
                         if (!fileExtension.Equals(".pem", StringComparison.InvariantCultureIgnoreCase))
                         {
@@ -691,10 +691,10 @@ namespace JALREVEX.Plugins.FileManagementTabFeature
                     break;
 
                 // GUI language files need .qm. Any other language subtype needs .json.
-                case FileType.FT_LANGUAGE:
+                case FileType.LANGUAGE:
                     switch (this.SelectedFileSubType.SubType)
                     {
-                        case FileSubType.FS_GUI_LANGUAGE_FILE:
+                        case FileSubType.LOCALIZATION_GUI:
                             if (!fileExtension.Equals(".qm", StringComparison.InvariantCultureIgnoreCase))
                             {
                                 result += this.mResourceManager.GetString("ERRMSG_INVALID_FILE_TYPE") + '\n'
@@ -714,7 +714,7 @@ namespace JALREVEX.Plugins.FileManagementTabFeature
                             break;
                     }
                     break;
-               case FileType.FT_FONT:
+               case FileType.FONT:
                     if (!fileExtension.Equals(".ttf", StringComparison.InvariantCultureIgnoreCase))
                     {
                             result += this.mResourceManager.GetString("ERRMSG_INVALID_FILE_TYPE") + '\n'
@@ -723,7 +723,7 @@ namespace JALREVEX.Plugins.FileManagementTabFeature
                             chkResult = false;
                     }
                     break;
-               case FileType.FT_BLACKLIST:
+               case FileType.BLACK_LIST:
                     if (!fileExtension.Equals(".txt", StringComparison.InvariantCultureIgnoreCase))
                     {
                             result += this.mResourceManager.GetString("ERRMSG_INVALID_FILE_TYPE") + '\n'
@@ -746,7 +746,7 @@ namespace JALREVEX.Plugins.FileManagementTabFeature
         /// </summary>
         private void button_delete_Click(object sender, RoutedEventArgs e)
         {
-            GeneralMethods.CursorAnimation(CusorState.Busy);
+            GeneralMethods.CursorAnimation(CusorState.Wait);
 
             try
             {
@@ -787,7 +787,7 @@ namespace JALREVEX.Plugins.FileManagementTabFeature
                         this.ReadAll();
 
                         logString += mResourceManager.GetString("SUCCESS");
-                        logLevel = EnumLogLevel.LOGLEVEL_INFO;
+                        logLevel = EnumLogLevel.INFO;
 
                         System.Windows.MessageBox.Show(this.mResourceManager.GetString("FILE_DELETED"), 
                                                        this.mResourceManager.GetString("MESSAGE_HEADER"), 
@@ -800,7 +800,7 @@ namespace JALREVEX.Plugins.FileManagementTabFeature
                     else
                     {
                         logString += mResourceManager.GetString("FAILED");
-                        logLevel = EnumLogLevel.LOGLEVEL_ERROR;
+                        logLevel = EnumLogLevel.ERROR;
 
                         System.Windows.MessageBox.Show(this.mResourceManager.GetString("FILE_DELETE_FAILED"),
                                                        this.mResourceManager.GetString("MESSAGE_HEADER"), 
@@ -814,7 +814,7 @@ namespace JALREVEX.Plugins.FileManagementTabFeature
                 {
                     // A thrown delete is logged once with FAILED appended. The normal summary
                     // above is skipped on this path.
-                    this.mFileManagementPlugin.Result(EnumLogLevel.LOGLEVEL_ERROR, logString + this.mResourceManager.GetString("FAILED"), deleteEx);
+                    this.mFileManagementPlugin.Result(EnumLogLevel.ERROR, logString + this.mResourceManager.GetString("FAILED"), deleteEx);
 
                     System.Windows.MessageBox.Show(this.mResourceManager.GetString("FILE_DELETE_FAILED"), 
                                                    this.mResourceManager.GetString("MESSAGE_HEADER"), 
@@ -824,11 +824,11 @@ namespace JALREVEX.Plugins.FileManagementTabFeature
             }
             catch (Exception ex)
             {
-                this.mFileManagementPlugin.Result(EnumLogLevel.LOGLEVEL_ERROR, string.Empty, ex);
+                this.mFileManagementPlugin.Result(EnumLogLevel.ERROR, string.Empty, ex);
             }
             finally
             {
-                GeneralMethods.CursorAnimation(CusorState.Idle);
+                GeneralMethods.CursorAnimation(CusorState.Normal);
             }
         }
 
@@ -1008,7 +1008,7 @@ namespace JALREVEX.Plugins.FileManagementTabFeature
         }
 
         /// <summary>
-        /// Builds the type list by querying the device for each FileType value. FT_NONE is added
+        /// Builds the type list by querying the device for each FileType value. NO_TYPE is added
         /// without a query. Types whose list call fails are left out.
         /// </summary>
         private void FillFileType()
@@ -1019,8 +1019,8 @@ namespace JALREVEX.Plugins.FileManagementTabFeature
 
             foreach (FileType fType in System.Enum.GetValues(typeof(FileType)))
             {
-                // FileType.FT_NONE is not tested with the device
-                if (fType == FileType.FT_NONE)
+                // FileType.NO_TYPE is not tested with the device
+                if (fType == FileType.NO_TYPE)
                 {
                     this.fileTypeList.Add(new FileTypeEntity(fType, this.mResourceManager.GetString(fType.ToString())));
                     continue;
@@ -1032,8 +1032,8 @@ namespace JALREVEX.Plugins.FileManagementTabFeature
                     // already holds at least one file. Other devices get every type the list call
                     // accepts.
                     if (VersionInformation.SupportedOnward(((this.device as JALREVEX.Device.RalsalioDevice).Version), "4.6.0.x") &&
-                        ((this.device as JALREVEX.Device.RalsalioDevice).IsMALiteSeries || (this.device as JALREVEX.Device.RalsalioDevice).IsMASigmaExtreme || (this.device as JALREVEX.Device.RalsalioDevice).IsMASigma) ||
-                       ((this.device as JALREVEX.Device.RalsalioDevice).IsMASigmaPeregrine && VersionInformation.SupportedOnward((this.device as JALREVEX.Device.RalsalioDevice).Version, "1.5.0.x") || (this.device as JALREVEX.Device.RalsalioDevice).IsVisionPass))
+                        ((this.device as JALREVEX.Device.RalsalioDevice).IsSigmaLiteSeries || (this.device as JALREVEX.Device.RalsalioDevice).TerminalProductType.IsSigmaExtreme() || (this.device as JALREVEX.Device.RalsalioDevice).IsSigmaWide) ||
+                       ((this.device as JALREVEX.Device.RalsalioDevice).TerminalProductType.IsVisionPass()))
                     {
                         if (listOfFiles.Count > 0)
                         {
@@ -1079,8 +1079,8 @@ namespace JALREVEX.Plugins.FileManagementTabFeature
                     // the files actually on the device, one entry per file, so repeated subtypes
                     // give repeated entries.
                     if (VersionInformation.SupportedOnward(((this.device as JALREVEX.Device.RalsalioDevice).Version), "4.6.0.x") &&
-                        ((this.device as JALREVEX.Device.RalsalioDevice).IsMALiteSeries || (this.device as JALREVEX.Device.RalsalioDevice).IsMASigmaExtreme || (this.device as JALREVEX.Device.RalsalioDevice).IsMASigma) ||
-                       ((this.device as JALREVEX.Device.RalsalioDevice).IsMASigmaPeregrine && VersionInformation.SupportedOnward((this.device as JALREVEX.Device.RalsalioDevice).Version, "1.5.0.x") || (this.device as JALREVEX.Device.RalsalioDevice).IsVisionPass))
+                        ((this.device as JALREVEX.Device.RalsalioDevice).IsSigmaLiteSeries || (this.device as JALREVEX.Device.RalsalioDevice).TerminalProductType.IsSigmaExtreme() || (this.device as JALREVEX.Device.RalsalioDevice).IsSigmaWide) ||
+                       ((this.device as JALREVEX.Device.RalsalioDevice).TerminalProductType.IsVisionPass()))
                     {
                         List<JALREVEXFile> listOfFiles = new List<JALREVEXFile>();
 
@@ -1088,7 +1088,7 @@ namespace JALREVEX.Plugins.FileManagementTabFeature
                         {
                             foreach (JALREVEXFile jalrevexFile in listOfFiles)
                             {
-                                this.fileSubTypeList.Add(new FileSubTypeEntity(jalrevexFile.SubType, this.mResourceManager.GetString(jalrevexFile.SubType.ToString())));
+                                this.fileSubTypeList.Add(new FileSubTypeEntity(jalrevexFile.SubType.GetValueOrDefault(), this.mResourceManager.GetString(jalrevexFile.SubType.ToString())));
                             }
                         }
                         else
@@ -1097,7 +1097,7 @@ namespace JALREVEX.Plugins.FileManagementTabFeature
                             // RetrievedFiles must be non-null here. ReadAll, which runs before
                             // this from the type setter, always assigns it.
                             this.RetrievedFiles.Clear();
-                            this.fileSubTypeList.Add(new FileSubTypeEntity(FileSubType.FS_NONE, this.mResourceManager.GetString("NO_SUBTYPE")));
+                            this.fileSubTypeList.Add(new FileSubTypeEntity(FileSubType.NO_SUBTYPE, this.mResourceManager.GetString("NO_SUBTYPE")));
                         }
                     }
                     else
@@ -1105,49 +1105,44 @@ namespace JALREVEX.Plugins.FileManagementTabFeature
                         switch (this.SelectedFileType.Type)
                         {
                             #region Audio
-                            case FileType.FT_AUDIO:
-                                this.fileSubTypeList.Add(new FileSubTypeEntity(FileSubType.FS_AUDIO_VERIFY_FAILED, this.mResourceManager.GetString("AUDIO_VERIFICATION_FAILED")));
-                                this.fileSubTypeList.Add(new FileSubTypeEntity(FileSubType.FS_AUDIO_VERIFY_SUCCEEDED, this.mResourceManager.GetString("AUDIO_VERIFICATION_SUCCEEDED")));
-                                this.fileSubTypeList.Add(new FileSubTypeEntity(FileSubType.FS_AUDIO_ATTENTION_MESSAGE, this.mResourceManager.GetString("AUDIO_MESSAGE_ATTENTION")));
-                                this.fileSubTypeList.Add(new FileSubTypeEntity(FileSubType.FS_AUDIO_TAMPER, this.mResourceManager.GetString("AUDIO_TAMPER")));
-                                this.fileSubTypeList.Add(new FileSubTypeEntity(FileSubType.FS_AUDIO_TEST, this.mResourceManager.GetString("AUDIO_TEST")));
+                            case FileType.AUDIO:
+                                this.fileSubTypeList.Add(new FileSubTypeEntity(FileSubType.AUDIO_VERIFICATION_FAILED, this.mResourceManager.GetString("AUDIO_VERIFICATION_FAILED")));
+                                this.fileSubTypeList.Add(new FileSubTypeEntity(FileSubType.AUDIO_VERIFICATION_SUCCEEDED, this.mResourceManager.GetString("AUDIO_VERIFICATION_SUCCEEDED")));
+                                this.fileSubTypeList.Add(new FileSubTypeEntity(FileSubType.AUDIO_MESSAGE_ATTENTION, this.mResourceManager.GetString("AUDIO_MESSAGE_ATTENTION")));
+                                this.fileSubTypeList.Add(new FileSubTypeEntity(FileSubType.AUDIO_TAMPER, this.mResourceManager.GetString("AUDIO_TAMPER")));
+                                this.fileSubTypeList.Add(new FileSubTypeEntity(FileSubType.AUDIO_TEST, this.mResourceManager.GetString("AUDIO_TEST")));
                                 break;
                             #endregion
 
                             #region Picture
-                            case FileType.FT_PICTURE:
-                                // The dynamic message picture is not offered on IsMALite_S
-                                // devices.
-                                if (!(this.device as JALREVEX.Device.RalsalioDevice).IsMALite_S)
-                                {
-                                    this.fileSubTypeList.Add(new FileSubTypeEntity(FileSubType.FS_PICTURE_DYNAMIC_MESSAGE, this.mResourceManager.GetString("PICTURE_DYNAMIC_MESSAGE")));
-                                }
-                                this.fileSubTypeList.Add(new FileSubTypeEntity(FileSubType.FS_PICTURE_WALLPAPER, this.mResourceManager.GetString("PICTURE_WALLPAPER")));
+                            case FileType.PICTURE:
+                                this.fileSubTypeList.Add(new FileSubTypeEntity(FileSubType.PICTURE_DYNAMIC_MESSAGE, this.mResourceManager.GetString("PICTURE_DYNAMIC_MESSAGE")));
+                                this.fileSubTypeList.Add(new FileSubTypeEntity(FileSubType.PICTURE_WALLPAPER, this.mResourceManager.GetString("PICTURE_WALLPAPER")));
                                 break;
                             #endregion
 
                             #region Ssl
-                            case FileType.FT_SSL:
-                                this.fileSubTypeList.Add(new FileSubTypeEntity(FileSubType.FS_SSL_SERVER, this.mResourceManager.GetString("SSL_PROFILE_0")));
-                                this.fileSubTypeList.Add(new FileSubTypeEntity(FileSubType.FS_SSL_CLIENT, this.mResourceManager.GetString("SSL_PROFILE_1")));
-                                this.fileSubTypeList.Add(new FileSubTypeEntity(FileSubType.FS_SSL_WEBSERVER, this.mResourceManager.GetString("TLS_WEBSERVER")));
+                            case FileType.SSL_COMPONENT:
+                                this.fileSubTypeList.Add(new FileSubTypeEntity(FileSubType.SSL_PROFILE_0, this.mResourceManager.GetString("SSL_PROFILE_0")));
+                                this.fileSubTypeList.Add(new FileSubTypeEntity(FileSubType.SSL_PROFILE_1, this.mResourceManager.GetString("SSL_PROFILE_1")));
+                                this.fileSubTypeList.Add(new FileSubTypeEntity(FileSubType.TLS_WEBSERVER, this.mResourceManager.GetString("TLS_WEBSERVER")));
                                 break;
                             #endregion
 
                             #region Language
-                            case FileType.FT_LANGUAGE:
+                            case FileType.LANGUAGE:
                                 // The GUI language file is not offered on the MALite series.
-                                if (!(this.device as JALREVEX.Device.RalsalioDevice).IsMALiteSeries)
+                                if (!(this.device as JALREVEX.Device.RalsalioDevice).IsSigmaLiteSeries)
                                 {
-                                    this.fileSubTypeList.Add(new FileSubTypeEntity(FileSubType.FS_GUI_LANGUAGE_FILE, this.mResourceManager.GetString(FileSubType.FS_GUI_LANGUAGE_FILE.ToString())));
+                                    this.fileSubTypeList.Add(new FileSubTypeEntity(FileSubType.LOCALIZATION_GUI, this.mResourceManager.GetString(FileSubType.LOCALIZATION_GUI.ToString())));
                                 }
-                                this.fileSubTypeList.Add(new FileSubTypeEntity(FileSubType.FS_WEBSERVER_LANGUAGE_FILE, this.mResourceManager.GetString(FileSubType.FS_WEBSERVER_LANGUAGE_FILE.ToString())));
+                                this.fileSubTypeList.Add(new FileSubTypeEntity(FileSubType.LOCALIZATION_WEBSERVER, this.mResourceManager.GetString(FileSubType.LOCALIZATION_WEBSERVER.ToString())));
                                 break;
                             #endregion
 
                             #region Default
                             default:
-                                this.fileSubTypeList.Add(new FileSubTypeEntity(FileSubType.FS_NONE, this.mResourceManager.GetString("NO_SUBTYPE")));
+                                this.fileSubTypeList.Add(new FileSubTypeEntity(FileSubType.NO_SUBTYPE, this.mResourceManager.GetString("NO_SUBTYPE")));
                                 break;
                             #endregion
                         }
@@ -1180,7 +1175,7 @@ namespace JALREVEX.Plugins.FileManagementTabFeature
             }
             catch (Exception ex)
             {
-                this.mFileManagementPlugin.Result(EnumLogLevel.LOGLEVEL_ERROR, string.Empty, ex);
+                this.mFileManagementPlugin.Result(EnumLogLevel.ERROR, string.Empty, ex);
             }
         }
         #endregion

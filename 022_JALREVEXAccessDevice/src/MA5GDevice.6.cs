@@ -245,9 +245,7 @@ namespace JALREVEX.AccessDevice
                 mTerminal.SetTimeoutInMs(upgradeTimeout);
                 mTerminal.SetProgressCallback(OnProgressEventCallback);
                 mTerminal.SetCommitCallback(OnCommitEventCallback);
-                // The file path string itself is passed to the SDK as the byte vector, not the
-                // file's contents.
-                StatusSet statuses = mTerminal.UpdateSoftware(new ByteVector(filePath), FirmwareFileFormat.MA5G_FIRMWARE_FILE_FORMAT, true);
+                StatusSet statuses = mTerminal.UpdateSoftware(new ByteVector(File.ReadAllBytes(filePath)), FirmwareFileFormat.MA5G_FIRMWARE_FILE_FORMAT, true);
                 mTerminal.SetTimeoutInMs(oldTimeout);
 
                 // Any global status other than OK is reported as UPGRADE_ERROR.

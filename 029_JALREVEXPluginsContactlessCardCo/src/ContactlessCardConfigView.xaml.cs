@@ -143,20 +143,20 @@ namespace JALREVEX.Plugins.ContactlessCardConfigTabFeature
 
         private void btnWriteHIDSettings_Click(object sender, RoutedEventArgs e)
         {
-            GeneralMethods.CursorAnimation(CusorState.Waiting);
+            GeneralMethods.CursorAnimation(CusorState.Wait);
             try
             {
                 WriteHIDSettings();
             }
             finally
             {
-                GeneralMethods.CursorAnimation(CusorState.Default);
+                GeneralMethods.CursorAnimation(CusorState.Normal);
             }
         }
 
         private void btnReadHIDSettings_Click(object sender, RoutedEventArgs e)
         {
-            GeneralMethods.CursorAnimation(CusorState.Waiting);
+            GeneralMethods.CursorAnimation(CusorState.Wait);
             try
             {
                 FillHIDVerifyEnrollID();
@@ -164,7 +164,7 @@ namespace JALREVEX.Plugins.ContactlessCardConfigTabFeature
             }
             finally
             {
-                GeneralMethods.CursorAnimation(CusorState.Default);
+                GeneralMethods.CursorAnimation(CusorState.Normal);
             }
         }
 
@@ -174,7 +174,7 @@ namespace JALREVEX.Plugins.ContactlessCardConfigTabFeature
             // supports HID, so a hidden tab makes no device calls.
             if (mTabItem.IsSelected && mDevice != null && !isMA2G && IsHIDSupported())
             {
-                GeneralMethods.CursorAnimation(CusorState.Waiting);
+                GeneralMethods.CursorAnimation(CusorState.Wait);
                 try
                 {
                     FillHIDVerifyEnrollID();
@@ -184,11 +184,11 @@ namespace JALREVEX.Plugins.ContactlessCardConfigTabFeature
                 {
                     // Errors here are logged instead of thrown so a device failure does not escape
                     // the Loaded handler.
-                    mContactlessCardConfigPlugin.Result(EnumLogLevel.Failure, string.Empty, exception);
+                    mContactlessCardConfigPlugin.Result(EnumLogLevel.ERROR, string.Empty, exception);
                 }
                 finally
                 {
-                    GeneralMethods.CursorAnimation(CusorState.Default);
+                    GeneralMethods.CursorAnimation(CusorState.Normal);
                 }
             }
         }
@@ -206,13 +206,13 @@ namespace JALREVEX.Plugins.ContactlessCardConfigTabFeature
             // a NullReferenceException.
             switch ((mDevice as RalsalioDevice).TerminalProductType)
             {
-                case ProductType.RalsalioSmart_VP_Slim:
-                case ProductType.MSO_VP_Slim_PIV:
-                case ProductType.MSO_VP_Slim_PIV_LC:
-                case ProductType.MSO_VP_Fixed_LC:
-                case ProductType.RalsalioSmart_VF_Fixed_MC:
-                case ProductType.MSO_VF_Fixed_MC_PIV:
-                case ProductType.MSO_VF_Fixed_MC_PIV_LC:
+                case ProductType.Sigma_Wide_Multi:
+                case ProductType.Sigma_Wide_Multi_WR:
+                case ProductType.Sigma_Lite_Multi:
+                case ProductType.Sigma_Lite_Multi_WR:
+                case ProductType.Sigma_Lite_Plus_Multi_WR:
+                case ProductType.Sigma_Extreme_Multi:
+                case ProductType.Sigma_Extreme_Multi_FFD:
                     return true;
                 default:
                     return false;
@@ -226,13 +226,13 @@ namespace JALREVEX.Plugins.ContactlessCardConfigTabFeature
 
             switch ((mDevice as RalsalioDevice).TerminalProductType)
             {
-                case ProductType.RalsalioSmart_VP_Slim_HID_iCLASS:
-                case ProductType.MSO_VP_Slim_PIV_HID_iCLASS:
-                case ProductType.MSO_VP_Slim_PIV_LC_HID_iCLASS:
-                case ProductType.MSO_VP_Fixed_LC_iCLASS:
-                case ProductType.RalsalioSmart_VF_Fixed_MC_HID_iCLASS:
-                case ProductType.MSO_VF_Fixed_MC_PIV_HID_iCLASS:
-                case ProductType.MSO_VF_Fixed_MC_PIV_LC_HID_iCLASS:
+                case ProductType.Sigma_Wide_iCLASS:
+                case ProductType.Sigma_Wide_iCLASS_WR:
+                case ProductType.Sigma_Lite_iCLASS:
+                case ProductType.Sigma_Lite_iCLASS_WR:
+                case ProductType.Sigma_Lite_Plus_iCLASS_WR:
+                case ProductType.Sigma_Extreme_iCLASS:
+                case ProductType.Sigma_Extreme_iCLASS_FFD:
                     return true;
                 default:
                     return false;
@@ -277,7 +277,7 @@ namespace JALREVEX.Plugins.ContactlessCardConfigTabFeature
 
                 // Binary ID is offered for enrollment only on Sigma Extreme; HID reverse CSN is
                 // never offered for enrollment.
-                if (!(mDevice as RalsalioDevice).IsMASigmaExtreme)
+                if (!(mDevice as RalsalioDevice).TerminalProductType.IsSigmaExtreme())
                 {
                     enrollUserIDList.Remove(enrollUserIDList.SingleOrDefault(f => f.UserID == HID_Enroll_Verify_User_ID.Binary_ID));
                 }
@@ -293,12 +293,12 @@ namespace JALREVEX.Plugins.ContactlessCardConfigTabFeature
                     enrollUserIDList.Remove(enrollUserIDList.SingleOrDefault(f => f.UserID == HID_Enroll_Verify_User_ID.HID_Reverse_CSN));
                 }
 
-                if ((mDevice as RalsalioDevice).IsMASigmaExtreme)
+                if ((mDevice as RalsalioDevice).TerminalProductType.IsSigmaExtreme())
                 {
                     enrollUserIDList.Remove(enrollUserIDList.SingleOrDefault(f => f.UserID == HID_Enroll_Verify_User_ID.HID_Reverse_CSN));
                     enrollUserIDList.Remove(enrollUserIDList.SingleOrDefault(f => f.UserID == HID_Enroll_Verify_User_ID.Binary_ID));
                 }
-                else if ((!(mDevice as RalsalioDevice).IsMALiteSeries) && (!VersionInformation.SupportedOnward(version, "1.3.5.x")))
+                else if ((!(mDevice as RalsalioDevice).IsSigmaLiteSeries) && (!VersionInformation.SupportedOnward(version, "1.3.5.x")))
                 {
                     if (VersionInformation.SupportedOnward(version, "1.3.2.x"))
                     {
@@ -350,7 +350,7 @@ namespace JALREVEX.Plugins.ContactlessCardConfigTabFeature
             if (mDevice == null || isMA2G || !IsHIDSupported())
                 return;
 
-            EnumLogLevel result = EnumLogLevel.Success;
+            EnumLogLevel result = EnumLogLevel.INFO;
             string resultMessage = (mDevice as RalsalioDevice).Name + " " + (mDevice as RalsalioDevice).SerialNumber + ";" + mResourceManager.GetString("READ") + " " + mResourceManager.GetString("SETTINGS") + ";";
 
             try
@@ -365,15 +365,15 @@ namespace JALREVEX.Plugins.ContactlessCardConfigTabFeature
                 EnrollUserID = EnrollUserIDList.Find(f => (int)f.UserID == enrollResult);
 
                 resultMessage += mResourceManager.GetString("SUCCESS");
-                result = EnumLogLevel.Success;
+                result = EnumLogLevel.INFO;
             }
             catch (Exception exception)
             {
                 resultMessage += mResourceManager.GetString("FAILED");
-                result = EnumLogLevel.Failure;
+                result = EnumLogLevel.ERROR;
                 // The exception is logged separately, then the summary line is logged in finally,
                 // so a failure produces two log entries.
-                mContactlessCardConfigPlugin.Result(EnumLogLevel.Failure, string.Empty, exception);
+                mContactlessCardConfigPlugin.Result(EnumLogLevel.ERROR, string.Empty, exception);
             }
             finally
             {
@@ -389,7 +389,7 @@ namespace JALREVEX.Plugins.ContactlessCardConfigTabFeature
             if (mDevice == null || isMA2G || !IsHIDSupported())
                 return;
 
-            EnumLogLevel result = EnumLogLevel.Success;
+            EnumLogLevel result = EnumLogLevel.INFO;
             string resultMessage = (mDevice as RalsalioDevice).Name + " " + (mDevice as RalsalioDevice).SerialNumber + ";" + mResourceManager.GetString("WRITE") + " " + mResourceManager.GetString("SETTINGS") + ";";
 
             try
@@ -406,19 +406,19 @@ namespace JALREVEX.Plugins.ContactlessCardConfigTabFeature
                 if (isSucceed)
                 {
                     resultMessage += mResourceManager.GetString("SUCCESS");
-                    result = EnumLogLevel.Success;
+                    result = EnumLogLevel.INFO;
                 }
                 else
                 {
                     resultMessage += mResourceManager.GetString("FAILED");
-                    result = EnumLogLevel.Failure;
+                    result = EnumLogLevel.ERROR;
                 }
             }
             catch (Exception exception)
             {
                 resultMessage += mResourceManager.GetString("FAILED");
-                result = EnumLogLevel.Failure;
-                mContactlessCardConfigPlugin.Result(EnumLogLevel.Failure, string.Empty, exception);
+                result = EnumLogLevel.ERROR;
+                mContactlessCardConfigPlugin.Result(EnumLogLevel.ERROR, string.Empty, exception);
             }
             finally
             {
@@ -440,7 +440,7 @@ namespace JALREVEX.Plugins.ContactlessCardConfigTabFeature
             {
                 IsEnabled = false;
             }
-            else if ((mDevice as RalsalioDevice).TerminalType == DeviceType.MA2G_Or_Earlier)
+            else if ((mDevice as RalsalioDevice).TerminalType == DeviceType.MA2G)
             {
                 // isMA2G is reset only when a non-null device is selected, so it keeps its last
                 // value while no device is selected.

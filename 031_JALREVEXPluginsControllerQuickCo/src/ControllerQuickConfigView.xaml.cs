@@ -1906,6 +1906,8 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
                 {
                     inputList.Remove(inputList.Find(p => p.InputFormatType == WiegandInputFormat.AUTO_DETECT));
                 }
+                // The TWIC and reserved formats of the shared enum are not offered on this screen.
+                inputList.RemoveAll(p => p.InputFormatType == WiegandInputFormat.TWIC_75 || p.InputFormatType == WiegandInputFormat.TWIC_200_BCD || p.InputFormatType == WiegandInputFormat.RESERVED_FOR_FUTURE);
 
                 //Removing "Custom10-17" if not set
                 WiegandInputFormatEntity tempInputFormatEntity = inputList.FirstOrDefault(x => x.Description == mResourceManager.GetString("NONE"));
@@ -1993,6 +1995,7 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
             {
                 outputList.Remove(outputList.Find(p => p.OutputFormatType == WiegandOutputFormat.PROPAGATE_INPUT_FORMAT));
             }
+            outputList.RemoveAll(p => p.OutputFormatType == WiegandOutputFormat.TWIC_75 || p.OutputFormatType == WiegandOutputFormat.TWIC_200_BCD || p.OutputFormatType == WiegandOutputFormat.RESERVED_FOR_FUTURE);
 
             //Removing "Custom10-17" if not set
             string tempString = mControllerQuickConfigPlugin.GetDeviceKey(device, "wiegand.custom_format_slot0");

@@ -1982,6 +1982,8 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
 
                 // removing auto detect...since we dont need this to show in controller config.
                 wiegandIOFormat.Remove(wiegandIOFormat.Find(p => p.InputFormatType == WiegandInputFormat.AUTO_DETECT));
+                // The TWIC and reserved formats of the shared enum have no template or slot here.
+                wiegandIOFormat.RemoveAll(p => p.InputFormatType == WiegandInputFormat.TWIC_75 || p.InputFormatType == WiegandInputFormat.TWIC_200_BCD || p.InputFormatType == WiegandInputFormat.RESERVED_FOR_FUTURE);
 
                 // If device is selected..
                 if (m_Device != null)

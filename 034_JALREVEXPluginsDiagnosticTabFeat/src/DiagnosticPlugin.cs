@@ -9,7 +9,6 @@ using JALREVEX.PluginLoader;
 using JALREVEX.Interfaces;
 using JALREVEX.Device;
 using JALREVEX.Common.Display;
-using Ralsalio.BioToolbox.RalsalioBioDevice.Interfaces;
 using JALREVEX.Common.Display;
 using System.Configuration;
 using System.Windows;
@@ -152,7 +151,7 @@ namespace JALREVEX.Plugins.DiagnosticTabFeature
             {
                 // Waits a fixed quarter of a second before each download request.
                 System.Threading.Thread.Sleep(250);
-                device.getFile(ref file);
+                device.GetFile(ref file);
             }
             catch (DeviceException deviceError)
             {
@@ -181,7 +180,7 @@ namespace JALREVEX.Plugins.DiagnosticTabFeature
             try
             {
                 image_binary = null;
-                device.captureScreen(source, format, ref image_binary);
+                device.captureScreen(source, format, out image_binary);
             }
             catch (DeviceException deviceEx)
             {

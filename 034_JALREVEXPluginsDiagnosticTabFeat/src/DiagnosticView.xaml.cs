@@ -21,7 +21,6 @@ namespace JALREVEX.Plugins.DiagnosticTabFeature
     using JALREVEX.Device;
     using JALREVEX.Interfaces;
     using JALREVEX.PluginLoader;
-    using Ralsalio.BioToolbox.RalsalioBioDevice.Interfaces;
 
     /// <summary>
     /// Interaction logic for DiagnosticView.xaml
@@ -1153,7 +1152,7 @@ namespace JALREVEX.Plugins.DiagnosticTabFeature
             }
             finally
             {
-                GeneralMethods.CursorAnimation(CusorState.None);
+                GeneralMethods.CursorAnimation(CusorState.Normal);
             }
         }
 
@@ -1168,7 +1167,7 @@ namespace JALREVEX.Plugins.DiagnosticTabFeature
             result = result + mResourceManager.GetString("FAILED");
             this._filename = string.Empty;
 
-            this.mDiagnosticsPlugin.Result(EnumLogLevel.Exception, result, ex);
+            this.mDiagnosticsPlugin.Result(EnumLogLevel.ERROR, result, ex);
             this.SetAllValuesToNull();
 
             if (this.ExportablePluginList != null)
@@ -1277,7 +1276,7 @@ namespace JALREVEX.Plugins.DiagnosticTabFeature
             }
             finally
             {
-                GeneralMethods.CursorAnimation(CusorState.None);
+                GeneralMethods.CursorAnimation(CusorState.Normal);
             }
         }
 
@@ -1307,8 +1306,8 @@ namespace JALREVEX.Plugins.DiagnosticTabFeature
                 {
                     MessageBox.Show(mResourceManager.GetString("DEVICE_CONNECTION_FAILED"), mResourceManager.GetString("MSG_HEADER"), MessageBoxButton.OK, MessageBoxImage.Error);
                     result = ((RalsalioDevice)this.mDevice).Name + " " + ((RalsalioDevice)this.mDevice).SerialNumber + "; " + mResourceManager.GetString("DEVICE_CONNECTION_FAILED") + ";";
-                    this.mDiagnosticsPlugin.Result(EnumLogLevel.Exception, result, ex);
-                    GeneralMethods.CursorAnimation(CusorState.None);
+                    this.mDiagnosticsPlugin.Result(EnumLogLevel.ERROR, result, ex);
+                    GeneralMethods.CursorAnimation(CusorState.Normal);
                     this.SetAllValuesToNull();
                     return;
                 }
@@ -1337,7 +1336,7 @@ namespace JALREVEX.Plugins.DiagnosticTabFeature
                                     return;
                                 }
 
-                                XmlNode reader = exports.GenerateDiagnosticExportNode(this.mDevice, this.mDiagnosticsPlugin.PluginHost);
+                                XmlNode reader = exports.GenerateDiagnosticExportNode(this.mDevice, this.mDiagnosticsPlugin.PluginHost, true);
 
                                 // false stores the result on the device side. The node returned by
                                 // the plugin must be a Diagnostics root, or ReadXMLDoc shows the
@@ -1351,7 +1350,7 @@ namespace JALREVEX.Plugins.DiagnosticTabFeature
                             catch (Exception ex)
                             {
                                 result = result + mResourceManager.GetString("FAILED");
-                                logLevel = EnumLogLevel.Exception;
+                                logLevel = EnumLogLevel.ERROR;
                                 this.mDiagnosticsPlugin.Result(logLevel, result, ex);
                                 // A failing plugin is logged and skipped so the remaining plugins
                                 // are still read.
@@ -1390,7 +1389,7 @@ namespace JALREVEX.Plugins.DiagnosticTabFeature
                                 return;
                             }
 
-                            XmlNode reader = exports.GenerateDiagnosticExportNode(this.mDevice, this.mDiagnosticsPlugin.PluginHost);
+                            XmlNode reader = exports.GenerateDiagnosticExportNode(this.mDevice, this.mDiagnosticsPlugin.PluginHost, false);
 
                             this.ReadXMLDoc(reader, false);
 
@@ -1428,7 +1427,7 @@ namespace JALREVEX.Plugins.DiagnosticTabFeature
                         catch (Exception ex)
                         {
                             result = result + mResourceManager.GetString("FAILED");
-                            logLevel = EnumLogLevel.Exception;
+                            logLevel = EnumLogLevel.ERROR;
                             this.mDiagnosticsPlugin.Result(logLevel, result, ex);
                         }
                     }
@@ -1479,7 +1478,7 @@ namespace JALREVEX.Plugins.DiagnosticTabFeature
                 this.CompareDeviceAndLocalFileValue();
             }
 
-            GeneralMethods.CursorAnimation(CusorState.None);
+            GeneralMethods.CursorAnimation(CusorState.Normal);
             this.NotifyExpanderList();
         }
 
@@ -1519,7 +1518,7 @@ namespace JALREVEX.Plugins.DiagnosticTabFeature
             catch (Exception ex)
             {
                 result = result + mResourceManager.GetString("FAILED");
-                logLevel = EnumLogLevel.Exception;
+                logLevel = EnumLogLevel.ERROR;
                 this.mDiagnosticsPlugin.Result(logLevel, result, ex);
 
                 MessageBox.Show(mResourceManager.GetString("DIAGNOSTICSSETTING_LOG_EXPORT_XML_FAILED"), mResourceManager.GetString("MSG_HEADER"), MessageBoxButton.OK, MessageBoxImage.Error);
@@ -1535,7 +1534,7 @@ namespace JALREVEX.Plugins.DiagnosticTabFeature
             if (this._tabItem.IsSelected && this.mDevice != null)
             {
                 FindExportablePlugins();
-                if (((this.mDevice as RalsalioDevice).IsMALiteSeries))
+                if (((this.mDevice as RalsalioDevice).IsSigmaLiteSeries))
                 {
                     
                     // Index 1 is the Screen item of cmbImageSource, and the two-way SelectedIndex
@@ -1544,7 +1543,7 @@ namespace JALREVEX.Plugins.DiagnosticTabFeature
                     cmbImageSource.IsEnabled = false;
                     cmbImageSource.SelectedIndex = 1;
 
-                    if (((this.mDevice as RalsalioDevice).IsMALite))
+                    if (((this.mDevice as RalsalioDevice).TerminalProductType.IsSigmaLite()))
                     {
                         cmbImageFormat.IsEnabled = false;
                         btnCaptureScreen.IsEnabled = false;
@@ -1553,7 +1552,7 @@ namespace JALREVEX.Plugins.DiagnosticTabFeature
                 }
 
                 // Sigma terminals without a camera are also forced to screen capture.
-                if ((((mDevice as RalsalioDevice).IsMASigma) || ((mDevice as RalsalioDevice).IsMASigmaExtreme)) && !(mDevice.isCameraAvailable()))
+                if ((((mDevice as RalsalioDevice).IsSigmaWide) || ((mDevice as RalsalioDevice).TerminalProductType.IsSigmaExtreme())) && !(mDevice.HasCamera))
                 {
                     cmbImageSource.SelectedIndex = 1;
                     cmbImageSource.IsEnabled = false;
@@ -1677,7 +1676,7 @@ namespace JALREVEX.Plugins.DiagnosticTabFeature
                                         {
                                             // These two plugins are not offered for MA Lite series
                                             // terminals.
-                                            if ((this.mDevice as RalsalioDevice).IsMALiteSeries)
+                                            if ((this.mDevice as RalsalioDevice).IsSigmaLiteSeries)
                                             {
                                                 if (type.Name == "VideoPhoneSettingsPlugin" || type.Name == "JobCodesPlugin")
                                                     continue;
@@ -1705,7 +1704,7 @@ namespace JALREVEX.Plugins.DiagnosticTabFeature
                                         catch (Exception ex)
                                         {
                                             pluginResult = pluginResult + mResourceManager.GetString("FAILED");
-                                            loglevel = EnumLogLevel.Exception;
+                                            loglevel = EnumLogLevel.ERROR;
                                             this.mDiagnosticsPlugin.Result(loglevel, pluginResult, ex);
                                             continue;
                                         }
@@ -1728,7 +1727,7 @@ namespace JALREVEX.Plugins.DiagnosticTabFeature
                 catch (Exception ex)
                 {
                     result = result + mResourceManager.GetString("FAILED");
-                    loglevel = EnumLogLevel.Exception;
+                    loglevel = EnumLogLevel.ERROR;
                     this.mDiagnosticsPlugin.Result(loglevel, result, ex);
                 }
             }
@@ -1799,7 +1798,7 @@ namespace JALREVEX.Plugins.DiagnosticTabFeature
                                         catch (Exception ex)
                                         {
                                             pluginResult = pluginResult + mResourceManager.GetString("FAILED");
-                                            loglevel = EnumLogLevel.Exception;
+                                            loglevel = EnumLogLevel.ERROR;
                                             this.mDiagnosticsPlugin.Result(loglevel, pluginResult, ex);
                                             continue;
                                         }
@@ -1822,7 +1821,7 @@ namespace JALREVEX.Plugins.DiagnosticTabFeature
                 catch (Exception ex)
                 {
                     result = result + mResourceManager.GetString("FAILED");
-                    loglevel = EnumLogLevel.Exception;
+                    loglevel = EnumLogLevel.ERROR;
                     this.mDiagnosticsPlugin.Result(loglevel, result, ex);
                 }
             }
@@ -2038,7 +2037,7 @@ namespace JALREVEX.Plugins.DiagnosticTabFeature
             catch (Exception ex)
             {
                 result = result + mResourceManager.GetString("FAILED");
-                logLevel = EnumLogLevel.Exception;
+                logLevel = EnumLogLevel.ERROR;
                 this.mDiagnosticsPlugin.Result(logLevel, result, ex);
             }
         }
@@ -2375,7 +2374,7 @@ namespace JALREVEX.Plugins.DiagnosticTabFeature
             }
             finally
             {
-                GeneralMethods.CursorAnimation(CusorState.None);
+                GeneralMethods.CursorAnimation(CusorState.Normal);
             }
         }
 
@@ -2414,14 +2413,14 @@ namespace JALREVEX.Plugins.DiagnosticTabFeature
                         btnSaveScreenImage.IsEnabled = false;
                         MessageBox.Show(this.mResourceManager.GetString("ERRMSG_IMAGE_CAPTURE_FAILED"), this.mResourceManager.GetString("MESSAGE_HEADER"), MessageBoxButton.OK, MessageBoxImage.Error);
                         result = result + mResourceManager.GetString("FAILED");
-                        logLevel = EnumLogLevel.Exception;
+                        logLevel = EnumLogLevel.ERROR;
                     }
                 }
                 else
                 {
                     result = result + mResourceManager.GetString("FAILED");
-                    logLevel = EnumLogLevel.Exception;
-                    this.mDiagnosticsPlugin.Result(EnumLogLevel.Exception, result, null);
+                    logLevel = EnumLogLevel.ERROR;
+                    this.mDiagnosticsPlugin.Result(EnumLogLevel.ERROR, result, null);
                     MessageBox.Show(this.mResourceManager.GetString("ERRMSG_IMAGE_CAPTURE_FAILED"), this.mResourceManager.GetString("MESSAGE_HEADER"), MessageBoxButton.OK, MessageBoxImage.Error);
                     return false;
                 }
@@ -2430,7 +2429,7 @@ namespace JALREVEX.Plugins.DiagnosticTabFeature
             }
             catch (Exception ex)
             {
-                this.mDiagnosticsPlugin.Result(EnumLogLevel.Exception, result = result + mResourceManager.GetString("FAILED"), ex);
+                this.mDiagnosticsPlugin.Result(EnumLogLevel.ERROR, result = result + mResourceManager.GetString("FAILED"), ex);
                 return false;
             }
 
@@ -2446,7 +2445,7 @@ namespace JALREVEX.Plugins.DiagnosticTabFeature
             }
             finally
             {
-                GeneralMethods.CursorAnimation(CusorState.None);
+                GeneralMethods.CursorAnimation(CusorState.Normal);
             }
         }
 
@@ -2500,7 +2499,7 @@ namespace JALREVEX.Plugins.DiagnosticTabFeature
             }
             catch (Exception ex)
             {
-                this.mDiagnosticsPlugin.Result(EnumLogLevel.Exception, result = result + mResourceManager.GetString("FAILED"), ex);
+                this.mDiagnosticsPlugin.Result(EnumLogLevel.ERROR, result = result + mResourceManager.GetString("FAILED"), ex);
                 return false;
             }
 
@@ -2516,7 +2515,7 @@ namespace JALREVEX.Plugins.DiagnosticTabFeature
             }
             finally
             {
-                GeneralMethods.CursorAnimation(CusorState.None);
+                GeneralMethods.CursorAnimation(CusorState.Normal);
             }
         }
 
@@ -2541,10 +2540,10 @@ namespace JALREVEX.Plugins.DiagnosticTabFeature
                 {
                     JALREVEXFile file = new JALREVEXFile();
 
-                    // Requests the terminal's binary system file. The .txt or .bin choice in the
+                    // Requests the terminal's diagnostic information file. The .txt or .bin choice in the
                     // dialog sets only the extension, not the content.
-                    file.Type = FileType.FM_BINARY;
-                    file.SubType = FileSubType.FST_SYSTEM;
+                    file.Type = FileType.DIAGNOSTIC_INFO;
+                    file.SubType = FileSubType.NO_SUBTYPE;
                     // Name starts as the chosen path and is passed by ref; the bytes are written
                     // to file.Name as it stands after the download call.
                     file.Name = save.FileName;
@@ -2560,14 +2559,14 @@ namespace JALREVEX.Plugins.DiagnosticTabFeature
                         catch (Exception ex)
                         {
                             result = result + mResourceManager.GetString("FAILED");
-                            logLevel = EnumLogLevel.Exception;
-                            this.mDiagnosticsPlugin.Result(EnumLogLevel.Exception, string.Empty, ex);
+                            logLevel = EnumLogLevel.ERROR;
+                            this.mDiagnosticsPlugin.Result(EnumLogLevel.ERROR, string.Empty, ex);
                         }
                     }
                     else
                     {
                         result = result + "\n" + mResourceManager.GetString("FAILED");
-                        logLevel = EnumLogLevel.Exception;
+                        logLevel = EnumLogLevel.ERROR;
                     }
 
                     this.mDiagnosticsPlugin.Result(logLevel, result, null);
@@ -2575,7 +2574,7 @@ namespace JALREVEX.Plugins.DiagnosticTabFeature
             }
             catch (Exception ex)
             {
-                this.mDiagnosticsPlugin.Result(EnumLogLevel.Exception, result = result + mResourceManager.GetString("FAILED"), ex);
+                this.mDiagnosticsPlugin.Result(EnumLogLevel.ERROR, result = result + mResourceManager.GetString("FAILED"), ex);
             }
         }
  

@@ -94,6 +94,18 @@ namespace JALREVEX.Plugins.TransactionLogTabFeature
         /// Contains the user role
         /// </summary>
         private uint mUserRole;
+        /// <summary>
+        /// Contains the unique id of the log entry
+        /// </summary>
+        private string mLogID;
+        /// <summary>
+        /// Contains whether a mask was detected
+        /// </summary>
+        private bool? mMaskDetected;
+        /// <summary>
+        /// Contains the infrared picture
+        /// </summary>
+        private byte[] mPictureIR;
 
         #region Public Properties
 
@@ -490,6 +502,66 @@ namespace JALREVEX.Plugins.TransactionLogTabFeature
                 mUserRole = value;
                 NotifyPropertyChange("UserRole");
             }
+        }
+
+        /// <summary>
+        /// Gets or sets the unique id of the log entry
+        /// </summary>
+        public string LogID
+        {
+            get { return mLogID; }
+            set
+            {
+                if (value == mLogID)
+                {
+                    return;
+                }
+                mLogID = value;
+                NotifyPropertyChange("LogID");
+            }
+        }
+
+        /// <summary>
+        /// Gets or sets whether a mask was detected (null when not reported)
+        /// </summary>
+        public bool? MaskDetected
+        {
+            get { return mMaskDetected; }
+            set
+            {
+                if (value == mMaskDetected)
+                {
+                    return;
+                }
+                mMaskDetected = value;
+                NotifyPropertyChange("MaskDetected");
+            }
+        }
+
+        /// <summary>
+        /// Gets or sets the infrared picture
+        /// </summary>
+        public byte[] PictureIR
+        {
+            get { return mPictureIR; }
+            set
+            {
+                if (value == mPictureIR)
+                {
+                    return;
+                }
+                mPictureIR = value;
+                NotifyPropertyChange("PictureIR");
+                NotifyPropertyChange("UserIRPic");
+            }
+        }
+
+        /// <summary>
+        /// Gets the infrared user pic.
+        /// </summary>
+        public BitmapImage UserIRPic
+        {
+            get { return this.byteArrayToImage(this.PictureIR); }
         }
 
         /// <summary>

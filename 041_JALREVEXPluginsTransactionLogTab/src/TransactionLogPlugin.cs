@@ -30,17 +30,17 @@ namespace JALREVEX.Plugins.TransactionLogTabFeature
         /// </summary>
         internal void Result(EnumLogLevel level, string data, System.Exception ex = null)
         {
-            if (level == EnumLogLevel.LOG_ERROR && ex != null)
+            if (level == EnumLogLevel.ERROR && ex != null)
             {
                 // The PrintStackTrace setting chooses between writing message plus stack trace as
                 // text, or handing the exception object to the host.
                 if (isStackTraceLogged)
                 {
-                    PluginHost.Log(EnumLogLevel.LOG_ERROR, ex.Message + "\n" + ex.StackTrace);
+                    PluginHost.Log(EnumLogLevel.ERROR, ex.Message + "\n" + ex.StackTrace);
                 }
                 else
                 {
-                    PluginHost.Log(EnumLogLevel.LOG_ERROR, string.Empty, ex);
+                    PluginHost.Log(EnumLogLevel.ERROR, string.Empty, ex);
                 }
             }
             // Uses the field rather than the PluginHost property; both refer to the same host,
@@ -92,7 +92,7 @@ namespace JALREVEX.Plugins.TransactionLogTabFeature
         {
             mPluginHost = null;
             mResourceManager = new ResourceManager("JALREVEX.Plugins.TransactionLogTabFeature.Resources.TransactionLogResource", Assembly.GetExecutingAssembly());
-            _name = mResourceManager.GetString("ACCESSLOGS_FEATURE_NAME");
+            _name = mResourceManager.GetString("PLUGIN_NAME");
             // Throws if the PrintStackTrace app setting is absent or not "true"/"false", so the
             // plugin cannot be constructed without it.
             isStackTraceLogged = bool.Parse(ConfigurationManager.AppSettings["PrintStackTrace"].ToString());
@@ -137,18 +137,18 @@ namespace JALREVEX.Plugins.TransactionLogTabFeature
                 // the generic error with an empty message.
                 if (ex.Message == "Invalid Action Type")
                 {
-                    Result(EnumLogLevel.LOG_ERROR, mResourceManager.GetString("DEVICE_INVALID_FILTER_ERROR"), ex);
+                    Result(EnumLogLevel.ERROR, mResourceManager.GetString("DEVICE_INVALID_FILTER_ERROR"), ex);
                 }
                 else
                 {
-                    Result(EnumLogLevel.LOG_ERROR, string.Empty, ex);
+                    Result(EnumLogLevel.ERROR, string.Empty, ex);
                 }
                 count = size = 0;
                 return false;
             }
             catch (Exception ex)
             {
-                Result(EnumLogLevel.LOG_ERROR, string.Empty, ex);
+                Result(EnumLogLevel.ERROR, string.Empty, ex);
                 count = size = 0;
                 return false;
             }
@@ -163,12 +163,30 @@ namespace JALREVEX.Plugins.TransactionLogTabFeature
             }
             catch (DeviceException ex)
             {
-                Result(EnumLogLevel.LOG_ERROR, string.Empty, ex);
+                Result(EnumLogLevel.ERROR, string.Empty, ex);
                 return false;
             }
             catch (Exception ex)
             {
-                Result(EnumLogLevel.LOG_ERROR, string.Empty, ex);
+                Result(EnumLogLevel.ERROR, string.Empty, ex);
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// Erases the logs that match the filter (all logs when filter is null or the device has no
+        /// advanced logs); failures are logged and reported as false.
+        /// </summary>
+        public bool EraseLogs(ITransactionLogsDevice device, TransactionLogFilter filter)
+        {
+            try
+            {
+                device.EraseLogs(filter);
+                return true;
+            }
+            catch (Exception ex)
+            {
+                Result(EnumLogLevel.ERROR, string.Empty, ex);
                 return false;
             }
         }
@@ -189,16 +207,54 @@ namespace JALREVEX.Plugins.TransactionLogTabFeature
             }
             catch (DeviceException ex)
             {
-                Result(EnumLogLevel.LOG_ERROR, string.Empty, ex);
+                Result(EnumLogLevel.ERROR, string.Empty, ex);
                 result = null;
                 return false;
             }
             catch (Exception ex)
             {
-                Result(EnumLogLevel.LOG_ERROR, string.Empty, ex);
+                Result(EnumLogLevel.ERROR, string.Empty, ex);
                 result = null;
                 return false;
             }
+        }
+
+        /// <summary>
+        /// Estimated time in minutes of reading size records, for the question asked before large
+        /// reads; 0 (no question) below 1000 records. For example, 12000 records gives 20.
+        /// </summary>
+        internal static int GetEstimatedReadMinutes(uint size)
+        {
+            if (size >= 1000 && size < 5000)
+            {
+                return 5;
+            }
+            else if (size >= 5000 && size < 10000)
+            {
+                return 10;
+            }
+            else if (size >= 10000 && size < 20000)
+            {
+                return 20;
+            }
+            else if (size >= 20000 && size < 50000)
+            {
+                return 40;
+            }
+            else if (size >= 50000 && size < 70000)
+            {
+                return 60;
+            }
+            else if (size >= 70000 && size < 100000)
+            {
+                return 80;
+            }
+            else if (size >= 100000)
+            {
+                return 100;
+            }
+
+            return 0;
         }
 
         /// <summary>
@@ -214,12 +270,12 @@ namespace JALREVEX.Plugins.TransactionLogTabFeature
             }
             catch (DeviceException ex)
             {
-                Result(EnumLogLevel.LOG_ERROR, string.Empty, ex);
+                Result(EnumLogLevel.ERROR, string.Empty, ex);
                 return false;
             }
             catch (Exception ex)
             {
-                Result(EnumLogLevel.LOG_ERROR, string.Empty, ex);
+                Result(EnumLogLevel.ERROR, string.Empty, ex);
                 return false;
             }
         }

@@ -157,6 +157,117 @@ namespace JALREVEX.Plugins.TransactionLogTabFeature
             }
         }
 
+        private TransactionLogReadStatusItem mReadStatus;
+
+        /// <summary>
+        /// Which logs to read by their read state; used on devices with advanced logs.
+        /// </summary>
+        public TransactionLogReadStatusItem ReadStatus
+        {
+            set
+            {
+                if (value != mReadStatus)
+                {
+                    mReadStatus = value;
+                    NotifyPropertyChange("ReadStatus");
+                }
+            }
+
+            get
+            {
+                return mReadStatus;
+            }
+        }
+
+        private string mTransactionUniqueIDFrom;
+
+        /// <summary>
+        /// First unique id of the range, as typed (digits only).
+        /// </summary>
+        public string TransactionUniqueIDFrom
+        {
+            set
+            {
+                if (value != mTransactionUniqueIDFrom)
+                {
+                    mTransactionUniqueIDFrom = value;
+                    NotifyPropertyChange("TransactionUniqueIDFrom");
+                }
+            }
+
+            get
+            {
+                return mTransactionUniqueIDFrom;
+            }
+        }
+
+        private string mTransactionUniqueIDTo;
+
+        /// <summary>
+        /// Last unique id of the range, as typed (digits only).
+        /// </summary>
+        public string TransactionUniqueIDTo
+        {
+            set
+            {
+                if (value != mTransactionUniqueIDTo)
+                {
+                    mTransactionUniqueIDTo = value;
+                    NotifyPropertyChange("TransactionUniqueIDTo");
+                }
+            }
+
+            get
+            {
+                return mTransactionUniqueIDTo;
+            }
+        }
+
+        /// <summary>
+        /// Builds the device filter. Only the value that belongs to the chosen type is copied; an
+        /// item that type needs and that is not chosen (e.g. no action status) throws.
+        /// </summary>
+        public TransactionLogFilter ToTransactionLogFilter()
+        {
+            TransactionLogFilter logFilter = new TransactionLogFilter();
+            logFilter.Type = Type.TransactionLogFilterType;
+            logFilter.ReadStatus = ReadStatus.TransactionLogReadStatus;
+            switch (Type.TransactionLogFilterType)
+            {
+                case TransactionLogFilterType.ALL:
+                    break;
+                case TransactionLogFilterType.ACTION_STATUS:
+                    logFilter.Status = Status.TransactionLogActionStatus;
+                    break;
+                case TransactionLogFilterType.DATE_TIME:
+                    // The date filter covers whole days: from the start of the first day
+                    // to the last second of the last day, e.g. 20240101T000000 to
+                    // 20240102T235959.
+                    logFilter.DateFrom = SelectedDateFrom.ToString("yyyyMMdd") + "T000000";
+                    logFilter.DateTo = SelectedDateTo.ToString("yyyyMMdd") + "T235959";
+                    break;
+                case TransactionLogFilterType.USER_ID:
+                    if (string.IsNullOrEmpty(UserID))
+                    {
+                        // A null user ID is sent as an empty string rather than null.
+                        UserID = "";
+                    }
+                    logFilter.UserID = UserID;
+                    break;
+                case TransactionLogFilterType.LOG_ACTION:
+                    logFilter.ActionType = ActionType.TransactionLogActionType;
+                    break;
+                case TransactionLogFilterType.PHOTO_STATUS:
+                    logFilter.PhotoPresence = PhotoPresence;
+                    break;
+                case TransactionLogFilterType.UNIQUE_ID:
+                    logFilter.UniqueIdFrom = TransactionUniqueIDFrom;
+                    logFilter.UniqueIdTo = TransactionUniqueIDTo;
+                    break;
+            }
+            return logFilter;
+        }
+
     }
 
     /// <summary>
@@ -237,6 +348,37 @@ namespace JALREVEX.Plugins.TransactionLogTabFeature
         public TransactionLogActionStatusItem(TransactionLogActionStatus actionStatus, string description)
         {
             TransactionLogActionStatus = actionStatus;
+            base.Description = description;
+        }
+    }
+
+    /// <summary>
+    /// Pairs a read status value with its display text for selection lists.
+    /// </summary>
+    public class TransactionLogReadStatusItem : BaseEnumEntity
+    {
+        private TransactionLogReadStatus mTransactionLogReadStatus;
+
+        public TransactionLogReadStatus TransactionLogReadStatus
+        {
+            set
+            {
+                if (value != mTransactionLogReadStatus)
+                {
+                    mTransactionLogReadStatus = value;
+                    NotifyPropertyChange("TransactionLogReadStatus");
+                }
+            }
+
+            get
+            {
+                return mTransactionLogReadStatus;
+            }
+        }
+
+        public TransactionLogReadStatusItem(TransactionLogReadStatus readStatus, string description)
+        {
+            TransactionLogReadStatus = readStatus;
             base.Description = description;
         }
     }

@@ -128,15 +128,13 @@ namespace JALREVEX.Plugins.TransactionLogTabFeature
         #region IFeature Members
 
         /// <summary>
-        /// Accepts only configurable devices with either kind of log that are not on USB mass
-        /// storage, do not use a certificate as document, and are not border control devices.
+        /// Accepts only configurable devices with either kind of log that are not border control
+        /// devices.
         /// </summary>
         public bool CanProcess(RalsalioDevice ralsalioDevice)
         {
             return (ralsalioDevice is IConfigDevice &&
                 (ralsalioDevice is ITransactionLogsDevice || ralsalioDevice is IAccessLogsDevice) &&
-                    ralsalioDevice.ConnectionLink != EnumConnectionLink.USBMassStorage &&
-                    ralsalioDevice.CertificateSource != CertificateSource.CertificateAsDocument &&
                     !ralsalioDevice.IsBorderControlDevice);
         }
 
@@ -352,78 +350,73 @@ namespace JALREVEX.Plugins.TransactionLogTabFeature
         {
             TransactionLogActionTypeItems = new List<TransactionLogActionTypeItem>();
             // mDevice is set whenever this runs, because FillBaseData runs only with a device. On
-            // a Wave Tower OEM device, only action types below VALIDATION_BIOMETRIC_CANCEL are
+            // a Wave Tower OEM device, only action types below LOG_ACTION_SCRATCHED_SENSOR are
             // considered.
             RalsalioDevice ralsalioDevice = mDevice as RalsalioDevice;
             foreach (TransactionLogActionType item in Enum.GetValues(typeof(TransactionLogActionType)))
             {
-                if (!ralsalioDevice.IsRalsalioWaveTowerOEM || item < TransactionLogActionType.VALIDATION_BIOMETRIC_CANCEL)
+                if (!ralsalioDevice.IsRalsalioWaveTowerOEM || item < TransactionLogActionType.LOG_ACTION_SCRATCHED_SENSOR)
                 {
                     bool mustAdd;
                     switch (item)
                     {
-                        case TransactionLogActionType.OTHER_ACTION:
-                            // OTHER_ACTION is never offered as a filter choice.
+                        case TransactionLogActionType.LOG_ACTION_UNDEFINED:
+                            // LOG_ACTION_UNDEFINED is never offered as a filter choice.
                             continue;
-                        case TransactionLogActionType.TIME_OVERRIDE_DATE_TIME_SERVER_CERTIFICATE:
-                        case TransactionLogActionType.TIME_OVERRIDE_DATE_TIME:
-                        case TransactionLogActionType.TIME_OVERRIDE_ONLINE_DATE:
-                        case TransactionLogActionType.TIME_OVERRIDE_ONLINE_NTP:
+                        case TransactionLogActionType.LOG_ACTION_TOR_MODE_STARTED:
+                        case TransactionLogActionType.LOG_ACTION_TOR_MODE_FINISHED:
+                        case TransactionLogActionType.LOG_ACTION_TOR_MODE_INTERRUPTED:
+                        case TransactionLogActionType.LOG_ACTION_TOR_MESSAGE_TO_CONTROLLER:
                             mustAdd = ralsalioDevice.SupportsTimeOverride;
                             break;
-                        case TransactionLogActionType.VALIDATION_FACE:
+                        case TransactionLogActionType.LOG_ACTION_FAKE_FINGER_DETECTED:
                             mustAdd = !ralsalioDevice.HasFaceSensor;
                             break;
-                        case TransactionLogActionType.ANDROID_LAUNCHER_ENTRY:
-                        case TransactionLogActionType.ANDROID_LAUNCHER_EXIT:
+                        case TransactionLogActionType.LOG_ACTION_USER_WITHOUT_MASK:
+                        case TransactionLogActionType.LOG_ACTION_MASK_NOT_DETECTED:
                             mustAdd = ralsalioDevice.SupportsMaskDetection;
                             break;
-                        case TransactionLogActionType.BLUETOOTH_ADVERTISING_STARTED:
-                        case TransactionLogActionType.BLUETOOTH_ADVERTISING_STOPPED:
+                        case TransactionLogActionType.LOG_ACTION_TAMPER_SUSPENDED:
+                        case TransactionLogActionType.LOG_ACTION_TAMPER_BACK_TO_MONITOR:
                             mustAdd = ralsalioDevice.SupportsTamperSuspension;
                             break;
-                        case TransactionLogActionType.ALTITUDE_UPDATE:
+                        case TransactionLogActionType.LOG_ACTION_INVALID_QR_CODE:
                             mustAdd = ralsalioDevice.SupportsQrCode;
                             break;
-                        case TransactionLogActionType.VALIDATION_OFFLINE_IDENTITY:
-                        case TransactionLogActionType.VALIDATION_OFFLINE_FACE:
+                        case TransactionLogActionType.LOG_ACTION_RECOVERY_START:
+                        case TransactionLogActionType.LOG_ACTION_RECOVERY_END:
                             mustAdd = ralsalioDevice.IsRalsalioWaveTowerOEM;
                             break;
-                        case TransactionLogActionType.VALIDATION_BIOMETRIC_CANCEL:
-                        case TransactionLogActionType.VALIDATION_BIOMETRIC_IDLE_TIMEOUT:
+                        case TransactionLogActionType.LOG_ACTION_SCRATCHED_SENSOR:
+                        case TransactionLogActionType.LOG_ACTION_DIRTY_SENSOR:
                             mustAdd = ralsalioDevice.HasWaveSensor;
                             break;
-                        case TransactionLogActionType.TNA_KEY_PRESSED:
+                        case TransactionLogActionType.LOG_ACTION_JOB_CODE_CHECK_FAILURE:
                             mustAdd = ralsalioDevice.SupportsJobCode;
                             break;
-                        case TransactionLogActionType.MANAGEMENT_MENU_ENTRY:
-                        case TransactionLogActionType.MANAGEMENT_MENU_EXIT:
+                        case TransactionLogActionType.LOG_ACTION_MANAGEMENT_MENU_LOGIN:
+                        case TransactionLogActionType.LOG_ACTION_MANAGEMENT_MENU_LOGOUT:
                             mustAdd = ralsalioDevice.SupportsManagementMenu;
                             break;
-                        case TransactionLogActionType.SYSTEM_ERROR:
+                        case TransactionLogActionType.LOG_ACTION_PIN_MISMATCH:
                             mustAdd = ralsalioDevice.HasKeyboard;
                             break;
-                        case TransactionLogActionType.CAPTURE_PHOTO:
+                        case TransactionLogActionType.LOG_ACTION_FACE_NOT_DETECTED:
                             mustAdd = ralsalioDevice.SupportsPhotoTaking;
                             break;
-                        case TransactionLogActionType.VALIDATION_BIOMETRIC_DURESS_FINGER:
+                        case TransactionLogActionType.LOG_ACTION_DURESS_FINGER_DETECTED:
                             mustAdd = ralsalioDevice.IsConfigurationChangeAllowed("ucc.allow_duress_finger");
                             break;
-                        case TransactionLogActionType.VALIDATION_BIOMETRIC_CSN_SC:
-                        case TransactionLogActionType.VALIDATION_BIOMETRIC_CSN_QR:
-                            mustAdd = !ralsalioDevice.IsRalsalioWaveTowerOEM;
-                            break;
-                        case TransactionLogActionType.VALIDATION_BIOMETRIC_SC:
-                        case TransactionLogActionType.VALIDATION_BIOMETRIC_QR:
-                        case TransactionLogActionType.TAG_PAYMENT:
-                        case TransactionLogActionType.VALIDATION_BIOMETRIC_DEVSN_SC:
-                        case TransactionLogActionType.VALIDATION_BIOMETRIC_DEVSN_QR:
+                        case TransactionLogActionType.LOG_ACTION_CLS_CARD_ENCODED:
+                        case TransactionLogActionType.LOG_ACTION_CLS_CARD_RESET:
+                        case TransactionLogActionType.LOG_ACTION_CLS_CARD_SECURITY_KEY_RESET:
+                        case TransactionLogActionType.LOG_ACTION_INVALID_CARD:
                             mustAdd = ralsalioDevice.IsSmartCardSupported();
                             break;
-                        case TransactionLogActionType.STOLEN_SC_LIST_WRITE:
+                        case TransactionLogActionType.LOG_ACTION_BLACK_LISTED_CARD:
                             mustAdd = ralsalioDevice.SupportsStolenCardsList;
                             break;
-                        case TransactionLogActionType.SMART_CARD_PROCESSOR_UPGRADE:
+                        case TransactionLogActionType.LOG_ACTION_SMARTCARD_PROCESSOR_FIRMWARE_UPGRADE:
                             mustAdd = ralsalioDevice.SupportsSmartCardProcessorFirmwareUpgrade;
                             break;
                         default:
@@ -455,7 +448,7 @@ namespace JALREVEX.Plugins.TransactionLogTabFeature
             {
                 switch (type)
                 {
-                    case TransactionLogFilterType.PHOTO_PRESENCE:
+                    case TransactionLogFilterType.PHOTO_STATUS:
                         if (!connectedDevice.HasFrontCamera)
                             continue;
                         break;
@@ -592,48 +585,14 @@ namespace JALREVEX.Plugins.TransactionLogTabFeature
 
                 if (TransactionLogFilterItem != null)
                 {
-                    logFilter.Type = TransactionLogFilterItem.Type.TransactionLogFilterType;
-                    logFilter.ReadStatus = TransactionLogFilterItem.ReadStatus.TransactionLogReadStatus;
-                    switch (TransactionLogFilterItem.Type.TransactionLogFilterType)
-                    {
-                        case TransactionLogFilterType.NONE:
-                            break;
-                        case TransactionLogFilterType.ACTION_STATUS:
-                            logFilter.Status = TransactionLogFilterItem.Status.TransactionLogActionStatus;
-                            break;
-                        case TransactionLogFilterType.DATE_TIME:
-                            // The date filter covers whole days: from the start of the first day
-                            // to the last second of the last day, e.g. 20240101T000000 to
-                            // 20240102T235959.
-                            logFilter.DateFrom = TransactionLogFilterItem.SelectedDateFrom.ToString("yyyyMMdd") + "T000000";
-                            logFilter.DateTo = TransactionLogFilterItem.SelectedDateTo.ToString("yyyyMMdd") + "T235959";
-                            break;
-                        case TransactionLogFilterType.USER_ID:
-                            if (string.IsNullOrEmpty(TransactionLogFilterItem.UserID))
-                            {
-                                // A null user ID is sent as an empty string rather than null.
-                                TransactionLogFilterItem.UserID = "";
-                            }
-                            logFilter.UserID = TransactionLogFilterItem.UserID;
-                            break;
-                        case TransactionLogFilterType.ACTION_TYPE:
-                            logFilter.ActionType = TransactionLogFilterItem.ActionType.TransactionLogActionType;
-                            break;
-                        case TransactionLogFilterType.PHOTO_PRESENCE:
-                            logFilter.PhotoPresence = TransactionLogFilterItem.PhotoPresence;
-                            break;
-                        case TransactionLogFilterType.UNIQUE_ID:
-                            logFilter.UniqueIdFrom = TransactionLogFilterItem.TransactionUniqueIDFrom;
-                            logFilter.UniqueIdTo = TransactionLogFilterItem.TransactionUniqueIDTo;
-                            break;
-                    }
+                    logFilter = TransactionLogFilterItem.ToTransactionLogFilter();
                 }
                 return logFilter;
             }
             catch (Exception ex)
             {
                 MessageBox.Show(mResourceManager.GetString("MSG_LOG_FILTER_ERR"), mResourceManager.GetString("MSG_HEADER"), System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Error);
-                mTransactionLogPlugin.Result(EnumLogLevel.LogError, mResourceManager.GetString("MSG_LOG_FILTER_ERR"), ex);
+                mTransactionLogPlugin.Result(EnumLogLevel.ERROR, mResourceManager.GetString("MSG_LOG_FILTER_ERR"), ex);
             }
             return null;
         }
@@ -746,42 +705,13 @@ namespace JALREVEX.Plugins.TransactionLogTabFeature
 
 
         /// <summary>
-        /// Asks the user before large reads and gives an estimate in minutes; for example, 12000
-        /// records gives 20. Below 1000 there is no prompt. Exactly 100000 falls between the last
-        /// two ranges and also gets no prompt.
+        /// Asks the user before large reads (see TransactionLogPlugin.GetEstimatedReadMinutes); below
+        /// 1000 records there is no prompt.
         /// </summary>
         private bool CanProcessForRecords(uint size)
         {
-            if (size >= 1000 && size < 5000)
-            {
-                return ShowMesssageAndGetResult(size, 5);
-            }
-            else if (size >= 5000 && size < 10000)
-            {
-                return ShowMesssageAndGetResult(size, 10);
-            }
-            else if (size >= 10000 && size < 20000)
-            {
-                return ShowMesssageAndGetResult(size, 20);
-            }
-            else if (size >= 20000 && size < 50000)
-            {
-                return ShowMesssageAndGetResult(size, 40);
-            }
-            else if (size >= 50000 && size < 70000)
-            {
-                return ShowMesssageAndGetResult(size, 60);
-            }
-            else if (size >= 70000 && size < 100000)
-            {
-                return ShowMesssageAndGetResult(size, 80);
-            }
-            else if (size > 100000)
-            {
-                return ShowMesssageAndGetResult(size, 100);
-            }
-
-            return true;
+            int minits = TransactionLogPlugin.GetEstimatedReadMinutes(size);
+            return minits == 0 || ShowMesssageAndGetResult(size, minits);
         }
 
         private bool ShowMesssageAndGetResult(uint count, int minits)
@@ -822,7 +752,7 @@ namespace JALREVEX.Plugins.TransactionLogTabFeature
             {
                 switch (TransactionLogFilterItem.Type.TransactionLogFilterType)
                 {
-                    case TransactionLogFilterType.NONE:
+                    case TransactionLogFilterType.ALL:
                         cmbActionStatus.IsEnabled = false;
                         cmbActionType.IsEnabled = false;
                         txtUserId.IsEnabled = false;
@@ -867,7 +797,7 @@ namespace JALREVEX.Plugins.TransactionLogTabFeature
                         txtUniqueIDTo.IsEnabled = false;
                         break;
 
-                    case TransactionLogFilterType.ACTION_TYPE:
+                    case TransactionLogFilterType.LOG_ACTION:
                         cmbActionStatus.IsEnabled = false;
                         cmbActionType.IsEnabled = true;
                         txtUserId.IsEnabled = false;
@@ -878,7 +808,7 @@ namespace JALREVEX.Plugins.TransactionLogTabFeature
                         txtUniqueIDTo.IsEnabled = false;
                         break;
 
-                    case TransactionLogFilterType.PHOTO_PRESENCE:
+                    case TransactionLogFilterType.PHOTO_STATUS:
                         cmbActionStatus.IsEnabled = false;
                         cmbActionType.IsEnabled = false;
                         txtUserId.IsEnabled = false;
@@ -910,12 +840,12 @@ namespace JALREVEX.Plugins.TransactionLogTabFeature
                 return;
             }
             if (!Validate(grpTransactionLogFilterItem)) return;
-            GeneralMethods.CursorAnimation(CusorState.wait);
+            GeneralMethods.CursorAnimation(CusorState.Wait);
             // The old results are cleared before the read, so after a failure or a declined read
             // the list stays empty instead of showing stale entries.
             TransactionLogEntryItems = new List<TransactionLogEntryItem>();
             dataPager.ItemsSource = new System.Collections.ObjectModel.ObservableCollection<object>(TransactionLogEntryItems);
-            EnumLogLevel level = EnumLogLevel.LogInfo;
+            EnumLogLevel level = EnumLogLevel.INFO;
             string log = ((RalsalioDevice)mDevice).Name + " " + ((RalsalioDevice)mDevice).SerialNumber + ";" + mResourceManager.GetString("GET_TRANSACTION_LOG_LABEL") + ";";
 
             List<string> fieldsList = GetFieldsListForLogEntry();
@@ -930,7 +860,7 @@ namespace JALREVEX.Plugins.TransactionLogTabFeature
                 if (mTransactionLogPlugin.GetLogStatus(mDevice, logFilter, out _, out recordSize))
                 {
                     Size = recordSize;
-                    GeneralMethods.CursorAnimation(CusorState.normal);
+                    GeneralMethods.CursorAnimation(CusorState.Normal);
                     if (recordSize == 0)
                     {
                         MessageBox.Show(mResourceManager.GetString("MSG_NO_RECORD"), mResourceManager.GetString("MSG_HEADER"), System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
@@ -939,7 +869,7 @@ namespace JALREVEX.Plugins.TransactionLogTabFeature
                     {
                         if (CanProcessForRecords(recordSize))
                         {
-                            GeneralMethods.CursorAnimation(CusorState.wait);
+                            GeneralMethods.CursorAnimation(CusorState.Wait);
                             List<TransactionLogEntry> transactionLogs;
                             if (mTransactionLogPlugin.GetLogs(mDevice, logFilter, fieldsList, out transactionLogs))
                             {
@@ -948,16 +878,16 @@ namespace JALREVEX.Plugins.TransactionLogTabFeature
                                 // read, so the detail panel follows the field choice used for that
                                 // read.
                                 CreateLogEntryItemFromLogEntry(transactionLogs);
-                                level = EnumLogLevel.LogInfo;
+                                level = EnumLogLevel.INFO;
                                 log = log + mResourceManager.GetString("SUCCESS");
                                 SetDetailsControlVisibility();
-                                GeneralMethods.CursorAnimation(CusorState.normal);
+                                GeneralMethods.CursorAnimation(CusorState.Normal);
                                 MessageBox.Show(mResourceManager.GetString("MSG_LOG_RETRIVED"), mResourceManager.GetString("MSG_HEADER"), System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
                             }
                             else
                             {
-                                GeneralMethods.CursorAnimation(CusorState.normal);
-                                level = EnumLogLevel.LogError;
+                                GeneralMethods.CursorAnimation(CusorState.Normal);
+                                level = EnumLogLevel.ERROR;
                                 log = log + mResourceManager.GetString("FAIL");
                                 MessageBox.Show(mResourceManager.GetString("MSG_LOG_RETRIVE_ERR"), mResourceManager.GetString("MSG_HEADER"), System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Error);
                             }
@@ -966,17 +896,17 @@ namespace JALREVEX.Plugins.TransactionLogTabFeature
                 }
                 else
                 {
-                    GeneralMethods.CursorAnimation(CusorState.normal);
-                    level = EnumLogLevel.LogError;
+                    GeneralMethods.CursorAnimation(CusorState.Normal);
+                    level = EnumLogLevel.ERROR;
                     log = log + mResourceManager.GetString("FAIL");
                     MessageBox.Show(mResourceManager.GetString("MSG_LOG_RETRIVE_ERR"), mResourceManager.GetString("MSG_HEADER"), System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Error);
                 }
             }
             else
             {
-                level = EnumLogLevel.LogError;
+                level = EnumLogLevel.ERROR;
                 log = log + mResourceManager.GetString("FAIL");
-                GeneralMethods.CursorAnimation(CusorState.normal);
+                GeneralMethods.CursorAnimation(CusorState.Normal);
             }
             mTransactionLogPlugin.Result(level, log, null);
         }
@@ -997,7 +927,7 @@ namespace JALREVEX.Plugins.TransactionLogTabFeature
             }
             if (MessageBox.Show(msg, mResourceManager.GetString("MSG_HEADER"), System.Windows.MessageBoxButton.YesNo, System.Windows.MessageBoxImage.Question) == System.Windows.MessageBoxResult.Yes)
             {
-                GeneralMethods.CursorAnimation(CusorState.wait);
+                GeneralMethods.CursorAnimation(CusorState.Wait);
                 EnumLogLevel logLevel;
                 string log = ((RalsalioDevice)mDevice).Name + " " + ((RalsalioDevice)mDevice).SerialNumber + ";" + mResourceManager.GetString("ERASE_TRANSACTION_LOG_LABEL") + ";";
 
@@ -1008,9 +938,9 @@ namespace JALREVEX.Plugins.TransactionLogTabFeature
                 {
                     if (mDevice?.IsAdvanceTransactionLogSupported() ?? false)
                     {
-                        logLevel = EnumLogLevel.LogError;
+                        logLevel = EnumLogLevel.ERROR;
                         log += mResourceManager.GetString("FAIL");
-                        GeneralMethods.CursorAnimation(CusorState.normal);
+                        GeneralMethods.CursorAnimation(CusorState.Normal);
                         mTransactionLogPlugin.Result(logLevel, log, null);
                         return;
                     }
@@ -1026,16 +956,16 @@ namespace JALREVEX.Plugins.TransactionLogTabFeature
                     lstLogEntry.Items.Refresh();
 
                     Size = 0;
-                    logLevel = EnumLogLevel.LogInfo;
+                    logLevel = EnumLogLevel.INFO;
                     log += mResourceManager.GetString("SUCCESS");
-                    GeneralMethods.CursorAnimation(CusorState.normal);
+                    GeneralMethods.CursorAnimation(CusorState.Normal);
                     MessageBox.Show(mResourceManager.GetString("MSG_LOG_ERASE"), mResourceManager.GetString("MSG_HEADER"), System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
                 }
                 else
                 {
-                    logLevel = EnumLogLevel.LogError;
+                    logLevel = EnumLogLevel.ERROR;
                     log += mResourceManager.GetString("FAIL");
-                    GeneralMethods.CursorAnimation(CusorState.normal);
+                    GeneralMethods.CursorAnimation(CusorState.Normal);
                     MessageBox.Show(mResourceManager.GetString("MSG_LOG_ERASE_ERR"), mResourceManager.GetString("MSG_HEADER"), System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Error);
                 }
                 mTransactionLogPlugin.Result(logLevel, log, null);
@@ -1058,7 +988,7 @@ namespace JALREVEX.Plugins.TransactionLogTabFeature
                     string log = ((RalsalioDevice)mDevice).Name + " " + ((RalsalioDevice)mDevice).SerialNumber + ";" + mResourceManager.GetString("EXPORT_TRANSACTION_LOG_LABEL") + ";";
                     try
                     {
-                        GeneralMethods.CursorAnimation(CusorState.wait);
+                        GeneralMethods.CursorAnimation(CusorState.Wait);
                         // The file name carries the local time in 12-hour form without AM/PM, plus
                         // the entry count, e.g. JALREVEX_050320_031502_Count42.csv. Exports made
                         // twelve hours apart can get the same name.
@@ -1106,20 +1036,20 @@ namespace JALREVEX.Plugins.TransactionLogTabFeature
                             }
                         }
 
-                        logLevel = EnumLogLevel.LogInfo;
+                        logLevel = EnumLogLevel.INFO;
                         log = log + mResourceManager.GetString("SUCCESS");
-                        GeneralMethods.CursorAnimation(CusorState.normal);
+                        GeneralMethods.CursorAnimation(CusorState.Normal);
                         MessageBox.Show(mResourceManager.GetString("MSG_EXPORT_SUCCESS"), mResourceManager.GetString("MSG_HEADER"), System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
                     }
                     catch (Exception ex)
                     {
-                        logLevel = EnumLogLevel.LogError;
+                        logLevel = EnumLogLevel.ERROR;
                         log = log + mResourceManager.GetString("FAIL");
                         MessageBox.Show(mResourceManager.GetString("MSG_EXPORT_ERR"), mResourceManager.GetString("MSG_HEADER"), System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Error);
-                        GeneralMethods.CursorAnimation(CusorState.normal);
+                        GeneralMethods.CursorAnimation(CusorState.Normal);
                         // Logs the exception with an empty message. The Result call after the
                         // catch then logs the FAIL line with the device label.
-                        mTransactionLogPlugin.Result(EnumLogLevel.LogError, string.Empty, ex);
+                        mTransactionLogPlugin.Result(EnumLogLevel.ERROR, string.Empty, ex);
                     }
                     mTransactionLogPlugin.Result(logLevel, log, null);
                 }
@@ -1128,11 +1058,15 @@ namespace JALREVEX.Plugins.TransactionLogTabFeature
 
         /// <summary>
         /// Saves the checkbox states whenever the control unloads, so the next load restores them
-        /// through ReadRecentlyFieldList.
+        /// through ReadRecentlyFieldList. Without a list (no device was loaded) the saved file is
+        /// kept: a null list would be written as nil and fail the next read.
         /// </summary>
         private void BaseUserControl_Unloaded(object sender, RoutedEventArgs e)
         {
-            WriteFieldListToFile(FieldList);
+            if (FieldList != null)
+            {
+                WriteFieldListToFile(FieldList);
+            }
         }
 
         private void cmbPageSize_SelectionChanged(object sender, SelectionChangedEventArgs e)
@@ -1291,7 +1225,7 @@ namespace JALREVEX.Plugins.TransactionLogTabFeature
             }
             catch (Exception ex)
             {
-                mTransactionLogPlugin.Result(EnumLogLevel.LogError, string.Empty, ex);
+                mTransactionLogPlugin.Result(EnumLogLevel.ERROR, string.Empty, ex);
             }
             finally
             {
@@ -1591,14 +1525,14 @@ namespace JALREVEX.Plugins.TransactionLogTabFeature
 
         private void btn_accessLogs_Click(object sender, RoutedEventArgs e)
         {
-            GeneralMethods.CursorAnimation(CusorState.wait);
+            GeneralMethods.CursorAnimation(CusorState.Wait);
             try
             {
                 GetAccessLogs();
             }
             finally
             {
-                GeneralMethods.CursorAnimation(CusorState.normal);
+                GeneralMethods.CursorAnimation(CusorState.Normal);
             }
         }
 
@@ -1626,25 +1560,25 @@ namespace JALREVEX.Plugins.TransactionLogTabFeature
 
                 MessageBox.Show(mResourceManager.GetString("MSG_LOG_RETRIVED"), mResourceManager.GetString("MSG_HEADER"), System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
 
-                mTransactionLogPlugin.Result(EnumLogLevel.LogInfo, log + mResourceManager.GetString("SUCCESS"), null);
+                mTransactionLogPlugin.Result(EnumLogLevel.INFO, log + mResourceManager.GetString("SUCCESS"), null);
             }
             catch (Exception ex)
             {
-                mTransactionLogPlugin.Result(EnumLogLevel.LogError, log + mResourceManager.GetString("FAILED"), ex);
+                mTransactionLogPlugin.Result(EnumLogLevel.ERROR, log + mResourceManager.GetString("FAIL"), ex);
                 MessageBox.Show(mResourceManager.GetString("MSG_LOG_RETRIVE_ERR"), mResourceManager.GetString("MSG_HEADER"), System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Error);
             }
         }
 
         private void btn_eraseAccessLogs_Click(object sender, RoutedEventArgs e)
         {
-            GeneralMethods.CursorAnimation(CusorState.wait);
+            GeneralMethods.CursorAnimation(CusorState.Wait);
             try
             {
                 EraseAccessLogs();
             }
             finally
             {
-                GeneralMethods.CursorAnimation(CusorState.normal);
+                GeneralMethods.CursorAnimation(CusorState.Normal);
             }
         }
 
@@ -1656,7 +1590,7 @@ namespace JALREVEX.Plugins.TransactionLogTabFeature
             }
             if (MessageBox.Show(mResourceManager.GetString("MSG_ERASE_LOG"), mResourceManager.GetString("MSG_HEADER"), System.Windows.MessageBoxButton.YesNo, System.Windows.MessageBoxImage.Question) == MessageBoxResult.Yes)
             {
-                EnumLogLevel level = EnumLogLevel.LogInfo;
+                EnumLogLevel level = EnumLogLevel.INFO;
                 string log = ((RalsalioDevice)mLegacyDevice).Name + " " + ((RalsalioDevice)mLegacyDevice).SerialNumber + ";" + mResourceManager.GetString("ERASE_TRANSACTION_LOG_LABEL") + ";";
                 try
                 {
@@ -1668,7 +1602,7 @@ namespace JALREVEX.Plugins.TransactionLogTabFeature
                     }
                     else
                     {
-                        level = EnumLogLevel.LogError;
+                        level = EnumLogLevel.ERROR;
                         log = log + mResourceManager.GetString("FAIL");
                         MessageBox.Show(mResourceManager.GetString("MSG_LOG_ERASE_ERR"), mResourceManager.GetString("MSG_HEADER"), System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Error);
                     }
@@ -1676,7 +1610,7 @@ namespace JALREVEX.Plugins.TransactionLogTabFeature
                 }
                 catch (Exception ex)
                 {
-                    mTransactionLogPlugin.Result(EnumLogLevel.LogError, log + mResourceManager.GetString("FAIL"), ex);
+                    mTransactionLogPlugin.Result(EnumLogLevel.ERROR, log + mResourceManager.GetString("FAIL"), ex);
                     MessageBox.Show(mResourceManager.GetString("MSG_LOG_ERASE_ERR"), mResourceManager.GetString("MSG_HEADER"), System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Error);
                 }
             }
@@ -1684,14 +1618,14 @@ namespace JALREVEX.Plugins.TransactionLogTabFeature
 
         private void btn_exportAccessLogs_Click(object sender, RoutedEventArgs e)
         {
-            GeneralMethods.CursorAnimation(CusorState.wait);
+            GeneralMethods.CursorAnimation(CusorState.Wait);
             try
             {
                 ExportAccessLogs();
             }
             finally
             {
-                GeneralMethods.CursorAnimation(CusorState.normal);
+                GeneralMethods.CursorAnimation(CusorState.Normal);
             }
         }
 
@@ -1744,12 +1678,12 @@ namespace JALREVEX.Plugins.TransactionLogTabFeature
                     {
                         streamWriter.Close();
                     }
-                    mTransactionLogPlugin.Result(EnumLogLevel.LogInfo, log + mResourceManager.GetString("SUCCESS"), null);
+                    mTransactionLogPlugin.Result(EnumLogLevel.INFO, log + mResourceManager.GetString("SUCCESS"), null);
                     MessageBox.Show(mResourceManager.GetString("MSG_EXPORT_SUCCESS"), mResourceManager.GetString("MSG_HEADER"), System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
                 }
                 catch (Exception ex)
                 {
-                    mTransactionLogPlugin.Result(EnumLogLevel.LogError, log + mResourceManager.GetString("FAIL"), ex);
+                    mTransactionLogPlugin.Result(EnumLogLevel.ERROR, log + mResourceManager.GetString("FAIL"), ex);
                     MessageBox.Show(mResourceManager.GetString("MSG_EXPORT_ERR"), mResourceManager.GetString("MSG_HEADER"), System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Error);
                 }
             }

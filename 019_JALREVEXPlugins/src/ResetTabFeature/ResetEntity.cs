@@ -83,9 +83,7 @@ namespace JALREVEX.Plugins.ResetTabFeature
                 if (value != mIsEnabled)
                 {
                     mIsEnabled = value;
-                    // The raised name differs from the property name, so bindings on IsEnabled are
-                    // not refreshed by this notification.
-                    NotifyPropertyChange("IsEnable");
+                    NotifyPropertyChange("IsEnabled");
                 }
             }
         }
@@ -106,7 +104,7 @@ namespace JALREVEX.Plugins.ResetTabFeature
         public ResetEntity(FactoryResetSettings resetSettings, RalsalioDevice Device)
         {
             // The device must be set before the defaults run, because the description for
-            // AllSettings reads its camera flag.
+            // the video-phone setting reads its camera flag.
             device = Device;
             FactoryResetSetting = resetSettings;
             SetResetDefaultProperties();
@@ -121,9 +119,9 @@ namespace JALREVEX.Plugins.ResetTabFeature
 
         private void SetResetDefaultProperties()
         {
-            // AllSettings gets a device-specific text: the video-phone wording when a front camera
+            // The video-phone setting gets a device-specific text: the video-phone wording when a front camera
             // exists, otherwise the audio-phone wording.
-            if (FactoryResetSetting == FactoryResetSettings.AllSettings)
+            if (FactoryResetSetting == FactoryResetSettings.FACTORY_VIDEO_PHONE)
             {
                 mDescription = (device.HasFrontCamera)
                                    ? ResetConfigurationResource.FACTORY_VIDEO_PHONE

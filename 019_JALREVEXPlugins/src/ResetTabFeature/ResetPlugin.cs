@@ -62,7 +62,7 @@ namespace JALREVEX.Plugins.ResetTabFeature
             }
             catch (Exception ex)
             {
-                Result(EnumLogLevel.Error, string.Empty, ex);
+                Result(EnumLogLevel.ERROR, string.Empty, ex);
             }
 
             // Runs even after a caught failure above; if the view was never created this throws on
@@ -80,15 +80,15 @@ namespace JALREVEX.Plugins.ResetTabFeature
         {
             // Errors with an exception are logged twice: once with the exception details, then
             // again with the plain data text.
-            if (level == EnumLogLevel.Error && ex != null)
+            if (level == EnumLogLevel.ERROR && ex != null)
             {
                 if (isStackTraceLogged)
                 {
-                    PluginHost.Log(EnumLogLevel.Error, ex.Message + "\n" + ex.StackTrace);
+                    PluginHost.Log(EnumLogLevel.ERROR, ex.Message + "\n" + ex.StackTrace);
                 }
                 else
                 {
-                    PluginHost.Log(EnumLogLevel.Error, string.Empty, ex);
+                    PluginHost.Log(EnumLogLevel.ERROR, string.Empty, ex);
                 }
             }
 
@@ -109,7 +109,7 @@ namespace JALREVEX.Plugins.ResetTabFeature
             }
             catch (Exception e)
             {
-                Result(EnumLogLevel.Error, string.Empty, e);
+                Result(EnumLogLevel.ERROR, string.Empty, e);
                 return false;
             }
         }
@@ -123,7 +123,7 @@ namespace JALREVEX.Plugins.ResetTabFeature
             }
             catch (Exception e)
             {
-                Result(EnumLogLevel.Error, string.Empty, e);
+                Result(EnumLogLevel.ERROR, string.Empty, e);
                 return false;
             }
         }
@@ -134,13 +134,13 @@ namespace JALREVEX.Plugins.ResetTabFeature
                 device.HardReset(keep_ethernet);
                 // The device resets and drops the link, so the host connection is closed
                 // explicitly after logging the forced disconnect.
-                Result(EnumLogLevel.Info, ResetConfigurationResource.FORCED_DISCONNECT);
+                Result(EnumLogLevel.INFO, ResetConfigurationResource.FORCED_DISCONNECT);
                 PluginHost.Disconnect();
                 return true;
             }
             catch (Exception e)
             {
-                Result(EnumLogLevel.Error, string.Empty, e);
+                Result(EnumLogLevel.ERROR, string.Empty, e);
                 return false;
             }
         }

@@ -164,15 +164,15 @@ namespace JALREVEX.Plugins.ResetTabFeature
                 return;
             }
 
-            // T2 terminals and border-control devices get no key reset. The key list is then not
+            // Border-control devices get no key reset. The key list is then not
             // rebuilt and keeps whatever it held before, and only the group is disabled.
-            if (ralsalioDevice.TerminalType != DeviceType.TerminalT2 && !ralsalioDevice.IsBorderControlDevice)
+            if (!ralsalioDevice.IsBorderControlDevice)
             {
                 FillResetCryptographicKeyList();
             }
             else
             {
-                grp_resetCryptographicKeys.IsEnabled = false;   // deactivate whole reset cryptographic keys group for T2 devices
+                grp_resetCryptographicKeys.IsEnabled = false;   // deactivate whole reset cryptographic keys group for border-control devices
             }
 
             FillResetConfigurationList();
@@ -231,23 +231,23 @@ namespace JALREVEX.Plugins.ResetTabFeature
                 {
                     switch (selectedConfiguration.FactoryResetSetting)
                     {
-                        case FactoryResetSettings.Device:
-                            // Choosing "Device" means a full reset. It ticks "select all" and
+                        case FactoryResetSettings.FACTORY_CONFIGURATION_PARAMETERS:
+                            // Choosing the whole configuration means a full reset. It ticks "select all" and
                             // reuses its handler, which selects every enabled entry.
                             SelectAll.IsChecked = true;
                             SelectAll_Click(sender, e);
                             break;
-                        case FactoryResetSettings.NetworkInterface:
+                        case FactoryResetSettings.FACTORY_ETHERNET:
                             // Checking the network interface also checks access-control settings,
                             // so the two are always reset together. Find returns null when the
                             // partner entry is missing, and the resulting exception is logged by
                             // the catch below.
-                            mResetConfigurationList.Find(li => li.FactoryResetSetting == FactoryResetSettings.AccessControlSettings).IsSelected = true;
+                            mResetConfigurationList.Find(li => li.FactoryResetSetting == FactoryResetSettings.FACTORY_AUTHORIZED_IP_LIST).IsSelected = true;
                             break;
-                        case FactoryResetSettings.AccessControlSettings:
+                        case FactoryResetSettings.FACTORY_AUTHORIZED_IP_LIST:
                             // This is the reverse side of the network/access-control pairing
                             // above.
-                            mResetConfigurationList.Find(li => li.FactoryResetSetting == FactoryResetSettings.NetworkInterface).IsSelected = true;
+                            mResetConfigurationList.Find(li => li.FactoryResetSetting == FactoryResetSettings.FACTORY_ETHERNET).IsSelected = true;
                             break;
                     }
                 }
@@ -273,20 +273,20 @@ namespace JALREVEX.Plugins.ResetTabFeature
                     // If one key setting is deselected, then the other one have to be deselected too 
                     switch (selectedConfiguration.FactoryResetSetting)
                     {
-                        case FactoryResetSettings.AccessControlSettings:
+                        case FactoryResetSettings.FACTORY_AUTHORIZED_IP_LIST:
                             // Unchecking either half of the pair unchecks the other, which keeps
                             // the pairing symmetric with GenerateCheckBox_Checked.
-                            mResetConfigurationList.Find(li => li.FactoryResetSetting == FactoryResetSettings.NetworkInterface).IsSelected = false;
+                            mResetConfigurationList.Find(li => li.FactoryResetSetting == FactoryResetSettings.FACTORY_ETHERNET).IsSelected = false;
                             break;
-                        case FactoryResetSettings.NetworkInterface:
-                            mResetConfigurationList.Find(li => li.FactoryResetSetting == FactoryResetSettings.AccessControlSettings).IsSelected = false;
+                        case FactoryResetSettings.FACTORY_ETHERNET:
+                            mResetConfigurationList.Find(li => li.FactoryResetSetting == FactoryResetSettings.FACTORY_AUTHORIZED_IP_LIST).IsSelected = false;
                             break;
                     }
                 }
-                // Any uncheck removes the "Device" entry and clears "select all", because a full
-                // reset no longer applies. The Device entry always exists because
+                // Any uncheck removes the whole-configuration entry and clears "select all", because a full
+                // reset no longer applies. That entry always exists because
                 // FillResetConfigurationList always adds it.
-                mResetConfigurationList.Find(li => li.FactoryResetSetting == FactoryResetSettings.Device).IsSelected = false;
+                mResetConfigurationList.Find(li => li.FactoryResetSetting == FactoryResetSettings.FACTORY_CONFIGURATION_PARAMETERS).IsSelected = false;
                 SelectAll.IsChecked = false;
             }
             catch (Exception exception)
@@ -314,7 +314,7 @@ namespace JALREVEX.Plugins.ResetTabFeature
                 return;
             }
 
-            GeneralMethods.CursorAnimation(CusorState.Executing);
+            GeneralMethods.CursorAnimation(CusorState.Wait);
             try
             {
                 EnumLogLevel result;
@@ -376,7 +376,7 @@ namespace JALREVEX.Plugins.ResetTabFeature
                                 // outcome already logged above.
                                 logMessageDevice = ralsalioDevice.Name + " " + ralsalioDevice.SerialNumber + ";" + ResetConfigurationResource.ERRMSG_DEVICE_CONNECTION_FAILED + ";" + ResetConfigurationResource.FAILED;
                                 mResetPlugin.Result(EnumLogLevel.ERROR, logMessageDevice);
-                                mResetPlugin.Result(EnumLogLevel.WARNING, ResetConfigurationResource.FORCED_DISCONNECT);
+                                mResetPlugin.Result(EnumLogLevel.WARN, ResetConfigurationResource.FORCED_DISCONNECT);
                                 // The disconnect comes after both log entries, so they still carry
                                 // the device name and serial number.
                                 mResetPlugin.PluginHost.Disconnect();
@@ -426,7 +426,7 @@ namespace JALREVEX.Plugins.ResetTabFeature
 
         private void SelectiveReset_Click(object sender, RoutedEventArgs e)
         {
-            GeneralMethods.CursorAnimation(CusorState.Executing);
+            GeneralMethods.CursorAnimation(CusorState.Wait);
             try
             {
                 // This check sits inside the try, so the finally still restores the cursor on the
@@ -497,7 +497,7 @@ namespace JALREVEX.Plugins.ResetTabFeature
 
         private void HardReset_Click(object sender, RoutedEventArgs e)
         {
-            GeneralMethods.CursorAnimation(CusorState.Executing);
+            GeneralMethods.CursorAnimation(CusorState.Wait);
 
             // An indeterminate or null checkbox counts as "keep Ethernet", so the network settings
             // are kept unless the box is explicitly unchecked.
@@ -505,7 +505,7 @@ namespace JALREVEX.Plugins.ResetTabFeature
             {
                 // A successful hard reset drops the connection, so it is logged as a forced
                 // disconnect rather than a plain success.
-                mResetPlugin.Result(EnumLogLevel.WARNING, ResetConfigurationResource.FORCED_DISCONNECT);
+                mResetPlugin.Result(EnumLogLevel.WARN, ResetConfigurationResource.FORCED_DISCONNECT);
             }
             else
             {
@@ -537,153 +537,109 @@ namespace JALREVEX.Plugins.ResetTabFeature
 
         private void FillResetConfigurationListMa5gDevice()
         {
-            mResetConfigurationList.Add(new ResetEntity(FactoryResetSettings.DeviceConfiguration, ralsalioDevice));
-            // OEM tower devices do not offer factory settings or device certificates.
-            if (ralsalioDevice.IsRalsalioWaveTowerOEM == false)
-            {
-                mResetConfigurationList.Add(new ResetEntity(FactoryResetSettings.FactorySettings, ralsalioDevice));
-                mResetConfigurationList.Add(new ResetEntity(FactoryResetSettings.OnlyDeviceCertificates, ralsalioDevice));
-            }
-            mResetConfigurationList.Add(new ResetEntity(FactoryResetSettings.AccessControlSettings, ralsalioDevice));
+            mResetConfigurationList.Add(new ResetEntity(FactoryResetSettings.FACTORY_AUTHORIZED_IP_LIST, ralsalioDevice));
             if (ralsalioDevice.SupportsStolenCardsList)
             {
-                mResetConfigurationList.Add(new ResetEntity(FactoryResetSettings.BlackList, ralsalioDevice));
+                mResetConfigurationList.Add(new ResetEntity(FactoryResetSettings.FACTORY_STOLEN_CARD_LIST, ralsalioDevice));
             }
             // Border-control devices skip the whole block of interface and peripheral entries
             // below. Only the entries outside this block apply to them.
             if (!ralsalioDevice.IsBorderControlDevice)
             {
-                mResetConfigurationList.Add(new ResetEntity(FactoryResetSettings.SecurityCertificates, ralsalioDevice));
+                mResetConfigurationList.Add(new ResetEntity(FactoryResetSettings.FACTORY_SSL_COMPONENTS, ralsalioDevice));
                 if (ralsalioDevice.SupportsWifi)
                 {
-                    mResetConfigurationList.Add(new ResetEntity(FactoryResetSettings.WifiInterface, ralsalioDevice));
+                    mResetConfigurationList.Add(new ResetEntity(FactoryResetSettings.FACTORY_WIFI, ralsalioDevice));
                 }
-                mResetConfigurationList.Add(new ResetEntity(FactoryResetSettings.VirtualSerialPort, ralsalioDevice));
-                mResetConfigurationList.Add(new ResetEntity(FactoryResetSettings.TransparentChannelConfiguration, ralsalioDevice));
-                mResetConfigurationList.Add(new ResetEntity(FactoryResetSettings.UsbEthCdcPortConfiguration, ralsalioDevice));
-                mResetConfigurationList.Add(new ResetEntity(FactoryResetSettings.UHFConfiguration, ralsalioDevice));
-                mResetConfigurationList.Add(new ResetEntity(FactoryResetSettings.RVerConfiguration, ralsalioDevice));
-                mResetConfigurationList.Add(new ResetEntity(FactoryResetSettings.BluetoothConfiguration, ralsalioDevice));
-                mResetConfigurationList.Add(new ResetEntity(FactoryResetSettings.ExternalFVProfile, ralsalioDevice));
-                mResetConfigurationList.Add(new ResetEntity(FactoryResetSettings.ExternalFVConfiguration, ralsalioDevice));
+                mResetConfigurationList.Add(new ResetEntity(FactoryResetSettings.FACTORY_SERIAL, ralsalioDevice));
             }
-            mResetConfigurationList.Add(new ResetEntity(FactoryResetSettings.BorderControlConfiguration, ralsalioDevice));
-            mResetConfigurationList.Add(new ResetEntity(FactoryResetSettings.NetworkInterface, ralsalioDevice));
+            mResetConfigurationList.Add(new ResetEntity(FactoryResetSettings.FACTORY_ETHERNET, ralsalioDevice));
             if (ralsalioDevice.HasScreen)
             {
-                mResetConfigurationList.Add(new ResetEntity(FactoryResetSettings.UserInterface, ralsalioDevice));
+                mResetConfigurationList.Add(new ResetEntity(FactoryResetSettings.FACTORY_MULTIMEDIA_FILES, ralsalioDevice));
             }
             if (ralsalioDevice.SupportsDynamicMessages)
             {
-                mResetConfigurationList.Add(new ResetEntity(FactoryResetSettings.DynamicMessages, ralsalioDevice));
+                mResetConfigurationList.Add(new ResetEntity(FactoryResetSettings.FACTORY_DYNAMIC_MSG, ralsalioDevice));
             }
             if (ralsalioDevice.SupportsLanguageFilesReset)
             {
-                mResetConfigurationList.Add(new ResetEntity(FactoryResetSettings.SpecificLanguagesInterface, ralsalioDevice));
+                mResetConfigurationList.Add(new ResetEntity(FactoryResetSettings.FACTORY_LANGUAGES, ralsalioDevice));
             }
             if (ralsalioDevice.SupportsJobCode)
             {
-                mResetConfigurationList.Add(new ResetEntity(FactoryResetSettings.JobCode, ralsalioDevice));
+                mResetConfigurationList.Add(new ResetEntity(FactoryResetSettings.FACTORY_JOB_CODE_LISTS, ralsalioDevice));
             }
             if (ralsalioDevice.SupportsVideophoneConfiguration)
             {
-                mResetConfigurationList.Add(new ResetEntity(FactoryResetSettings.Videophone, ralsalioDevice));
+                mResetConfigurationList.Add(new ResetEntity(FactoryResetSettings.FACTORY_VIDEO_PHONE, ralsalioDevice));
             }
             if (ralsalioDevice.SupportsMobileNetwork)
             {
-                mResetConfigurationList.Add(new ResetEntity(FactoryResetSettings.Lte, ralsalioDevice));
+                mResetConfigurationList.Add(new ResetEntity(FactoryResetSettings.FACTORY_MOBILE_NETWORK_SETTINGS, ralsalioDevice));
             }
         }
 
         private void FillResetConfigurationList()
         {
-            // Backup, Restore and Device always come first, whatever the device type. A new list
+            // The whole device configuration always comes first, whatever the device type. A new list
             // replaces the old one on every device change.
-            mResetConfigurationList = new List<ResetEntity>
+            ResetConfigurationList = new List<ResetEntity>
             {
-                new ResetEntity(FactoryResetSettings.Backup, ralsalioDevice),
-                new ResetEntity(FactoryResetSettings.Restore, ralsalioDevice),
-                new ResetEntity(FactoryResetSettings.Device, ralsalioDevice)
+                new ResetEntity(FactoryResetSettings.FACTORY_CONFIGURATION_PARAMETERS, ralsalioDevice)
             };
 
-            // Legacy devices get their own two entries instead of the full list. Their Backup
-            // entry is then locked as selected.
+            // Legacy devices get no further entries.
             if (!(ralsalioDevice is ILegacyDevice))
             {
                 FillResetConfigurationListMa5gDevice();
-            }
-            else
-            {
-                mResetConfigurationList.Add(new ResetEntity(FactoryResetSettings.AscExtendedMode, ralsalioDevice));
-                mResetConfigurationList.Add(new ResetEntity(FactoryResetSettings.RsmResourceLimitationMode, ralsalioDevice));
-
-                // This must run after the list is complete, so that the Backup entry exists to be
-                // locked.
-                DisableConfigurationParameter();
             }
         }
         
         private void FillResetCryptographicKeyList()
         {
-            mResetCryptographicKeyList = new List<ResetEntity>();
+            ResetCryptographicKeyList = new List<ResetEntity>();
             // The cast throws InvalidCastException for a device that is not an ICryptoDevice. Each
             // check below adds one entry, and an empty list leaves nothing to select.
             ICryptoDevice cryptoDevice = (ICryptoDevice)ralsalioDevice;
             if (cryptoDevice.isMifareClassicConfigurable())
             {
-                mResetCryptographicKeyList.Add(new ResetEntity(CryptographicKeyType.MifareClassic, ralsalioDevice));
+                mResetCryptographicKeyList.Add(new ResetEntity(CryptographicKeyType.MIFARE_CLASSIC_KEYS, ralsalioDevice));
             }
             if (cryptoDevice.isMifarePlusConfigurable())
             {
-                mResetCryptographicKeyList.Add(new ResetEntity(CryptographicKeyType.MifarePlus, ralsalioDevice));
+                mResetCryptographicKeyList.Add(new ResetEntity(CryptographicKeyType.MIFARE_PLUS_KEYS, ralsalioDevice));
             }
             if (cryptoDevice.isDESFireConfigurable())
             {
                 // DESFire is offered as two entries, back end and front end, so the two can be
                 // reset independently.
-                mResetCryptographicKeyList.Add(new ResetEntity(CryptographicKeyType.DESFireBackEnd, ralsalioDevice));
-                mResetCryptographicKeyList.Add(new ResetEntity(CryptographicKeyType.DESFireFrontEnd, ralsalioDevice));
+                mResetCryptographicKeyList.Add(new ResetEntity(CryptographicKeyType.MIFARE_DESFIRE_3DES_KEYS, ralsalioDevice));
+                mResetCryptographicKeyList.Add(new ResetEntity(CryptographicKeyType.MIFARE_DESFIRE_AES_KEYS, ralsalioDevice));
             }
             if (cryptoDevice.isIClassConfigurable())
             {
-                mResetCryptographicKeyList.Add(new ResetEntity(CryptographicKeyType.ICLASS, ralsalioDevice));
+                mResetCryptographicKeyList.Add(new ResetEntity(CryptographicKeyType.HID_ICLASS_KEYS, ralsalioDevice));
             }
             if (cryptoDevice.IsL1KeyConfigurable())
             {
-                mResetCryptographicKeyList.Add(new ResetEntity(CryptographicKeyType.L1Reader, ralsalioDevice));
+                mResetCryptographicKeyList.Add(new ResetEntity(CryptographicKeyType.L1_SITE_KEYS, ralsalioDevice));
             }
             if (cryptoDevice.isUSBKeyConfigurable())
             {
-                mResetCryptographicKeyList.Add(new ResetEntity(CryptographicKeyType.USB, ralsalioDevice));
+                mResetCryptographicKeyList.Add(new ResetEntity(CryptographicKeyType.USB_SCRIPT_KEY, ralsalioDevice));
             }
             if (cryptoDevice.isOSDPKeyConfigurable())
             {
-                mResetCryptographicKeyList.Add(new ResetEntity(CryptographicKeyType.OSDP, ralsalioDevice));
+                mResetCryptographicKeyList.Add(new ResetEntity(CryptographicKeyType.OSDP_KEY, ralsalioDevice));
             }
             if (cryptoDevice.SupportsSSCP)
             {
-                mResetCryptographicKeyList.Add(new ResetEntity(CryptographicKeyType.Osdp256, ralsalioDevice));
+                mResetCryptographicKeyList.Add(new ResetEntity(CryptographicKeyType.SSCP_KEY, ralsalioDevice));
             }
             if (cryptoDevice.SupportsSEOS)
             {
-                mResetCryptographicKeyList.Add(new ResetEntity(CryptographicKeyType.Seos, ralsalioDevice));
-            }
-        }
-
-        private void DisableConfigurationParameter()
-        {
-            if (ralsalioDevice is ILegacyDevice)
-            {
-                foreach (ResetEntity entity in mResetConfigurationList)
-                {
-                    // Backup is disabled and preselected. Because ClearSelection only clears
-                    // enabled entries, Backup stays part of every reset on legacy devices.
-                    if (entity.FactoryResetSetting == FactoryResetSettings.Backup)
-                    {
-                        entity.IsEnabled = false;
-                        entity.IsSelected = true;
-                    }
-                }
+                mResetCryptographicKeyList.Add(new ResetEntity(CryptographicKeyType.SEOS_KEYS, ralsalioDevice));
             }
         }
         #endregion

@@ -1,4 +1,6 @@
+using System;
 using System.ComponentModel;
+using System.Linq.Expressions;
 using System.Windows;
 using System.Windows.Controls;
 
@@ -17,6 +19,13 @@ namespace JALREVEX.Common.Infrastructure {
             PropertyChangedEventHandler handler = PropertyChanged;
             if (handler != null)
                 handler(this, new PropertyChangedEventArgs(propertyName));
+        }
+
+        /// <summary>
+        /// Same, with the property named by an expression such as <c>() => Size</c>.
+        /// </summary>
+        protected void NotifyPropertyChange<T>(Expression<Func<T>> property) {
+            NotifyPropertyChange(((MemberExpression)property.Body).Member.Name);
         }
 
         /// <summary>

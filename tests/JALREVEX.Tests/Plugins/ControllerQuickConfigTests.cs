@@ -10,41 +10,27 @@ using Xunit;
 
 namespace JALREVEX.Tests.Plugins
 {
+    [Collection("MaciStandIn")]
     public class ControllerQuickConfigTests
     {
-        /// <summary>A terminal's keys and serial settings; every call throws DeviceException when broken.</summary>
-        private static T Terminal<T>(Dictionary<string, string> keys, SerialSettings[] serial, bool broken = false) where T : class
-        {
-            return CallRecorder.Create<T>((method, args) =>
-            {
-                if (broken)
-                    throw new DeviceException("no answer");
-                switch (method.Name)
-                {
-                    case "SetConfig": keys[(string)args[0]] = (string)args[1]; return null;
-                    case "GetConfig": return keys[(string)args[0]];
-                    case "setSerialConfig": serial[0] = (SerialSettings)args[0]; return null;
-                    case "getSerialConfig": args[0] = serial[0]; return null;
-                    default: return null;
-                }
-            });
-        }
-
         [Fact]
-        public void KeysAndSerialSettingsReachTheDeviceInterfaces()
+        public void TriggersAndSerialFeedbackAreWrittenToAndReadFromTheTerminal()
         {
             IPluginHost host = CallRecorder.Create<IPluginHost>();
             ControllerQuickConfigPlugin plugin = new ControllerQuickConfigPlugin { PluginHost = host };
-            SerialSettings[] serial = new SerialSettings[1];
-            IConfigDevice config = Terminal<IConfigDevice>(new Dictionary<string, string>(), serial);
-            IConfigCommLayersDevice comm = Terminal<IConfigCommLayersDevice>(null, serial);
+            WiegandTabFeatureTests.OnTerminal(terminal =>
+            {
+                IConfigDevice config = (IConfigDevice)terminal;
+                IConfigCommLayersDevice comm = (IConfigCommLayersDevice)terminal;
+                Assert.True(config.IsUCCConfigurable());
+                Assert.True(plugin.SetDeviceKey(config, "ucc.trigger_event", "9"));
+                Assert.Equal("9", plugin.GetDeviceKey(config, "ucc.trigger_event"));
 
-            Assert.True(plugin.SetDeviceKey(config, "ucc.trigger_event", "9"));
-            Assert.Equal("9", plugin.GetDeviceKey(config, "ucc.trigger_event"));
-            SerialSettings written = new SerialSettings { netID = 65534, communicationSystemType = SerialCommunicationSystemType.HALF_DUPLEX };
-            Assert.True(plugin.SetDeviceSerialConfig(comm, written));
-            Assert.True(plugin.GetDeviceSerialConfig(comm, out SerialSettings read));
-            Assert.Same(written, read);
+                SerialSettings written = new SerialSettings { netID = 65534, communicationSystemType = SerialCommunicationSystemType.HALF_DUPLEX, baudRate = BaudRate.BAUD_9600, dataBits = DataBits.DATA_BITS_8 };
+                Assert.True(plugin.SetDeviceSerialConfig(comm, written));
+                Assert.True(plugin.GetDeviceSerialConfig(comm, out SerialSettings read));
+                Assert.Equal((65534u, SerialCommunicationSystemType.HALF_DUPLEX), (read.netID, read.communicationSystemType));
+            });
             Assert.Empty(CallRecorder.CallsOf(host));
         }
 
@@ -53,11 +39,10 @@ namespace JALREVEX.Tests.Plugins
         {
             IPluginHost host = CallRecorder.Create<IPluginHost>();
             ControllerQuickConfigPlugin plugin = new ControllerQuickConfigPlugin { PluginHost = host };
-            SerialSettings[] serial = { new SerialSettings() };
-
-            Assert.Equal(string.Empty, plugin.GetDeviceKey(Terminal<IConfigDevice>(null, serial, broken: true), "ucc.trigger_event"));
+            Assert.Equal(string.Empty, plugin.GetDeviceKey(WiegandTabFeatureTests.Broken<IConfigDevice>(), "ucc.trigger_event"));
             Assert.False(plugin.SetDeviceKey(null, "ucc.trigger_event", "9"));
-            Assert.False(plugin.GetDeviceSerialConfig(Terminal<IConfigCommLayersDevice>(null, serial, broken: true), out SerialSettings read));
+            Assert.False(plugin.SetDeviceSerialConfig(WiegandTabFeatureTests.Broken<IConfigCommLayersDevice>(), new SerialSettings()));
+            Assert.False(plugin.GetDeviceSerialConfig(WiegandTabFeatureTests.Broken<IConfigCommLayersDevice>(), out SerialSettings read));
             Assert.Null(read);
             Assert.Contains(CallRecorder.CallsOf(host), c => c.Name == "Log" && (EnumLogLevel)c.Args[0] == EnumLogLevel.ERROR && c.Args[2] is DeviceException);
         }

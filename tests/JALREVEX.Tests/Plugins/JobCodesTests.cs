@@ -1,6 +1,4 @@
-using System;
 using System.Collections.Generic;
-using System.Linq;
 using System.Xml;
 using JALREVEX.Device;
 using JALREVEX.Interfaces;
@@ -10,38 +8,30 @@ using Xunit;
 
 namespace JALREVEX.Tests.Plugins
 {
+    [Collection("MaciStandIn")]
     public class JobCodesTests
     {
-        /// <summary>Job code store of a terminal, or one that throws DeviceException when Broken.</summary>
-        private class JobCodeStore : IConfigJobcodesDevice
-        {
-            public bool Broken;
-            public readonly SortedDictionary<uint, JobCodeCategory> Categories = new SortedDictionary<uint, JobCodeCategory>();
-
-            private void Check() { if (Broken) throw new DeviceException("no answer"); }
-            public void addJobCodeCategories(List<JobCodeCategory> list) { Check(); list.ForEach(c => Categories[c.id] = c); }
-            public List<JobCodeCategory> getJobCodeCategories(List<uint> ids) { Check(); return ids.Where(Categories.ContainsKey).Select(i => Categories[i]).ToList(); }
-            public List<JobCodeCategory> getAllJobCodeCategoriesIndexes() { Check(); return Categories.Values.Select(c => new JobCodeCategory(c.id, c.name)).ToList(); }
-            public void eraseJobCodeCategories(List<uint> ids) { Check(); ids.ForEach(i => Categories.Remove(i)); }
-            public void eraseAllJobCodeCategories() { Check(); Categories.Clear(); }
-        }
-
         [Fact]
-        public void WrittenCategoriesAreReadBackAndExported()
+        public void CategoriesAreWrittenReadExportedAndErasedOnTheTerminal()
         {
             IPluginHost host = CallRecorder.Create<IPluginHost>();
             JobCodesPlugin plugin = new JobCodesPlugin { PluginHost = host };
-            JobCodeStore store = new JobCodeStore();
             JobCodeEntity row = new JobCodeEntity { CategoryID = 3, CategoryName = "Sales", JobString = "5, 7" };
+            WiegandTabFeatureTests.OnTerminal(terminal =>
+            {
+                IConfigJobcodesDevice device = (IConfigJobcodesDevice)terminal;
+                Assert.True(plugin.JobCodesAdd(device, new List<JobCodeCategory> { new JobCodeCategory(row.CategoryID, row.CategoryName, row.Jobs) }));
 
-            Assert.True(plugin.JobCodesAdd(store, new List<JobCodeCategory> { new JobCodeCategory(row.CategoryID, row.CategoryName, row.Jobs) }));
-            Assert.True(plugin.JobCodesGet(store, new List<uint> { 3, 4 }, out List<JobCodeCategory> read));
-            XmlNode diagnostics = plugin.GenerateDiagnosticExportNode(store, host, true);
+                Assert.True(plugin.JobCodesGet(device, new List<uint> { 3 }, out List<JobCodeCategory> read));
+                Assert.Equal(new uint[] { 5, 7 }, Assert.Single(read).values);
+                XmlNode entry = plugin.GenerateDiagnosticExportNode(device, host, true).SelectSingleNode("JOBCODES_EXPORT_XML_HEADER/*/ExportXMLCommonEntity");
+                Assert.Equal(("3:Sales", "5, 7"), (entry["Key"].InnerText, entry["Value"].InnerText));
 
-            Assert.Equal(new uint[] { 5, 7 }, Assert.Single(read).values);
-            XmlNode entry = diagnostics.SelectSingleNode("JOBCODES_EXPORT_XML_HEADER/*/ExportXMLCommonEntity");
-            Assert.Equal("3:Sales", entry["Key"].InnerText);
-            Assert.Equal("5, 7", entry["Value"].InnerText);
+                Assert.True(plugin.JobCodesErase(device, new List<uint> { 3 }));
+                Assert.True(plugin.JobCodesGetAllIndexes(device, out List<JobCodeCategory> left));
+                Assert.Empty(left);
+            });
+            Assert.Empty(CallRecorder.CallsOf(host));
         }
 
         [Fact]
@@ -63,14 +53,14 @@ namespace JALREVEX.Tests.Plugins
         {
             IPluginHost host = CallRecorder.Create<IPluginHost>();
             JobCodesPlugin plugin = new JobCodesPlugin { PluginHost = host };
-            JobCodeStore store = new JobCodeStore { Broken = true };
+            IConfigJobcodesDevice device = WiegandTabFeatureTests.Broken<IConfigJobcodesDevice>();
 
-            Assert.False(plugin.JobCodesGetAllIndexes(store, out List<JobCodeCategory> indexes));
+            Assert.False(plugin.JobCodesGetAllIndexes(device, out List<JobCodeCategory> indexes));
             Assert.Null(indexes);
-            Assert.False(plugin.JobCodesErase(store, new List<uint> { 1 }));
-            Assert.False(plugin.JobCodesEraseAll(store));
+            Assert.False(plugin.JobCodesAdd(device, new List<JobCodeCategory>()));
+            Assert.False(plugin.JobCodesEraseAll(device));
             // The export of a failing terminal holds the empty feature element only.
-            Assert.False(plugin.GenerateDiagnosticExportNode(store, host, true).SelectSingleNode("JOBCODES_EXPORT_XML_HEADER").HasChildNodes);
+            Assert.False(plugin.GenerateDiagnosticExportNode(device, host, true).SelectSingleNode("JOBCODES_EXPORT_XML_HEADER").HasChildNodes);
             // Each failure logs the exception, then the terminal's message, both as errors.
             Assert.All(CallRecorder.CallsOf(host), c => Assert.Equal(EnumLogLevel.ERROR, c.Args[0]));
             Assert.Contains(CallRecorder.CallsOf(host), c => c.Args[2] is DeviceException);

@@ -1,37 +1,66 @@
+using System;
 using System.Collections.Generic;
+using System.Net;
+using System.Net.Sockets;
+using JALREVEX.AccessDevice;
 using JALREVEX.Device;
 using JALREVEX.Interfaces;
 using JALREVEX.PluginLoader;
 using JALREVEX.Plugins.WiegandTabFeature;
 using JALREVEX.Plugins.WiegandTabFeature.Utility;
+using MaciStandIn = Ralsalio.ValsaRen.Maci.MaciStandIn;
 using Xunit;
 
 namespace JALREVEX.Tests.Plugins
 {
+    [Collection("MaciStandIn")]
     public class WiegandTabFeatureTests
     {
-        /// <summary>Configuration keys of a terminal; every call throws DeviceException when broken.</summary>
-        private static IConfigDevice Keys(Dictionary<string, string> keys, bool broken = false)
+        /// <summary>
+        /// Connects an MA5GDevice to a stand-in terminal listening on 127.0.0.1, as Core does, runs
+        /// the job on it and disconnects.
+        /// </summary>
+        internal static void OnTerminal(Action<RalsalioDevice> job)
         {
-            return CallRecorder.Create<IConfigDevice>((method, args) =>
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            RalsalioDevice device;
+            using (MaciStandIn.LicensedForTest())
             {
-                if (broken)
-                    throw new DeviceException("no answer");
-                if (method.Name == "SetConfig")
-                    keys[(string)args[0]] = (string)args[1];
-                return method.Name == "GetConfig" ? keys[(string)args[0]] : null;
-            });
+                device = RalsalioDeviceFactory.CreateNetworkDevice(DeviceType.MA5G, "127.0.0.1", (ushort)((IPEndPoint)listener.LocalEndpoint).Port, 5000, false, null, null, null);
+                Assert.True(device.Connect());
+            }
+            try
+            {
+                job(device);
+            }
+            finally
+            {
+                device.Close();
+                listener.Stop();
+            }
+        }
+
+        /// <summary>A device interface whose every call fails as an unreachable terminal does.</summary>
+        internal static T Broken<T>() where T : class
+        {
+            return CallRecorder.Create<T>((method, args) => throw new DeviceException("no answer"));
         }
 
         [Fact]
-        public void KeysAreWrittenToAndReadFromTheConfigDevice()
+        public void KeysAndCustomSlotsAreWrittenToAndReadFromTheTerminal()
         {
             IPluginHost host = CallRecorder.Create<IPluginHost>();
             WiegandConfigurationPlugin plugin = new WiegandConfigurationPlugin { PluginHost = host };
-            IConfigDevice device = Keys(new Dictionary<string, string>());
-
-            Assert.True(plugin.SetDeviceKey(device, "wiegand.pulse_width", "50"));
-            Assert.Equal("50", plugin.GetDeviceKey(device, "wiegand.pulse_width"));
+            OnTerminal(terminal =>
+            {
+                IConfigDevice device = (IConfigDevice)terminal;
+                Assert.True(device.IsWiegandConfigurable());
+                Assert.True(plugin.SetDeviceKey(device, "wiegand.pulse_width", "50"));
+                Assert.True(plugin.SetDeviceKey(device, "wiegand.custom_format_slot3", "03000000"));
+                Assert.Equal("50", plugin.GetDeviceKey(device, "wiegand.pulse_width"));
+                Assert.Equal("03000000", plugin.GetDeviceKey(device, "wiegand.custom_format_slot3"));
+            });
             Assert.Empty(CallRecorder.CallsOf(host));
         }
 
@@ -40,7 +69,7 @@ namespace JALREVEX.Tests.Plugins
         {
             IPluginHost host = CallRecorder.Create<IPluginHost>();
             WiegandConfigurationPlugin plugin = new WiegandConfigurationPlugin { PluginHost = host };
-            IConfigDevice device = Keys(new Dictionary<string, string>(), broken: true);
+            IConfigDevice device = Broken<IConfigDevice>();
 
             Assert.Equal(string.Empty, plugin.GetDeviceKey(device, "wiegand.pulse_width"));
             Assert.False(plugin.SetDeviceKey(device, "wiegand.pulse_width", "50"));

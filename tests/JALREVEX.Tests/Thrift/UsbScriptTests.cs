@@ -16,6 +16,7 @@ namespace JALREVEX.Tests.Thrift
     /// The USB script job as the UsbScript plugin drives it: ThriftCommands writes the encrypted request
     /// file and reads the terminal's encrypted response file.
     /// </summary>
+    [Collection("UsbScriptTempFiles")]
     public class UsbScriptTests : IDisposable
     {
         private const string Passphrase = "Usb-Key-0042";

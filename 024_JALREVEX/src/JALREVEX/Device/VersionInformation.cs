@@ -81,11 +81,12 @@ namespace JALREVEX.Device
         }
 
         /// <summary>
-        /// The feature version given as text, read like a device version (e.g. "1.2.6.x", "3.1.0.A1").
+        /// The feature version given as text, read like a device version (e.g. "1.2.6.x", "3.1.0.A1"),
+        /// except that an "x" there stands for any build: "1.2.6.x" is 1.2.6.0 (Version_MA1_2_6).
         /// </summary>
         public static Boolean SupportedOnward(String deviceVersion, String featureVersion)
         {
-            return SupportedOnward(deviceVersion, Parse(featureVersion));
+            return SupportedOnward(deviceVersion, Parse(featureVersion.Replace("x", "0")));
         }
     }
 }

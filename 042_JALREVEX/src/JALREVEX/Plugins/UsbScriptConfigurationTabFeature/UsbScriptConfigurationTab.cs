@@ -5,6 +5,7 @@ using JALREVEX.Device;
 using JALREVEX.Device.UsbScript;
 using JALREVEX.Common.Interfaces;
 using JALREVEX.Common.Interfaces.Device;
+using JALREVEX.ThriftConfiguration;
 
 namespace JALREVEX.Plugins.UsbScriptConfigurationTabFeature
 {

@@ -11,6 +11,7 @@ using JALREVEX.Common;
 using JALREVEX.Common.Infrastructure;
 using JALREVEX.Device;
 using JALREVEX.PluginLoader;
+using JALREVEX.ThriftConfiguration;
 using Microsoft.Win32;
 
 namespace JALREVEX.Plugins.UsbScriptConfigurationTabFeature
@@ -357,7 +358,7 @@ namespace JALREVEX.Plugins.UsbScriptConfigurationTabFeature
                 bool isScriptWritten = mUsbScriptPlugin.WriteUsbScript(dialog.SelectedPath, EncryptionKey, ConfigParameter);
                 if (isScriptWritten)
                 {
-                    mUsbScriptPlugin.Result(EnumLogLevel.INFORMATION, messageTemplate + mResourceManager.GetString("SUCCESS"));
+                    mUsbScriptPlugin.Result(EnumLogLevel.INFO, messageTemplate + mResourceManager.GetString("SUCCESS"));
                     // After a successful write the form is reset. UpdateResetParameterList is
                     // needed because InitializeData builds fresh reset options that carry no
                     // terminal rules yet.
@@ -409,7 +410,7 @@ namespace JALREVEX.Plugins.UsbScriptConfigurationTabFeature
                 // passphrases are cleared.
                 CreateOutPutFromResponse(result);
                 lst_responceResult.Items.Refresh();
-                mUsbScriptPlugin.Result(EnumLogLevel.INFORMATION, messageTemplate + mResourceManager.GetString("SUCCESS"));
+                mUsbScriptPlugin.Result(EnumLogLevel.INFO, messageTemplate + mResourceManager.GetString("SUCCESS"));
             }
         } 
         
@@ -1009,15 +1010,15 @@ namespace JALREVEX.Plugins.UsbScriptConfigurationTabFeature
                                                                                                      // An option is enabled only when the map flags it
                                                                                                      // for the chosen terminal. Any terminal type not
                                                                                                      // tested here disables it.
-                                                                                                     if(terminalType == TerminalType.MASigma && item.IsMASigmaSupported)
+                                                                                                     if(terminalType == TerminalType.MA_SIGMA && item.IsMASigmaSupported)
                                                                                                      {
                                                                                                          c.IsEnabled = true;
                                                                                                      }
-                                                                                                     else if(terminalType == TerminalType.MALite && item.IsMALiteSupported)
+                                                                                                     else if(terminalType == TerminalType.MA_SIGMA_Lite && item.IsMALiteSupported)
                                                                                                      {
                                                                                                          c.IsEnabled = true;
                                                                                                      }
-                                                                                                     else if(terminalType == TerminalType.MALite_S && item.IsMALiteSSupported)
+                                                                                                     else if(terminalType == TerminalType.MA_SIGMA_Lite_Plus && item.IsMALiteSSupported)
                                                                                                      {
                                                                                                          c.IsEnabled = true;
                                                                                                      }

@@ -1,0 +1,92 @@
+using System.Collections.Generic;
+using System.Linq;
+using JALREVEX.Device;
+using JALREVEX.Interfaces;
+using JALREVEX.PluginLoader;
+using JALREVEX.Plugins.DiagnosticTabFeature;
+using Xunit;
+
+namespace JALREVEX.Tests.Plugins
+{
+    [Collection("MaciStandIn")]
+    public class DiagnosticTabFeatureTests
+    {
+        private static CompareXMLKeyValueEntity Pair(string device, string file) => new CompareXMLKeyValueEntity { Key = "k", DeviceValue = device, FileValue = file };
+
+        [Fact]
+        public void DiagnosticFileIsDownloadedFromTheTerminal()
+        {
+            DiagnosticPlugin plugin = new DiagnosticPlugin { PluginHost = CallRecorder.Create<IPluginHost>() };
+            WiegandTabFeatureTests.OnTerminal(terminal =>
+            {
+                IConfigFilesDevice device = (IConfigFilesDevice)terminal;
+                JALREVEXFile file = new JALREVEXFile { Type = FileType.DIAGNOSTIC_INFO, SubType = FileSubType.NO_SUBTYPE, Name = "diag.txt" };
+                // The stand-in terminal holds no file until one is written to it.
+                Assert.False(plugin.DownloadDiagnosticFile(device, ref file));
+                device.LoadFile(new JALREVEXFile(FileType.DIAGNOSTIC_INFO, FileSubType.NO_SUBTYPE, "diag.txt") { Data = new byte[] { 7, 8 } });
+                file = new JALREVEXFile(FileType.DIAGNOSTIC_INFO, FileSubType.NO_SUBTYPE, "diag.txt");
+                Assert.True(plugin.DownloadDiagnosticFile(device, ref file));
+                Assert.Equal(new byte[] { 7, 8 }, file.Data);
+            });
+        }
+
+        [Fact]
+        public void ScreenCaptureAsksForTheChosenSourceAndFormat()
+        {
+            DiagnosticPlugin plugin = new DiagnosticPlugin { PluginHost = CallRecorder.Create<IPluginHost>() };
+            IMiscDevice device = CallRecorder.Create<IMiscDevice>((method, args) => { args[2] = new byte[] { 0x89 }; return null; });
+
+            Assert.True(plugin.CaptureScreen(device, CaptureImageSource.SCREEN, CaptureImageType.PNG, out byte[] image));
+
+            Assert.Equal(new byte[] { 0x89 }, image);
+            Assert.Equal(new object[] { CaptureImageSource.SCREEN, CaptureImageType.PNG }, Assert.Single(CallRecorder.CallsOf(device)).Args.Take(2));
+        }
+
+        [Fact]
+        public void DeviceFailuresGiveNothingAndAreLogged()
+        {
+            IPluginHost host = CallRecorder.Create<IPluginHost>();
+            DiagnosticPlugin plugin = new DiagnosticPlugin { PluginHost = host };
+            JALREVEXFile file = new JALREVEXFile(FileType.DIAGNOSTIC_INFO, "diag.txt");
+
+            Assert.False(plugin.CaptureScreen(WiegandTabFeatureTests.Broken<IMiscDevice>(), CaptureImageSource.CAMERA, CaptureImageType.JPEG, out byte[] image));
+            Assert.Null(image);
+            Assert.False(plugin.DownloadDiagnosticFile(WiegandTabFeatureTests.Broken<IConfigFilesDevice>(), ref file));
+            Assert.Null(file);
+            Assert.Equal(2, CallRecorder.CallsOf(host).Count(c => c.Args[0].Equals(EnumLogLevel.ERROR) && c.Args[2] is DeviceException));
+        }
+
+        [Fact]
+        public void KeyValuesOfTheFileAreComparedWithTheDevice()
+        {
+            Assert.Equal(EntityStatus.NOCHANGE, Pair("1", "1").EntityStatus);
+            Assert.Equal(EntityStatus.CHANGE, Pair("1", "2").EntityStatus);
+            Assert.Equal(EntityStatus.VALUENOTINFILE, Pair("1", "").EntityStatus);
+            Assert.Equal(EntityStatus.VALUENOTINDEVICE, Pair(null, "2").EntityStatus);
+            Assert.Equal(EntityStatus.VALUENOTFOUNDINBOTH, Pair("", null).EntityStatus);
+        }
+
+        [Fact]
+        public void AGroupIsChangedWhenAnyOfItsKeysDiffers()
+        {
+            CommonCompareEntity Group(params CompareXMLKeyValueEntity[] items) => new CommonCompareEntity { CompareXMLKeyValueItems = items.ToList() };
+
+            Assert.Equal(EntityStatus.VALUENOTFOUNDINBOTH, Group().EntityStatus);
+            Assert.Equal(EntityStatus.NOCHANGE, Group(Pair("1", "1"), Pair("2", "2")).EntityStatus);
+            Assert.Equal(EntityStatus.CHANGE, Group(Pair("1", "1"), Pair("2", null)).EntityStatus);
+            Assert.Equal(EntityStatus.VALUENOTINFILE, Group(Pair("1", null), Pair("2", null)).EntityStatus);
+            Assert.Equal(EntityStatus.VALUENOTINDEVICE, Group(Pair(null, "1")).EntityStatus);
+        }
+
+        [Fact]
+        public void TimeRangesAreComparedByStartAndStop()
+        {
+            TimeRangeItem Range(string start, string stop) => new TimeRangeItem { Start = start, Stop = stop };
+
+            Assert.Equal(EntityStatus.NOCHANGE, new TimeRangeCompareEntity { FileTimeRange = Range("0800", "1700"), DeviceTimeRange = Range("0800", "1700") }.EntityStatus);
+            Assert.Equal(EntityStatus.CHANGE, new TimeRangeCompareEntity { FileTimeRange = Range("0800", "1700"), DeviceTimeRange = Range("0800", "1800") }.EntityStatus);
+            Assert.Equal(EntityStatus.VALUENOTINFILE, new TimeRangeCompareEntity { DeviceTimeRange = Range("0800", "1700") }.EntityStatus);
+            Assert.Equal(EntityStatus.VALUENOTINDEVICE, new TimeRangeCompareEntity { FileTimeRange = Range("0800", "1700") }.EntityStatus);
+        }
+    }
+}

@@ -1,0 +1,80 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using JALREVEX.Device;
+using JALREVEX.Interfaces;
+using JALREVEX.PluginLoader;
+using JALREVEX.Plugins.ResetTabFeature;
+using JALREVEX.Tests.Plugins.DeviceSettings;
+using Xunit;
+
+namespace JALREVEX.Tests.Plugins
+{
+    [Collection("MaciStandIn")]
+    public class ResetTabFeatureTests
+    {
+        private class CameraDevice : PlainDevice
+        {
+            public override bool HasFrontCamera => true;
+        }
+
+        [Fact]
+        public void ChosenSettingsAreResetOnTheTerminal()
+        {
+            ResetPlugin plugin = new ResetPlugin { PluginHost = CallRecorder.Create<IPluginHost>() };
+            WiegandTabFeatureTests.OnTerminal(terminal => Assert.True(plugin.ResetConfigToFactory((IConfigDevice)terminal,
+                new List<FactoryResetSettings> { FactoryResetSettings.FACTORY_ETHERNET, FactoryResetSettings.FACTORY_AUTHORIZED_IP_LIST })));
+        }
+
+        [Fact]
+        public void DeviceFailuresAreLoggedAndReportedAsFalse()
+        {
+            IPluginHost host = CallRecorder.Create<IPluginHost>();
+            ResetPlugin plugin = new ResetPlugin { PluginHost = host };
+            IConfigDevice device = WiegandTabFeatureTests.Broken<IConfigDevice>();
+
+            Assert.False(plugin.ResetConfigToFactory(device, new List<FactoryResetSettings> { FactoryResetSettings.FACTORY_WIFI }));
+            Assert.False(plugin.ResetCryptoKeysToFactory(device, new List<CryptographicKeyType> { CryptographicKeyType.SEOS_KEYS }));
+            Assert.False(plugin.HardReset(WiegandTabFeatureTests.Broken<IConfigResetSettingsDevice>(), true));
+            // No disconnect after a failed hard reset; each failure logs its exception as an error.
+            Assert.DoesNotContain(CallRecorder.CallsOf(host), c => c.Name == "Disconnect");
+            Assert.Equal(3, CallRecorder.CallsOf(host).Count(c => c.Args.Length > 2 && c.Args[2] is DeviceException));
+        }
+
+        [Fact]
+        public void HardResetKeepsTheChosenEthernetSettingAndDisconnects()
+        {
+            IPluginHost host = CallRecorder.Create<IPluginHost>();
+            IConfigResetSettingsDevice device = CallRecorder.Create<IConfigResetSettingsDevice>();
+
+            Assert.True(new ResetPlugin { PluginHost = host }.HardReset(device, false));
+
+            Assert.False((bool)Assert.Single(CallRecorder.CallsOf(device), c => c.Name == "HardReset").Args[0]);
+            Assert.Equal("Disconnect", CallRecorder.CallsOf(host).Last().Name);
+        }
+
+        [Fact]
+        public void EveryRowIsDescribedByItsCoreName()
+        {
+            foreach (FactoryResetSettings setting in Enum.GetValues(typeof(FactoryResetSettings)))
+                Assert.False(string.IsNullOrEmpty(new ResetEntity(setting, new PlainDevice()).Description), setting.ToString());
+            foreach (CryptographicKeyType key in Enum.GetValues(typeof(CryptographicKeyType)))
+                Assert.Equal(key.ToString(), new ResetEntity(key, new PlainDevice()).Description);
+            // The video-phone row is worded after the terminal's front camera.
+            Assert.Equal("FACTORY_AUDIO_PHONE", new ResetEntity(FactoryResetSettings.FACTORY_VIDEO_PHONE, new PlainDevice()).Description);
+            Assert.Equal("FACTORY_VIDEO_PHONE", new ResetEntity(FactoryResetSettings.FACTORY_VIDEO_PHONE, new CameraDevice()).Description);
+        }
+
+        [Fact]
+        public void DisablingARowTellsItsBindings()
+        {
+            ResetEntity row = new ResetEntity(FactoryResetSettings.FACTORY_LOGS, new PlainDevice());
+            List<string> changed = new List<string>();
+            row.PropertyChanged += (s, e) => changed.Add(e.PropertyName);
+
+            row.IsEnabled = false;
+
+            Assert.Equal(new[] { "IsEnabled" }, changed);
+        }
+    }
+}
