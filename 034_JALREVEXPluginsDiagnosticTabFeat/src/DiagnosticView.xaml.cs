@@ -1395,7 +1395,7 @@ namespace JALREVEX.Plugins.DiagnosticTabFeature
 
                             // Schedule and event plugins are identified by full type name. Any
                             // other type falls through to the generic settings branch.
-                            if (this.SelectedExportablePlugin.FullName == "JALREVEX.Plugins.ScheduleManagmentTab.ScheduleManagmentPlugin")
+                            if (this.SelectedExportablePlugin.FullName == "JALREVEX.Plugins.ScheduleManagementTab.ScheduleManagementPlugin")
                             {
                                 this.CreateDefaultCompareEntityForSchedules();
                             }
@@ -1454,7 +1454,7 @@ namespace JALREVEX.Plugins.DiagnosticTabFeature
                 {
                     this.ReadXMLDoc(reader, true);
                 }
-                else if (this.SelectedExportablePlugin.FullName == "JALREVEX.Plugins.ScheduleManagmentTab.ScheduleManagmentPlugin")
+                else if (this.SelectedExportablePlugin.FullName == "JALREVEX.Plugins.ScheduleManagementTab.ScheduleManagementPlugin")
                 {
                     // Only the section belonging to the selected plugin is taken from the file.
                     // FindNodeBasedOnName returns null when the file lacks that section, and
