@@ -19,12 +19,11 @@ namespace JALREVEX.Tests.AccessDevice
     [Collection("MaciStandIn")]
     public class MA5GDeviceTests : IDisposable
     {
-        private readonly TcpListener mListener = new TcpListener(IPAddress.Loopback, 0);
+        private readonly TcpListener mListener = StandInTerminal.Listen();
         private readonly RalsalioDevice mDevice;
 
         public MA5GDeviceTests()
         {
-            mListener.Start();
             using (MaciStandIn.LicensedForTest())
             {
                 mDevice = RalsalioDeviceFactory.CreateNetworkDevice(DeviceType.MA5G, "127.0.0.1", Port, 5000, false, null, null, null);

@@ -22,8 +22,7 @@ namespace JALREVEX.Tests.Plugins
         /// </summary>
         internal static void OnTerminal(Action<RalsalioDevice> job)
         {
-            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
+            TcpListener listener = AccessDevice.StandInTerminal.Listen();
             RalsalioDevice device;
             using (MaciStandIn.LicensedForTest())
             {
