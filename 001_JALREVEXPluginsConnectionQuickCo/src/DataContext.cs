@@ -25,11 +25,7 @@ namespace JALREVEX.Plugins.ConnectionQuickConfigTabFeature
         private string _terminalCertificatePath = string.Empty;
         private string _peerCertificateAuthorityPath = string.Empty;
 
-        /// <summary>
-        /// Plain field with no change notification, so writing it does not update bindings. Its
-        /// range is that of ushort, 0 to 65535.
-        /// </summary>
-        internal ushort CurrentTcpPort = 0;
+        private ushort _currentTcpPort = 0;
 
         /// <summary>
         /// Kept as text for binding. Any string is accepted here and is not checked as a port
@@ -303,6 +299,22 @@ namespace JALREVEX.Plugins.ConnectionQuickConfigTabFeature
             // so File.Exists is not reached for empty or whitespace input.
             return !string.IsNullOrWhiteSpace(TerminalCertificatePath) && !string.IsNullOrWhiteSpace(PeerCertificateAuthorityPath)
                                                                        && File.Exists(TerminalCertificatePath) && File.Exists(PeerCertificateAuthorityPath);
+        }
+
+        /// <summary>
+        /// Current TCP port, 0 to 65535.
+        /// </summary>
+        public ushort CurrentTcpPort
+        {
+            get { return _currentTcpPort; }
+            internal set
+            {
+                if (value != _currentTcpPort)
+                {
+                    _currentTcpPort = value;
+                    NotifyPropertyChange(nameof(CurrentTcpPort));
+                }
+            }
         }
 
         /// <summary>

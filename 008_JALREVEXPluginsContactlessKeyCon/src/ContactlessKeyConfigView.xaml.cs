@@ -1100,7 +1100,7 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
         {
             var btn = sender as Button;
             // The button's Tag string, with whitespace trimmed, picks the HID configuration:
-            // "KeyRollerCard" or "ConfigurationCard" in the XAML.
+            // "SPECIAL_CARD_HID_KEY_ROLLER" or "SPECIAL_CARD_HID_CONFIGURATION" in the XAML.
             mCryptoManager.SetHIDConfigurations(btn.Tag.ToString().Trim());
         }
 

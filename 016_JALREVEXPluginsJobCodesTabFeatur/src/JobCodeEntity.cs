@@ -119,9 +119,7 @@ namespace JALREVEX.Plugins.JobCodesTabFeature
                 if (value != mIsCategoryNameInError)
                 {
                     mIsCategoryNameInError = value;
-                    // Both the name and job error flags raise "IsInError", not their own property
-                    // names.
-                    NotifyPropertyChange("IsInError");
+                    NotifyPropertyChange("IsCategoryNameInError");
                 }
             }
         }
@@ -134,7 +132,7 @@ namespace JALREVEX.Plugins.JobCodesTabFeature
                 if (value != mIsCategoryJobInError)
                 {
                     mIsCategoryJobInError = value;
-                    NotifyPropertyChange("IsInError");
+                    NotifyPropertyChange("IsCategoryJobInError");
                 }
             }
         }

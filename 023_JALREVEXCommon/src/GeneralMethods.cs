@@ -38,10 +38,10 @@ namespace JALREVEX.Common {
         }
 
         /// <summary>
-        /// Turns a device time "HHmmss" into "HH:mm:ss". Shorter text is returned unchanged.
+        /// Turns a device time "HHmmss" into "HH:mm:ss". Shorter or already formatted text is returned unchanged.
         /// </summary>
         public static string GetTimeFormatedString(string time) {
-            if (string.IsNullOrEmpty(time) || time.Length < 6)
+            if (string.IsNullOrEmpty(time) || time.Length < 6 || time.Contains(":"))
                 return time;
             return time.Substring(0, 2) + ":" + time.Substring(2, 2) + ":" + time.Substring(4, 2);
         }

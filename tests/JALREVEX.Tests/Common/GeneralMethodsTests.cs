@@ -30,9 +30,11 @@ namespace JALREVEX.Tests.Common
         }
 
         [Fact]
-        public void GetTimeFormatedStringInsertsColons()
+        public void GetTimeFormatedStringGivesDeviceAndGridTimesTheSameForm()
         {
             Assert.Equal("23:59:05", GeneralMethods.GetTimeFormatedString("235905"));
+            // Saving from the grid passes times that are already formatted.
+            Assert.Equal("08:00:00", GeneralMethods.GetTimeFormatedString("08:00:00"));
             Assert.Equal("", GeneralMethods.GetTimeFormatedString(""));
         }
 

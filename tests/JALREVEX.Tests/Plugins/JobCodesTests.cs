@@ -35,6 +35,25 @@ namespace JALREVEX.Tests.Plugins
         }
 
         [Fact]
+        public void WritingAnEditedCategoryErasesItFirstSoTheTerminalTakesTheNewValues()
+        {
+            JobCodesPlugin plugin = new JobCodesPlugin { PluginHost = CallRecorder.Create<IPluginHost>() };
+            WiegandTabFeatureTests.OnTerminal(terminal =>
+            {
+                IConfigJobcodesDevice device = (IConfigJobcodesDevice)terminal;
+                device.addJobCodeCategories(new List<JobCodeCategory> { new JobCodeCategory(3, "Sales", new List<uint> { 5 }) });
+                List<JobCodeCategory> edited = new List<JobCodeCategory> { new JobCodeCategory(3, "Night", new List<uint> { 9 }) };
+
+                // The terminal refuses an ID it holds, so Write erases the edited IDs, then adds.
+                Assert.False(plugin.JobCodesAdd(device, edited));
+                Assert.True(plugin.JobCodesErase(device, new List<uint> { 3 }) && plugin.JobCodesAdd(device, edited));
+                JobCodeCategory read = Assert.Single(device.getJobCodeCategories(new List<uint> { 3 }));
+                Assert.Equal("Night", read.name);
+                Assert.Equal(new uint[] { 9 }, read.values);
+            });
+        }
+
+        [Fact]
         public void JobStringKeepsOnlyUnsignedNumbers()
         {
             JobCodeEntity row = new JobCodeEntity { JobString = " 5, x,,-1, 7 ,99999999999," };
