@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
 using System.Xml;
 using JALREVEX.Device;
 using JALREVEX.Interfaces;
@@ -52,6 +54,20 @@ namespace JALREVEX.Tests.Plugins
                 }, Entries(plugin.GenerateDiagnosticExportNode(device, host, true)));
             });
             Assert.Empty(CallRecorder.CallsOf(host));
+        }
+
+        [Fact]
+        public void PredefinedZoneResolvesThroughTheWindowsZoneMapBesideTheExe()
+        {
+            // As the view does: the listed IANA id is looked up in <exe dir>/WindowsTimezones.xml and its Windows id resolved.
+            XmlDocument document = new XmlDocument();
+            document.XmlResolver = null;
+            document.Load(Path.Combine(AppContext.BaseDirectory, "WindowsTimezones.xml"));
+            XmlNode node = document.SelectSingleNode("//windowsZones/mapTimezones/mapZone[@type='Europe/Paris']");
+            TimeZoneInfo zone = TimeZoneInfo.FindSystemTimeZoneById(node.Attributes["other"].Value);
+            Assert.Equal(TimeZoneInfo.FindSystemTimeZoneById("Europe/Paris").GetUtcOffset(new DateTime(2026, 7, 1)), zone.GetUtcOffset(new DateTime(2026, 7, 1)));
+
+            Assert.All(document.SelectNodes("//mapZone").Cast<XmlNode>(), n => TimeZoneInfo.FindSystemTimeZoneById(n.Attributes["other"].Value));
         }
 
         [Fact]
