@@ -2,8 +2,9 @@
 // Plain stand-in in managed code. A TCP connection really connects to the given host and port; serial and USB
 // find no device. The connected terminal answers from memory, kept per host:port: what is written (date and
 // time, configuration keys, job code categories, schedules, authorized IPs, files, keys ...) is read back, lists
-// start empty, ping echoes. It holds no feature licence and accepts none. Creating a Terminal needs the SDK
-// licence this machine lacks (MaciStandIn).
+// start empty, ping echoes. Each terminal has its own serial number and presents as one product of the program's
+// own tables (descriptors and peripherals below). It holds no feature licence and accepts none. Creating a
+// Terminal needs the SDK licence this machine lacks (MaciStandIn).
 namespace Ralsalio.ValsaRen.Maci {
 
 using System;
@@ -28,11 +29,26 @@ internal sealed class TerminalLink : IDisposable {
 
 internal static partial class MaciNative {
   private static readonly Dictionary<string, NativeObject> terminals = new Dictionary<string, NativeObject>();
+  // The serial number of each terminal (host:port): the order in which the stand-in first reached it, from 1.
+  private static readonly Dictionary<NativeObject, string> serialNumbers = new Dictionary<NativeObject, string>();
 
-  // Descriptors the stand-in terminal answers; any other one is unknown (MaciArgumentException).
+  // Descriptors the stand-in terminal answers; any other one is unknown (MaciArgumentException). TX_SN is the
+  // terminal's own serial number. The terminal presents as the product of the program's own tables that opens the
+  // most screens: TX_PN is ProductType.Sigma_Wide_iCLASS (an iCLASS product for the contactless card screen; Sigma
+  // Wide for mobile network and time override), FW_VERSION is VersionInformation.Version_MA4_8_7, the highest
+  // version the program knows, at or above every version it checks.
   private static readonly Dictionary<string, string> descriptors = new Dictionary<string, string> {
-    { "TERMINAL_PACKAGED_COMM_NAME", "Stand-in terminal" }, { "FW_VERSION", "0.0.0" }, { "TX_SN", "0" }, { "TX_PN", "" },
+    { "TERMINAL_PACKAGED_COMM_NAME", "Stand-in terminal" }, { "FW_VERSION", "4.8.7" }, { "TX_SN", null }, { "TX_PN", "293645525" },
     { "SPECIFIC_PART_NUMBER", "" }, { "LICENSE_IDENTIFIER", "" }, { "LICENSE_NAME", "" }, { "MAC_ADDRESS_ETHERNET", "00:00:00:00:00:00" },
+  };
+
+  // The peripherals the program asks a terminal for (MA5GDevice) that this product has: screen, keyboard, camera,
+  // speaker, Wi-Fi, mobile network, finger sensor and a reader of MIFARE, DESFire and iCLASS cards. No wave sensor
+  // (with it a Sigma Wide is the tower OEM) and no face sensor (VisionPass).
+  private static readonly TerminalPeripheral[] peripherals = {
+    TerminalPeripheral.PERIPH_SCREEN, TerminalPeripheral.PERIPH_KEYBOARD, TerminalPeripheral.PERIPH_CAMERA, TerminalPeripheral.PERIPH_SPEAKER,
+    TerminalPeripheral.PERIPH_WIFI, TerminalPeripheral.PERIPH_GPRS, TerminalPeripheral.PERIPH_SENSOR_MSO,
+    TerminalPeripheral.PERIPH_CONTACTLESS_READER_MIFARE_DESFIRE_ICLASS,
   };
 
   static MaciNative() {
@@ -46,13 +62,13 @@ internal static partial class MaciNative {
     Register("Terminal_Reboot", c => { Memory(c); return null; });
     Register("Terminal_RetrieveVersion", c => { Memory(c); return null; });
     Register("Terminal_GetDescriptorValue", c => {
-      Memory(c);
+      NativeObject memory = Memory(c);
       string value;
       if (!descriptors.TryGetValue(c.Arg<string>(1), out value)) throw new MaciArgumentException("Unknown descriptor " + c.Arg<string>(1));
-      return value;
+      lock (terminals) return c.Arg<string>(1) == "TX_SN" ? serialNumbers[memory] : value;
     });
     Register("Terminal_GetDescriptors", c => { Memory(c); return Vector("StringVector", descriptors.Keys); });
-    Register("Terminal_GetPeripherals", c => { Memory(c); return Vector("TerminalPeripheralVector", new object[0]); });
+    Register("Terminal_GetPeripherals", c => { Memory(c); return Vector("TerminalPeripheralVector", peripherals.Select(p => (object)(int)p)); });
     Register("Terminal_GetLicenses", c => { Memory(c); return Vector("StringVector", new object[0]); });
     Register("Terminal_AddLicenses", c => {
       Memory(c);
@@ -316,7 +332,10 @@ internal static partial class MaciNative {
     link.Client = client;
     lock (terminals) {
       string endpoint = host + ":" + port;
-      if (!terminals.TryGetValue(endpoint, out link.Memory)) terminals[endpoint] = link.Memory = new NativeObject("TerminalMemory");
+      if (!terminals.TryGetValue(endpoint, out link.Memory)) {
+        terminals[endpoint] = link.Memory = new NativeObject("TerminalMemory");
+        serialNumbers[link.Memory] = terminals.Count.ToString();
+      }
     }
     return null;
   }

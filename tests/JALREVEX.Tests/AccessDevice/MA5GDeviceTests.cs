@@ -44,10 +44,27 @@ namespace JALREVEX.Tests.AccessDevice
         {
             Assert.Equal(DeviceType.MA5G, mDevice.TerminalType);
             Assert.Equal("127.0.0.1", mDevice.Address);
-            // The values the stand-in terminal reports for its descriptors.
-            Assert.Equal(("Stand-in terminal", "0", "0.0.0"), (mDevice.Name, mDevice.SerialNumber, mDevice.Version));
+            // The values the stand-in terminal reports for its descriptors and peripherals.
+            Assert.Equal(("Stand-in terminal", "4.8.7", ProductType.Sigma_Wide_iCLASS), (mDevice.Name, mDevice.Version, mDevice.TerminalProductType));
             var info = mDevice.GetInformationsEx();
-            Assert.Contains(new KeyValuePair<string, string>(AccessDeviceResources.TX_SN, "0"), info);
+            Assert.Contains(new KeyValuePair<string, string>(AccessDeviceResources.TX_SN, mDevice.SerialNumber), info);
+            Assert.Contains(new KeyValuePair<string, string>(AccessDeviceResources.TX_PN, "293645525"), info);
+            Assert.Contains(new KeyValuePair<string, string>(AccessDeviceResources.TX_READERTYPE, AccessDeviceResources.PERIPH_CONTACTLESS_READER_MIFARE_DESFIRE_ICLASS), info);
+        }
+
+        [Fact]
+        public void TwoTerminalsHaveTwoSerialNumbers()
+        {
+            TcpListener other = StandInTerminal.Listen();
+            using (MaciStandIn.LicensedForTest())
+            {
+                var second = RalsalioDeviceFactory.CreateNetworkDevice(DeviceType.MA5G, "127.0.0.1", (ushort)((IPEndPoint)other.LocalEndpoint).Port, 5000, false, null, null, null);
+                Assert.True(second.Connect());
+                Assert.False(string.IsNullOrEmpty(second.SerialNumber));
+                Assert.NotEqual(mDevice.SerialNumber, second.SerialNumber);
+                second.Close();
+            }
+            other.Stop();
         }
 
         [Fact]
@@ -160,9 +177,11 @@ namespace JALREVEX.Tests.AccessDevice
         [Fact]
         public void DisconnectLeavesTheDeviceReadyToConnectAgain()
         {
+            string serialNumber = mDevice.SerialNumber;
             mDevice.Close();
             Assert.True(mDevice.Connect());
             ((IDevice)mDevice).IsConnected();
+            Assert.Equal(serialNumber, mDevice.SerialNumber);
         }
 
         [Fact]
