@@ -473,6 +473,7 @@ namespace JALREVEX.AccessDevice
 		/// </summary>
 		public override void Close()
 		{
+			mTerminal.Dispose();
 		}
 
 		#endregion

@@ -243,11 +243,6 @@ namespace JALREVEX.UI
 			// Stays empty when the connection fails, which callers receive as the serial number.
 			string serialNo = string.Empty;
 
-			// Subscribed before Connect so notifications raised while connecting reach
-			// RalsalioDeviceUpdate. On every failure path below it is unsubscribed again.
-			AttachObservableRalsalioDevice(morphodevice);
-
-
 			if (morphodevice.Connect())
 			{
 				// Add device in list if connection is OK
@@ -255,8 +250,10 @@ namespace JALREVEX.UI
 				// A device with an existing serial number replaces the old entry. The warning text
 				// is non-empty only when this was a new connection and not a refresh.
 				string warning = AddDevice(device, isNewConnection);
-				// The newly connected device always becomes the selected one.
-				SelectedDeviceChanged(device.SerialNumber);
+				// Subscribed once the device is listed, so plugins told of it can find it. The view
+				// is then told of the device, which always becomes the selected one.
+				AttachObservableRalsalioDevice(morphodevice);
+				RalsalioDeviceUpdate(this, new RalsalioDeviceEventArgs(morphodevice));
 
 				if (!string.IsNullOrEmpty(warning))
 				{ 
@@ -970,7 +967,12 @@ namespace JALREVEX.UI
 		/// </summary>
 		void IPluginHost.Disconnect()
 		{			
-			GiveSelectedDevice()?.Close();
+			AccessDeviceModel device = GiveSelectedDevice();
+			if (device != null)
+			{
+				device.Close();
+				RemoveDeviceFromList(device.SerialNumber);
+			}
 
 			mSelectedDeviceSerialNumber = null;
 
@@ -1362,6 +1364,7 @@ namespace JALREVEX.UI
 		{
 			// Plugins from the previous group are dropped before the requested group is loaded.
 			PluginList.Clear();
+			SelectedDeviceChangedNotification = null;
 			LoadGroupTabs(groupHeader);
 		}
 

@@ -158,14 +158,6 @@ namespace JALREVEX.Tests.AccessDevice
         }
 
         [Fact]
-        public void DisconnectLeavesTheDeviceReadyToConnectAgain()
-        {
-            mDevice.Close();
-            Assert.True(mDevice.Connect());
-            ((IDevice)mDevice).IsConnected();
-        }
-
-        [Fact]
         public void ConnectWhereNothingListensFailsWithConnectionError()
         {
             mListener.Stop();

@@ -1,10 +1,17 @@
 using System;
 using System.Collections.Generic;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Runtime.CompilerServices;
+using JALREVEX.AccessDevice;
 using JALREVEX.Device;
 using JALREVEX.Interfaces;
+using JALREVEX.PluginLoader;
+using JALREVEX.Tests.AccessDevice;
 using JALREVEX.UI;
+using log4net.Appender;
+using MaciStandIn = Ralsalio.ValsaRen.Maci.MaciStandIn;
 using Xunit;
 
 namespace JALREVEX.Tests.UI
@@ -14,6 +21,7 @@ namespace JALREVEX.Tests.UI
     /// also shows MessageBoxes, whose JIT needs WPF; so the Core is made without it and the
     /// private methods that need no WPF type are called by reflection.
     /// </summary>
+    [Collection("MaciStandIn")]
     public class CoreTests
     {
         private readonly Core core = (Core)RuntimeHelpers.GetUninitializedObject(typeof(Core));
@@ -21,6 +29,8 @@ namespace JALREVEX.Tests.UI
         public CoreTests()
         {
             typeof(Core).GetField("mDeviceList", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(core, new List<JALREVEX.UI.Model.Device>());
+            typeof(Core).GetField("mMemoryAppender", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(core, new MemoryAppender());
+            typeof(Core).GetField("<PluginList>k__BackingField", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(core, new List<IPlugin>());
         }
 
         private object Call(string name, params object[] args)
@@ -83,6 +93,44 @@ namespace JALREVEX.Tests.UI
             Assert.Same(other.RalsalioDevice, Call("GetDeviceBySerialNumber", "SN2"));
             Assert.Throws<ArgumentException>(() => Call("RemoveDeviceFromList", ""));
             Assert.Throws<ArgumentException>(() => Call("GetDeviceBySerialNumber", "SN3"));
+        }
+
+        [Fact]
+        public void DisconnectEndsTheConnectionAndLeavesTheDeviceOutOfTheList()
+        {
+            TcpListener listener = StandInTerminal.Listen();
+            RalsalioDevice device;
+            using (MaciStandIn.LicensedForTest())
+            {
+                device = RalsalioDeviceFactory.CreateNetworkDevice(DeviceType.MA5G, "127.0.0.1", (ushort)((IPEndPoint)listener.LocalEndpoint).Port, 5000, false, null, null, null);
+            }
+            // Connected, listed and selected, as a connect through Core leaves it (that method
+            // shows MessageBoxes, so its steps are taken one by one).
+            Assert.True(device.Connect());
+            Call("AddDevice", new JALREVEX.UI.Model.Device(device), true);
+            core.SelectedDeviceChanged(device.SerialNumber);
+
+            using (Socket terminalSide = listener.AcceptSocket())
+            {
+                ((IPluginHost)core).Disconnect();
+                // The terminal side reads the end of the stream once the program has closed it.
+                terminalSide.ReceiveTimeout = 5000;
+                Assert.Equal(0, terminalSide.Receive(new byte[1]));
+            }
+            listener.Stop();
+            Assert.Throws<ArgumentException>(() => Call("GetDeviceBySerialNumber", device.SerialNumber));
+        }
+
+        [Fact]
+        public void GroupLoadDropsTheListenersOfTheGroupShownBefore()
+        {
+            int calls = 0;
+            core.SelectedDeviceChangedNotification += () => calls++;
+
+            core.LoadTabFeatures("Device Settings");
+            core.SelectedDeviceChanged(null);
+
+            Assert.Equal(0, calls);
         }
 
         private static AssemblyName Ref(string name, string version) => new AssemblyName(name) { Version = new Version(version) };
