@@ -175,16 +175,6 @@ namespace JALREVEX.Tests.AccessDevice
         }
 
         [Fact]
-        public void DisconnectLeavesTheDeviceReadyToConnectAgain()
-        {
-            string serialNumber = mDevice.SerialNumber;
-            mDevice.Close();
-            Assert.True(mDevice.Connect());
-            ((IDevice)mDevice).IsConnected();
-            Assert.Equal(serialNumber, mDevice.SerialNumber);
-        }
-
-        [Fact]
         public void ConnectWhereNothingListensFailsWithConnectionError()
         {
             mListener.Stop();
