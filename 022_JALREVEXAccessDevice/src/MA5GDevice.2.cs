@@ -504,11 +504,20 @@ namespace JALREVEX.AccessDevice
             {
                 IKeyManagementSystem keyManagementSystem = mTerminal.CreateKeyManagementSystem();
                 List<ContactlessKeysType> resetKeyList = new List<ContactlessKeysType>();
+                bool resetCryptoKeys = false;
                 foreach (CryptographicKeyType key in list)
                 {
-                    resetKeyList.Add(CryptographicKeyTypeToContactlessKeysType(key));
+                    // The USB script key and the OSDP and SSCP keys are no contactless card keys:
+                    // the terminal resets them with its cryptographic keys.
+                    if (key == CryptographicKeyType.USB_SCRIPT_KEY || key == CryptographicKeyType.OSDP_KEY || key == CryptographicKeyType.SSCP_KEY)
+                        resetCryptoKeys = true;
+                    else
+                        resetKeyList.AddRange(CryptographicKeyTypeToContactlessKeysType(key));
                 }
-                keyManagementSystem.ResetContactlessKeys(resetKeyList.ToArray());
+                if (resetKeyList.Count > 0)
+                    keyManagementSystem.ResetContactlessKeys(resetKeyList.ToArray());
+                if (resetCryptoKeys)
+                    ((ITerminal)mTerminal).FactoryReset(new[] { Ralsalio.ValsaRen.Maci.FactoryResetSettings.FACTORY_CRYPTO_KEYS });
             }
             catch (Exception)
             {
@@ -516,21 +525,22 @@ namespace JALREVEX.AccessDevice
             }
         }
 
-        private ContactlessKeysType CryptographicKeyTypeToContactlessKeysType(CryptographicKeyType value)
+        private ContactlessKeysType[] CryptographicKeyTypeToContactlessKeysType(CryptographicKeyType value)
         {
             switch (value)
             {
                 case CryptographicKeyType.MIFARE_CLASSIC_KEYS:
                     {
-                        return ContactlessKeysType.MifareAuthKeyA;
+                        return new[] { ContactlessKeysType.MifareAuthKeyA, ContactlessKeysType.MifareAuthKeyB, ContactlessKeysType.MifareValueKeyRW,
+                            ContactlessKeysType.MifareValueKeyCredit, ContactlessKeysType.MifareValueKeyDebit };
                     }
                 case CryptographicKeyType.MIFARE_DESFIRE_AES_KEYS:
                     {
-                        return ContactlessKeysType.DesfireAESKey;
+                        return new[] { ContactlessKeysType.DesfireAESKey };
                     }
                 case CryptographicKeyType.MIFARE_DESFIRE_3DES_KEYS:
                     {
-                        return ContactlessKeysType.Desfire3KTDESKey;
+                        return new[] { ContactlessKeysType.DesfireDESKey, ContactlessKeysType.Desfire3KTDESKey };
                     }
                 // Key types with no contactless counterpart abort the whole reset before anything
                 // is sent. The caller's catch turns this into

@@ -64,8 +64,9 @@ namespace JALREVEX.AccessDevice
 		}
 
 		/// <summary>
-		/// Types without a counterpart map to UNKNOWN instead of throwing. The terminal, not this
-		/// method, decides whether to reject them.
+		/// Types without a counterpart throw, so the file screen, which leaves out the types whose
+		/// list fails, does not offer them. The diagnostic information file has no type of its own
+		/// and is asked for as UNKNOWN.
 		/// </summary>
 		private Ralsalio.ValsaRen.Maci.FileType ToMaciFileType(JALREVEX.Interfaces.FileType type)
 		{
@@ -74,25 +75,36 @@ namespace JALREVEX.AccessDevice
 				case JALREVEX.Interfaces.FileType.PICTURE:
 					return Ralsalio.ValsaRen.Maci.FileType.BROWSER_BACKGROUND;
 				case JALREVEX.Interfaces.FileType.AUDIO:
-				case JALREVEX.Interfaces.FileType.SSL_COMPONENT:
 					return Ralsalio.ValsaRen.Maci.FileType.CONFIG;
-				default:
+				case JALREVEX.Interfaces.FileType.SSL_COMPONENT:
+					return Ralsalio.ValsaRen.Maci.FileType.TLS_CERTIFICATE;
+				case JALREVEX.Interfaces.FileType.DIAGNOSTIC_INFO:
 					return Ralsalio.ValsaRen.Maci.FileType.UNKNOWN;
+				default:
+					throw new DeviceException(Resources.AccessDeviceResources.CONFIG_FILE_BAD_PARAM);
 			}
 		}
 
 		/// <summary>
 		/// Members are matched by name, not by numeric value, so the two enumerations may number
-		/// their members differently. A subtype missing here is sent as UNKNOWN.
+		/// their members differently. A subtype missing here throws.
 		/// </summary>
 		private Ralsalio.ValsaRen.Maci.FileSubType ToMaciFileSubType(JALREVEX.Interfaces.FileSubType type)
 		{
 			switch (type)
 			{
+				case JALREVEX.Interfaces.FileSubType.NO_SUBTYPE:
+					return Ralsalio.ValsaRen.Maci.FileSubType.UNKNOWN;
 				case JALREVEX.Interfaces.FileSubType.PICTURE_DYNAMIC_MESSAGE:
 					return Ralsalio.ValsaRen.Maci.FileSubType.MESSAGING_TIMELINE;
 				case JALREVEX.Interfaces.FileSubType.SSL_PROFILE_0:
-					return Ralsalio.ValsaRen.Maci.FileSubType.CONFIG_CERTIFICATE;
+					return Ralsalio.ValsaRen.Maci.FileSubType.TLS_HOST_KEYSTORE_PROFILE_0;
+				case JALREVEX.Interfaces.FileSubType.SSL_PROFILE_1:
+					return Ralsalio.ValsaRen.Maci.FileSubType.TLS_HOST_KEYSTORE_PROFILE_1;
+				case JALREVEX.Interfaces.FileSubType.SSL_PROFILE_2:
+					return Ralsalio.ValsaRen.Maci.FileSubType.TLS_HOST_KEYSTORE_PROFILE_2;
+				case JALREVEX.Interfaces.FileSubType.SSL_PROFILE_3:
+					return Ralsalio.ValsaRen.Maci.FileSubType.TLS_HOST_KEYSTORE_PROFILE_3;
 				case JALREVEX.Interfaces.FileSubType.AUDIO_VERIFICATION_FAILED:
 					return Ralsalio.ValsaRen.Maci.FileSubType.CONFIG_SOUND;
 				case JALREVEX.Interfaces.FileSubType.AUDIO_VERIFICATION_SUCCEEDED:
@@ -106,7 +118,7 @@ namespace JALREVEX.AccessDevice
 				case JALREVEX.Interfaces.FileSubType.PICTURE_WALLPAPER:
 					return Ralsalio.ValsaRen.Maci.FileSubType.BROWSER_BACKGROUND_TOP;
 				default:
-					return Ralsalio.ValsaRen.Maci.FileSubType.UNKNOWN;
+					throw new DeviceException(Resources.AccessDeviceResources.CONFIG_FILE_BAD_PARAM);
 			}
 		}
 
@@ -164,8 +176,14 @@ namespace JALREVEX.AccessDevice
 			{
 				case Ralsalio.ValsaRen.Maci.FileSubType.MESSAGING_TIMELINE:
 					return JALREVEX.Interfaces.FileSubType.PICTURE_DYNAMIC_MESSAGE;
-				case Ralsalio.ValsaRen.Maci.FileSubType.CONFIG_CERTIFICATE:
+				case Ralsalio.ValsaRen.Maci.FileSubType.TLS_HOST_KEYSTORE_PROFILE_0:
 					return JALREVEX.Interfaces.FileSubType.SSL_PROFILE_0;
+				case Ralsalio.ValsaRen.Maci.FileSubType.TLS_HOST_KEYSTORE_PROFILE_1:
+					return JALREVEX.Interfaces.FileSubType.SSL_PROFILE_1;
+				case Ralsalio.ValsaRen.Maci.FileSubType.TLS_HOST_KEYSTORE_PROFILE_2:
+					return JALREVEX.Interfaces.FileSubType.SSL_PROFILE_2;
+				case Ralsalio.ValsaRen.Maci.FileSubType.TLS_HOST_KEYSTORE_PROFILE_3:
+					return JALREVEX.Interfaces.FileSubType.SSL_PROFILE_3;
 				case Ralsalio.ValsaRen.Maci.FileSubType.CONFIG_SOUND:
 					return JALREVEX.Interfaces.FileSubType.AUDIO_VERIFICATION_FAILED;
 				case Ralsalio.ValsaRen.Maci.FileSubType.CONFIG_SECOND_SOUND:
@@ -184,7 +202,7 @@ namespace JALREVEX.AccessDevice
 		}
 
 		/// <summary>
-		/// Unlike the file converters, an unsupported capture source throws a DeviceException. This
+		/// As in the file converters, an unsupported capture source throws a DeviceException. This
 		/// stops the capture before any request is made.
 		/// </summary>
 		private ImagingDevice ToMaciImagingDevice(CaptureImageSource value)

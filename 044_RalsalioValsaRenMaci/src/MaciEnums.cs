@@ -224,6 +224,10 @@ namespace Ralsalio.ValsaRen.Maci {
     BW_BROWSER_BACKGROUND_TOP,
     BROWSER_BACKGROUND_BOTTOM,
     FINGERPRINT_SENSOR_UPGRADE_FILE,
+    TLS_HOST_KEYSTORE_PROFILE_0,
+    TLS_HOST_KEYSTORE_PROFILE_1,
+    TLS_HOST_KEYSTORE_PROFILE_2,
+    TLS_HOST_KEYSTORE_PROFILE_3,
   }
 
   public enum FileType {
@@ -237,6 +241,7 @@ namespace Ralsalio.ValsaRen.Maci {
     MESSAGING,
     MOIP_COUNTRIES,
     CUSTOM_MODE_CONFIGURATION,
+    TLS_CERTIFICATE,
   }
 
   public enum FingerEventStatus {

@@ -199,6 +199,21 @@ internal static partial class MaciNative {
     // Keys, passwords and passphrases, through the KeyManagementSystem.
     foreach (string keys in new[] { "Aes", "Desfire", "Mifare", "Iclass", "L1", "Rsa", "UsbScript", "Seos" })
       Register("KeyManagementSystem_Load" + keys + "Keys", c => { Memory(c).Set("Keys" + c.Operation, c.Obj(1)); return null; });
+    // Contactless keys are reset by kind: the Mifare keys A or B of every sector, the DESFire keys of the kind's
+    // cipher. No call loads Mifare value keys or mobile PICC keys, so the terminal holds none to reset.
+    Register("KeyManagementSystem_ResetContactlessKeys", c => {
+      NativeObject memory = Memory(c);
+      foreach (object kind in c.Obj(1).Items) {
+        switch ((ContactlessKeysType)System.Convert.ToInt32(kind)) {
+          case ContactlessKeysType.MifareAuthKeyA: foreach (NativeObject key in Loaded(memory, "Mifare")) key.Values.Remove(Key("KeyA")); break;
+          case ContactlessKeysType.MifareAuthKeyB: foreach (NativeObject key in Loaded(memory, "Mifare")) key.Values.Remove(Key("KeyB")); break;
+          case ContactlessKeysType.DesfireDESKey:
+          case ContactlessKeysType.Desfire3KTDESKey: Loaded(memory, "Desfire").RemoveAll(k => ((NativeObject)k).Get<ContactlessCipherAlgo>("CipherAlgo") == ContactlessCipherAlgo.LEGACY3DES); break;
+          case ContactlessKeysType.DesfireAESKey: Loaded(memory, "Desfire").RemoveAll(k => ((NativeObject)k).Get<ContactlessCipherAlgo>("CipherAlgo") == ContactlessCipherAlgo.AES128); break;
+        }
+      }
+      return null;
+    });
     Register("KeyManagementSystem_ChangePassword", c => {
       NativeObject memory = Memory(c);
       if (memory.Get<string>("Password" + c.Arg<uint>(1)) != c.Arg<string>(2))
@@ -376,6 +391,14 @@ internal static partial class MaciNative {
       if (obj != null && obj.Values.TryGetValue(Key(key), out stored) && System.Convert.ToString(stored) == System.Convert.ToString(value)) return obj;
     }
     return null;
+  }
+
+  /// <summary>
+  /// The keys of one kind the terminal holds, as the last Load...Keys call of that kind gave them.
+  /// </summary>
+  private static List<object> Loaded(NativeObject memory, string kind) {
+    object keys;
+    return memory.Values.TryGetValue(Key("KeysLoad" + kind + "Keys"), out keys) ? ((NativeObject)keys).Items : new List<object>();
   }
 
   private static NativeObject FindFile(NativeObject files, NativeObject file) {

@@ -231,12 +231,6 @@ namespace JALREVEX.Plugins.ResetTabFeature
                 {
                     switch (selectedConfiguration.FactoryResetSetting)
                     {
-                        case FactoryResetSettings.FACTORY_CONFIGURATION_PARAMETERS:
-                            // Choosing the whole configuration means a full reset. It ticks "select all" and
-                            // reuses its handler, which selects every enabled entry.
-                            SelectAll.IsChecked = true;
-                            SelectAll_Click(sender, e);
-                            break;
                         case FactoryResetSettings.FACTORY_ETHERNET:
                             // Checking the network interface also checks access-control settings,
                             // so the two are always reset together. Find returns null when the
@@ -283,10 +277,7 @@ namespace JALREVEX.Plugins.ResetTabFeature
                             break;
                     }
                 }
-                // Any uncheck removes the whole-configuration entry and clears "select all", because a full
-                // reset no longer applies. That entry always exists because
-                // FillResetConfigurationList always adds it.
-                mResetConfigurationList.Find(li => li.FactoryResetSetting == FactoryResetSettings.FACTORY_CONFIGURATION_PARAMETERS).IsSelected = false;
+                // Any uncheck clears "select all", because a full reset no longer applies.
                 SelectAll.IsChecked = false;
             }
             catch (Exception exception)
@@ -582,7 +573,7 @@ namespace JALREVEX.Plugins.ResetTabFeature
 
         private void FillResetConfigurationList()
         {
-            // The whole device configuration always comes first, whatever the device type. A new list
+            // The configuration parameters always come first, whatever the device type. A new list
             // replaces the old one on every device change.
             ResetConfigurationList = new List<ResetEntity>
             {

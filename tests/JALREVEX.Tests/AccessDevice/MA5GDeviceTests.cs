@@ -7,7 +7,10 @@ using JALREVEX.AccessDevice;
 using JALREVEX.Device;
 using JALREVEX.Interfaces;
 using JALREVEX.AccessDevice.Resources;
+using System.Reflection;
 using MaciStandIn = Ralsalio.ValsaRen.Maci.MaciStandIn;
+using MaciNative = Ralsalio.ValsaRen.Maci.MaciNative;
+using NativeObject = Ralsalio.ValsaRen.Maci.NativeObject;
 using Xunit;
 
 namespace JALREVEX.Tests.AccessDevice
@@ -138,6 +141,39 @@ namespace JALREVEX.Tests.AccessDevice
             files.EraseFile(download);
             files.GetFileList(FileType.PICTURE, out listed);
             Assert.Empty(listed);
+        }
+
+        [Fact]
+        public void FileTypesAreListedApartAndSubtypesComeBack()
+        {
+            var files = (IConfigFilesDevice)mDevice;
+            files.LoadFile(new JALREVEXFile(FileType.AUDIO, FileSubType.AUDIO_VERIFICATION_FAILED, "fail.wav") { Data = new byte[] { 1 } });
+            files.LoadFile(new JALREVEXFile(FileType.SSL_COMPONENT, FileSubType.SSL_PROFILE_1, "client.p12") { Data = new byte[] { 2 } });
+
+            files.GetFileList(FileType.AUDIO, out List<JALREVEXFile> audio);
+            files.GetFileList(FileType.SSL_COMPONENT, out List<JALREVEXFile> ssl);
+            Assert.Equal(("fail.wav", FileSubType.AUDIO_VERIFICATION_FAILED), (audio.Single().Name, audio.Single().SubType));
+            Assert.Equal(("client.p12", FileSubType.SSL_PROFILE_1), (ssl.Single().Name, ssl.Single().SubType));
+            // A type the terminal has no counterpart for fails, so the file screen leaves it out.
+            Assert.Throws<DeviceException>(() => files.GetFileList(FileType.FONT, out List<JALREVEXFile> fonts));
+        }
+
+        [Fact]
+        public void ResetKeysAreGoneFromTheTerminal()
+        {
+            var crypto = (ICryptoDevice)mDevice;
+            crypto.SetMifareKeys(new List<MifareKey> { new MifareKey(1, ContactlessCipherAlgo.CRYPTO1, new byte[6], new byte[6], "", "", 1) });
+            crypto.SetUSBKeys(new byte[16]);
+            var terminals = (Dictionary<string, NativeObject>)typeof(MaciNative).GetField("terminals", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            var memory = terminals["127.0.0.1:" + Port];
+
+            ((IConfigDevice)mDevice).ResetCryptoKeysToFactory(new List<CryptographicKeyType> { CryptographicKeyType.MIFARE_CLASSIC_KEYS });
+            var sector = (NativeObject)((NativeObject)memory.Values["keysloadmifarekeys"]).Items.Single();
+            Assert.DoesNotContain(sector.Values.Keys, k => k == "keya" || k == "keyb");
+            Assert.Contains("keysloadusbscriptkeys", memory.Values.Keys);
+
+            ((IConfigDevice)mDevice).ResetCryptoKeysToFactory(new List<CryptographicKeyType> { CryptographicKeyType.USB_SCRIPT_KEY, CryptographicKeyType.OSDP_KEY });
+            Assert.DoesNotContain("keysloadusbscriptkeys", memory.Values.Keys);
         }
 
         [Fact]
