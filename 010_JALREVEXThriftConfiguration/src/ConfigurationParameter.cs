@@ -46,6 +46,7 @@ namespace JALREVEX.ThriftConfiguration
         private CommandParameter _unsecureSSLCommandParameters;
         private CommandParameter _diagnosticsFileCommandParameters;
         private ErrorLogCommandParameter _setErrorLogCommandParameters;
+        private ChangeProtocolCommandParameter _changeProtocolCommandParameters;
         private AuthorizeIPCommandParameter authorizeIPCommand;
         private DateTimeCommandParameter dateTimeCommand;
         private List<FileCommandParameter> fileCommand;
@@ -215,6 +216,16 @@ namespace JALREVEX.ThriftConfiguration
             {
                 _setErrorLogCommandParameters = value;
                 NotifyPropertyChange("SetErrorLogCommandParameters");
+            }
+        }
+
+        public ChangeProtocolCommandParameter ChangeProtocolCommandParameters
+        {
+            get { return _changeProtocolCommandParameters; }
+            set
+            {
+                _changeProtocolCommandParameters = value;
+                NotifyPropertyChange("ChangeProtocolCommandParameters");
             }
         }
 

@@ -218,7 +218,7 @@ namespace JALREVEX.ThriftConfiguration
             }
             if (configParameter.WriteGetProtocolCommand)
             {
-                WriteRequestGetProtocol();
+                WriteRequestGetProtocol(configParameter.ChangeProtocolCommandParameters);
             }
 
             if (configParameter.WriteHolidaySchedule)
@@ -731,14 +731,14 @@ namespace JALREVEX.ThriftConfiguration
         }
 
         /// <summary>
-        /// This is the method used for writing the get current protocol thrift command
+        /// This is the method used for writing the switch protocol thrift command with the chosen protocol
         /// </summary>
-        private void WriteRequestGetProtocol()
+        private void WriteRequestGetProtocol(ChangeProtocolCommandParameter changeProtocolParameter)
         {
             string errMsg = ThriftConfigurationResources.WRITE_GET_PROTOCOL + " : ";
             try
             {
-                _ = mGenClient.terminal_switch_protocol(Terminal_protocol.get_current);
+                _ = mGenClient.terminal_switch_protocol(changeProtocolParameter.SelectedChangeProtocolParameter.TerminalProtocolOption);
             }
             catch (TTransportException e)
             {

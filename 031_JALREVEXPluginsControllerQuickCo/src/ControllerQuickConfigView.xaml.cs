@@ -1617,38 +1617,24 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
                 }
 
                 tempValue = int.Parse(mControllerQuickConfigPlugin.GetDeviceKey(device, "wiegand.event_verify_pass"));
-                // The output lists carry one extra leading entry, so device value n sits at list
-                // position n + 1. For example, device value 3 selects list position 4. The write
-                // path subtracts 1.
-                if (tempValue <= 6)
-                    OutputVerificationPass = WiegandOutputIOVerificationFormatList[tempValue + 1];   // Index Mapping with Enum
-                else
-                    OutputVerificationPass = WiegandOutputIOVerificationFormatList.Find(p => (int)(p.OutputFormatType) == tempValue);
+                // Each output format is found in its list by its enum value, as the write path sends it.
+                OutputVerificationPass = WiegandOutputIOVerificationFormatList.Find(p => (int)(p.OutputFormatType) == tempValue);
 
                 tempValue = int.Parse(mControllerQuickConfigPlugin.GetDeviceKey(device, "wiegand.event_verify_fail"));
-                if (tempValue <= 6)
-                    OutputVerificationFail = WiegandOutputIOVerificationFormatList[tempValue + 1];   // Index Mapping with Enum
-                else
-                    OutputVerificationFail = WiegandOutputIOVerificationFormatList.Find(p => (int)(p.OutputFormatType) == tempValue);
+                OutputVerificationFail = WiegandOutputIOVerificationFormatList.Find(p => (int)(p.OutputFormatType) == tempValue);
 
                 tempValue = int.Parse(mControllerQuickConfigPlugin.GetDeviceKey(device, "wiegand.event_identify_pass"));
-                if (tempValue <= 6)
-                    OutputIdentificationPass = WiegandOutputIOIdentificationFormatList[tempValue + 1];   // Index Mapping with Enum
-                else
-                    OutputIdentificationPass = WiegandOutputIOIdentificationFormatList.Find(p => (int)(p.OutputFormatType) == tempValue);
+                OutputIdentificationPass = WiegandOutputIOIdentificationFormatList.Find(p => (int)(p.OutputFormatType) == tempValue);
 
                 tempValue = int.Parse(mControllerQuickConfigPlugin.GetDeviceKey(device, "wiegand.event_identify_fail"));
-                if (tempValue <= 6)
-                    OutputIdentificationFail = WiegandOutputIOIdentificationFormatList[tempValue + 1];   // Index Mapping with Enum
-                else
-                    OutputIdentificationFail = WiegandOutputIOIdentificationFormatList.Find(p => (int)(p.OutputFormatType) == tempValue);
+                OutputIdentificationFail = WiegandOutputIOIdentificationFormatList.Find(p => (int)(p.OutputFormatType) == tempValue);
 
                 if (((RalsalioDevice)device).IsConfigurationChangeAllowed("wiegand.event_duress_finger"))
                 {
                     tempValue = int.Parse(mControllerQuickConfigPlugin.GetDeviceKey(device, "wiegand.event_duress_finger"));
                     if (tempValue > -1)
                     {
-                        Duress = DuressList[tempValue];   // Index Mapping with Enum
+                        Duress = DuressList.Find(p => (int)(p.DuressType) == tempValue);
                     }
                 }
                 else
@@ -1660,7 +1646,7 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
                 tempValue = int.Parse(mControllerQuickConfigPlugin.GetDeviceKey(device, "wiegand.event_tamper"));
                 if (tempValue > -1)
                 {
-                    Tamper = TamperList[tempValue];   // Index Mapping with Enum
+                    Tamper = TamperList.Find(p => (int)(p.TamperType) == tempValue);
                 }
 
                 // Pulse width and interval are parsed as unsigned, so a negative device value
@@ -1793,48 +1779,29 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
                 value = ActivateWiegandOutput == true ? 1 : 0;
                 status = mControllerQuickConfigPlugin.SetDeviceKey(device, "wiegand.external_port_output_status", (value).ToString()) ? status : false;
 
-                // Subtracting 1 undoes the leading extra entry of the output list. List position 4
-                // is written as device value 3.
-                index = WiegandOutputIOVerificationFormatList.IndexOf(OutputVerificationPass) - 1;
-                if (index > 6)
-                {
-                    value = (int)OutputVerificationPass.OutputFormatType;
-                    index = int.Parse(value.ToString());
-                }
+                // Each output format is written as its enum value.
+                index = (int)OutputVerificationPass.OutputFormatType;
                 status = mControllerQuickConfigPlugin.SetDeviceKey(device, "wiegand.event_verify_pass", (index).ToString()) ? status : false;
 
-                index = WiegandOutputIOVerificationFormatList.IndexOf(OutputVerificationFail) - 1;
-                if (index > 6)
-                {
-                    value = (int)OutputVerificationFail.OutputFormatType;
-                    index = int.Parse(value.ToString());
-                }
+                index = (int)OutputVerificationFail.OutputFormatType;
                 status = mControllerQuickConfigPlugin.SetDeviceKey(device, "wiegand.event_verify_fail", (index).ToString()) ? status : false;
 
-                index = WiegandOutputIOIdentificationFormatList.IndexOf(OutputIdentificationPass) - 1;
-                if (index > 6)
-                {
-                    value = (int)OutputIdentificationPass.OutputFormatType;
-                    index = int.Parse(value.ToString());
-                }
+                index = (int)OutputIdentificationPass.OutputFormatType;
                 status = mControllerQuickConfigPlugin.SetDeviceKey(device, "wiegand.event_identify_pass", (index).ToString()) ? status : false;
 
-                index = WiegandOutputIOIdentificationFormatList.IndexOf(OutputIdentificationFail) - 1;
-                if (index > 6)
-                {
-                    value = (int)OutputIdentificationFail.OutputFormatType;
-                    index = int.Parse(value.ToString());
-                }
+                index = (int)OutputIdentificationFail.OutputFormatType;
                 status = mControllerQuickConfigPlugin.SetDeviceKey(device, "wiegand.event_identify_fail", (index).ToString()) ? status : false;
 
                 // Duress is written only when its row was left visible by the last read.
                 if(cmb_Output_Duress.Visibility == Visibility.Visible)
                 {
                     index = DuressList.IndexOf(Duress);
+                    if (index > 1) index = (int)Duress.DuressType;
                     status = mControllerQuickConfigPlugin.SetDeviceKey(device, "wiegand.event_duress_finger", (index).ToString()) ? status : false;
                 }
 
                 index = TamperList.IndexOf(Tamper);
+                if (index > 1) index = (int)Tamper.TamperType;
                 status = mControllerQuickConfigPlugin.SetDeviceKey(device, "wiegand.event_tamper", (index).ToString()) ? status : false;
 
                 status = mControllerQuickConfigPlugin.SetDeviceKey(device, "wiegand.pulse_width", (PulseWidth).ToString()) ? status : false;
@@ -2059,13 +2026,12 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
             List<WiegandOutputFormatEntity> tempOutputList = new List<WiegandOutputFormatEntity>();
             tempOutputList.AddRange(outputList);
 
-            // When the last-format-input entry is present, the identification list drops its final
-            // element. This relies on that entry being last in enum order.
+            // When the last-format-input entry is present, the identification list drops it.
             WiegandOutputFormatEntity wiegandLastFormateEntity = outputList.Find(p => p.OutputFormatType == WiegandOutputFormat.PROPAGATE_INPUT_FORMAT);
 
             if (wiegandLastFormateEntity != null)
             {
-                outputList.RemoveAt(outputList.Count - 1);
+                outputList.Remove(wiegandLastFormateEntity);
             }
 
             WiegandOutputIOIdentificationFormatList = outputList;
@@ -2097,8 +2063,8 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
         private void FillDuressList()
         {
             DuressList = new List<DuressEntity>();
-            // List positions equal the device values for duress and tamper, because these lists
-            // are built in enum order.
+            // Duress and tamper are read by their enum values. The write sends the list position
+            // of the first two entries, which equals their value, and the enum value of the rest.
             foreach (string name in Enum.GetNames(typeof(Duress)))
             {
                 DuressList.Add(new DuressEntity((Duress)Enum.Parse(typeof(Duress), name), mResourceManager.GetString(name)));

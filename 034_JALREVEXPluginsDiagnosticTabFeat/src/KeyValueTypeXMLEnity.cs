@@ -6,6 +6,7 @@ namespace JALREVEX.Plugins.DiagnosticTabFeature
     /// Holds exported items for one plugin type; unlike the compare entity it exposes no derived
     /// status.
     /// </summary>
+    [System.Xml.Serialization.XmlType("KeyValueTypeXMLEntity")]
     public class KeyValueTypeXMLEnity : JALREVEX.Common.Infrastructure.BaseEntity
     {
         #region PluginType

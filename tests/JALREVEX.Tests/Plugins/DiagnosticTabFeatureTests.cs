@@ -1,9 +1,12 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Xml;
+using JALREVEX.Common;
 using JALREVEX.Device;
 using JALREVEX.Interfaces;
 using JALREVEX.PluginLoader;
 using JALREVEX.Plugins.DiagnosticTabFeature;
+using EventSettingsTab = JALREVEX.Plugins.EventSettingsTabFeature;
 using Xunit;
 
 namespace JALREVEX.Tests.Plugins
@@ -54,6 +57,27 @@ namespace JALREVEX.Tests.Plugins
             Assert.False(plugin.DownloadDiagnosticFile(WiegandTabFeatureTests.Broken<IConfigFilesDevice>(), ref file));
             Assert.Null(file);
             Assert.Equal(2, CallRecorder.CallsOf(host).Count(c => c.Args[0].Equals(EnumLogLevel.ERROR) && c.Args[2] is DeviceException));
+        }
+
+        [Fact]
+        public void EventsExportedByTheEventsTabAreReadBackForTheCompare()
+        {
+            var ids = new List<EventId> { EventId.FAKE_FINGER };
+            IConfigEventsDevice device = CallRecorder.Create<IConfigEventsDevice>((m, a) =>
+            {
+                if (m.Name == "GetSupportedEvents") return ids;
+                a[1] = ids;
+                a[2] = new List<EventConfig> { new EventConfig { Enable = true, ClockNDataID = "7" } };
+                return null;
+            });
+            XmlNode export = new EventSettingsTab.EventSettingsPlugin().GenerateDiagnosticExportNode(device, CallRecorder.Create<IPluginHost>(), true);
+
+            // The view reads each child of Events as below (its private ConvertNode is the same XmlSerializer read).
+            List<KeyValueTypeXMLEnity> events = GeneralMethods.ConvertNode<List<KeyValueTypeXMLEnity>>(export["Events"].FirstChild);
+
+            KeyValueTypeXMLEnity fakeFinger = Assert.Single(events);
+            Assert.Equal(new EventSettingsTab.EventConfigurationItem(EventId.FAKE_FINGER, null).Name, fakeFinger.PluginType);
+            Assert.Equal(("True", "7"), (fakeFinger.ExportXmlItems[0].Value, fakeFinger.ExportXmlItems[5].Value));
         }
 
         [Fact]

@@ -38,6 +38,9 @@ namespace JALREVEX.Tests.Plugins
 
         private static string SourceFile([CallerFilePath] string path = "") => path;
 
+        private static JALREVEX.Plugins.UsbScriptConfigurationTabFeature.ChangeProtocolCommandParameter ChangeProtocol(Terminal_protocol chosen) =>
+            new JALREVEX.Plugins.UsbScriptConfigurationTabFeature.ChangeProtocolCommandParameter { CommandName = "Change protocol", SelectedChangeProtocolParameter = new ChangeProtocolParameterItems(chosen, "chosen") };
+
         private List<string> Errors() => CallRecorder.CallsOf(host).FindAll(c => (EnumLogLevel)c.Args[0] == EnumLogLevel.ERROR).ConvertAll(c => (string)c.Args[1]);
 
         [Fact]
@@ -55,7 +58,7 @@ namespace JALREVEX.Tests.Plugins
                     },
                 },
                 WriteChangeProtocolCommand = true,
-                ChangeProtocolCommandParameters = new JALREVEX.Plugins.UsbScriptConfigurationTabFeature.ChangeProtocolCommandParameter { CommandName = "Change protocol" },
+                ChangeProtocolCommandParameters = ChangeProtocol(Terminal_protocol.MA_legacy),
             };
 
             Assert.True(plugin.WriteUsbScript(folder, Key, screen));
@@ -69,6 +72,9 @@ namespace JALREVEX.Tests.Plugins
                 reset.Read(prot);
                 Assert.Equal(new[] { Terminal_reset_settings_type.date_time }, reset.List_of_settings);
                 Assert.Equal("terminal_switch_protocol", prot.ReadMessageBegin().Name);
+                var switchProtocol = new MA5G_generic_commands.terminal_switch_protocol_args();
+                switchProtocol.Read(prot);
+                Assert.Equal(Terminal_protocol.MA_legacy, switchProtocol.Protocol);
             }
 
             // The terminal's answer, encrypted with the same passphrase.
@@ -94,7 +100,7 @@ namespace JALREVEX.Tests.Plugins
         public void ScriptsThatCannotBeWrittenOrReadAreFailures()
         {
             string missing = Path.Combine(folder, "no-such-folder");
-            var screen = new ScreenParameter { WriteChangeProtocolCommand = true };
+            var screen = new ScreenParameter { WriteChangeProtocolCommand = true, ChangeProtocolCommandParameters = ChangeProtocol(Terminal_protocol.standard) };
 
             Assert.False(plugin.WriteUsbScript(missing, Key, screen));
             Assert.False(File.Exists(Path.Combine(Path.GetTempPath(), Setting("ScriptRequestFile"))));

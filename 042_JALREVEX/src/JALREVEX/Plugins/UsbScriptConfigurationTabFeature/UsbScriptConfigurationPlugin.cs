@@ -131,8 +131,8 @@ namespace JALREVEX.Plugins.UsbScriptConfigurationTabFeature
         }
 
         /// <summary>
-        /// The screen's commands as ThriftCommands takes them; Change protocol is its get-current-protocol
-        /// command.
+        /// The screen's commands as ThriftCommands takes them; Change protocol is its switch-protocol
+        /// command with the chosen protocol.
         /// </summary>
         private static ThriftParameter ToThriftParameter(ConfigurationParameter p)
         {
@@ -153,6 +153,8 @@ namespace JALREVEX.Plugins.UsbScriptConfigurationTabFeature
                 WriteGetIPCommand = p.WriteGetIPCommand,
                 GetIPCommandParameters = p.GetIPCommandParameters,
                 WriteGetProtocolCommand = p.WriteChangeProtocolCommand,
+                ChangeProtocolCommandParameters = p.ChangeProtocolCommandParameters == null ? null : new ThriftConfiguration.ChangeProtocolCommandParameter
+                    { CommandName = p.ChangeProtocolCommandParameters.CommandName, SelectedChangeProtocolParameter = p.ChangeProtocolCommandParameters.SelectedChangeProtocolParameter },
             };
         }
 
