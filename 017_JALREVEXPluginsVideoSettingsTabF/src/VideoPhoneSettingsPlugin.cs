@@ -281,8 +281,7 @@ namespace JALREVEX.Plugins.VideoSettingsTabFeature
             }
             else
             {
-                // The export name holds commas, which an element name cannot.
-                videoPhoneSettingsNode = rootNode.AppendChild(doc.CreateElement(XmlConvert.EncodeLocalName(ExportableName.Replace(' ', '_'))));
+                videoPhoneSettingsNode = rootNode.AppendChild(doc.CreateElement(ExportableName.Replace(' ', '_')));
             }
 
             List<ExportXMLCommonEntity> videoPhoneSettings = new List<ExportXMLCommonEntity>();

@@ -1,9 +1,14 @@
+using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Xml;
 using JALREVEX.Device;
 using JALREVEX.Interfaces;
 using JALREVEX.PluginLoader;
 using JALREVEX.Plugins.DiagnosticTabFeature;
+using JALREVEX.Plugins.DiagnosticTabFeature.Resources;
 using Xunit;
 
 namespace JALREVEX.Tests.Plugins
@@ -54,6 +59,22 @@ namespace JALREVEX.Tests.Plugins
             Assert.False(plugin.DownloadDiagnosticFile(WiegandTabFeatureTests.Broken<IConfigFilesDevice>(), ref file));
             Assert.Null(file);
             Assert.Equal(2, CallRecorder.CallsOf(host).Count(c => c.Args[0].Equals(EnumLogLevel.ERROR) && c.Args[2] is DeviceException));
+        }
+
+        [Fact]
+        public void SectionNamesComeBackFromASavedExportAsTheNamesTheCompareSelects()
+        {
+            // The exportable plugins, found as the tab finds them in the plugin folder, and the terminal information.
+            static IEnumerable<Type> Types(Assembly a) { try { return a.GetTypes(); } catch (ReflectionTypeLoadException e) { return e.Types.Where(t => t != null); } }
+            List<string> names = Directory.GetFiles(AppContext.BaseDirectory, "JALREVEX.Plugins.*.dll").SelectMany(f => Types(Assembly.LoadFrom(f)))
+                .Where(t => t.IsPublic && !t.IsAbstract && t.GetInterface("IExportable") != null)
+                .Select(t => ((IExportable)Activator.CreateInstance(t)).ExportableName).Append(DiagnosticResource.DEVICEINFORMATION_EXPORT_XML_HEADER).ToList();
+
+            // Export writes each section as an element named with '_' for ' '; loading turns '_' back into ' '.
+            Assert.All(names, name => Assert.Equal(name, XmlConvert.VerifyName(name.Replace(' ', '_')).Replace('_', ' ')));
+            // A file holding only the Events or the Schedules section selects the plugin of this name.
+            Assert.Contains("Event Settings", names);
+            Assert.Contains("Schedule", names);
         }
 
         [Fact]

@@ -24,7 +24,7 @@ namespace JALREVEX.Tests.Plugins
 
                 Assert.True(plugin.JobCodesGet(device, new List<uint> { 3 }, out List<JobCodeCategory> read));
                 Assert.Equal(new uint[] { 5, 7 }, Assert.Single(read).values);
-                XmlNode entry = plugin.GenerateDiagnosticExportNode(device, host, true).SelectSingleNode("JOBCODES_EXPORT_XML_HEADER/*/ExportXMLCommonEntity");
+                XmlNode entry = plugin.GenerateDiagnosticExportNode(device, host, true).SelectSingleNode("Job_Codes/*/ExportXMLCommonEntity");
                 Assert.Equal(("3:Sales", "5, 7"), (entry["Key"].InnerText, entry["Value"].InnerText));
 
                 Assert.True(plugin.JobCodesErase(device, new List<uint> { 3 }));
@@ -60,7 +60,7 @@ namespace JALREVEX.Tests.Plugins
             Assert.False(plugin.JobCodesAdd(device, new List<JobCodeCategory>()));
             Assert.False(plugin.JobCodesEraseAll(device));
             // The export of a failing terminal holds the empty feature element only.
-            Assert.False(plugin.GenerateDiagnosticExportNode(device, host, true).SelectSingleNode("JOBCODES_EXPORT_XML_HEADER").HasChildNodes);
+            Assert.False(plugin.GenerateDiagnosticExportNode(device, host, true).SelectSingleNode("Job_Codes").HasChildNodes);
             // Each failure logs the exception, then the terminal's message, both as errors.
             Assert.All(CallRecorder.CallsOf(host), c => Assert.Equal(EnumLogLevel.ERROR, c.Args[0]));
             Assert.Contains(CallRecorder.CallsOf(host), c => c.Args[2] is DeviceException);

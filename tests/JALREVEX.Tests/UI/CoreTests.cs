@@ -1,9 +1,20 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
 using System.Reflection;
+using System.Resources;
 using System.Runtime.CompilerServices;
+using System.Text.RegularExpressions;
+using System.Xml.Linq;
 using JALREVEX.Device;
 using JALREVEX.Interfaces;
+using JALREVEX.Plugins.DateConfigurationTabFeature.Resources;
+using JALREVEX.Plugins.EventSettingsTabFeature.Resources;
+using JALREVEX.Plugins.FileManagementTabFeature.Resources;
+using JALREVEX.Plugins.TransactionLogTabFeature;
+using JALREVEX.Plugins.TransactionLogTabFeature.Resources;
+using JALREVEX.ThriftConfiguration;
 using JALREVEX.UI;
 using Xunit;
 
@@ -83,6 +94,34 @@ namespace JALREVEX.Tests.UI
             Assert.Same(other.RalsalioDevice, Call("GetDeviceBySerialNumber", "SN2"));
             Assert.Throws<ArgumentException>(() => Call("RemoveDeviceFromList", ""));
             Assert.Throws<ArgumentException>(() => Call("GetDeviceBySerialNumber", "SN3"));
+        }
+
+        [Fact]
+        public void EveryResourceKeyTheCodeReadsIsInItsResx()
+        {
+            var missing = new List<string>();
+            // Keys the code names (the Designer properties among them) against the .resx files of the same project.
+            static IEnumerable<string> Files(string path, bool deep) => Directory.GetFiles(Path.GetDirectoryName(path), Path.GetFileName(path), deep ? SearchOption.AllDirectories : SearchOption.TopDirectoryOnly);
+            string root = AppContext.BaseDirectory;
+            while (!File.Exists(Path.Combine(root, "JALREVEX.sln"))) root = Path.GetDirectoryName(root);
+            foreach (string project in Directory.GetFiles(root, "*.csproj", SearchOption.AllDirectories))
+            {
+                string dir = Path.GetDirectoryName(project), text = File.ReadAllText(project);
+                var keys = Regex.Matches(text, "EmbeddedResource Include=\"([^\"]+)\"").SelectMany(m => XDocument.Load(Path.Combine(dir, m.Groups[1].Value)).Root.Elements("data")).Select(d => (string)d.Attribute("name")).ToHashSet();
+                foreach (Match file in keys.Count == 0 ? Enumerable.Empty<Match>() : Regex.Matches(text, "Compile Include=\"([^\"]+)\""))
+                    foreach (string code in Files(Path.Combine(dir, file.Groups[1].Value.Replace("**/", "")), file.Groups[1].Value.Contains("**")))
+                        missing.AddRange(Regex.Matches(File.ReadAllText(code), "GetString\\(\"(\\w+)\"[,)]").Select(m => m.Groups[1].Value).Where(k => !keys.Contains(k)));
+            }
+            // Keys made of enum member names (the terminal never lists UNKNOWN_EVENT among its events).
+            var thrift = new ResourceManager("JALREVEX.ThriftConfiguration.Resources.ThriftConfigurationResources", typeof(Terminal_protocol).Assembly);
+            foreach (var (resources, prefix, type) in new (ResourceManager, string, Type)[]
+            {
+                (EventSettingsResource.ResourceManager, "", typeof(EventId)), (TransactionLogResource.ResourceManager, "Field_", typeof(FieldItem)),
+                (TransactionLogResource.ResourceManager, "", typeof(TransactionLogActionStatus)), (FileManagementResource.ResourceManager, "", typeof(FileSubType)),
+                (DateConfigurationTabFeatureResources.ResourceManager, "DAYLIGHT_", typeof(MonthInYear)), (DateConfigurationTabFeatureResources.ResourceManager, "DAYLIGHT_", typeof(DayInWeek)), (thrift, "", typeof(Terminal_protocol)),
+            })
+                missing.AddRange(Enum.GetNames(type).Except(new[] { "UNKNOWN_EVENT" }).Select(name => prefix + name).Where(key => resources.GetString(key) == null));
+            Assert.Empty(missing);
         }
 
         private static AssemblyName Ref(string name, string version) => new AssemblyName(name) { Version = new Version(version) };
