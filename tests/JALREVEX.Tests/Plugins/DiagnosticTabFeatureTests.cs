@@ -1,11 +1,15 @@
+using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Xml;
 using JALREVEX.Common;
 using JALREVEX.Device;
 using JALREVEX.Interfaces;
 using JALREVEX.PluginLoader;
 using JALREVEX.Plugins.DiagnosticTabFeature;
+using JALREVEX.Plugins.DiagnosticTabFeature.Resources;
 using EventSettingsTab = JALREVEX.Plugins.EventSettingsTabFeature;
 using Xunit;
 
@@ -78,6 +82,22 @@ namespace JALREVEX.Tests.Plugins
             KeyValueTypeXMLEnity fakeFinger = Assert.Single(events);
             Assert.Equal(new EventSettingsTab.EventConfigurationItem(EventId.FAKE_FINGER, null).Name, fakeFinger.PluginType);
             Assert.Equal(("True", "7"), (fakeFinger.ExportXmlItems[0].Value, fakeFinger.ExportXmlItems[5].Value));
+        }
+
+        [Fact]
+        public void SectionNamesComeBackFromASavedExportAsTheNamesTheCompareSelects()
+        {
+            // The exportable plugins, found as the tab finds them in the plugin folder, and the terminal information.
+            static IEnumerable<Type> Types(Assembly a) { try { return a.GetTypes(); } catch (ReflectionTypeLoadException e) { return e.Types.Where(t => t != null); } }
+            List<string> names = Directory.GetFiles(AppContext.BaseDirectory, "JALREVEX.Plugins.*.dll").SelectMany(f => Types(Assembly.LoadFrom(f)))
+                .Where(t => t.IsPublic && !t.IsAbstract && t.GetInterface("IExportable") != null)
+                .Select(t => ((IExportable)Activator.CreateInstance(t)).ExportableName).Append(DiagnosticResource.DEVICEINFORMATION_EXPORT_XML_HEADER).ToList();
+
+            // Export writes each section as an element named with '_' for ' '; loading turns '_' back into ' '.
+            Assert.All(names, name => Assert.Equal(name, XmlConvert.VerifyName(name.Replace(' ', '_')).Replace('_', ' ')));
+            // A file holding only the Events or the Schedules section selects the plugin of this name.
+            Assert.Contains("Event Settings", names);
+            Assert.Contains("Schedule", names);
         }
 
         [Fact]
