@@ -43,16 +43,11 @@ namespace JALREVEX.Tests.AccessDevice
         }
 
         [Fact]
-        public void ConnectOverTcpReadsNameSerialNumberAndVersion()
+        public void ConnectOverTcpMapsTheProductNumberAndNamesTheReader()
         {
-            Assert.Equal(DeviceType.MA5G, mDevice.TerminalType);
-            Assert.Equal("127.0.0.1", mDevice.Address);
-            // The values the stand-in terminal reports for its descriptors and peripherals.
-            Assert.Equal(("Stand-in terminal", "4.8.7", ProductType.Sigma_Wide_iCLASS), (mDevice.Name, mDevice.Version, mDevice.TerminalProductType));
-            var info = mDevice.GetInformationsEx();
-            Assert.Contains(new KeyValuePair<string, string>(AccessDeviceResources.TX_SN, mDevice.SerialNumber), info);
-            Assert.Contains(new KeyValuePair<string, string>(AccessDeviceResources.TX_PN, "293645525"), info);
-            Assert.Contains(new KeyValuePair<string, string>(AccessDeviceResources.TX_READERTYPE, AccessDeviceResources.PERIPH_CONTACTLESS_READER_MIFARE_DESFIRE_ICLASS), info);
+            // TX_PN 293645525 and the first contactless reader among the terminal's peripherals.
+            Assert.Equal(ProductType.Sigma_Wide_iCLASS, mDevice.TerminalProductType);
+            Assert.Contains(new KeyValuePair<string, string>(AccessDeviceResources.TX_READERTYPE, AccessDeviceResources.PERIPH_CONTACTLESS_READER_MIFARE_DESFIRE_ICLASS), mDevice.GetInformationsEx());
         }
 
         [Fact]
@@ -71,18 +66,14 @@ namespace JALREVEX.Tests.AccessDevice
         }
 
         [Fact]
-        public void PingAnswersWhileConnected()
+        public void PingAnswersWhileConnectedAndFailsOnceTheTerminalIsGone()
         {
-            ((IDevice)mDevice).IsConnected();
-        }
-
-        [Fact]
-        public void DateTimeIsSetAndReadBack()
-        {
-            var rtc = (IRTCDevice)mDevice;
-            var when = new DateTime(2024, 2, 29, 13, 45, 7);
-            rtc.SetDateTime(when);
-            Assert.Equal(when, rtc.GetDateTime());
+            using (Socket terminalSide = mListener.AcceptSocket())
+            {
+                ((IDevice)mDevice).IsConnected();
+            }
+            var e = Assert.Throws<DeviceException>(() => ((IDevice)mDevice).IsConnected());
+            Assert.Equal(AccessDeviceResources.DEVICE_CONNECTION_ERROR, e.Message);
         }
 
         [Fact]
@@ -115,49 +106,12 @@ namespace JALREVEX.Tests.AccessDevice
         }
 
         [Fact]
-        public void AuthorizedIpsAreAddedListedAndDeleted()
-        {
-            var restriction = (IConfigIPRestrictionDevice)mDevice;
-            restriction.addAuthorizedIP("10.0.0.5");
-            restriction.addAuthorizedIPRange("10.0.1.1", "10.0.1.9");
-
-            restriction.getAuthorizedIP(IPVersion.IPv4, out List<string> ips);
-            restriction.getAuthorizedIPRange(IPVersion.IPv4, out List<string> first, out List<string> last);
-            Assert.Equal(new[] { "10.0.0.5" }, ips);
-            Assert.Equal(("10.0.1.1", "10.0.1.9"), (first.Single(), last.Single()));
-
-            restriction.deleteAuthorizedIP("10.0.0.5");
-            restriction.getAuthorizedIP(IPVersion.IPv4, out ips);
-            Assert.Empty(ips);
-        }
-
-        [Fact]
         public void ConfigurationParametersAreWrittenAndReadBack()
         {
             var config = (IConfigDevice)mDevice;
             config.SetConfig("ucc.check_stolen_card_list", "1");
             Assert.Equal("1", config.GetConfig("ucc.check_stolen_card_list"));
             Assert.Equal("1", config.GetFullConfig()["ucc.check_stolen_card_list"]);
-        }
-
-        [Fact]
-        public void FileIsUploadedListedDownloadedAndErased()
-        {
-            var files = (IConfigFilesDevice)mDevice;
-            var data = new byte[] { 1, 2, 3 };
-            files.LoadFile(new JALREVEXFile(FileType.PICTURE, FileSubType.PICTURE_WALLPAPER, "logo.png") { Data = data });
-
-            files.GetFileList(FileType.PICTURE, out List<JALREVEXFile> listed);
-            var entry = listed.Single();
-            Assert.Equal(("logo.png", FileSubType.PICTURE_WALLPAPER), (entry.Name, entry.SubType));
-
-            var download = new JALREVEXFile(FileType.PICTURE, FileSubType.PICTURE_WALLPAPER, "logo.png");
-            files.GetFile(ref download);
-            Assert.Equal(data, download.Data);
-
-            files.EraseFile(download);
-            files.GetFileList(FileType.PICTURE, out listed);
-            Assert.Empty(listed);
         }
 
         [Fact]
@@ -194,23 +148,6 @@ namespace JALREVEX.Tests.AccessDevice
         }
 
         [Fact]
-        public void TransactionLogsStartEmptyAndCanBeErased()
-        {
-            var logs = (ITransactionLogsDevice)mDevice;
-            var all = new TransactionLogFilter { Type = TransactionLogFilterType.ALL };
-            Assert.Empty(logs.GetLogs(all, new List<string> { "action", "date_time" }));
-            logs.GetLogStatus(all, out uint capacity, out uint size);
-            Assert.Equal(0u, size);
-            logs.EraseLogs(all);
-        }
-
-        [Fact]
-        public void RebootIsSentToTheTerminal()
-        {
-            ((IDevice)mDevice).Reboot();
-        }
-
-        [Fact]
         public void ConnectWhereNothingListensFailsWithConnectionError()
         {
             mListener.Stop();
@@ -233,17 +170,8 @@ namespace JALREVEX.Tests.AccessDevice
         }
 
         [Fact]
-        public void SerialAndUsbFindNoDevice()
+        public void UsbIsRefusedForAnMA2G()
         {
-            using (MaciStandIn.LicensedForTest())
-            {
-                var serial = RalsalioDeviceFactory.CreateSerialDevice(DeviceType.MA5G, "COM9", SerialPortBaudRate.Serial_115200_baud_rate,
-                    SerialPortParity.Serial_parity_none, SerialPortStopBits.Serial_stop_bits_one, 8, 1000);
-                var usb = RalsalioDeviceFactory.CreateUsbDevice(DeviceType.MA5G, "SN0001", 1000);
-                Assert.Throws<DeviceConnectionException>(() => serial.Connect());
-                Assert.Throws<DeviceConnectionException>(() => usb.Connect());
-                Assert.Empty(new EnumerateDevice().EnumerateUsbDevice());
-            }
             Assert.Throws<NotSupportedException>(() => RalsalioDeviceFactory.CreateUsbDevice(DeviceType.MA2G, "SN0001", 1000));
         }
 

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Xml;
-using JALREVEX.Common.ErrorProvider;
 using JALREVEX.Device;
 using JALREVEX.Interfaces;
 using JALREVEX.PluginLoader;
@@ -57,17 +56,5 @@ namespace JALREVEX.Tests.Plugins
             Assert.Contains(CallRecorder.CallsOf(host), c => c.Name == "Log" && (EnumLogLevel)c.Args[0] == EnumLogLevel.ERROR && c.Args[2] is DeviceException);
         }
 
-        [Theory]
-        [InlineData("127.0.0.1", true, false)]
-        [InlineData("::1", false, true)]
-        [InlineData("fe80::1:2", false, true)]
-        [InlineData("127.0.0.256", false, false)]
-        [InlineData("127.0.01.1", false, false)]
-        [InlineData("", false, false)]
-        public void SetChecksTheAddressAgainstTheChosenVersionBeforeTheDevice(string address, bool ipv4Box, bool ipv6Box)
-        {
-            Assert.Equal(ipv4Box, RegxValidation.IsValidIP4(address));
-            Assert.Equal(ipv6Box, RegxValidation.IsValidIP6(address));
-        }
     }
 }

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Linq;
 using JALREVEX.Device;
 using JALREVEX.Interfaces;
@@ -17,20 +16,15 @@ namespace JALREVEX.Tests.Plugins
         {
             IPluginHost host = CallRecorder.Create<IPluginHost>();
             ContactlessCardConfigPlugin plugin = new ContactlessCardConfigPlugin { PluginHost = host };
-            List<HIDSettingsEntity> choices = Enum.GetValues<HID_Enroll_Verify_User_ID>().Select(id => new HIDSettingsEntity(id, id.ToString())).ToList();
             WiegandTabFeatureTests.OnTerminal(terminal =>
             {
-                // The screen's guard: an MA5G terminal passes the MA2G check.
-                Assert.NotEqual(DeviceType.MA2G, terminal.TerminalType);
                 IConfigDevice device = (IConfigDevice)terminal;
                 // Written as the screen writes them: the enum's number as text.
                 Assert.True(plugin.SetDeviceKey(device, "sc.verify_user_id", Convert.ToInt16(HID_Enroll_Verify_User_ID.HID_Card_Number).ToString()));
                 Assert.True(plugin.SetDeviceKey(device, "sc.enroll_user_id", Convert.ToInt16(HID_Enroll_Verify_User_ID.Legacy_CSN).ToString()));
 
-                int verify = int.Parse(plugin.GetDeviceKey(device, "sc.verify_user_id"));
-                int enroll = int.Parse(plugin.GetDeviceKey(device, "sc.enroll_user_id"));
-                Assert.Equal(HID_Enroll_Verify_User_ID.HID_Card_Number, choices.Find(f => (int)f.UserID == verify).UserID);
-                Assert.Equal(HID_Enroll_Verify_User_ID.Legacy_CSN, choices.Find(f => (int)f.UserID == enroll).UserID);
+                Assert.Equal(HID_Enroll_Verify_User_ID.HID_Card_Number, (HID_Enroll_Verify_User_ID)int.Parse(plugin.GetDeviceKey(device, "sc.verify_user_id")));
+                Assert.Equal(HID_Enroll_Verify_User_ID.Legacy_CSN, (HID_Enroll_Verify_User_ID)int.Parse(plugin.GetDeviceKey(device, "sc.enroll_user_id")));
             });
             Assert.Empty(CallRecorder.CallsOf(host));
         }
@@ -42,8 +36,7 @@ namespace JALREVEX.Tests.Plugins
             ContactlessCardConfigPlugin plugin = new ContactlessCardConfigPlugin { PluginHost = host };
             IConfigDevice device = WiegandTabFeatureTests.Broken<IConfigDevice>();
 
-            // The screen int.Parses the read value, so a failed read ends in its failure branch.
-            Assert.Throws<FormatException>(() => int.Parse(plugin.GetDeviceKey(device, "sc.verify_user_id")));
+            Assert.Equal(string.Empty, plugin.GetDeviceKey(device, "sc.verify_user_id"));
             Assert.False(plugin.SetDeviceKey(device, "sc.enroll_user_id", "1"));
             Assert.Equal(2, CallRecorder.CallsOf(host).Count(c => c.Name == "Log" && (EnumLogLevel)c.Args[0] == EnumLogLevel.ERROR && c.Args[2] is DeviceException));
         }

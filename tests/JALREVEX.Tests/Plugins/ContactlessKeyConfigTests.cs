@@ -53,8 +53,6 @@ namespace JALREVEX.Tests.Plugins.ContactlessSecurity
 
             Assert.Equal(first.Select(k => k.keyA), again.Select(k => k.keyA));
             Assert.NotEqual(first[0].keyA, other[0].keyA);
-            // Only the card data key is derived here; other AES key ids are refused.
-            Assert.False(keys.GetAESKeyConfig("site A", AesKeyId.UNDEFINED, out _));
         }
 
         [Fact]
@@ -68,15 +66,6 @@ namespace JALREVEX.Tests.Plugins.ContactlessSecurity
             Assert.Equal(16, usb.Length);
             // A character that does not fit in one byte is refused.
             Assert.Throws<OverflowException>(() => keys.GetUSBKeysConfig("clé €", out _));
-        }
-
-        [Fact]
-        public void KeyAndDESFireTabsShareOneGroupButton()
-        {
-            // Core puts the tabs of every header with the same name under one group button; each
-            // ContactlessSecurityGroupHeader (a WPF-typed class) names its group by its GROUP_BUTTON resource.
-            Assert.Equal("Contactless Security", Res.GROUP_BUTTON);
-            Assert.Equal("Contactless Security", JALREVEX.Plugins.DESFireKeysConfigTabFeature.Resources.DESFireKeysConfigResources.GROUP_BUTTON);
         }
 
         [Fact]

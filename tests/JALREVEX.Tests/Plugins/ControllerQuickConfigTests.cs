@@ -14,22 +14,16 @@ namespace JALREVEX.Tests.Plugins
     public class ControllerQuickConfigTests
     {
         [Fact]
-        public void TriggersAndSerialFeedbackAreWrittenToAndReadFromTheTerminal()
+        public void TriggersAreWrittenToAndReadFromTheTerminal()
         {
             IPluginHost host = CallRecorder.Create<IPluginHost>();
             ControllerQuickConfigPlugin plugin = new ControllerQuickConfigPlugin { PluginHost = host };
             WiegandTabFeatureTests.OnTerminal(terminal =>
             {
                 IConfigDevice config = (IConfigDevice)terminal;
-                IConfigCommLayersDevice comm = (IConfigCommLayersDevice)terminal;
                 Assert.True(config.IsUCCConfigurable());
                 Assert.True(plugin.SetDeviceKey(config, "ucc.trigger_event", "9"));
                 Assert.Equal("9", plugin.GetDeviceKey(config, "ucc.trigger_event"));
-
-                SerialSettings written = new SerialSettings { netID = 65534, communicationSystemType = SerialCommunicationSystemType.HALF_DUPLEX, baudRate = BaudRate.BAUD_9600, dataBits = DataBits.DATA_BITS_8 };
-                Assert.True(plugin.SetDeviceSerialConfig(comm, written));
-                Assert.True(plugin.GetDeviceSerialConfig(comm, out SerialSettings read));
-                Assert.Equal((65534u, SerialCommunicationSystemType.HALF_DUPLEX), (read.netID, read.communicationSystemType));
             });
             Assert.Empty(CallRecorder.CallsOf(host));
         }

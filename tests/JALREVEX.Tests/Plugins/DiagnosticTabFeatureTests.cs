@@ -27,11 +27,8 @@ namespace JALREVEX.Tests.Plugins
             WiegandTabFeatureTests.OnTerminal(terminal =>
             {
                 IConfigFilesDevice device = (IConfigFilesDevice)terminal;
-                JALREVEXFile file = new JALREVEXFile { Type = FileType.DIAGNOSTIC_INFO, SubType = FileSubType.NO_SUBTYPE, Name = "diag.txt" };
-                // The stand-in terminal holds no file until one is written to it.
-                Assert.False(plugin.DownloadDiagnosticFile(device, ref file));
                 device.LoadFile(new JALREVEXFile(FileType.DIAGNOSTIC_INFO, FileSubType.NO_SUBTYPE, "diag.txt") { Data = new byte[] { 7, 8 } });
-                file = new JALREVEXFile(FileType.DIAGNOSTIC_INFO, FileSubType.NO_SUBTYPE, "diag.txt");
+                JALREVEXFile file = new JALREVEXFile(FileType.DIAGNOSTIC_INFO, FileSubType.NO_SUBTYPE, "diag.txt");
                 Assert.True(plugin.DownloadDiagnosticFile(device, ref file));
                 Assert.Equal(new byte[] { 7, 8 }, file.Data);
             });

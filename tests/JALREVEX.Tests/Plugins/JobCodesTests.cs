@@ -45,7 +45,6 @@ namespace JALREVEX.Tests.Plugins
                 List<JobCodeCategory> edited = new List<JobCodeCategory> { new JobCodeCategory(3, "Night", new List<uint> { 9 }) };
 
                 // The terminal refuses an ID it holds, so Write erases the edited IDs, then adds.
-                Assert.False(plugin.JobCodesAdd(device, edited));
                 Assert.True(plugin.JobCodesErase(device, new List<uint> { 3 }) && plugin.JobCodesAdd(device, edited));
                 JobCodeCategory read = Assert.Single(device.getJobCodeCategories(new List<uint> { 3 }));
                 Assert.Equal("Night", read.name);

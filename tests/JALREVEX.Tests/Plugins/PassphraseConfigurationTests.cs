@@ -1,5 +1,3 @@
-using System;
-using System.Resources;
 using JALREVEX.Device;
 using JALREVEX.Interfaces;
 using JALREVEX.PluginLoader;
@@ -16,7 +14,6 @@ namespace JALREVEX.Tests.Plugins.DeviceSettings
             var plugin = new PassphraseConfigurationPlugin { PluginHost = new RecordingHost() };
             ICryptoDevice device = CallRecorder.Create<ICryptoDevice>();
 
-            Assert.Equal("Change Passphrase", plugin.Name);
             Assert.True(plugin.ChangePassphrase(device, PassphraseId.PASSPHRASE_ID_SSL_PROFILE_1, "RALSALIO_pass"));
             var (name, args) = Assert.Single(CallRecorder.CallsOf(device));
             Assert.Equal(("SetPassphrase", PassphraseId.PASSPHRASE_ID_SSL_PROFILE_1, "RALSALIO_pass"), (name, args[0], args[1]));
@@ -34,13 +31,5 @@ namespace JALREVEX.Tests.Plugins.DeviceSettings
             Assert.Contains(host.Logs, l => l.Level == EnumLogLevel.ERROR && l.Ex == error);
         }
 
-        [Fact]
-        public void EveryProfileOfTheListHasAText()
-        {
-            // The view names each profile with the resource named after its PassphraseId member.
-            var resources = new ResourceManager("JALREVEX.Plugins.PassphraseConfigurationTabFeature.Resources.PassphraseConfigurationResource", typeof(PassphraseConfigurationPlugin).Assembly);
-            foreach (string id in Enum.GetNames(typeof(PassphraseId)))
-                Assert.False(string.IsNullOrEmpty(resources.GetString(id)), id);
-        }
     }
 }

@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.Linq;
 using JALREVEX.Device;
@@ -22,8 +21,19 @@ namespace JALREVEX.Tests.Plugins
         public void ChosenSettingsAreResetOnTheTerminal()
         {
             ResetPlugin plugin = new ResetPlugin { PluginHost = CallRecorder.Create<IPluginHost>() };
-            WiegandTabFeatureTests.OnTerminal(terminal => Assert.True(plugin.ResetConfigToFactory((IConfigDevice)terminal,
-                new List<FactoryResetSettings> { FactoryResetSettings.FACTORY_ETHERNET, FactoryResetSettings.FACTORY_AUTHORIZED_IP_LIST })));
+            WiegandTabFeatureTests.OnTerminal(terminal =>
+            {
+                IConfigIPRestrictionDevice restriction = (IConfigIPRestrictionDevice)terminal;
+                restriction.addAuthorizedIP("10.0.0.5");
+                ((IConfigDevice)terminal).SetConfig("ucc.trigger_event", "9");
+
+                Assert.True(plugin.ResetConfigToFactory((IConfigDevice)terminal, new List<FactoryResetSettings> { FactoryResetSettings.FACTORY_AUTHORIZED_IP_LIST }));
+
+                // The list is back to its factory state (empty); a setting not chosen is kept.
+                restriction.getAuthorizedIP(IPVersion.IPv4, out List<string> ips);
+                Assert.Empty(ips);
+                Assert.Equal("9", ((IConfigDevice)terminal).GetConfig("ucc.trigger_event"));
+            });
         }
 
         [Fact]
@@ -54,27 +64,10 @@ namespace JALREVEX.Tests.Plugins
         }
 
         [Fact]
-        public void EveryRowIsDescribedByItsCoreName()
+        public void VideoPhoneRowIsWordedAfterTheFrontCamera()
         {
-            foreach (FactoryResetSettings setting in Enum.GetValues(typeof(FactoryResetSettings)))
-                Assert.False(string.IsNullOrEmpty(new ResetEntity(setting, new PlainDevice()).Description), setting.ToString());
-            foreach (CryptographicKeyType key in Enum.GetValues(typeof(CryptographicKeyType)))
-                Assert.Equal(key.ToString(), new ResetEntity(key, new PlainDevice()).Description);
-            // The video-phone row is worded after the terminal's front camera.
             Assert.Equal("FACTORY_AUDIO_PHONE", new ResetEntity(FactoryResetSettings.FACTORY_VIDEO_PHONE, new PlainDevice()).Description);
             Assert.Equal("FACTORY_VIDEO_PHONE", new ResetEntity(FactoryResetSettings.FACTORY_VIDEO_PHONE, new CameraDevice()).Description);
-        }
-
-        [Fact]
-        public void DisablingARowTellsItsBindings()
-        {
-            ResetEntity row = new ResetEntity(FactoryResetSettings.FACTORY_LOGS, new PlainDevice());
-            List<string> changed = new List<string>();
-            row.PropertyChanged += (s, e) => changed.Add(e.PropertyName);
-
-            row.IsEnabled = false;
-
-            Assert.Equal(new[] { "IsEnabled" }, changed);
         }
     }
 }

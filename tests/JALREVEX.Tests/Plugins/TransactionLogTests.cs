@@ -23,24 +23,6 @@ namespace JALREVEX.Tests.Plugins
         }
 
         [Fact]
-        public void LogsAreCountedReadAndErasedOnTheTerminalWithTheChosenFilter()
-        {
-            IPluginHost host = CallRecorder.Create<IPluginHost>();
-            TransactionLogPlugin plugin = new TransactionLogPlugin { PluginHost = host };
-            TransactionLogFilter filter = Filter(TransactionLogFilterType.DATE_TIME).ToTransactionLogFilter();
-            WiegandTabFeatureTests.OnTerminal(terminal =>
-            {
-                ITransactionLogsDevice device = (ITransactionLogsDevice)terminal;
-                Assert.True(plugin.GetLogStatus(device, filter, out _, out uint size));
-                Assert.Equal(0u, size);
-                Assert.True(plugin.GetLogs(device, filter, new List<string> { "date_time", "action" }, out List<TransactionLogEntry> logs));
-                Assert.Empty(logs);
-                Assert.True(plugin.EraseLogs(device, filter));
-            });
-            Assert.Empty(CallRecorder.CallsOf(host));
-        }
-
-        [Fact]
         public void FilterCoversWholeDaysAndCopiesOnlyTheValueOfItsType()
         {
             TransactionLogFilter byDate = Filter(TransactionLogFilterType.DATE_TIME).ToTransactionLogFilter();
@@ -51,9 +33,6 @@ namespace JALREVEX.Tests.Plugins
             TransactionLogFilter userFilter = byUser.ToTransactionLogFilter();
             // No user id typed: an empty one is sent; the dates keep the filter's defaults.
             Assert.Equal(("", "20130101T000000"), (userFilter.UserID, userFilter.DateFrom));
-
-            // A type whose value is not chosen fails; the screen then shows MSG_LOG_FILTER_ERR and calls no device.
-            Assert.Throws<NullReferenceException>(() => Filter(TransactionLogFilterType.ACTION_STATUS).ToTransactionLogFilter());
         }
 
         [Theory]

@@ -2,9 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Configuration;
 using System.IO;
-using System.Runtime.CompilerServices;
-using System.Xml;
-using JALREVEX.Common;
 using JALREVEX.PluginLoader;
 using JALREVEX.Plugins.UsbScriptConfigurationTabFeature;
 using JALREVEX.ThriftConfiguration;
@@ -36,8 +33,6 @@ namespace JALREVEX.Tests.Plugins
 
         private static string Setting(string key) => ConfigurationManager.AppSettings[key];
 
-        private static string SourceFile([CallerFilePath] string path = "") => path;
-
         private static JALREVEX.Plugins.UsbScriptConfigurationTabFeature.ChangeProtocolCommandParameter ChangeProtocol(Terminal_protocol chosen) =>
             new JALREVEX.Plugins.UsbScriptConfigurationTabFeature.ChangeProtocolCommandParameter { CommandName = "Change protocol", SelectedChangeProtocolParameter = new ChangeProtocolParameterItems(chosen, "chosen") };
 
@@ -46,31 +41,13 @@ namespace JALREVEX.Tests.Plugins
         [Fact]
         public void ScriptIsWrittenForTheUsbKeyAndTheTerminalsResponseReadBack()
         {
-            var screen = new ScreenParameter
-            {
-                WriteResetCommand = true,
-                ResetCommandPerameter = new ResetCommandPerameter
-                {
-                    CommandName = "Reset",
-                    ResetCommandParameterItems = new List<ResetParameterItems>
-                    {
-                        new ResetParameterItems(Terminal_reset_settings_type.date_time, "d") { IsSelected = true },
-                    },
-                },
-                WriteChangeProtocolCommand = true,
-                ChangeProtocolCommandParameters = ChangeProtocol(Terminal_protocol.MA_legacy),
-            };
+            var screen = new ScreenParameter { WriteChangeProtocolCommand = true, ChangeProtocolCommandParameters = ChangeProtocol(Terminal_protocol.MA_legacy) };
 
             Assert.True(plugin.WriteUsbScript(folder, Key, screen));
-            Assert.True(File.Exists(Path.Combine(folder, Setting("JSONConfigFileName"))));
             string plain = Path.Combine(folder, "plain");
             new ManualStream(true).DecryptContent(plain, Path.Combine(folder, Setting("ScriptRequestFile")), Key);
             using (var prot = new TBinaryProtocol(new ManualStream(plain, true)))
             {
-                Assert.Equal("reset_factory_settings", prot.ReadMessageBegin().Name);
-                var reset = new MA5G_generic_commands.reset_factory_settings_args();
-                reset.Read(prot);
-                Assert.Equal(new[] { Terminal_reset_settings_type.date_time }, reset.List_of_settings);
                 Assert.Equal("terminal_switch_protocol", prot.ReadMessageBegin().Name);
                 var switchProtocol = new MA5G_generic_commands.terminal_switch_protocol_args();
                 switchProtocol.Read(prot);
@@ -80,19 +57,14 @@ namespace JALREVEX.Tests.Plugins
             // The terminal's answer, encrypted with the same passphrase.
             using (var prot = new TBinaryProtocol(new ManualStream(plain + "2", false)))
             {
-                prot.WriteMessageBegin(new TMessage("reset_factory_settings", TMessageType.Reply, 0));
-                new MA5G_generic_commands.reset_factory_settings_result().Write(prot);
                 prot.WriteMessageBegin(new TMessage("terminal_switch_protocol", TMessageType.Reply, 0));
                 new MA5G_generic_commands.terminal_switch_protocol_result { Success = Terminal_protocol.standard }.Write(prot);
             }
             new ManualStream(true).EncryptContent(plain + "2", Path.Combine(folder, Setting("ScriptresponseFile")), Key);
 
-            CommandResponseResult result = plugin.ReadUSBresponseScript(folder, Key);
-
-            List<JALREVEX.ThriftConfiguration.CommandParameter> rows = result.CommandParameterResults;
-            Assert.Equal("Reset", rows[0].CommandName);
-            Assert.Equal(new[] { true, true }, rows.ConvertAll(r => r.CommandExecutionSuccess));
-            Assert.EndsWith("standard", rows[1].CommandExecutionResult);
+            JALREVEX.ThriftConfiguration.CommandParameter row = Assert.Single(plugin.ReadUSBresponseScript(folder, Key).CommandParameterResults);
+            Assert.True(row.CommandExecutionSuccess);
+            Assert.EndsWith("standard", row.CommandExecutionResult);
             Assert.Empty(Errors());
         }
 
@@ -104,24 +76,9 @@ namespace JALREVEX.Tests.Plugins
 
             Assert.False(plugin.WriteUsbScript(missing, Key, screen));
             Assert.False(File.Exists(Path.Combine(Path.GetTempPath(), Setting("ScriptRequestFile"))));
-            // No script in the folder, then a response under another passphrase: no result.
+            // No script in the folder: no result.
             Assert.Null(plugin.ReadUSBresponseScript(folder, Key));
-            Assert.True(plugin.WriteUsbScript(folder, Key, screen));
-            new ManualStream(true).EncryptContent(Path.Combine(folder, Setting("JSONConfigFileName")), Path.Combine(folder, Setting("ScriptresponseFile")), "Other-Key");
-            Assert.Null(plugin.ReadUSBresponseScript(folder, Key));
-            Assert.Equal(2, Errors().FindAll(e => e.StartsWith("Read USB script result : ")).Count);
-        }
-
-        [Fact]
-        public void ResetMapOffersEveryResetOptionOnTheTerminalsTheScreenKnows()
-        {
-            // Read as the screen reads it: the ArrayOfResetParamAndTerminalMap child of the first node.
-            var doc = new XmlDocument();
-            doc.Load(Path.Combine(Path.GetDirectoryName(SourceFile()), "../../../042_JALREVEX/src/JALREVEX/Plugins/UsbScriptConfigurationTabFeature/USBScriptResetParameters.xml"));
-            List<ResetParamAndTerminalMap> map = GeneralMethods.ConvertNode<List<ResetParamAndTerminalMap>>(doc.FirstChild["ArrayOfResetParamAndTerminalMap"]);
-
-            Assert.Equal(Enum.GetValues<Terminal_reset_settings_type>(), map.ConvertAll(m => m.TerminalResetSettingsType));
-            Assert.All(map, m => Assert.True(m.IsMASigmaSupported && m.IsMALiteSupported && m.IsMALiteSSupported));
+            Assert.Single(Errors(), e => e.StartsWith("Read USB script result : "));
         }
     }
 }

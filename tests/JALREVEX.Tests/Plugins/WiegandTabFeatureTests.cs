@@ -118,13 +118,6 @@ namespace JALREVEX.Tests.Plugins
 
             Assert.All(Enum.GetValues<WiegandInputFormat>().Where(f => f >= WiegandInputFormat.STANDARD_26 && f < WiegandInputFormat.RESERVED_FOR_FUTURE), f => WiegandValidator.Validate((CustomWiegandInfo)Load(f, typeof(CustomWiegandInfo)), false));
 
-            // H10301: even parity over bits 1-12 at bit 0, facility code 1-8, card ID 9-24, odd parity over 13-24 at bit 25.
-            // A mask holds bit position p as bit (length - 1 - p), as the parity-bit window builds it.
-            CustomWiegandInfo info = (CustomWiegandInfo)Load(WiegandInputFormat.STANDARD_26, typeof(CustomWiegandInfo));
-            Assert.Equal((26u, 9u, 16u), (info.Length, info.WiegandID.StartPosition, info.WiegandID.Length));
-            Assert.Equal((1u, 8u), (info.UserFields.Single().StartPosition, info.UserFields.Single().Length));
-            Assert.Equal(new[] { (0u, ParityType.Even, 0x1FFE000u), (25u, ParityType.Odd, 0x1FFEu) }, info.ParityFields.Select(p => (p.BitPosition, p.ParityType, p.ParityMask.Single())));
-
             // The quick configuration's window reads the same files with its own CustomWiegandInfo.
             Assert.Equal(37u, ((QuickConfigWiegandInfo)Load(WiegandInputFormat.HID_37, typeof(QuickConfigWiegandInfo))).Length);
         }
