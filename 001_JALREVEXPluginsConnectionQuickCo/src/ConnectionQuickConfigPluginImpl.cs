@@ -498,15 +498,6 @@ namespace JALREVEX.Plugins.ConnectionQuickConfigTabFeature
             };
 
             newEntities.Add(newEntity);
-
-
-            newEntity = new ExportXMLCommonEntity
-            {
-                Key = ConnectionQuickConfigResource.WIFISETTINGS_LABEL_WEP_KEY_INDEX,
-                Value = wiFiSettings.wepKeyIndex.ToString()
-            };
-
-            newEntities.Add(newEntity);
         }
 
         private void GetKeyValueFromSerialSettings(SerialSettings serialSettings, List<ExportXMLCommonEntity> newEntities = null)

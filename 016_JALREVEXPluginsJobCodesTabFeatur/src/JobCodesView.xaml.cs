@@ -432,7 +432,6 @@ namespace JALREVEX.Plugins.JobCodesTabFeature
                     string msg = ((RalsalioDevice)this.device).Name + " " + ((RalsalioDevice)this.device).SerialNumber + ";" + mResourceManager.GetString("JOBCODES_LOAD") + ";";
 
                     List<JobCodeCategory> categories = new List<JobCodeCategory>();
-                    List<uint> editedIds = new List<uint>();
 
                     foreach (var item in JobList)
                     {
@@ -451,13 +450,10 @@ namespace JALREVEX.Plugins.JobCodesTabFeature
                         if (item.CategoryID != 0 && !string.IsNullOrEmpty(item.CategoryName))
                         {
                             categories.Add(new JobCodeCategory(item.CategoryID, item.CategoryName, item.Jobs));
-                            if (!item.IsNewJobCodeItem)
-                                editedIds.Add(item.CategoryID);
                         }
                     }
 
-                    // An edited row replaces the terminal's category: it is erased first, then added.
-                    if ((editedIds.Count == 0 || mJobCodePlugin.JobCodesErase(device, editedIds)) && mJobCodePlugin.JobCodesAdd(device, categories))
+                    if (mJobCodePlugin.JobCodesAdd(device, categories))
                     {
                         // The current list is reloaded before the success message, so the new
                         // categories are already shown when it appears.

@@ -504,20 +504,11 @@ namespace JALREVEX.AccessDevice
             {
                 IKeyManagementSystem keyManagementSystem = mTerminal.CreateKeyManagementSystem();
                 List<ContactlessKeysType> resetKeyList = new List<ContactlessKeysType>();
-                bool resetCryptoKeys = false;
                 foreach (CryptographicKeyType key in list)
                 {
-                    // The USB script key and the OSDP and SSCP keys are no contactless card keys:
-                    // the terminal resets them with its cryptographic keys.
-                    if (key == CryptographicKeyType.USB_SCRIPT_KEY || key == CryptographicKeyType.OSDP_KEY || key == CryptographicKeyType.SSCP_KEY)
-                        resetCryptoKeys = true;
-                    else
-                        resetKeyList.AddRange(CryptographicKeyTypeToContactlessKeysType(key));
+                    resetKeyList.AddRange(CryptographicKeyTypeToContactlessKeysType(key));
                 }
-                if (resetKeyList.Count > 0)
-                    keyManagementSystem.ResetContactlessKeys(resetKeyList.ToArray());
-                if (resetCryptoKeys)
-                    ((ITerminal)mTerminal).FactoryReset(new[] { Ralsalio.ValsaRen.Maci.FactoryResetSettings.FACTORY_CRYPTO_KEYS });
+                keyManagementSystem.ResetContactlessKeys(resetKeyList.ToArray());
             }
             catch (Exception)
             {

@@ -1962,7 +1962,7 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
             {
                 outputList.Remove(outputList.Find(p => p.OutputFormatType == WiegandOutputFormat.PROPAGATE_INPUT_FORMAT));
             }
-            outputList.RemoveAll(p => p.OutputFormatType == WiegandOutputFormat.TWIC_75 || p.OutputFormatType == WiegandOutputFormat.TWIC_200_BCD || p.OutputFormatType == WiegandOutputFormat.RESERVED_FOR_FUTURE);
+            outputList.RemoveAll(p => p.OutputFormatType == WiegandOutputFormat.RESERVED_FOR_FUTURE);
 
             //Removing "Custom10-17" if not set
             string tempString = mControllerQuickConfigPlugin.GetDeviceKey(device, "wiegand.custom_format_slot0");

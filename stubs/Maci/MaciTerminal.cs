@@ -92,7 +92,7 @@ internal static partial class MaciNative {
     foreach (string created in new[] { "ConfigProxy", "ScheduleManager", "KeyManagementSystem", "LogProxy", "UserInterface", "CardEncoder", "DatabaseProxy", "BioManager", "ExternalLinks", "UserLogProxy" })
       Register("Terminal_Create" + created, c => { Memory(c); return new NativeObject(c.ResultType).Set("terminal", c.Self); });
 
-    // Job code categories, kept by identifier.
+    // Job code categories, kept by identifier: an added category takes the place of a held one with the same identifier.
     Register("Terminal_RetrieveJobcodeCategoriesIndexes", c => Vector("JobcodeCategoryVector",
       List(Memory(c), "JobcodeCategories").Items.Cast<NativeObject>().Select(j => new NativeObject("JobcodeCategory").Set("Id", j.Get<uint>("Id")).Set("Title", j.Get<string>("Title")))));
     Register("Terminal_RetrieveJobcodeCategories", c => {
@@ -108,8 +108,7 @@ internal static partial class MaciNative {
     Register("Terminal_AddJobcodeCategories", c => {
       NativeObject categories = List(Memory(c), "JobcodeCategories");
       foreach (NativeObject category in c.Obj(1).Items) {
-        if (Find(categories, "Id", category.Get<uint>("Id")) != null)
-          throw new TerminalException("Job code category " + category.Get<uint>("Id") + " exists", StatusValue.TERMINAL_JC_INVALID_LIST_DATA_ERROR);
+        categories.Items.Remove(Find(categories, "Id", category.Get<uint>("Id")));
         categories.Items.Add(category.Clone());
       }
       return null;

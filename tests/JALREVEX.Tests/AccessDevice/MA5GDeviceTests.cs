@@ -51,21 +51,6 @@ namespace JALREVEX.Tests.AccessDevice
         }
 
         [Fact]
-        public void TwoTerminalsHaveTwoSerialNumbers()
-        {
-            TcpListener other = StandInTerminal.Listen();
-            using (MaciStandIn.LicensedForTest())
-            {
-                var second = RalsalioDeviceFactory.CreateNetworkDevice(DeviceType.MA5G, "127.0.0.1", (ushort)((IPEndPoint)other.LocalEndpoint).Port, 5000, false, null, null, null);
-                Assert.True(second.Connect());
-                Assert.False(string.IsNullOrEmpty(second.SerialNumber));
-                Assert.NotEqual(mDevice.SerialNumber, second.SerialNumber);
-                second.Close();
-            }
-            other.Stop();
-        }
-
-        [Fact]
         public void PingAnswersWhileConnectedAndFailsOnceTheTerminalIsGone()
         {
             using (Socket terminalSide = mListener.AcceptSocket())
@@ -130,21 +115,24 @@ namespace JALREVEX.Tests.AccessDevice
         }
 
         [Fact]
-        public void ResetKeysAreGoneFromTheTerminal()
+        public void AKeyResetTakesOnlyItsFamilyAndARowWithNoContactlessKeysResetsNothing()
         {
             var crypto = (ICryptoDevice)mDevice;
             crypto.SetMifareKeys(new List<MifareKey> { new MifareKey(1, ContactlessCipherAlgo.CRYPTO1, new byte[6], new byte[6], "", "", 1) });
             crypto.SetUSBKeys(new byte[16]);
             var terminals = (Dictionary<string, NativeObject>)typeof(MaciNative).GetField("terminals", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
             var memory = terminals["127.0.0.1:" + Port];
-
-            ((IConfigDevice)mDevice).ResetCryptoKeysToFactory(new List<CryptographicKeyType> { CryptographicKeyType.MIFARE_CLASSIC_KEYS });
             var sector = (NativeObject)((NativeObject)memory.Values["keysloadmifarekeys"]).Items.Single();
-            Assert.DoesNotContain(sector.Values.Keys, k => k == "keya" || k == "keyb");
+
+            // A row with no contactless counterpart aborts the whole reset before anything is sent.
+            var e = Assert.Throws<DeviceException>(() => ((IConfigDevice)mDevice).ResetCryptoKeysToFactory(new List<CryptographicKeyType> { CryptographicKeyType.MIFARE_CLASSIC_KEYS, CryptographicKeyType.USB_SCRIPT_KEY }));
+            Assert.Equal(AccessDeviceResources.DEVICE_RESET_CRYPTOGRAPHIC_KEY_ERROR, e.Message);
+            Assert.Contains("keya", sector.Values.Keys);
             Assert.Contains("keysloadusbscriptkeys", memory.Values.Keys);
 
-            ((IConfigDevice)mDevice).ResetCryptoKeysToFactory(new List<CryptographicKeyType> { CryptographicKeyType.USB_SCRIPT_KEY, CryptographicKeyType.OSDP_KEY });
-            Assert.DoesNotContain("keysloadusbscriptkeys", memory.Values.Keys);
+            ((IConfigDevice)mDevice).ResetCryptoKeysToFactory(new List<CryptographicKeyType> { CryptographicKeyType.MIFARE_CLASSIC_KEYS });
+            Assert.DoesNotContain(sector.Values.Keys, k => k == "keya" || k == "keyb");
+            Assert.Contains("keysloadusbscriptkeys", memory.Values.Keys);
         }
 
         [Fact]

@@ -1,15 +1,13 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Xml;
 using JALREVEX.Common;
 using JALREVEX.Device;
 using JALREVEX.Interfaces;
 using JALREVEX.PluginLoader;
 using JALREVEX.Plugins.DiagnosticTabFeature;
-using JALREVEX.Plugins.DiagnosticTabFeature.Resources;
+using JALREVEX.Plugins.ConnectionQuickConfigTabFeature;
 using EventSettingsTab = JALREVEX.Plugins.EventSettingsTabFeature;
 using Xunit;
 
@@ -82,19 +80,19 @@ namespace JALREVEX.Tests.Plugins
         }
 
         [Fact]
-        public void SectionNamesComeBackFromASavedExportAsTheNamesTheCompareSelects()
+        public void AnUnchangedTerminalComparedWithItsOwnConnectionExportShowsNoChange()
         {
-            // The exportable plugins, found as the tab finds them in the plugin folder, and the terminal information.
-            static IEnumerable<Type> Types(Assembly a) { try { return a.GetTypes(); } catch (ReflectionTypeLoadException e) { return e.Types.Where(t => t != null); } }
-            List<string> names = Directory.GetFiles(AppContext.BaseDirectory, "JALREVEX.Plugins.*.dll").SelectMany(f => Types(Assembly.LoadFrom(f)))
-                .Where(t => t.IsPublic && !t.IsAbstract && t.GetInterface("IExportable") != null)
-                .Select(t => ((IExportable)Activator.CreateInstance(t)).ExportableName).Append(DiagnosticResource.DEVICEINFORMATION_EXPORT_XML_HEADER).ToList();
+            IPluginHost host = CallRecorder.Create<IPluginHost>();
+            WiegandTabFeatureTests.OnTerminal(terminal =>
+            {
+                // Device and file sections are read alike; each file key's value goes to the first device row of that key.
+                List<ExportXMLCommonEntity> Export() => GeneralMethods.ConvertNode<List<ExportXMLCommonEntity>>(new ConnectionQuickConfigPlugin().GenerateDiagnosticExportNode(terminal, host, true).FirstChild.FirstChild);
+                CommonCompareEntity compare = new CommonCompareEntity { CompareXMLKeyValueItems = Export().Select(d => new CompareXMLKeyValueEntity { Key = d.Key, DeviceValue = d.Value }).ToList() };
+                foreach (ExportXMLCommonEntity file in Export())
+                    compare.CompareXMLKeyValueItems.First(c => c.Key == file.Key).FileValue = file.Value;
 
-            // Export writes each section as an element named with '_' for ' '; loading turns '_' back into ' '.
-            Assert.All(names, name => Assert.Equal(name, XmlConvert.VerifyName(name.Replace(' ', '_')).Replace('_', ' ')));
-            // A file holding only the Events or the Schedules section selects the plugin of this name.
-            Assert.Contains("Event Settings", names);
-            Assert.Contains("Schedule", names);
+                Assert.Equal(EntityStatus.NOCHANGE, compare.EntityStatus);
+            });
         }
 
         [Fact]

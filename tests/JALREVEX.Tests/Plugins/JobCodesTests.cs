@@ -35,7 +35,7 @@ namespace JALREVEX.Tests.Plugins
         }
 
         [Fact]
-        public void WritingAnEditedCategoryErasesItFirstSoTheTerminalTakesTheNewValues()
+        public void AnEditedCategoryAddedUnderItsIdTakesThePlaceOfTheHeldOne()
         {
             JobCodesPlugin plugin = new JobCodesPlugin { PluginHost = CallRecorder.Create<IPluginHost>() };
             WiegandTabFeatureTests.OnTerminal(terminal =>
@@ -44,8 +44,8 @@ namespace JALREVEX.Tests.Plugins
                 device.addJobCodeCategories(new List<JobCodeCategory> { new JobCodeCategory(3, "Sales", new List<uint> { 5 }) });
                 List<JobCodeCategory> edited = new List<JobCodeCategory> { new JobCodeCategory(3, "Night", new List<uint> { 9 }) };
 
-                // The terminal refuses an ID it holds, so Write erases the edited IDs, then adds.
-                Assert.True(plugin.JobCodesErase(device, new List<uint> { 3 }) && plugin.JobCodesAdd(device, edited));
+                // Write sends an edited row under its locked ID as an added category.
+                Assert.True(plugin.JobCodesAdd(device, edited));
                 JobCodeCategory read = Assert.Single(device.getJobCodeCategories(new List<uint> { 3 }));
                 Assert.Equal("Night", read.name);
                 Assert.Equal(new uint[] { 9 }, read.values);

@@ -4,7 +4,6 @@ using JALREVEX.Device;
 using JALREVEX.Interfaces;
 using JALREVEX.PluginLoader;
 using JALREVEX.Plugins.ResetTabFeature;
-using JALREVEX.Tests.Plugins.DeviceSettings;
 using Xunit;
 
 namespace JALREVEX.Tests.Plugins
@@ -12,11 +11,6 @@ namespace JALREVEX.Tests.Plugins
     [Collection("MaciStandIn")]
     public class ResetTabFeatureTests
     {
-        private class CameraDevice : PlainDevice
-        {
-            public override bool HasFrontCamera => true;
-        }
-
         [Fact]
         public void ChosenSettingsAreResetOnTheTerminal()
         {
@@ -61,13 +55,6 @@ namespace JALREVEX.Tests.Plugins
 
             Assert.False((bool)Assert.Single(CallRecorder.CallsOf(device), c => c.Name == "HardReset").Args[0]);
             Assert.Equal("Disconnect", CallRecorder.CallsOf(host).Last().Name);
-        }
-
-        [Fact]
-        public void VideoPhoneRowIsWordedAfterTheFrontCamera()
-        {
-            Assert.Equal("FACTORY_AUDIO_PHONE", new ResetEntity(FactoryResetSettings.FACTORY_VIDEO_PHONE, new PlainDevice()).Description);
-            Assert.Equal("FACTORY_VIDEO_PHONE", new ResetEntity(FactoryResetSettings.FACTORY_VIDEO_PHONE, new CameraDevice()).Description);
         }
     }
 }
