@@ -336,7 +336,15 @@ namespace JALREVEX.Plugins.ConnectionQuickConfigTabFeature
                     return RollbackCertificate(securedDevice, ref file);
 
                 // The commit goes through the new connection, not the original device object.
-                tcpSecuredDevice.CommitCertificate(file, false);
+                try
+                {
+                    tcpSecuredDevice.CommitCertificate(file, false);
+                }
+                catch (Exception ex)
+                {
+                    Result(EnumLogLevel.ERROR, ex.Message, ex);
+                    return RollbackCertificate(securedDevice, ref file);
+                }
                 return true;
             }
             catch (DeviceException ex)

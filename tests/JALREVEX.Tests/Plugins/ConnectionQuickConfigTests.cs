@@ -69,6 +69,23 @@ namespace JALREVEX.Tests.Plugins
         }
 
         [Fact]
+        public void ACertificateThatTheNewConnectionFailsToCommitIsCancelled()
+        {
+            File.WriteAllBytes(file, new byte[] { 1, 2, 3 });
+            WiegandTabFeatureTests.OnTerminal(terminal =>
+            {
+                // The reconnection hands back the plain TCP terminal, which refuses to commit a certificate.
+                IPluginHost host = CallRecorder.Create<IPluginHost>((m, a) => m.Name == "CreateNetworkDevice" ? terminal : null);
+                ConnectionQuickConfigPlugin plugin = new ConnectionQuickConfigPlugin { PluginHost = host };
+                Assert.False(plugin.RotateTlsCertificate(terminal,
+                    new ConnectionQuickConfigPlugin.TlsProfile { ProfileIndex = 0, Pkcs12Path = file, Passphrase = "pass" },
+                    new ConnectionQuickConfigPlugin.ConnectionParameters { ConnectionPort = terminal.PortNumber }));
+                ((IConfigFilesDevice)terminal).GetFileList(FileType.SSL_COMPONENT, out var certificates);
+                Assert.Empty(certificates);
+            });
+        }
+
+        [Fact]
         public void EnableTlsAcceptsPorts1024To65535OtherThanTcpAndMovesTcpOffTheTlsPort()
         {
             WiegandTabFeatureTests.OnTerminal(terminal =>
