@@ -1498,7 +1498,7 @@ namespace JALREVEX.Plugins.ConnectionQuickConfigTabFeature {
       network.encryption = (WifiEncryptionType)this.combobox_wifisettings_encryption_type.SelectedIndex;
 
       if (network.encryption == WifiEncryptionType.WEP) {
-        network.wepKeyIndex = 0;
+        network.wepKeyIndex = uint.Parse(this.textbox_wifisettings_wep_key_index.Text);
       }
       network.password = this.textbox_wifisettings_encryption_key.Text;
     }
