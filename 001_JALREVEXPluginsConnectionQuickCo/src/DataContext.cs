@@ -366,6 +366,7 @@ namespace JALREVEX.Plugins.ConnectionQuickConfigTabFeature
                     // CanChangeTlsConfiguration, so the screen must be told they may have changed.
                     NotifyPropertyChange(nameof(CanUpdateActiveProfile));
                     NotifyPropertyChange(nameof(CommitRequired));
+                    NotifyPropertyChange(nameof(IsTlsProfileDataValid));
                     NotifyPropertyChange(nameof(NextStepsText));
                 }
             }
