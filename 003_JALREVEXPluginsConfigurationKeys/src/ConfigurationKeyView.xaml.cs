@@ -180,11 +180,13 @@ namespace JALREVEX.Plugins.ConfigurationKeysTabFeature
                 if (ofd.ShowDialog() == true)
                 {
                     GeneralMethods.CursorAnimation(CusorState.Wait);
+                    SortedList previousLocalConfiguration = mLocalConfiguration;
                     LoadLocalConfiguration(ofd.FileName);
                     // An empty result from the load covers both an unreadable file and a file with
                     // no keys. Both are reported the same way.
                     if (mLocalConfiguration.Count == 0)
                     {
+                        mLocalConfiguration = previousLocalConfiguration;
                         result += mResourceManager.GetString("FAILED");
                         logLevel = EnumLogLevel.ERROR;
                         ShowMSG(mResourceManager.GetString("MSG_LOAD_ERR"), System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Error);
@@ -587,10 +589,8 @@ namespace JALREVEX.Plugins.ConfigurationKeysTabFeature
 
             while (enumerator.MoveNext())
             {
-                // This is a prefix match, so deleting "a.b" also removes "a.b.c" and "a.bc" from
-                // the local set. The rows for those keys stay visible until DisplayKeys runs
-                // again.
-                if (enumerator.Key.ToString().StartsWith(configKey))
+                // This is an exact match, so only the named key is removed from the local set.
+                if (enumerator.Key.ToString() == configKey)
                 {
                     // Keys are collected first and removed afterwards, because changing the
                     // SortedList while enumerating it would invalidate the enumerator.
