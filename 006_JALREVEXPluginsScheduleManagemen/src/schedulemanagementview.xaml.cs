@@ -938,7 +938,7 @@ namespace JALREVEX.Plugins.ScheduleManagementTab
 
             if (!ValidateTextBox(textbox_name)) { return; }
 
-            if (cmb_AccessSchedule.SelectedItem.ToString() == "No Access" || cmb_AccessSchedule.SelectedItem.ToString() == "All Access") { return; }
+            if (cmb_AccessSchedule.SelectedItem.ToString() == mResourceManager.GetString("NO_ACCESS_CMB_ITEM") || cmb_AccessSchedule.SelectedItem.ToString() == mResourceManager.GetString("ALL_ACCESS_CMB_ITEM")) { return; }
 
             // Turns the highlighted cells into ranges before the range count is checked.
             getSelectedTimeSlot();

@@ -986,7 +986,7 @@ namespace JALREVEX.Plugins.ScheduleManagmentTab
                 return;
             }
 
-            if (cmb_AccessSchedule.SelectedItem.ToString() == "No Access" || cmb_AccessSchedule.SelectedItem.ToString() == "All Access")
+            if (cmb_AccessSchedule.SelectedItem.ToString() == mResourceManager.GetString("NO_ACCESS_CMB_ITEM") || cmb_AccessSchedule.SelectedItem.ToString() == mResourceManager.GetString("ALL_ACCESS_CMB_ITEM"))
             {
                 return;
             }
