@@ -14,7 +14,7 @@ namespace JALREVEX.Plugins.WiegandTabFeature.Converters
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
         {
             // Only 1 (Even) shows EVEN; 0 and any other number show ODD.
-            if ((int)value == 1)
+            if (System.Convert.ToInt64(value, CultureInfo.InvariantCulture) == 1)
             {
                 // GetString without a culture looks up CurrentUICulture, not the culture argument.
                 return resourceManager.GetString("COMBOBOX_ITEM_PARITYEVEN");
