@@ -269,7 +269,8 @@ namespace JALREVEX.Plugins.WiegandTabFeature
         private void btnAddUserField_Click(object sender, RoutedEventArgs e)
         {
             // A user field is added only when the Wiegand Length is above 0.
-            if ((Convert.ToInt32(this.txtLength.Text)) > 0)
+            int wiegandLength;
+            if (int.TryParse(this.txtLength.Text, out wiegandLength) && wiegandLength > 0)
             {
                 AddUserField();
             }
@@ -338,7 +339,8 @@ namespace JALREVEX.Plugins.WiegandTabFeature
         {
             new ParityField();
             // The number of parity rows is capped at the Wiegand Length.
-            if (this.addEditCustomWiegandParityFieldList.Count < Convert.ToInt32(this.txtLength.Text))
+            int wiegandLength;
+            if (int.TryParse(this.txtLength.Text, out wiegandLength) && this.addEditCustomWiegandParityFieldList.Count < wiegandLength)
             {
                 AddEditCustomWiegandParityField addEditCustomWiegandParityField = new AddEditCustomWiegandParityField();
                 // New parity rows default to Odd.
@@ -500,7 +502,13 @@ namespace JALREVEX.Plugins.WiegandTabFeature
 
             // The dialog's bit count comes from the current Wiegand Length text, so Length must be
             // numeric before the button is used.
-            WiegandParityBits wParity = new WiegandParityBits(Convert.ToUInt32(this.txtLength.Text), fieldParity.ParityMask, filledParityMaskItemsList);
+            uint wiegandLength;
+            if (!uint.TryParse(this.txtLength.Text, out wiegandLength))
+            {
+                GeneralMethods.CursorAnimation(CusorState.Normal);
+                return;
+            }
+            WiegandParityBits wParity = new WiegandParityBits(wiegandLength, fieldParity.ParityMask, filledParityMaskItemsList);
             wParity.Owner = System.Windows.Application.Current.Windows[0];
             wParity.ShowDialog();
             GeneralMethods.CursorAnimation(CusorState.Normal);
@@ -622,6 +630,10 @@ namespace JALREVEX.Plugins.WiegandTabFeature
             catch (WiegandException ex)
             {
                 System.Windows.MessageBox.Show(ex.Message, WiegandConfigResource.MESSAGE_HEADER, MessageBoxButton.YesNo, MessageBoxImage.Question);
+            }
+            catch (InvalidOperationException ex)
+            {
+                System.Windows.MessageBox.Show(ex.Message, WiegandConfigResource.MESSAGE_HEADER, MessageBoxButton.OK, MessageBoxImage.Error);
             }
             finally
             {
@@ -879,6 +891,7 @@ namespace JALREVEX.Plugins.WiegandTabFeature
                     if (!r.IsMatch(fusl.Text) || fusl.Text == "")
                     {
                         result = false;
+                        return result;
                     }
 
                     // A user field length must be within 1 to 512. This is the only row check here

@@ -349,9 +349,9 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
         /// <param name="e"> Further information about a key event is available using this parameter</param>
         private void btnAddUserField_Click(object sender, RoutedEventArgs e)
         {
-            // A user field can be added only when the overall bit length is positive.
-            // Convert.ToInt32 throws if the Length box is empty or not a number.
-            if (Convert.ToInt32(txtLength.Text) > 0)
+            // A user field can be added only when the overall bit length is a positive number.
+            int wiegandLength;
+            if (int.TryParse(txtLength.Text, out wiegandLength) && wiegandLength > 0)
             {
                 AddUserField();
             }
@@ -434,9 +434,10 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
             ParityField pariyField = new ParityField();
 
             // Limits the number of parity rows to the format's bit length, for example at most 26
-            // rows when Length is 26. Convert.ToInt32 throws if the Length box is empty or not a
+            // rows when Length is 26. Nothing is added while the Length box is empty or not a
             // number.
-            if (addEditCustomWiegandParityFieldList.Count < Convert.ToInt32(txtLength.Text))
+            int wiegandLength;
+            if (int.TryParse(txtLength.Text, out wiegandLength) && addEditCustomWiegandParityFieldList.Count < wiegandLength)
             {
                 AddEditCustomWiegandParityField lviParityField = new AddEditCustomWiegandParityField();
                 // New parity rows default to odd parity. The enum value is stored as a uint in the
@@ -625,9 +626,15 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
             viewProperties[0].ParityMaskString = editingParityField.ParityMaskString;
             viewProperties[0].ParityType = editingParityField.ParityType;
 
-            // The dialog needs the overall bit length to size the mask. Convert.ToUInt32 throws if
+            // The dialog needs the overall bit length to size the mask, so it does not open while
             // the Length box is empty or not a number.
-            WiegandParityBits wpB = new WiegandParityBits(Convert.ToUInt32(this.txtLength.Text), editingParityField.ParityMask, viewProperties);
+            uint wiegandLength;
+            if (!uint.TryParse(this.txtLength.Text, out wiegandLength))
+            {
+                GeneralMethods.CursorAnimation(CusorState.Normal);
+                return;
+            }
+            WiegandParityBits wpB = new WiegandParityBits(wiegandLength, editingParityField.ParityMask, viewProperties);
             // The owner is the application's first window, not this dialog.
             wpB.Owner = Application.Current.Windows[0];
             wpB.ShowDialog();
@@ -775,8 +782,8 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
                     readerSettings.XmlResolver = null;
                     using (XmlReader xmlReader = XmlReader.Create(reader, readerSettings))
                     {
-                        // Only WiegandException is caught around this method. Errors from reading
-                        // or deserializing the XML are not handled here.
+                        // A file that is not a custom Wiegand XML fails here with an
+                        // InvalidOperationException, which is shown below.
                         m_CustomWiegandInfo = (CustomWiegandInfo)deserializer.Deserialize(xmlReader);
                     }
                     reader.Close();
@@ -789,6 +796,10 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
             catch (WiegandException exCustomWiegandOnWACS)
             {
                 MessageBox.Show(exCustomWiegandOnWACS.Message, mResourceManager.GetString("MESSAGE_HEADER"), MessageBoxButton.YesNo, MessageBoxImage.Question);
+            }
+            catch (InvalidOperationException ex)
+            {
+                MessageBox.Show(ex.Message, mResourceManager.GetString("MESSAGE_HEADER"), MessageBoxButton.OK, MessageBoxImage.Error);
             }
             finally
             {
