@@ -690,6 +690,7 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
                         mResourceManager.GetString("MESSAGEBOX_HEADER"), MessageBoxButton.OK, MessageBoxImage.Error);
                     LogMessage(EnumLogLevel.WARN, dev, mResourceManager.GetString("ERRMSG_WRONG_KEY_LENGTH"),
                         new Exception(mResourceManager.GetString("ERRMSG_WRONG_KEY_LENGTH")));
+                    return false;
                 }
             }
             catch (Exception ex)
@@ -765,6 +766,7 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
                     LogMessage(EnumLogLevel.WARN, dev,
                         mResourceManager.GetString("ERRMSG_WRONG_KEY_LENGTH"),
                         new Exception(mResourceManager.GetString("ERRMSG_WRONG_KEY_LENGTH")));
+                    return false;
                 }
             }
             catch (Exception ex)
@@ -844,6 +846,7 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
                     LogMessage(EnumLogLevel.WARN, dev,
                         mResourceManager.GetString("ERRMSG_WRONG_KEY_LENGTH"),
                         new Exception(mResourceManager.GetString("ERRMSG_WRONG_KEY_LENGTH")));
+                    return false;
                 }
             }
             catch (Exception ex)
