@@ -21,7 +21,7 @@ namespace JALREVEX.ThriftConfiguration
 
         public ManualStream(String streamPath, bool readFile)
         {
-            _mainStream = new FileStream(streamPath, FileMode.OpenOrCreate, FileAccess.ReadWrite);
+            _mainStream = new FileStream(streamPath, readFile ? FileMode.OpenOrCreate : FileMode.Create, FileAccess.ReadWrite);
             _isReadMode = readFile;
         }
 

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Configuration;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.Serialization.Json;
 using System.Security.Cryptography;
@@ -120,6 +121,8 @@ namespace JALREVEX.Tests.Thrift
         [Fact]
         public void WriteRequestEncryptsOneCallPerCommandWithItsArguments()
         {
+            // A longer request file left at the temp path by an earlier run is replaced, not overwritten in part.
+            File.WriteAllBytes(Path.Combine(Path.GetTempPath(), Setting("ScriptRequestFile")), Enumerable.Repeat((byte)0xFF, 4096).ToArray());
             var host = DispatchProxy.Create<IPluginHost, HostLog>();
             var commands = new ThriftCommands(host, true);
             ConfigurationParameter request = Request();
