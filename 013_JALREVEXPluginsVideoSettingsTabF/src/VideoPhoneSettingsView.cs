@@ -211,6 +211,8 @@ namespace JALREVEX.Plugins.VideoSettingsTabFeature
                 }
 
                 // The new entry goes last; the existing ones are re-sent so they are kept.
+                if (ip4RadioButton.IsChecked != false)
+                    NewVideoPhone.IpAddress = textboxIp4Address.IPAddress;
                 listVideoPhoneParams.Add(new VideophoneParams(NewVideoPhone.ProfileName, NewVideoPhone.IpAddress, NewVideoPhone.PortNumber));
 
                 if (mVideoPhoneSettingsPlugin.SetDeviceVideophoneConfig(mDevice, listVideoPhoneParams))
