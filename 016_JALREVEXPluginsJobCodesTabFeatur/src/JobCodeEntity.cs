@@ -144,15 +144,14 @@ namespace JALREVEX.Plugins.JobCodesTabFeature
         }
 
         /// <summary>
-        /// The jobs text is stored raw without parsing, so Jobs starts empty and JobString reads
-        /// back null until the setter runs.
+        /// The jobs text is parsed through the JobString setter, so Jobs holds the given job codes.
         /// </summary>
         public JobCodeEntity(uint id, string name, string jobs)
         {
             mJobs = new List<uint>();
             mCategoryID = id;
             mCategoryName = name;
-            mJobString = jobs;
+            JobString = jobs;
             mIsCategoryNameInError = false;
         }
         /// <summary>
