@@ -347,7 +347,7 @@ namespace JALREVEX.Plugins.JobCodesTabFeature
                                 }
                                 // Drops the trailing ", " left by the loop, e.g. values 3 and 7
                                 // build "3, 7, " (length 6) and Substring(0, 4) gives "3, 7".
-                                entity.JobString = builder.ToString().Substring(0, builder.Length - 2);
+                                entity.JobString = builder.ToString().Substring(0, Math.Max(0, builder.Length - 2));
                                 CurrentJobList.Add(entity);
                             }
                         }
@@ -737,7 +737,7 @@ namespace JALREVEX.Plugins.JobCodesTabFeature
                         }
                         // Same trim as the single read: values 12, 40 build "12, 40, " (length 8)
                         // and the first 6 characters "12, 40" are kept.
-                        entity.JobString = builder.ToString().Substring(0, builder.Length - 2);
+                        entity.JobString = builder.ToString().Substring(0, Math.Max(0, builder.Length - 2));
                         CurrentJobList.Add(entity);
                     }
                     msg += mResourceManager.GetString("SUCCESS");
