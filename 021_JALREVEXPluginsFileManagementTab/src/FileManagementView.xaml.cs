@@ -316,7 +316,10 @@ namespace JALREVEX.Plugins.FileManagementTabFeature
                 this.mFileManagementPlugin.Result(EnumLogLevel.ERROR, logString + this.mResourceManager.GetString("FAILED"), ex);
                 this.fileTypeList.Clear();
                 this.NotifyPropertyChange("FileTypeList");
-                this.fileSubTypeList.Clear();
+                if (this.fileSubTypeList != null)
+                {
+                    this.fileSubTypeList.Clear();
+                }
                 this.NotifyPropertyChange("FileSubTypeList");
             }
         }

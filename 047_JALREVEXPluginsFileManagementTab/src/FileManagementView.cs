@@ -109,9 +109,11 @@ namespace JALREVEX.Plugins.FileManagementTabFeature
                 // On failure both lists are emptied so the combo boxes do not keep entries from a
                 // previous device.
                 mFileManagementPlugin.Result(EnumLogLevel.ERROR, InfoText + mResourceManager.GetString("FAILED"), ex);
-                this.FileTypeList.Clear();
+                if (this.FileTypeList != null)
+                    this.FileTypeList.Clear();
                 this.NotifyPropertyChange("FileTypeList");
-                this.FileSubTypeList.Clear();
+                if (this.FileSubTypeList != null)
+                    this.FileSubTypeList.Clear();
                 this.NotifyPropertyChange("FileSubTypeList");
             }
             finally
