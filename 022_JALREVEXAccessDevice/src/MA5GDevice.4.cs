@@ -487,6 +487,7 @@ namespace JALREVEX.AccessDevice
 					{
 						return list;
 					}
+					throw;
 				}
 
 				// Each SDK category is copied into a new JobCodeCategory with its own List of

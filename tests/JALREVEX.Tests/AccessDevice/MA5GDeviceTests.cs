@@ -73,6 +73,10 @@ namespace JALREVEX.Tests.AccessDevice
 
             jobCodes.eraseAllJobCodeCategories();
             Assert.Empty(jobCodes.getAllJobCodeCategoriesIndexes());
+
+            // A lost connection is reported, not read as an empty list.
+            mListener.AcceptSocket().Dispose();
+            Assert.Throws<DeviceException>(() => jobCodes.getJobCodeCategories(new List<uint> { 3 }));
         }
 
         [Fact]
