@@ -338,9 +338,13 @@ namespace JALREVEX.Common.CustomControls
         /// <param name="e"></param>
         static void OnPageNavigationPropertyChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            // The page controls must already be assigned, so this property should change only
-            // after the template has been applied with paging allowed.
+            // The page controls exist only after the template is applied with paging allowed.
+            // Before that, the value is applied when the page controls are set up.
             CustomListView castedObj = (CustomListView)d;
+            if (castedObj.btn_FirstPage == null)
+            {
+                return;
+            }
             castedObj.btn_FirstPage.IsEnabled = castedObj.IsNavigationEnabled;
             castedObj.btn_LastPage.IsEnabled = castedObj.IsNavigationEnabled;
             castedObj.btn_NextPage.IsEnabled = castedObj.IsNavigationEnabled;
@@ -438,6 +442,7 @@ namespace JALREVEX.Common.CustomControls
             cmb_Chunk.ItemsSource = GetAvailableChunk();
             cmb_Chunk.Items.Refresh();
             cmb_Chunk.SelectedIndex = 0;
+            OnPageNavigationPropertyChanged(this, new DependencyPropertyChangedEventArgs());
         }
         #endregion EVENTS HANDLERS
 
