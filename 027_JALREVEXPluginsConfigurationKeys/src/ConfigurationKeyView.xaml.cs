@@ -29,7 +29,7 @@ namespace JALREVEX.Plugins.ConfigurationKeysTabFeature
         private ResourceManager mResourceManager;
         private SortedList mDeviceConfiguration = null;
         private SortedList mLocalConfiguration = null;
-        private string mKeyFilter;
+        private string mKeyFilter = string.Empty;
 
         public ConfigurationKeyView(ConfigurationKeyPlugin configurationKeyPlugin, ResourceManager resourceManager)
         {
@@ -182,9 +182,10 @@ namespace JALREVEX.Plugins.ConfigurationKeysTabFeature
                 if (System.Windows.Forms.DialogResult.OK == dlg.ShowDialog())
                 {
                     GeneralMethods.CursorAnimation(CusorState.Work);
+                    SortedList previousConfiguration = mLocalConfiguration;
                     LoadLocalConfiguration(dlg.FileName);
                     // A file that yields no keys counts as a failed load and nothing is displayed.
-                    if (mLocalConfiguration.Count == 0)
+                    if (mLocalConfiguration == previousConfiguration)
                     {
                         logMessage += mResourceManager.GetString("FAILED");
                         enumLogLevel = EnumLogLevel.Error;
@@ -478,6 +479,10 @@ namespace JALREVEX.Plugins.ConfigurationKeysTabFeature
         internal void ChangeConfigurationKey(string key, string value, bool instantTransfer)
         {
             ConfigurationKeyAttributes keyAttributes = mLocalConfiguration[key] as ConfigurationKeyAttributes;
+            if (keyAttributes == null)
+            {
+                return;
+            }
             // The local entry is updated even when instantTransfer is false, so the next Write
             // picks it up.
             keyAttributes.value = value;
@@ -518,10 +523,10 @@ namespace JALREVEX.Plugins.ConfigurationKeysTabFeature
             IDictionaryEnumerator e = mLocalConfiguration.GetEnumerator();
             while (e.MoveNext())
             {
-                // This is a prefix match, so deleting "Net" also removes "Net.Port" and "Network".
-                // The matching keys are collected first and removed afterwards because a
-                // SortedList cannot be changed while it is being enumerated.
-                if (e.Key.ToString().StartsWith(configKey))
+                // This is an exact match, so only the named key is removed. The matching key is
+                // collected first and removed afterwards because a SortedList cannot be changed
+                // while it is being enumerated.
+                if (e.Key.ToString() == configKey)
                 {
                     keys.Add(e.Key);
                 }
@@ -565,28 +570,29 @@ namespace JALREVEX.Plugins.ConfigurationKeysTabFeature
         {
             // The loaded file replaces the local list entirely. Earlier unsent edits are
             // discarded.
-            mLocalConfiguration = mConfigurationKeyPlugin.LoadConfigurationKeys(fileName);
-            if (mLocalConfiguration.Count != 0)
+            SortedList loadedConfiguration = mConfigurationKeyPlugin.LoadConfigurationKeys(fileName);
+            if (loadedConfiguration.Count != 0 && mDeviceConfiguration != null)
             {
                 //Add items contained in the reader which are not in the file
                 foreach (string configkey in mDeviceConfiguration.Keys)
                 {
-                    if (!mLocalConfiguration.Contains(configkey))
+                    if (!loadedConfiguration.Contains(configkey))
                     {
                         // A device key missing from the file gets an empty attribute entry. Its
                         // row shows no local value instead of being dropped.
-                        mLocalConfiguration.Add(configkey, new ConfigurationKeyAttributes());
+                        loadedConfiguration.Add(configkey, new ConfigurationKeyAttributes());
                     }
                 }
 
                 //Add items contained in file that are not in the reader
-                foreach (string configKey in mLocalConfiguration.Keys)
+                foreach (string configKey in loadedConfiguration.Keys)
                 {
                     if (!mDeviceConfiguration.Contains(configKey))
                     {
                         mDeviceConfiguration.Add(configKey, new ConfigurationKeyAttributes());
                     }
                 }
+                mLocalConfiguration = loadedConfiguration;
             }
         }
     }
