@@ -158,7 +158,7 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
 
                 entity.APP_MasterKey = APP_MasterKey_regenerated;
                 entity.APP_ReadKey = APP_Readkey_regenerated;
-                entity.PICC_MasterKey = APP_MasterKey_regenerated;
+                entity.PICC_MasterKey = PICC_MasterKey_regenerated;
             }
             catch (Exception ex)
             {
