@@ -357,7 +357,8 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
                                     if (sucess)
                                     {
                                         System.Windows.MessageBox.Show(mResourceManager.GetString("FILE_WRITE_SUCCESSFUL"), mResourceManager.GetString("MESSAGEBOX_HEADER"), MessageBoxButton.OK, MessageBoxImage.Information);
-                                        return true;
+                                        if (!LoadKeyToDevice)
+                                            return true;
                                     }
                                     return false;
                                 }
@@ -367,7 +368,7 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
                                     return false;
                                 }
                             }
-                            else if (LoadKeyToDevice)
+                            if (LoadKeyToDevice)
                             {
                                 sucess = mCryptoManager.LoadDESFire3DESKeysToTerminal(entity.SelectedStartDate, entity.Version,
                                                                       entity.Duration, device,
