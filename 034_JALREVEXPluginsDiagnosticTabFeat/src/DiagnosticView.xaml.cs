@@ -815,6 +815,11 @@ namespace JALREVEX.Plugins.DiagnosticTabFeature
                                     {
                                         foreach (TimeRangeCompareEntity uiTimeRange in week.TimeRangeItems)
                                         {
+                                            if (oldWeek.TimeRangeItems.Count <= iTimeRange)
+                                            {
+                                                oldWeek.TimeRangeItems.Add(new TimeRangeCompareEntity());
+                                            }
+
                                             oldWeek.TimeRangeItems[iTimeRange].FileTimeRange = new TimeRangeItem();
                                             oldWeek.TimeRangeItems[iTimeRange].FileTimeRange.Start = uiTimeRange.FileTimeRange.Start;
                                             oldWeek.TimeRangeItems[iTimeRange].FileTimeRange.Stop = uiTimeRange.FileTimeRange.Stop;
@@ -1533,6 +1538,7 @@ namespace JALREVEX.Plugins.DiagnosticTabFeature
             // export is disabled.
             if (this._tabItem.IsSelected && this.mDevice != null)
             {
+                this.btnexport.IsEnabled = true;
                 FindExportablePlugins();
                 if (((this.mDevice as RalsalioDevice).IsSigmaLiteSeries))
                 {
