@@ -1001,6 +1001,8 @@ namespace JALREVEX.Plugins.FileManagementTabFeature
                     this.SelectedRetrievedFile = this.RetrievedFiles[0];
                     this.lstRetrievedFiles.Items.Refresh();
                 }
+                else
+                    this.SelectedRetrievedFile = null;
             }
             else
             {

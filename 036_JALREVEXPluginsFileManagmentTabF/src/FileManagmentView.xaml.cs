@@ -267,11 +267,12 @@ namespace JALREVEX.Plugins.FileManagmentTabFeature
             {
                 mFileManagementPlugin.Result(EnumLogLevel.ERROR, startLog + mResourceManager.GetString("FAILED"), exc);
                 // After a failed fill the bound lists are emptied so the combos show nothing
-                // stale. If the failure happened before either list was created, Clear itself
-                // throws from inside this catch.
-                fileTypeList.Clear();
+                // stale. A list that was never created is left as it is.
+                if (fileTypeList != null)
+                    fileTypeList.Clear();
                 NotifyPropertyChange("FileTypeList");
-                fileSubTypeList.Clear();
+                if (fileSubTypeList != null)
+                    fileSubTypeList.Clear();
                 NotifyPropertyChange("FileSubTypeList");
             }
         }
@@ -773,11 +774,12 @@ namespace JALREVEX.Plugins.FileManagmentTabFeature
                 if (RetrievedFiles.Count > 0)
                 {
                     // The first retrieved file is selected so that Read and Delete have a target
-                    // without a click. When the list is empty, the previous selection stays as it
-                    // was.
+                    // without a click. When the list is empty, the selection is cleared.
                     SelectedRetrievedFile = RetrievedFiles[0];
                     lstRetrievedFiles.Items.Refresh();
                 }
+                else
+                    SelectedRetrievedFile = null;
             }
             else
                 result = false;

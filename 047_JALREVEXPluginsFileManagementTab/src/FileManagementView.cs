@@ -579,12 +579,14 @@ namespace JALREVEX.Plugins.FileManagementTabFeature
                     retValue = false;
                 }
                 // The first file is preselected so Read and Delete have a target straight after a
-                // refresh; an empty list leaves the previous selection untouched.
+                // refresh; an empty list clears the selection.
                 if (RetrievedFiles.Count > 0)
                 {
                     SelectedRetrievedFile = RetrievedFiles[0];
                     lstRetrievedFiles.Items.Refresh();
                 }
+                else
+                    SelectedRetrievedFile = null;
             }
             else
             {
