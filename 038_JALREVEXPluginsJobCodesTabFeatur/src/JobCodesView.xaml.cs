@@ -370,9 +370,8 @@ namespace JALREVEX.Plugins.JobCodesTabFeature
                                     jobString.Append(job.ToString() + ", ");
                                 }
                                 // Drops the trailing ", " left by the loop, so ids 3, 7 become "3,
-                                // 7". An empty values list leaves Length 0 here, and Substring(0,
-                                // -2) then throws and is caught by the outer handler.
-                                entity.JobString = jobString.ToString().Substring(0, jobString.Length - 2);
+                                // 7". An empty values list gets an empty job string.
+                                entity.JobString = jobString.Length >= 2 ? jobString.ToString().Substring(0, jobString.Length - 2) : String.Empty;
                                 CurrentJobList.Add(entity);
                             }
                         }
@@ -765,9 +764,9 @@ namespace JALREVEX.Plugins.JobCodesTabFeature
                             jobString.Append(job.ToString() + ", ");
                         }
                         // Same trim as in the Read handler: the loop appends ", " after every job,
-                        // so the last two characters are cut. A category with no values makes
-                        // Substring throw out of this method into the caller's catch.
-                        entity.JobString = jobString.ToString().Substring(0, jobString.Length - 2);
+                        // so the last two characters are cut. A category with no values gets an
+                        // empty job string.
+                        entity.JobString = jobString.Length >= 2 ? jobString.ToString().Substring(0, jobString.Length - 2) : String.Empty;
                         CurrentJobList.Add(entity);
                     }
                     logMessage = logMessage + mResourceManager.GetString("SUCCESS");
