@@ -353,7 +353,7 @@ namespace JALREVEX.Plugins.UsbScriptConfigurationTabFeature
                 }
                 // This trims ConfigParameter in place: unchecked commands become null and
                 // unselected reset options are removed. It must therefore run after validation,
-                // and the form must be rebuilt afterwards, which InitializeData does on success.
+                // and the form must be rebuilt afterwards, which InitializeData does after the write.
                 this.CreateConfigParameterformUI();
                 bool isScriptWritten = mUsbScriptPlugin.WriteUsbScript(dialog.SelectedPath, EncryptionKey, ConfigParameter);
                 if (isScriptWritten)
@@ -370,6 +370,10 @@ namespace JALREVEX.Plugins.UsbScriptConfigurationTabFeature
                 else
                 {
                     mUsbScriptPlugin.Result(EnumLogLevel.ERROR, messageTemplate + mResourceManager.GetString("FAILED"));
+                    ClearIPBox();
+                    InitializeData();
+                    setEnableDisable(true);
+                    UpdateResetParameterList();
                 }
                 System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
             }
