@@ -403,11 +403,12 @@ namespace JALREVEX.Plugins.FileManagementTabFeature
         /// </summary>
         private void button_read_Click(object sender, RoutedEventArgs e)
         {
+            if (this.device == null)
+                return;
             GeneralMethods.CursorAnimation(CusorState.Wait);
 
             EnumLogLevel logLevel = EnumLogLevel.INFO;
-            // The log prefix is built before the try and casts device straight away, so this line
-            // runs even if the device is null.
+            // The log prefix is built before the try and casts device straight away.
             string logString = ((RalsalioDevice)this.device).Name + " "
                              + ((RalsalioDevice)this.device).SerialNumber + ";"
                              + this.mResourceManager.GetString("FILES_RETRIEVE_FILE") + ";";
@@ -489,6 +490,8 @@ namespace JALREVEX.Plugins.FileManagementTabFeature
         /// </summary>
         private void button_write_Click(object sender, RoutedEventArgs e)
         {
+            if (this.device == null)
+                return;
             GeneralMethods.CursorAnimation(CusorState.Wait);
 
             EnumLogLevel logLevel = EnumLogLevel.INFO;

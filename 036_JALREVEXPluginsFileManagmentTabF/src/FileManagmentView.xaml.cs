@@ -349,10 +349,10 @@ namespace JALREVEX.Plugins.FileManagmentTabFeature
         /// </summary>
         private void button_read_Click(object sender, RoutedEventArgs e)
         {
+            if (device == null)
+                return;
             GeneralMethods.CursorAnimation(CusorState.BUSY);
             EnumLogLevel result = EnumLogLevel.DEBUG;
-            // The device is cast before the null check inside the try, so a click with no device
-            // selected throws here, outside the try, rather than being logged.
             string startLog = ((RalsalioDevice)device).Name + " " + ((RalsalioDevice)device).SerialNumber + ";" + mResourceManager.GetString("FILES_RETRIEVE_FILE") + ";";
             try
             {
@@ -431,6 +431,8 @@ namespace JALREVEX.Plugins.FileManagmentTabFeature
         /// </summary>
         private void button_write_Click(object sender, RoutedEventArgs e)
         {
+            if (device == null)
+                return;
             GeneralMethods.CursorAnimation(CusorState.BUSY);
             EnumLogLevel result = EnumLogLevel.DEBUG;
             string startLog = ((RalsalioDevice)device).Name + " " + ((RalsalioDevice)device).SerialNumber + ";" + mResourceManager.GetString("FILES_LOAD_FILE") + ";";

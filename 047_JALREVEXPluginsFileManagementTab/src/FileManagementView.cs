@@ -181,10 +181,12 @@ namespace JALREVEX.Plugins.FileManagementTabFeature
         }
         private void button_read_Click(object sender, RoutedEventArgs e)
         {
+            if (device == null)
+                return;
             GeneralMethods.CursorAnimation(CusorState.WAITING);
             EnumLogLevel InfoLevel = EnumLogLevel.INFORMATION;
-            // The log prefix is built before the null check below, so a click with no device
-            // throws outside the try block.
+            // The log prefix is built only once a device is present, so it cannot throw outside
+            // the try block.
             string InfoText = (device as RalsalioDevice).Name + " " + (device as RalsalioDevice).SerialNumber + ";"
                 + mResourceManager.GetString("FILES_RETRIEVE_FILE") + ";";
 
@@ -255,6 +257,8 @@ namespace JALREVEX.Plugins.FileManagementTabFeature
 
         private void button_write_Click(object sender, RoutedEventArgs e)
         {
+            if (device == null)
+                return;
             GeneralMethods.CursorAnimation(CusorState.WAITING);
             EnumLogLevel InfoLevel = EnumLogLevel.INFORMATION;
             string InfoText = (device as RalsalioDevice).Name + " " + (device as RalsalioDevice).SerialNumber + ";"
