@@ -101,9 +101,8 @@ namespace JALREVEX.Plugins.FileManagementTabFeature
                 {
                     this.mSelectedFileSubType = value;
 
-                    // The value is dereferenced without a null check, so this path expects a
-                    // non-null subtype whenever RetrievedFiles exists.
-                    if (this.RetrievedFiles != null)
+                    // A cleared subtype selection leaves the retrieved file selection as it is.
+                    if (this.RetrievedFiles != null && value != null)
                     {
                         JALREVEXFile jalrevexFile = RetrievedFiles.FirstOrDefault(x => x.SubType == value.SubType);
                         if (jalrevexFile != null)

@@ -154,11 +154,10 @@ namespace JALREVEX.Plugins.FileManagmentTabFeature
                 if (value != mSelectedFileSubType)
                 {
                     mSelectedFileSubType = value;
-                    if (RetrievedFiles != null)
+                    if (RetrievedFiles != null && value != null)
                     {
-                        // This assumes value is not null; clearing the subtype while files are
-                        // listed would throw here. Only the first file with a matching subtype
-                        // gets selected.
+                        // A cleared subtype leaves the selection as it is. Only the first file
+                        // with a matching subtype gets selected.
                         JALREVEXFile foundFile = RetrievedFiles.FirstOrDefault(x => x.SubType == value.SubType);
                         if (foundFile != null)
                         {

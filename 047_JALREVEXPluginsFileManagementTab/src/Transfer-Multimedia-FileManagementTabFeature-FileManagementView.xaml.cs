@@ -81,10 +81,9 @@ namespace JALREVEX.Plugins.FileManagementTabFeature
                     this.mSelectedFileSubType = value;
                     // Choosing a subtype selects the first retrieved file with that subtype and
                     // enables Read only when such a file exists.
-                    if (RetrievedFiles != null)
+                    if (RetrievedFiles != null && value != null)
                     {
-                        // value is dereferenced without a null check, so clearing the subtype
-                        // selection while RetrievedFiles is set throws.
+                        // A cleared subtype selection leaves the retrieved file selection as it is.
                         var foundFile = RetrievedFiles.FirstOrDefault(x => x.SubType == value.SubType);
                         if (foundFile != null)
                         {
