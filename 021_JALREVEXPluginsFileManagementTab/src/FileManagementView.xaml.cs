@@ -101,9 +101,8 @@ namespace JALREVEX.Plugins.FileManagementTabFeature
                 {
                     this.mSelectedFileSubType = value;
 
-                    // The value is dereferenced without a null check, so this path expects a
-                    // non-null subtype whenever RetrievedFiles exists.
-                    if (this.RetrievedFiles != null)
+                    // A cleared subtype selection leaves the retrieved file selection as it is.
+                    if (this.RetrievedFiles != null && value != null)
                     {
                         JALREVEXFile jalrevexFile = RetrievedFiles.FirstOrDefault(x => x.SubType == value.SubType);
                         if (jalrevexFile != null)
@@ -316,7 +315,10 @@ namespace JALREVEX.Plugins.FileManagementTabFeature
                 this.mFileManagementPlugin.Result(EnumLogLevel.ERROR, logString + this.mResourceManager.GetString("FAILED"), ex);
                 this.fileTypeList.Clear();
                 this.NotifyPropertyChange("FileTypeList");
-                this.fileSubTypeList.Clear();
+                if (this.fileSubTypeList != null)
+                {
+                    this.fileSubTypeList.Clear();
+                }
                 this.NotifyPropertyChange("FileSubTypeList");
             }
         }
@@ -400,11 +402,12 @@ namespace JALREVEX.Plugins.FileManagementTabFeature
         /// </summary>
         private void button_read_Click(object sender, RoutedEventArgs e)
         {
+            if (this.device == null)
+                return;
             GeneralMethods.CursorAnimation(CusorState.Wait);
 
             EnumLogLevel logLevel = EnumLogLevel.INFO;
-            // The log prefix is built before the try and casts device straight away, so this line
-            // runs even if the device is null.
+            // The log prefix is built before the try and casts device straight away.
             string logString = ((RalsalioDevice)this.device).Name + " "
                              + ((RalsalioDevice)this.device).SerialNumber + ";"
                              + this.mResourceManager.GetString("FILES_RETRIEVE_FILE") + ";";
@@ -486,6 +489,8 @@ namespace JALREVEX.Plugins.FileManagementTabFeature
         /// </summary>
         private void button_write_Click(object sender, RoutedEventArgs e)
         {
+            if (this.device == null)
+                return;
             GeneralMethods.CursorAnimation(CusorState.Wait);
 
             EnumLogLevel logLevel = EnumLogLevel.INFO;
@@ -998,6 +1003,8 @@ namespace JALREVEX.Plugins.FileManagementTabFeature
                     this.SelectedRetrievedFile = this.RetrievedFiles[0];
                     this.lstRetrievedFiles.Items.Refresh();
                 }
+                else
+                    this.SelectedRetrievedFile = null;
             }
             else
             {

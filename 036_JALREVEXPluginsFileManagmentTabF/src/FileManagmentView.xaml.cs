@@ -154,11 +154,10 @@ namespace JALREVEX.Plugins.FileManagmentTabFeature
                 if (value != mSelectedFileSubType)
                 {
                     mSelectedFileSubType = value;
-                    if (RetrievedFiles != null)
+                    if (RetrievedFiles != null && value != null)
                     {
-                        // This assumes value is not null; clearing the subtype while files are
-                        // listed would throw here. Only the first file with a matching subtype
-                        // gets selected.
+                        // A cleared subtype leaves the selection as it is. Only the first file
+                        // with a matching subtype gets selected.
                         JALREVEXFile foundFile = RetrievedFiles.FirstOrDefault(x => x.SubType == value.SubType);
                         if (foundFile != null)
                         {
@@ -267,11 +266,12 @@ namespace JALREVEX.Plugins.FileManagmentTabFeature
             {
                 mFileManagementPlugin.Result(EnumLogLevel.ERROR, startLog + mResourceManager.GetString("FAILED"), exc);
                 // After a failed fill the bound lists are emptied so the combos show nothing
-                // stale. If the failure happened before either list was created, Clear itself
-                // throws from inside this catch.
-                fileTypeList.Clear();
+                // stale. A list that was never created is left as it is.
+                if (fileTypeList != null)
+                    fileTypeList.Clear();
                 NotifyPropertyChange("FileTypeList");
-                fileSubTypeList.Clear();
+                if (fileSubTypeList != null)
+                    fileSubTypeList.Clear();
                 NotifyPropertyChange("FileSubTypeList");
             }
         }
@@ -348,10 +348,10 @@ namespace JALREVEX.Plugins.FileManagmentTabFeature
         /// </summary>
         private void button_read_Click(object sender, RoutedEventArgs e)
         {
+            if (device == null)
+                return;
             GeneralMethods.CursorAnimation(CusorState.BUSY);
             EnumLogLevel result = EnumLogLevel.DEBUG;
-            // The device is cast before the null check inside the try, so a click with no device
-            // selected throws here, outside the try, rather than being logged.
             string startLog = ((RalsalioDevice)device).Name + " " + ((RalsalioDevice)device).SerialNumber + ";" + mResourceManager.GetString("FILES_RETRIEVE_FILE") + ";";
             try
             {
@@ -430,6 +430,8 @@ namespace JALREVEX.Plugins.FileManagmentTabFeature
         /// </summary>
         private void button_write_Click(object sender, RoutedEventArgs e)
         {
+            if (device == null)
+                return;
             GeneralMethods.CursorAnimation(CusorState.BUSY);
             EnumLogLevel result = EnumLogLevel.DEBUG;
             string startLog = ((RalsalioDevice)device).Name + " " + ((RalsalioDevice)device).SerialNumber + ";" + mResourceManager.GetString("FILES_LOAD_FILE") + ";";
@@ -773,11 +775,12 @@ namespace JALREVEX.Plugins.FileManagmentTabFeature
                 if (RetrievedFiles.Count > 0)
                 {
                     // The first retrieved file is selected so that Read and Delete have a target
-                    // without a click. When the list is empty, the previous selection stays as it
-                    // was.
+                    // without a click. When the list is empty, the selection is cleared.
                     SelectedRetrievedFile = RetrievedFiles[0];
                     lstRetrievedFiles.Items.Refresh();
                 }
+                else
+                    SelectedRetrievedFile = null;
             }
             else
                 result = false;

@@ -109,9 +109,11 @@ namespace JALREVEX.Plugins.FileManagementTabFeature
                 // On failure both lists are emptied so the combo boxes do not keep entries from a
                 // previous device.
                 mFileManagementPlugin.Result(EnumLogLevel.ERROR, InfoText + mResourceManager.GetString("FAILED"), ex);
-                this.FileTypeList.Clear();
+                if (this.FileTypeList != null)
+                    this.FileTypeList.Clear();
                 this.NotifyPropertyChange("FileTypeList");
-                this.FileSubTypeList.Clear();
+                if (this.FileSubTypeList != null)
+                    this.FileSubTypeList.Clear();
                 this.NotifyPropertyChange("FileSubTypeList");
             }
             finally
@@ -179,10 +181,12 @@ namespace JALREVEX.Plugins.FileManagementTabFeature
         }
         private void button_read_Click(object sender, RoutedEventArgs e)
         {
+            if (device == null)
+                return;
             GeneralMethods.CursorAnimation(CusorState.WAITING);
             EnumLogLevel InfoLevel = EnumLogLevel.INFORMATION;
-            // The log prefix is built before the null check below, so a click with no device
-            // throws outside the try block.
+            // The log prefix is built only once a device is present, so it cannot throw outside
+            // the try block.
             string InfoText = (device as RalsalioDevice).Name + " " + (device as RalsalioDevice).SerialNumber + ";"
                 + mResourceManager.GetString("FILES_RETRIEVE_FILE") + ";";
 
@@ -253,6 +257,8 @@ namespace JALREVEX.Plugins.FileManagementTabFeature
 
         private void button_write_Click(object sender, RoutedEventArgs e)
         {
+            if (device == null)
+                return;
             GeneralMethods.CursorAnimation(CusorState.WAITING);
             EnumLogLevel InfoLevel = EnumLogLevel.INFORMATION;
             string InfoText = (device as RalsalioDevice).Name + " " + (device as RalsalioDevice).SerialNumber + ";"
@@ -577,12 +583,14 @@ namespace JALREVEX.Plugins.FileManagementTabFeature
                     retValue = false;
                 }
                 // The first file is preselected so Read and Delete have a target straight after a
-                // refresh; an empty list leaves the previous selection untouched.
+                // refresh; an empty list clears the selection.
                 if (RetrievedFiles.Count > 0)
                 {
                     SelectedRetrievedFile = RetrievedFiles[0];
                     lstRetrievedFiles.Items.Refresh();
                 }
+                else
+                    SelectedRetrievedFile = null;
             }
             else
             {
