@@ -2218,7 +2218,7 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
             // For example, a trigger_event value of 9 gives finger and external port checked at
             // level 0, with card and keyboard clear.
             int triggerData = int.Parse(mControllerQuickConfigPlugin.GetDeviceKey(device, "ucc.trigger_event").ToString());
-            bitArrayTTL0 = GetIntBinaryString(triggerData);
+            bitArrayTTL0 = GetLowFourBits(triggerData);
 
             // Finger and external port rows are assumed present. A description lookup that returns
             // null throws here, outside the per-trigger try.
@@ -2226,19 +2226,19 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
             triggerEP.IsChecked0 = bitArrayTTL0[3];
 
             triggerData = int.Parse(mControllerQuickConfigPlugin.GetDeviceKey(device, "ucc.trigger_event_TL1").ToString());
-            bitArrayTTL1 = GetIntBinaryString(triggerData);
+            bitArrayTTL1 = GetLowFourBits(triggerData);
 
             triggerFM.IsChecked1 = bitArrayTTL1[0];
             triggerEP.IsChecked1 = bitArrayTTL1[3];
 
             triggerData = int.Parse(mControllerQuickConfigPlugin.GetDeviceKey(device, "ucc.trigger_event_TL2").ToString());
-            bitArrayTTL2 = GetIntBinaryString(triggerData);
+            bitArrayTTL2 = GetLowFourBits(triggerData);
 
             triggerFM.IsChecked2 = bitArrayTTL2[0];
             triggerEP.IsChecked2 = bitArrayTTL2[3];
 
             triggerData = int.Parse(mControllerQuickConfigPlugin.GetDeviceKey(device, "ucc.trigger_event_TL3").ToString());
-            bitArrayTTL3 = GetIntBinaryString(triggerData);
+            bitArrayTTL3 = GetLowFourBits(triggerData);
 
             triggerFM.IsChecked3 = bitArrayTTL3[0];
             triggerEP.IsChecked3 = bitArrayTTL3[3];
@@ -2548,7 +2548,7 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
 
         #region Conversion Methods
 
-        private bool[] GetIntBinaryString(int n)
+        private bool[] GetLowFourBits(int n)
         {
             // Only the low four bits are decoded; index i of the result is bit i. For example, 6
             // gives {false,true,true,false}.
@@ -2883,9 +2883,7 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
 
         private bool ValidateCommonControllerFeedbackUI()
         {
-            bool returnValue = true;
-
-            return returnValue;
+            return true;
         }
 
         private bool ValidateControllerIPConfigurations()
@@ -2925,8 +2923,7 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
 
         private bool ValidateControllerWiegandConfigurations()
         {
-            bool returnvalue = true;
-            return returnvalue;
+            return true;
         }
 
         #endregion

@@ -1026,10 +1026,10 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
             // Empty success and fail values are allowed. Only non-empty text must be digits only.
             if (((TextBox)sender).Text.Trim() != string.Empty)
             {
-                System.Text.RegularExpressions.Regex objNotNumberPattern = new System.Text.RegularExpressions.Regex("^\\d+$");
-                // Despite its name, bIsInValid is true when the text is all digits.
-                bool bIsInValid = objNotNumberPattern.IsMatch(((TextBox)sender).Text, 0);
-                if (!bIsInValid)
+                System.Text.RegularExpressions.Regex numberPattern = new System.Text.RegularExpressions.Regex("^\\d+$");
+                // bIsValid is true when the text is all digits.
+                bool bIsValid = numberPattern.IsMatch(((TextBox)sender).Text, 0);
+                if (!bIsValid)
                 {
                     // Only the success and fail cells are marked. Any other sender is checked but
                     // never flagged.
@@ -1052,9 +1052,9 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
         private bool UserFieldParityFieldValidations()
         {
             // Validations for User Field data
-            System.Text.RegularExpressions.Regex isNumberPattern = new System.Text.RegularExpressions.Regex("^\\d+$");
-            // bIsInValid holds the result of the regex match, so true means the text is digits.
-            bool bIsInValid = true;
+            System.Text.RegularExpressions.Regex numberPattern = new System.Text.RegularExpressions.Regex("^\\d+$");
+            // bIsValid holds the result of the regex match, so true means the text is digits.
+            bool bIsValid = true;
             bool bIsValidationSucceeded = true;
             // Every check below returns at the first failing row. Later rows are not checked.
             for (int i = 0; i < addEditCustomWiegandUserFieldList.Count; i++)
@@ -1069,8 +1069,8 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
                 // Success and fail values may be empty. If set, they must be digits only.
                 if (txtObjSuccVal != null && txtObjSuccVal.Text != string.Empty)
                 {
-                    bIsInValid = isNumberPattern.IsMatch(txtObjSuccVal.Text, 0);
-                    if (!bIsInValid)
+                    bIsValid = numberPattern.IsMatch(txtObjSuccVal.Text, 0);
+                    if (!bIsValid)
                     {
                         bIsValidationSucceeded = false;
                         return false;
@@ -1079,8 +1079,8 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
 
                 if (txtObjFailVal != null && txtObjFailVal.Text != string.Empty)
                 {
-                    bIsInValid = isNumberPattern.IsMatch(txtObjFailVal.Text, 0);
-                    if (!bIsInValid)
+                    bIsValid = numberPattern.IsMatch(txtObjFailVal.Text, 0);
+                    if (!bIsValid)
                     {
                         bIsValidationSucceeded = false;
                         return false;
@@ -1089,11 +1089,11 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
 
                 if (txtObjStartPos != null)
                 {
-                    bIsInValid = isNumberPattern.IsMatch(txtObjStartPos.Text, 0);
+                    bIsValid = numberPattern.IsMatch(txtObjStartPos.Text, 0);
                     // Start position must be digits in the range 0..512. The digit check runs
                     // before Convert.ToInt32, so the conversion does not get non-digit text. A
                     // long run of digits can still overflow Int32 and throw.
-                    if (!bIsInValid || txtObjStartPos.Text == string.Empty || Convert.ToInt32(txtObjStartPos.Text) < 0 || Convert.ToInt32(txtObjStartPos.Text) > 512)
+                    if (!bIsValid || txtObjStartPos.Text == string.Empty || Convert.ToInt32(txtObjStartPos.Text) < 0 || Convert.ToInt32(txtObjStartPos.Text) > 512)
                     {
                         bIsValidationSucceeded = false;
                         return false;
@@ -1102,8 +1102,8 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
 
                 if (txtObjLength != null)
                 {
-                    bIsInValid = isNumberPattern.IsMatch(txtObjLength.Text, 0);
-                    if (!bIsInValid || txtObjLength.Text == string.Empty)
+                    bIsValid = numberPattern.IsMatch(txtObjLength.Text, 0);
+                    if (!bIsValid || txtObjLength.Text == string.Empty)
                     {
                         bIsValidationSucceeded = false;
                         return false;
@@ -1127,8 +1127,8 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
 
                 if (txtObjParityPos != null)
                 {
-                    bIsInValid = isNumberPattern.IsMatch(txtObjParityPos.Text, 0);
-                    if (!bIsInValid || txtObjParityPos.Text == string.Empty || Convert.ToInt32(txtObjParityPos.Text) < 0 || Convert.ToInt32(txtObjParityPos.Text) > 512)
+                    bIsValid = numberPattern.IsMatch(txtObjParityPos.Text, 0);
+                    if (!bIsValid || txtObjParityPos.Text == string.Empty || Convert.ToInt32(txtObjParityPos.Text) < 0 || Convert.ToInt32(txtObjParityPos.Text) > 512)
                     {
                         bIsValidationSucceeded = false;
                         return false;
@@ -2218,8 +2218,7 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
                 for (int iterator = numberOfUserfieldDword - 1; iterator >= 0; iterator--)
                 {
                     intermString = this.GetStringValueFromWiegandString(retrievedString, customReservedStarIndex, 8);
-                    uint tempval = uint.Parse(intermString, System.Globalization.NumberStyles.HexNumber);
-                    userFieldObj.SuccessValue[iterator] = tempval;
+                    userFieldObj.SuccessValue[iterator] = uint.Parse(intermString, System.Globalization.NumberStyles.HexNumber);
                     customReservedStarIndex += 8;
                 }
 
@@ -2228,8 +2227,7 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
                 for (int iterator = numberOfUserfieldDword - 1; iterator >= 0; iterator--)
                 {
                     intermString = this.GetStringValueFromWiegandString(retrievedString, customReservedStarIndex, 8);
-                    uint tempval = uint.Parse(intermString, System.Globalization.NumberStyles.HexNumber);
-                    userFieldObj.FailedValue[iterator] = tempval;
+                    userFieldObj.FailedValue[iterator] = uint.Parse(intermString, System.Globalization.NumberStyles.HexNumber);
                     customReservedStarIndex += 8;
                 }
 
@@ -2278,8 +2276,7 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
                 for (int iterator = numberOfParityFieldDword - 1; iterator >= 0; iterator--)
                 {
                     intermString = this.GetStringValueFromWiegandString(retrievedString, customReservedStarIndex, 8);
-                    uint tempval = uint.Parse(intermString, System.Globalization.NumberStyles.HexNumber);
-                    parityObj.ParityMask[iterator] = tempval;
+                    parityObj.ParityMask[iterator] = uint.Parse(intermString, System.Globalization.NumberStyles.HexNumber);
                     customReservedStarIndex += 8;
                 }
 

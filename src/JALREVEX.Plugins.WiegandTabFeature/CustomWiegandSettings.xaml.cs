@@ -570,10 +570,10 @@ namespace JALREVEX.Plugins.WiegandTabFeature
                     if (this.m_CustomWiegandInfo != null)
                     {
                         XmlDocument xmldoc = new XmlDocument();
-                        XmlSerializer custWiegandBrowserSerializer = new XmlSerializer(this.m_CustomWiegandInfo.GetType());
+                        XmlSerializer serializer = new XmlSerializer(this.m_CustomWiegandInfo.GetType());
                         using (MemoryStream strm = new MemoryStream())
                         {
-                            custWiegandBrowserSerializer.Serialize(strm, m_CustomWiegandInfo);
+                            serializer.Serialize(strm, m_CustomWiegandInfo);
                             strm.Position = 0;
                             xmldoc.Load(strm);
 
@@ -847,7 +847,7 @@ namespace JALREVEX.Plugins.WiegandTabFeature
         private bool UserFieldParityFieldValidations()
         {
             // Digits only, with a 100 ms timeout so a regex evaluation cannot stall the UI thread.
-            System.Text.RegularExpressions.Regex r = new System.Text.RegularExpressions.Regex("^\\d+$", System.Text.RegularExpressions.RegexOptions.Compiled, OneHundredMilliseconds);
+            System.Text.RegularExpressions.Regex digitsOnly = new System.Text.RegularExpressions.Regex("^\\d+$", System.Text.RegularExpressions.RegexOptions.Compiled, OneHundredMilliseconds);
             bool result = true;
 
             // For checking Custom Field
@@ -856,39 +856,39 @@ namespace JALREVEX.Plugins.WiegandTabFeature
                 // Row text boxes are found through the generated ListViewItem containers. A row
                 // with no container yields null lookups, and its checks are skipped.
                 ListViewItem item = (ListViewItem)this.lstUserField.ItemContainerGenerator.ContainerFromIndex(index);
-                var fpass = FindByName("txtUserFiledSuccVal", item) as TextBox;
-                var ffilass = FindByName("txtUserFiledFailVal", item) as TextBox;
-                var fusfs = FindByName("txtuserFiledStartPos", item) as TextBox;
-                var fusl = FindByName("txtUserFiledLength", item) as TextBox;
+                var successValueBox = FindByName("txtUserFiledSuccVal", item) as TextBox;
+                var failValueBox = FindByName("txtUserFiledFailVal", item) as TextBox;
+                var startPositionBox = FindByName("txtuserFiledStartPos", item) as TextBox;
+                var lengthBox = FindByName("txtUserFiledLength", item) as TextBox;
 
-                if (fpass != null)
+                if (successValueBox != null)
                 {
-                    if (fpass.Text != "" && !r.IsMatch(fpass.Text))
+                    if (successValueBox.Text != "" && !digitsOnly.IsMatch(successValueBox.Text))
                     {
                         result = false;
                         return result;
                     }
                 }
-                if (ffilass != null)
+                if (failValueBox != null)
                 {
-                    if (ffilass.Text != "" && !r.IsMatch(ffilass.Text))
+                    if (failValueBox.Text != "" && !digitsOnly.IsMatch(failValueBox.Text))
                     {
                         result = false;
                         return result;
                     }
                 }
-                if (fusfs != null)
+                if (startPositionBox != null)
                 {
                     // A start position must be digits and within 0 to 512.
-                    if (!r.IsMatch(fusfs.Text) || fusfs.Text == "" || Convert.ToInt32(fusfs.Text) < 0 || Convert.ToInt32(fusfs.Text) > 512)
+                    if (!digitsOnly.IsMatch(startPositionBox.Text) || startPositionBox.Text == "" || Convert.ToInt32(startPositionBox.Text) < 0 || Convert.ToInt32(startPositionBox.Text) > 512)
                     {
                         result = false;
                         return result;
                     }
                 }
-                if (fusl != null)
+                if (lengthBox != null)
                 {
-                    if (!r.IsMatch(fusl.Text) || fusl.Text == "")
+                    if (!digitsOnly.IsMatch(lengthBox.Text) || lengthBox.Text == "")
                     {
                         result = false;
                         return result;
@@ -896,9 +896,9 @@ namespace JALREVEX.Plugins.WiegandTabFeature
 
                     // A user field length must be within 1 to 512. This is the only row check here
                     // that also marks the control.
-                    if (Convert.ToInt32(fusl.Text) < 1 || Convert.ToInt32(fusl.Text) > 512)
+                    if (Convert.ToInt32(lengthBox.Text) < 1 || Convert.ToInt32(lengthBox.Text) > 512)
                     {
-                        CustomValidationRule.InValidateControl(fusl, WiegandConfigResource.TOOLTIP_INVALIDLENGTH);
+                        CustomValidationRule.InValidateControl(lengthBox, WiegandConfigResource.TOOLTIP_INVALIDLENGTH);
                         result = false;
                         return result;
                     }
@@ -910,11 +910,11 @@ namespace JALREVEX.Plugins.WiegandTabFeature
             for (int index = 0; index < this.addEditCustomWiegandParityFieldList.Count; index++)
             {
                 ListViewItem pitem = (ListViewItem)this.lstParityBit.ItemContainerGenerator.ContainerFromIndex(index);
-                var fbitpos = FindByName("txtParityFiledBitPos", pitem) as TextBox;
+                var bitPositionBox = FindByName("txtParityFiledBitPos", pitem) as TextBox;
 
-                if (fbitpos != null)
+                if (bitPositionBox != null)
                 {
-                    if (!r.IsMatch(fbitpos.Text) || fbitpos.Text == "" || Convert.ToInt32(fbitpos.Text) < 0 || Convert.ToInt32(fbitpos.Text) > 512)
+                    if (!digitsOnly.IsMatch(bitPositionBox.Text) || bitPositionBox.Text == "" || Convert.ToInt32(bitPositionBox.Text) < 0 || Convert.ToInt32(bitPositionBox.Text) > 512)
                     {
                         result = false;
                         return result;
@@ -1344,10 +1344,10 @@ namespace JALREVEX.Plugins.WiegandTabFeature
             string reserved = "00000000";
             string numOfUserFields = "00000000";
             string userFieldData = string.Empty;
-            LargeInteger UserFieleds = new LargeInteger(m_CustomWiegandInfo.UserFields.Count());
+            LargeInteger userFieldCount = new LargeInteger(m_CustomWiegandInfo.UserFields.Count());
 
             // Byte order of user field count is reversed for the device
-            char[] hexArrayUserFields = UserFieleds.ToHexString().ToArray();
+            char[] hexArrayUserFields = userFieldCount.ToHexString().ToArray();
             char[] li_FormatUserFieldsCount = new char[hexArrayUserFields.Length];
             index = hexArrayUserFields.Length - 1;
             loopIndex = 0;
@@ -1485,12 +1485,12 @@ namespace JALREVEX.Plugins.WiegandTabFeature
                 userFieldData += "00000000";
                 userFieldData += "00000000";
             }
-            string paritmaskcount = string.Empty;
-            LargeInteger ParityFields = new LargeInteger(m_CustomWiegandInfo.ParityFields.Count());
+            string parityFieldCountHex = string.Empty;
+            LargeInteger parityFieldCount = new LargeInteger(m_CustomWiegandInfo.ParityFields.Count());
 
 
             // Byte order of parity field count is reversed for the device
-            char[] hexArrayParityFields = ParityFields.ToHexString().ToArray();
+            char[] hexArrayParityFields = parityFieldCount.ToHexString().ToArray();
             char[] li_FormatParityFields = new char[hexArrayParityFields.Length];
             index = hexArrayParityFields.Length - 1;
             loopIndex = 0;
@@ -1504,7 +1504,7 @@ namespace JALREVEX.Plugins.WiegandTabFeature
 
             for (int i = 0; i < li_FormatParityFields.Length - 2; i++)
             {
-                paritmaskcount = paritmaskcount + li_FormatParityFields[i];
+                parityFieldCountHex = parityFieldCountHex + li_FormatParityFields[i];
             }
             string parityField = string.Empty;
             for (int i = 0; i < m_CustomWiegandInfo.ParityFields.Count; i++)
@@ -1572,7 +1572,7 @@ namespace JALREVEX.Plugins.WiegandTabFeature
             // Concatenation order is the device layout and must match the offsets used in
             // ReadWiegandFromDeviceAndFile.
             string retreivedString = id + name + len + startPos + wiegandLen +
-                wiegandIdFailValue + reserved + numOfUserFields + userFieldData + paritmaskcount + parityField;
+                wiegandIdFailValue + reserved + numOfUserFields + userFieldData + parityFieldCountHex + parityField;
             m_Device.SetConfig(customKey, retreivedString);
         }
 
@@ -1815,15 +1815,15 @@ namespace JALREVEX.Plugins.WiegandTabFeature
             index = index + 8;
             string tempReserved1 = retreivedString.Substring(index, 8);
             index = index + 8;
-            uint len1 = 0;
+            uint userFieldCount = 0;
             string tempNumOfUserFeilds = GetStringValueFromWiegandString(retreivedString, index, 8);
-            len1 = uint.Parse(tempNumOfUserFeilds, System.Globalization.NumberStyles.HexNumber);
+            userFieldCount = uint.Parse(tempNumOfUserFeilds, System.Globalization.NumberStyles.HexNumber);
             m_CustomWiegandInfo.UserFields = new List<UserField>();
             index = index + 8;
             // Each user field record is laid out as: 32-char name (16 bytes), start position,
             // length, success words, failure words, then two reserved 8-char groups. Every step
             // advances index, so a wrong width shifts every field after it.
-            for (int Userindex = 0; Userindex < len1; ++Userindex)
+            for (int Userindex = 0; Userindex < userFieldCount; ++Userindex)
             {
                 UserField userFields = new UserField();
                 string tempUserFieldName = retreivedString.Substring(index, 32);
@@ -1842,16 +1842,14 @@ namespace JALREVEX.Plugins.WiegandTabFeature
                 // its first.
                 for (int i = sucessValueForloop - 1; i >= 0; --i)
                 {
-                    uint temp1 = uint.Parse(GetStringValueFromWiegandString(retreivedString, index, 8), System.Globalization.NumberStyles.HexNumber);
-                    userFields.SuccessValue[i] = temp1;
+                    userFields.SuccessValue[i] = uint.Parse(GetStringValueFromWiegandString(retreivedString, index, 8), System.Globalization.NumberStyles.HexNumber);
                     index = index + 8;
                 }
                 int faliedValueForLoop = Convert.ToInt32(Math.Ceiling(((float)userFields.Length / 32)).ToString());
                 userFields.FailedValue = new uint[faliedValueForLoop];
                 for (int i = faliedValueForLoop - 1; i >= 0; --i)
                 {
-                    uint temp2 = uint.Parse(GetStringValueFromWiegandString(retreivedString, index, 8), System.Globalization.NumberStyles.HexNumber);
-                    userFields.FailedValue[i] = temp2;
+                    userFields.FailedValue[i] = uint.Parse(GetStringValueFromWiegandString(retreivedString, index, 8), System.Globalization.NumberStyles.HexNumber);
                     index = index + 8;
                 }
                 string tempResevrsed3 = retreivedString.Substring(index, 8);
@@ -1860,12 +1858,12 @@ namespace JALREVEX.Plugins.WiegandTabFeature
                 index = index + 8;
                 m_CustomWiegandInfo.UserFields.Add(userFields);
             }
-            uint len2 = 0;
-            string tempParityMask = GetStringValueFromWiegandString(retreivedString, index, 8);
-            len2 = uint.Parse(tempParityMask, System.Globalization.NumberStyles.HexNumber);
+            uint parityFieldCount = 0;
+            string tempParityFieldCount = GetStringValueFromWiegandString(retreivedString, index, 8);
+            parityFieldCount = uint.Parse(tempParityFieldCount, System.Globalization.NumberStyles.HexNumber);
             m_CustomWiegandInfo.ParityFields = new List<ParityField>();
             index = index + 8;
-            for (int Parityindex = 0; Parityindex < len2; ++Parityindex)
+            for (int Parityindex = 0; Parityindex < parityFieldCount; ++Parityindex)
             {
                 ParityField parityField = new ParityField();
                 string tempBitPos = GetStringValueFromWiegandString(retreivedString, index, 8);
@@ -1880,9 +1878,9 @@ namespace JALREVEX.Plugins.WiegandTabFeature
                 index = index + 8;
                 // The parity mask width comes from the overall Wiegand Length, not from the ID or
                 // field length. For example, Length 37 gives 2 words and Length 26 gives 1.
-                int pl2 = Convert.ToInt32(Math.Ceiling(((float)m_CustomWiegandInfo.Length / 32)).ToString());
-                parityField.ParityMask = new uint[pl2];
-                for (int i = pl2 - 1; i >= 0; i--)
+                int parityMaskWords = Convert.ToInt32(Math.Ceiling(((float)m_CustomWiegandInfo.Length / 32)).ToString());
+                parityField.ParityMask = new uint[parityMaskWords];
+                for (int i = parityMaskWords - 1; i >= 0; i--)
                 {
                     uint t2 = uint.Parse(GetStringValueFromWiegandString(retreivedString, index, 8), System.Globalization.NumberStyles.HexNumber);
                     parityField.ParityMask[i] = t2;

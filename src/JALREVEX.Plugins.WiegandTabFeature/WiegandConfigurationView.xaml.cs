@@ -1319,10 +1319,9 @@ namespace JALREVEX.Plugins.WiegandTabFeature
                     {
                         strPhysicalPortInputFormat = "sc.HID_card_number_format";
                     }
-                    // The bool cast on SetDeviceKey's result is kept in each call. Placing
-                    // isWriteSucceeded last in the AND means every key is still written after an
-                    // earlier failure.
-                    isWriteSucceeded = (bool)mWiegandConfigurationPlugin.SetDeviceKey(device, strPhysicalPortInputFormat, wiegandValue.ToString()) && isWriteSucceeded;
+                    // Placing isWriteSucceeded last in the AND means every key is still written
+                    // after an earlier failure.
+                    isWriteSucceeded = mWiegandConfigurationPlugin.SetDeviceKey(device, strPhysicalPortInputFormat, wiegandValue.ToString()) && isWriteSucceeded;
                     
                 }
                 // This follows the same index-or-enum rule as the prox port. It has no visibility
@@ -1330,28 +1329,28 @@ namespace JALREVEX.Plugins.WiegandTabFeature
                 var exwiegandValue = WiegandIOFormatList.IndexOf(ExternalPortInputFormat);
                 if (exwiegandValue > 6)
                     exwiegandValue = (int)ExternalPortInputFormat.InputFormatType;
-                isWriteSucceeded = (bool)mWiegandConfigurationPlugin.SetDeviceKey(device, "wiegand.external_port_input_format", exwiegandValue.ToString()) && isWriteSucceeded;
+                isWriteSucceeded = mWiegandConfigurationPlugin.SetDeviceKey(device, "wiegand.external_port_input_format", exwiegandValue.ToString()) && isWriteSucceeded;
 
                 var exPortInputTypeValue = ExternalPortIOTypeEntityList.IndexOf(WiegandInputType);
-                isWriteSucceeded = (bool)mWiegandConfigurationPlugin.SetDeviceKey(device, "wiegand.external_port_input_type", exPortInputTypeValue.ToString()) && isWriteSucceeded;
+                isWriteSucceeded = mWiegandConfigurationPlugin.SetDeviceKey(device, "wiegand.external_port_input_type", exPortInputTypeValue.ToString()) && isWriteSucceeded;
                 
                 // The device stores output activation as "1" or "0". Read maps only 1 to true.
                 int exwiegandOutputStatus = ActivateWiegandOutput == true ? 1:0 ;
-                isWriteSucceeded = (bool)mWiegandConfigurationPlugin.SetDeviceKey(device, "wiegand.external_port_output_status", exwiegandOutputStatus.ToString()) && isWriteSucceeded;
+                isWriteSucceeded = mWiegandConfigurationPlugin.SetDeviceKey(device, "wiegand.external_port_output_status", exwiegandOutputStatus.ToString()) && isWriteSucceeded;
 
                 // A null selection here throws NullReferenceException. That lands in the catch
                 // block, logs FAILED, and leaves any keys already written before it on the device.
                 var outputVerificationPassValue = (int)OutputVerificationPass.OutputFormatType;
-                isWriteSucceeded = (bool)mWiegandConfigurationPlugin.SetDeviceKey(device, "wiegand.event_verify_pass", outputVerificationPassValue.ToString()) && isWriteSucceeded;
+                isWriteSucceeded = mWiegandConfigurationPlugin.SetDeviceKey(device, "wiegand.event_verify_pass", outputVerificationPassValue.ToString()) && isWriteSucceeded;
 
                 var outputVerificationFailValue = (int)OutputVerificationFail.OutputFormatType;
-                isWriteSucceeded = (bool)mWiegandConfigurationPlugin.SetDeviceKey(device, "wiegand.event_verify_fail", outputVerificationFailValue.ToString()) && isWriteSucceeded;
+                isWriteSucceeded = mWiegandConfigurationPlugin.SetDeviceKey(device, "wiegand.event_verify_fail", outputVerificationFailValue.ToString()) && isWriteSucceeded;
 
                 var outputIdentificationPassValue = (int)OutputIdentificationPass.OutputFormatType;
-                isWriteSucceeded = (bool)mWiegandConfigurationPlugin.SetDeviceKey(device, "wiegand.event_identify_pass", outputIdentificationPassValue.ToString()) && isWriteSucceeded;
+                isWriteSucceeded = mWiegandConfigurationPlugin.SetDeviceKey(device, "wiegand.event_identify_pass", outputIdentificationPassValue.ToString()) && isWriteSucceeded;
 
                 var outputIdentificationFailValue = (int)OutputIdentificationFail.OutputFormatType;
-                isWriteSucceeded = (bool)mWiegandConfigurationPlugin.SetDeviceKey(device, "wiegand.event_identify_fail", outputIdentificationFailValue.ToString()) && isWriteSucceeded;
+                isWriteSucceeded = mWiegandConfigurationPlugin.SetDeviceKey(device, "wiegand.event_identify_fail", outputIdentificationFailValue.ToString()) && isWriteSucceeded;
 
                 if (cmb_Output_Duress.Visibility == Visibility.Visible)
                 {
@@ -1362,7 +1361,7 @@ namespace JALREVEX.Plugins.WiegandTabFeature
                     var duress = DuressList.IndexOf(Duress);
                     if (duress > 1) 
                         duress = (int)Duress.DuressType;
-                    isWriteSucceeded = (bool)mWiegandConfigurationPlugin.SetDeviceKey(device, "wiegand.event_duress_finger", duress.ToString()) && isWriteSucceeded;
+                    isWriteSucceeded = mWiegandConfigurationPlugin.SetDeviceKey(device, "wiegand.event_duress_finger", duress.ToString()) && isWriteSucceeded;
                 }
                 // Tamper uses the same two-entry split as duress. A null Tamper gives -1 from
                 // IndexOf and skips the cast.
@@ -1370,26 +1369,26 @@ namespace JALREVEX.Plugins.WiegandTabFeature
                 if (tamper > 1) 
                     tamper = (int)Tamper.TamperType;
 
-                isWriteSucceeded = (bool)mWiegandConfigurationPlugin.SetDeviceKey(device, "wiegand.event_tamper", tamper.ToString()) && isWriteSucceeded;
+                isWriteSucceeded = mWiegandConfigurationPlugin.SetDeviceKey(device, "wiegand.event_tamper", tamper.ToString()) && isWriteSucceeded;
 
-                isWriteSucceeded = (bool)mWiegandConfigurationPlugin.SetDeviceKey(device, "wiegand.pulse_width", PulseWidth.ToString()) && isWriteSucceeded;
+                isWriteSucceeded = mWiegandConfigurationPlugin.SetDeviceKey(device, "wiegand.pulse_width", PulseWidth.ToString()) && isWriteSucceeded;
 
-                isWriteSucceeded = (bool)mWiegandConfigurationPlugin.SetDeviceKey(device, "wiegand.pulse_interval", PulseInterval.ToString()) && isWriteSucceeded;
+                isWriteSucceeded = mWiegandConfigurationPlugin.SetDeviceKey(device, "wiegand.pulse_interval", PulseInterval.ToString()) && isWriteSucceeded;
 
                 var outputTypeValue = ExternalPortIOTypeEntityList.IndexOf(WiegandOutputType);
-                isWriteSucceeded = (bool)mWiegandConfigurationPlugin.SetDeviceKey(device, "wiegand.external_port_output_type", outputTypeValue.ToString()) && isWriteSucceeded;
+                isWriteSucceeded = mWiegandConfigurationPlugin.SetDeviceKey(device, "wiegand.external_port_output_type", outputTypeValue.ToString()) && isWriteSucceeded;
 
                 var dataSignalInputValue = ClockNDataIOTypeEntityList.IndexOf(InputDataLine);
-                isWriteSucceeded = (bool)mWiegandConfigurationPlugin.SetDeviceKey(device, "clock_and_data_protocol.input_data_line_level", dataSignalInputValue.ToString()) && isWriteSucceeded;
+                isWriteSucceeded = mWiegandConfigurationPlugin.SetDeviceKey(device, "clock_and_data_protocol.input_data_line_level", dataSignalInputValue.ToString()) && isWriteSucceeded;
 
                 var clockSignalInputValue = ClockNDataIOTypeEntityList.IndexOf(InputClockLine);
-                isWriteSucceeded = (bool)mWiegandConfigurationPlugin.SetDeviceKey(device, "clock_and_data_protocol.input_clock_line_level", clockSignalInputValue.ToString()) && isWriteSucceeded;
+                isWriteSucceeded = mWiegandConfigurationPlugin.SetDeviceKey(device, "clock_and_data_protocol.input_clock_line_level", clockSignalInputValue.ToString()) && isWriteSucceeded;
 
                 var dataSignalOutputValue = ClockNDataIOTypeEntityList.IndexOf(OutputDataLine);
-                isWriteSucceeded = (bool)mWiegandConfigurationPlugin.SetDeviceKey(device, "clock_and_data_protocol.output_data_line_level", dataSignalOutputValue.ToString()) && isWriteSucceeded;
+                isWriteSucceeded = mWiegandConfigurationPlugin.SetDeviceKey(device, "clock_and_data_protocol.output_data_line_level", dataSignalOutputValue.ToString()) && isWriteSucceeded;
 
                 var clockSignalOutputValue = ClockNDataIOTypeEntityList.IndexOf(OutputClockLine);
-                isWriteSucceeded = (bool)mWiegandConfigurationPlugin.SetDeviceKey(device, "clock_and_data_protocol.output_clock_line_level", clockSignalOutputValue.ToString()) && isWriteSucceeded;
+                isWriteSucceeded = mWiegandConfigurationPlugin.SetDeviceKey(device, "clock_and_data_protocol.output_clock_line_level", clockSignalOutputValue.ToString()) && isWriteSucceeded;
 
                 if (isWriteSucceeded)
                 {

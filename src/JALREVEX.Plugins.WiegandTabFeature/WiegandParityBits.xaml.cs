@@ -119,8 +119,8 @@ namespace JALREVEX.Plugins.WiegandTabFeature
             // so starting with highest Bit psition to zero. MSB will be parity bit.
             for (int i = (int)(m_ParityLength - 1); i >= 0; i--)
             {
-                string b = PARITY_CONTROL_NAME + i.ToString();
-                bool set = (bool)((ToggleButton)this.wrpParityBits.FindName(b)).IsChecked;
+                string buttonname = PARITY_CONTROL_NAME + i.ToString();
+                bool set = (bool)((ToggleButton)this.wrpParityBits.FindName(buttonname)).IsChecked;
 
                 //Convert to integer array
                 int x = value;

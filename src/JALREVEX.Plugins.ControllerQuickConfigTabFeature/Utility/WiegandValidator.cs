@@ -17,8 +17,8 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature.Utility
                 throw new WiegandException(WiegandError.CustomWiegandParameterIsMissing, "CustomWiegandInfo is null");
 
             // The slot is checked only when isIgnoreSlot is false. Valid slots are 0 to 7.
-            if (!isIgnoreSlot && customWiegandInfo.ID > 7)
-                throw new WiegandException(WiegandError.InvalidSlot, new Range { Minimum = 0, Maximum = 7 }, "Invalid wiegand slot");
+            if (!isIgnoreSlot && customWiegandInfo.ID > CustomWiegandInfo.MaximumSlotNo)
+                throw new WiegandException(WiegandError.InvalidSlot, new Range { Minimum = 0, Maximum = CustomWiegandInfo.MaximumSlotNo }, "Invalid wiegand slot");
 
             // The trimmed name is written back into the caller's object, so a saved name never
             // carries surrounding spaces.
@@ -30,8 +30,8 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature.Utility
                 throw new WiegandException(WiegandError.WiegandNameLengthExceedLimit, "Wiegand exceed upper limit");
 
             // Accepted lengths are 1 to 512 bits.
-            if (customWiegandInfo.Length == 0 || customWiegandInfo.Length > 512)
-                throw new WiegandException(WiegandError.InvalidCustomWiegandLength, new Range { Minimum = 1, Maximum = 512 }, "Custom Wiegand length is invalid");
+            if (customWiegandInfo.Length == 0 || customWiegandInfo.Length > CustomWiegandInfo.MaximumCustomWiegandLength)
+                throw new WiegandException(WiegandError.InvalidCustomWiegandLength, new Range { Minimum = 1, Maximum = CustomWiegandInfo.MaximumCustomWiegandLength }, "Custom Wiegand length is invalid");
 
             // The ID field is checked before user fields and parity bits, because their overlap
             // tests rely on a valid ID range.
