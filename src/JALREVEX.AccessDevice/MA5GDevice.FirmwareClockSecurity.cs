@@ -255,23 +255,23 @@ namespace JALREVEX.AccessDevice
             {
                 // Each SDK exception type maps to a fixed numeric code. Callers may branch on
                 // these numbers, so keep them stable.
-                throw new DeviceException(AccessDeviceResources.ERROR_ERROR_RESPONSE, 6);
+                throw new DeviceException(AccessDeviceResources.ERROR_ERROR_RESPONSE, (int)UpgradeProcessStatus.INVALID_ARGUMENT);
             }
             catch (CommunicationTimeoutException)
             {
-                throw new DeviceConnectionException(AccessDeviceResources.ERROR_COMMUNICATION_TIMEOUT, 65537);
+                throw new DeviceConnectionException(AccessDeviceResources.ERROR_COMMUNICATION_TIMEOUT, (int)UpgradeProcessStatus.TIMEOUT_ERROR);
             }
             catch (CommunicationException)
             {
-                throw new DeviceConnectionException(AccessDeviceResources.ERROR_ERROR_RESPONSE, 3);
+                throw new DeviceConnectionException(AccessDeviceResources.ERROR_ERROR_RESPONSE, (int)UpgradeProcessStatus.COMMUNICATION_ERROR);
             }
             catch (TerminalException)
             {
-                throw new DeviceException(AccessDeviceResources.ERROR_ERROR_RESPONSE, 4);
+                throw new DeviceException(AccessDeviceResources.ERROR_ERROR_RESPONSE, (int)UpgradeProcessStatus.UPGRADE_ERROR);
             }
             catch (Exception)
             {
-                throw new DeviceException(AccessDeviceResources.ERROR_ERROR_RESPONSE, 1);
+                throw new DeviceException(AccessDeviceResources.ERROR_ERROR_RESPONSE, (int)UpgradeProcessStatus.INTERNAL_ERROR);
             }
         }
 
@@ -285,9 +285,9 @@ namespace JALREVEX.AccessDevice
             uint timeout = (uint)timeoutSensor.TotalMilliseconds;
             // Any timeout under 120000 ms (2 minutes) is replaced by 300000 ms (5 minutes), not by
             // 120000. For example, 90 s becomes 5 minutes, while 3 minutes is kept.
-            if (timeout < 120000)
+            if (timeout < SENSOR_UPGRADE_MINIMUM_TIMEOUT)
             {
-                timeout = 300000;
+                timeout = SENSOR_UPGRADE_DEFAULT_TIMEOUT;
             }
 
             Ma5gFileDetails fileDetails = new Ma5gFileDetails();

@@ -447,7 +447,7 @@ namespace JALREVEX.AccessDevice
 				// rethrows it unchanged.
 				try
 				{
-					// Workaround bug 35408 : maci returns an exception when list is empty
+					// Workaround: maci returns an exception when list is empty
 					vectCategories = mTerminal.RetrieveJobcodeCategories(new UnsignedIntVector(jobCodeIds));
 				}
 				catch (Ralsalio.ValsaRen.Maci.TerminalException ex)
@@ -481,7 +481,7 @@ namespace JALREVEX.AccessDevice
 				}
 				catch (Exception ex)
 				{
-					// Workaround bug 35408 : maci returns an exception when list is empty
+					// Workaround: maci returns an exception when list is empty
 					if (ex.Message.Contains("[struct ralsalio::maci::errinfo_maci_msg_id_ *] = MACI Error: The job code list data are invalid") &&
 						ex.Message.Contains("[struct ralsalio::maci::errinfo_maci_status_ *] = MACI Error Status: status code 0000007a for ID 'class ralsalio::maci::commands::Retrieve_job_code_answer'"))
 					{

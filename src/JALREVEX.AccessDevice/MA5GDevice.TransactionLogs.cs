@@ -106,7 +106,7 @@ namespace JALREVEX.AccessDevice
       {
         // The terminal timeout is raised by a fixed 15000 ms on top of mTimeout, since erasing can
         // take longer than an ordinary command.
-        mTerminal.SetTimeoutInMs(15000 + mTimeout);
+        mTerminal.SetTimeoutInMs(LOGS_TIMEOUT + mTimeout);
         LogProxy proxy = mTerminal.CreateLogProxy();
         // A filter is applied only on terminals that support advanced logs; otherwise, or with a
         // null filter, the whole log is erased, so a filtered request on an older terminal removes
@@ -130,7 +130,7 @@ namespace JALREVEX.AccessDevice
     {
       try
       {
-        mTerminal.SetTimeoutInMs(15000 + mTimeout);
+        mTerminal.SetTimeoutInMs(LOGS_TIMEOUT + mTimeout);
 
         return ((IEnumerable<string>)mTerminal.CreateLogProxy().GetAvailableLogFields()).ToList();
       }
@@ -184,7 +184,7 @@ namespace JALREVEX.AccessDevice
     {
       try
       {
-        mTerminal.SetTimeoutInMs(15000 + mTimeout);
+        mTerminal.SetTimeoutInMs(LOGS_TIMEOUT + mTimeout);
         // The result is cast with "as", so a terminal that returns another kind of log information
         // gives null here, and the resulting error is reported as a retrieve error.
         Ma5gLogInformation info = mTerminal.CreateLogProxy().RetrieveLogInformation(GetTransactionLogFilter(filter)) as Ma5gLogInformation;
@@ -402,7 +402,7 @@ namespace JALREVEX.AccessDevice
     {
       try
       {
-        mTerminal.SetTimeoutInMs(15000 + mTimeout);
+        mTerminal.SetTimeoutInMs(LOGS_TIMEOUT + mTimeout);
         // The same field list is sent to the terminal and then used again to choose which values
         // to copy, so the two stay in step.
         LogIterator it = ((ILogProxy)mTerminal.CreateLogProxy()).RetrieveLogs(GetTransactionLogFilter(filter), fields.ToArray()).Iterator();
