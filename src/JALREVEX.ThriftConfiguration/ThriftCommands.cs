@@ -635,8 +635,8 @@ namespace JALREVEX.ThriftConfiguration
                 return false;
             }
 
-            FileStream fs = null;
-            FileStream fs2 = null;
+            FileStream jsonFile = null;
+            FileStream paramJsonFile = null;
 
             try
             {
@@ -670,27 +670,27 @@ namespace JALREVEX.ThriftConfiguration
                     }
                 };
                 // FileMode.Create replaces an existing file of the same name.
-                fs = new FileStream(jsonpath, FileMode.Create);
-                fs2 = new FileStream(paramJsonpath, FileMode.Create);
+                jsonFile = new FileStream(jsonpath, FileMode.Create);
+                paramJsonFile = new FileStream(paramJsonpath, FileMode.Create);
 
-                new DataContractJsonSerializer(typeof(RootUsb)).WriteObject(fs, root);
-                new DataContractJsonSerializer(typeof(ConfigurationParameter)).WriteObject(fs2, configParameter);
+                new DataContractJsonSerializer(typeof(RootUsb)).WriteObject(jsonFile, root);
+                new DataContractJsonSerializer(typeof(ConfigurationParameter)).WriteObject(paramJsonFile, configParameter);
                 // The streams are closed here and again in the catch block, so a failure during
                 // serialization still releases both files.
-                fs.Close();
-                fs2.Close();
+                jsonFile.Close();
+                paramJsonFile.Close();
                 Result(EnumLogLevel.INFO, errMsg + ThriftConfigurationResources.SUCCESS);
                 return true;
             }
             catch (Exception ex)
             {
-                if (fs != null)
+                if (jsonFile != null)
                 {
-                    fs.Close();
+                    jsonFile.Close();
                 }
-                if (fs2 != null)
+                if (paramJsonFile != null)
                 {
-                    fs2.Close();
+                    paramJsonFile.Close();
                 }
                 Result(EnumLogLevel.ERROR, errMsg + ThriftConfigurationResources.FAILED, ex);
                 return false;
@@ -1521,9 +1521,9 @@ namespace JALREVEX.ThriftConfiguration
                     Date_time_settings = new Time_local_date_time_settings
                     {
                         Time_zone = new Time_time_zone(),
-                        Date_display_type = (Date_display_format_type)configurationParameter.DateTimeCommand.DateDispFormatType,
-                        Time_display_type = (Time_display_format_type)configurationParameter.DateTimeCommand.TimeDispFormatType,
-                        Hour_display_type = (Time_hour_display_type)configurationParameter.DateTimeCommand.TimeHourDispType
+                        Date_display_type = configurationParameter.DateTimeCommand.DateDispFormatType,
+                        Time_display_type = configurationParameter.DateTimeCommand.TimeDispFormatType,
+                        Hour_display_type = configurationParameter.DateTimeCommand.TimeHourDispType
                     }
                 };
                 // The custom time zone is always sent, even when a predefined zone name is also
@@ -1532,16 +1532,14 @@ namespace JALREVEX.ThriftConfiguration
                 {
                     Daylight_start_month = configurationParameter.DateTimeCommand.DaylightStartMonth,
                     Daylight_end_month = configurationParameter.DateTimeCommand.DaylightEndMonth,
-                    Daylight_start_day_in_week = (Day_in_week)configurationParameter.DateTimeCommand.DaylightStartDayInWeek,
-                    Daylight_end_day_in_week = (Day_in_week)configurationParameter.DateTimeCommand.DaylightEndDayInWeek,
+                    Daylight_start_day_in_week = configurationParameter.DateTimeCommand.DaylightStartDayInWeek,
+                    Daylight_end_day_in_week = configurationParameter.DateTimeCommand.DaylightEndDayInWeek,
                     Daylight_start_week_in_month = (sbyte)configurationParameter.DateTimeCommand.DaylightStartWeekInMonth,
                     Daylight_end_week_in_month = (sbyte)configurationParameter.DateTimeCommand.DaylightEndWeekInMonth,
                     Daylight_start_hour_of_day = (short)configurationParameter.DateTimeCommand.DaylightStartHourOfDay,
                     Daylight_end_hour_of_day = (short)configurationParameter.DateTimeCommand.DaylightEndHourOfDay
                 };
-                // The cast to bool throws if DaylightSavingTime is null, and that exception is
-                // logged as a failure.
-                tmlConfig.Date_time_settings.Time_zone.Observe_daylight_saving_time = (bool)configurationParameter.DateTimeCommand.DaylightSavingTime;
+                tmlConfig.Date_time_settings.Time_zone.Observe_daylight_saving_time = configurationParameter.DateTimeCommand.DaylightSavingTime;
                 // An empty zone name leaves the predefined zone unset. A null name is not empty,
                 // so it is still assigned.
                 if (configurationParameter.DateTimeCommand.PredefinedTimeZone != string.Empty)
@@ -2894,9 +2892,9 @@ namespace JALREVEX.ThriftConfiguration
                     Date_time_settings = new Time_local_date_time_settings
                     {
                         Time_zone = new Time_time_zone(),
-                        Date_display_type = (Date_display_format_type)root.ConfigParameter.DateTimeCommand.DateDispFormatType,
-                        Time_display_type = (Time_display_format_type)root.ConfigParameter.DateTimeCommand.TimeDispFormatType,
-                        Hour_display_type = (Time_hour_display_type)root.ConfigParameter.DateTimeCommand.TimeHourDispType
+                        Date_display_type = root.ConfigParameter.DateTimeCommand.DateDispFormatType,
+                        Time_display_type = root.ConfigParameter.DateTimeCommand.TimeDispFormatType,
+                        Hour_display_type = root.ConfigParameter.DateTimeCommand.TimeHourDispType
 
                     }
                 };
@@ -2905,15 +2903,15 @@ namespace JALREVEX.ThriftConfiguration
                 {
                     Daylight_start_month = root.ConfigParameter.DateTimeCommand.DaylightStartMonth,
                     Daylight_end_month = root.ConfigParameter.DateTimeCommand.DaylightEndMonth,
-                    Daylight_start_day_in_week = (Day_in_week)root.ConfigParameter.DateTimeCommand.DaylightStartDayInWeek,
-                    Daylight_end_day_in_week = (Day_in_week)root.ConfigParameter.DateTimeCommand.DaylightEndDayInWeek,
+                    Daylight_start_day_in_week = root.ConfigParameter.DateTimeCommand.DaylightStartDayInWeek,
+                    Daylight_end_day_in_week = root.ConfigParameter.DateTimeCommand.DaylightEndDayInWeek,
                     Daylight_start_week_in_month = (sbyte)root.ConfigParameter.DateTimeCommand.DaylightStartWeekInMonth,
                     Daylight_end_week_in_month = (sbyte)root.ConfigParameter.DateTimeCommand.DaylightEndWeekInMonth,
                     Daylight_start_hour_of_day = (Int16)root.ConfigParameter.DateTimeCommand.DaylightStartHourOfDay,
                     Daylight_end_hour_of_day = (Int16)root.ConfigParameter.DateTimeCommand.DaylightEndHourOfDay
                 };
 
-                tmlConfig.Date_time_settings.Time_zone.Observe_daylight_saving_time = (bool)root.ConfigParameter.DateTimeCommand.DaylightSavingTime;
+                tmlConfig.Date_time_settings.Time_zone.Observe_daylight_saving_time = root.ConfigParameter.DateTimeCommand.DaylightSavingTime;
                 if (root.ConfigParameter.DateTimeCommand.PredefinedTimeZone != string.Empty)
                 {
                     tmlConfig.Date_time_settings.Time_zone.Predefined_time_zone_UTF8 = root.ConfigParameter.DateTimeCommand.PredefinedTimeZone;

@@ -217,13 +217,13 @@ internal static partial class MaciNative {
 
   private static object VectorOperation(NativeCall call, NativeObject self, string op) {
     List<object> items = self.Items;
-    object[] a = call.Args;
+    object[] args = call.Args;
     switch (op) {
       case "size": return (uint)items.Count;
       case "capacity": return (uint)items.Capacity;
       case "reserve": return null;
       case "Clear": items.Clear(); return null;
-      case "Add": items.Add(Copy(a[1])); return null;
+      case "Add": items.Add(Copy(args[1])); return null;
 
       case "getitemcopy": CheckIndex(items, call.Arg<int>(1), false); return Copy(items[call.Arg<int>(1)]);
       case "getkey": CheckIndex(items, call.Arg<int>(1), false); return ((KeyValuePair<object, object>)items[call.Arg<int>(1)]).Key;
@@ -236,17 +236,17 @@ internal static partial class MaciNative {
         // An element object is lent to the wrapper, which does not own it; values are returned as they are.
         return item is NativeObject ? Alloc(item) : item;
       }
-      case "setitem": CheckIndex(items, call.Arg<int>(1), false); items[call.Arg<int>(1)] = Copy(a[2]); return null;
-      case "Insert": CheckIndex(items, call.Arg<int>(1), true); items.Insert(call.Arg<int>(1), Copy(a[2])); return null;
+      case "setitem": CheckIndex(items, call.Arg<int>(1), false); items[call.Arg<int>(1)] = Copy(args[2]); return null;
+      case "Insert": CheckIndex(items, call.Arg<int>(1), true); items.Insert(call.Arg<int>(1), Copy(args[2])); return null;
       case "RemoveAt": CheckIndex(items, call.Arg<int>(1), false); items.RemoveAt(call.Arg<int>(1)); return null;
-      case "Contains": return items.Exists(x => Equals(x, a[1]));
-      case "IndexOf": return items.FindIndex(x => Equals(x, a[1]));
-      case "LastIndexOf": return items.FindLastIndex(x => Equals(x, a[1]));
-      case "Remove": return items.Remove(items.Find(x => Equals(x, a[1])));
-      case "AddRange": items.AddRange(((NativeObject)a[1]).Clone().Items); return null;
-      case "InsertRange": CheckIndex(items, call.Arg<int>(1), true); items.InsertRange(call.Arg<int>(1), ((NativeObject)a[2]).Clone().Items); return null;
+      case "Contains": return items.Exists(x => Equals(x, args[1]));
+      case "IndexOf": return items.FindIndex(x => Equals(x, args[1]));
+      case "LastIndexOf": return items.FindLastIndex(x => Equals(x, args[1]));
+      case "Remove": return items.Remove(items.Find(x => Equals(x, args[1])));
+      case "AddRange": items.AddRange(((NativeObject)args[1]).Clone().Items); return null;
+      case "InsertRange": CheckIndex(items, call.Arg<int>(1), true); items.InsertRange(call.Arg<int>(1), ((NativeObject)args[2]).Clone().Items); return null;
       case "SetRange": {
-        List<object> values = ((NativeObject)a[2]).Clone().Items;
+        List<object> values = ((NativeObject)args[2]).Clone().Items;
         int index = call.Arg<int>(1);
         if (index < 0 || index + values.Count > items.Count) throw new MaciArgumentException("index");
         for (int i = 0; i < values.Count; i++) items[index + i] = values[i];
@@ -258,10 +258,10 @@ internal static partial class MaciNative {
         return range.Clone();
       }
       case "RemoveRange": items.RemoveRange(call.Arg<int>(1), call.Arg<int>(2)); return null;
-      case "Reverse": if (a.Length == 1) items.Reverse(); else items.Reverse(call.Arg<int>(1), call.Arg<int>(2)); return null;
+      case "Reverse": if (args.Length == 1) items.Reverse(); else items.Reverse(call.Arg<int>(1), call.Arg<int>(2)); return null;
       case "Repeat": {
         NativeObject repeated = new NativeObject(call.Class);
-        for (int i = 0; i < call.Arg<int>(1); i++) repeated.Items.Add(Copy(a[0]));
+        for (int i = 0; i < call.Arg<int>(1); i++) repeated.Items.Add(Copy(args[0]));
         return repeated;
       }
     }

@@ -166,12 +166,12 @@ namespace JALREVEX.Tests.Thrift
         public void ReadResponseGivesOneResultPerCommandIncludingExceptionReplies()
         {
             string responseFile = WriteResponseFile(Passphrase);
-            string temp = Path.Combine(Path.GetTempPath(), Setting("ScriptresponseFile"));
-            new ManualStream(true).DecryptContent(temp, responseFile, Passphrase);
+            string decryptedFile = Path.Combine(Path.GetTempPath(), Setting("ScriptresponseFile"));
+            new ManualStream(true).DecryptContent(decryptedFile, responseFile, Passphrase);
             var host = DispatchProxy.Create<IPluginHost, HostLog>();
             var result = new CommandResponseResult { CommandParameterResults = new List<CommandParameter>() };
 
-            new ThriftCommands(host, false).ReadJSONResponse(result, "read : ", new RootUsb { ConfigParameter = Request() }, temp);
+            new ThriftCommands(host, false).ReadJSONResponse(result, "read : ", new RootUsb { ConfigParameter = Request() }, decryptedFile);
 
             List<CommandParameter> rows = result.CommandParameterResults;
             Assert.Equal(new[] { "JobCodes", "DateTime", "AuthorizedIP", "AuthorizedIP" }, rows.ConvertAll(r => r.CommandName));
@@ -180,18 +180,18 @@ namespace JALREVEX.Tests.Thrift
             Assert.Equal("127.0.0.1", rows[2].CommandExecutionResult);
             Assert.Contains("127.0.0.9", rows[3].CommandExecutionResult);
             Assert.Contains(((HostLog)(object)host).Lines, l => l.StartsWith("ERROR") && l.Contains("READ_JOBCODE_CONFIG_RESPONSE"));
-            Assert.False(File.Exists(temp));
+            Assert.False(File.Exists(decryptedFile));
         }
 
         [Fact]
         public void ResponseEncryptedWithAnotherPassphraseDoesNotDecrypt()
         {
             string responseFile = WriteResponseFile(Passphrase);
-            string temp = Path.Combine(folder, "response");
+            string decryptedFile = Path.Combine(folder, "response");
 
-            Assert.ThrowsAny<CryptographicException>(() => new ManualStream(true).DecryptContent(temp, responseFile, "Other-Key"));
+            Assert.ThrowsAny<CryptographicException>(() => new ManualStream(true).DecryptContent(decryptedFile, responseFile, "Other-Key"));
             // No passphrase means the all-zero default key, which is not this one either.
-            Assert.ThrowsAny<CryptographicException>(() => new ManualStream(true).DecryptContent(temp, responseFile, ""));
+            Assert.ThrowsAny<CryptographicException>(() => new ManualStream(true).DecryptContent(decryptedFile, responseFile, ""));
         }
     }
 }
