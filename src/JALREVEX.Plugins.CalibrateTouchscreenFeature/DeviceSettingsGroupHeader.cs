@@ -58,14 +58,11 @@ namespace JALREVEX.Plugins.CalibrateTouchscreenFeature
                     // FindResource throws when the key is missing; the fallback key throws the
                     // same way if it is also missing, and a key that exists but is not a
                     // DrawingImage yields null instead.
-                    DrawingImage img = Application.Current.FindResource("DeviceSettingsLogo") as DrawingImage;
-
-                    return img;
+                    return Application.Current.FindResource("DeviceSettingsLogo") as DrawingImage;
                 }
                 catch
                 {
-                    DrawingImage img = Application.Current.FindResource("ButtonDefaultLogo") as DrawingImage;
-                    return img;
+                    return Application.Current.FindResource("ButtonDefaultLogo") as DrawingImage;
                 }
             }
         }

@@ -85,10 +85,10 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
         {
             // Each registration creates a new feature and appends it, so registering twice leaves
             // two tabs and two device change observers.
-            CryptoManager aesFeature = new CryptoManager(this, mResourceManager);
-            TabItemFeatureList.Add(aesFeature);
-            PluginHost.AddFeature(aesFeature);
-            PluginHost.AttachSelectedDeviceChangedObserver(aesFeature.SelectedDeviceChanged);
+            CryptoManager cryptoManager = new CryptoManager(this, mResourceManager);
+            TabItemFeatureList.Add(cryptoManager);
+            PluginHost.AddFeature(cryptoManager);
+            PluginHost.AttachSelectedDeviceChangedObserver(cryptoManager.SelectedDeviceChanged);
         }
     }
 }

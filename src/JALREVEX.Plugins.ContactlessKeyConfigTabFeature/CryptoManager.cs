@@ -313,8 +313,7 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
                 entity.APP_ReadKey = DESFIRE_AES_APP_READKEY;
                 entity.PICC_MasterKey = PICC_MASTERKEY;
 
-                bool check = mKeyManager.GetDESFireAESKeysConfig(passPhrase, out entity);
-                return check;
+                return mKeyManager.GetDESFireAESKeysConfig(passPhrase, out entity);
             }
             catch (Exception ex)
             {
@@ -870,15 +869,15 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
                 var key_list = new List<AESKey>();
                 // Keys go into the list in the order the dictionary returns them. An empty
                 // dictionary passes the checks and sends an empty list to the device.
-                foreach (var a in aesKeys.Keys)
+                foreach (var keyId in aesKeys.Keys)
                 {
                     byte[] val;
                     // A key is accepted only if its value is exactly 16 bytes. One bad entry stops
                     // the whole load before SetAESKeys is called, so the terminal receives either
                     // the full set or nothing.
-                    if (aesKeys.TryGetValue(a, out val)  && val.Length == 16)
+                    if (aesKeys.TryGetValue(keyId, out val)  && val.Length == 16)
                     {
-                        AESKey key = new AESKey {keyId = a, keyValue = val};
+                        AESKey key = new AESKey {keyId = keyId, keyValue = val};
                         key.version = version;
                         // Each key gets the same version and start date, and each shares one end
                         // date, or an empty end date when the duration is 0. The format is the

@@ -249,7 +249,7 @@ namespace JALREVEX.Plugins.DESFireKeysConfigTabFeature
             try
             {
                 DESFireKey desFireKey = new DESFireKey();
-                List<DESFireKey> tmp = new List<DESFireKey>();
+                List<DESFireKey> desFireKeys = new List<DESFireKey>();
                 // Any key type text other than the DES resource string, including null, selects
                 // AES.
                 if (selectedKeyType == mResourceManager.GetString("DESFIRE_DES"))
@@ -273,8 +273,8 @@ namespace JALREVEX.Plugins.DESFireKeysConfigTabFeature
                 // indefinite validity. Otherwise the end keeps the start time, so 30 gives exactly
                 // 30 days later. Values above 65535 or below 0 throw.
                 desFireKey.endValidityDate = (Convert.ToUInt16(validityDuration) == 0) ? "" : startDate.AddDays(Convert.ToUInt16(validityDuration)).ToString(MA_DATE_FORMAT);
-                tmp.Add(desFireKey);
-                device.SetDESfireKeys(tmp);
+                desFireKeys.Add(desFireKey);
+                device.SetDESfireKeys(desFireKeys);
                 return true;
             }
             catch (Exception ex)

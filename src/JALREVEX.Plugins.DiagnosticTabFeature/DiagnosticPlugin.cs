@@ -25,7 +25,7 @@ namespace JALREVEX.Plugins.DiagnosticTabFeature
         private ResourceManager mResourceManager;
         private List<ITabItemFeature> mTabItemFeatures;
         private List<IButtonFeature> mButtonItemFeatures;
-        private DiagnosticView fileManagmentView;
+        private DiagnosticView diagnosticView;
                 
         #endregion
 
@@ -115,14 +115,14 @@ namespace JALREVEX.Plugins.DiagnosticTabFeature
         {
             try
             {
-                fileManagmentView = new DiagnosticView(this, mResourceManager);
-                TabItemFeatureList.Add(fileManagmentView);
-                PluginHost.AddFeature(fileManagmentView);
+                diagnosticView = new DiagnosticView(this, mResourceManager);
+                TabItemFeatureList.Add(diagnosticView);
+                PluginHost.AddFeature(diagnosticView);
 
-                PluginHost.AttachSelectedDeviceChangedObserver(new SelectedDeviceChangedNotificationHandler(fileManagmentView.SelectedDeviceChanged));
+                PluginHost.AttachSelectedDeviceChangedObserver(new SelectedDeviceChangedNotificationHandler(diagnosticView.SelectedDeviceChanged));
                 // The handler is called once by hand so the view picks up the device that is
                 // already selected, not only later changes.
-                fileManagmentView.SelectedDeviceChanged();
+                diagnosticView.SelectedDeviceChanged();
             }
             catch (Exception ex)
             {

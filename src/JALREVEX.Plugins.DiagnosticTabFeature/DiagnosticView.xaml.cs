@@ -2470,17 +2470,17 @@ namespace JALREVEX.Plugins.DiagnosticTabFeature
                 // The extension follows the current Format selection. Image.Save with only a file
                 // name keeps the format the bytes were decoded from. If the format is changed
                 // after the capture, the file's content and extension differ.
-                if (ImageFormat == 0)
+                if (ImageFormat == (int)CaptureImageType.JPEG)
                 {
                     save.DefaultExt = "jpeg";
                     save.Filter = "JPEG(*.jpeg)|*.jpeg";
                 }
-                else if (ImageFormat == 1)
+                else if (ImageFormat == (int)CaptureImageType.BMP)
                 {
                     save.DefaultExt = "bmp";
                     save.Filter = "BMP(*.bmp)|*.bmp";
                 }
-                else if (ImageFormat == 2)
+                else if (ImageFormat == (int)CaptureImageType.PNG)
                 {
                     save.DefaultExt = "png";
                     save.Filter = "PNG(*.png)|*.png";

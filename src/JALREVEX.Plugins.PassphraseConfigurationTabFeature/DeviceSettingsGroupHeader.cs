@@ -52,13 +52,11 @@ namespace JALREVEX.Plugins.PassphraseConfigurationTabFeature
                 // instead.
                 try
                 {
-                    DrawingImage drawingimage = Application.Current.FindResource("DeviceSettingsLogo") as DrawingImage;
-                    return drawingimage;
+                    return Application.Current.FindResource("DeviceSettingsLogo") as DrawingImage;
                 }
                 catch
                 {
-                    DrawingImage drawingimage = Application.Current.FindResource("ButtonDefaultLogo") as DrawingImage;
-                    return drawingimage;
+                    return Application.Current.FindResource("ButtonDefaultLogo") as DrawingImage;
                 }
             }
         }

@@ -447,7 +447,7 @@ namespace JALREVEX.Plugins.ResetTabFeature
                         // The same pattern as Reset_Click applies here: keys are cleared only on
                         // success, and the failure message is shown both for a false result and
                         // for an exception.
-                        if (mResetPlugin.ResetCryptoKeysToFactory((IConfigDevice)ConfigDevice, keysToReset))
+                        if (mResetPlugin.ResetCryptoKeysToFactory(ConfigDevice, keysToReset))
                         {
                             ClearKeySelection();
                             MessageBox.Show(ResetConfigurationResource.RESET_CRYPTOGRAPHIC_KEY_SUCCESS, ResetConfigurationResource.MESSAGEBOX_HEADER, MessageBoxButton.OK, MessageBoxImage.Information);

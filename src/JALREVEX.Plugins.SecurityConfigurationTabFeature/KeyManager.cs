@@ -97,9 +97,9 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
 			}
 			return true;
 		}
-		internal bool GetIClassKeysConfig(IPluginHost mPluginHost, String passPhrase, DateTime date, out ICryptoDevice cryptoDevice, out List<IClassKey> key_list)
+		internal bool GetIClassKeysConfig(IPluginHost pluginhost, String passPhrase, DateTime date, out ICryptoDevice cryptoDevice, out List<IClassKey> key_list)
 		{
-			cryptoDevice = mPluginHost.GiveSelectedDevice() as ICryptoDevice;
+			cryptoDevice = pluginhost.GiveSelectedDevice() as ICryptoDevice;
 			key_list = new List<IClassKey>(9);
 			try
 			{
@@ -121,11 +121,11 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
 			return true;
 		}
 		/// <summary>Checks if iClass keys can be configured on the connected reader device.</summary>
-		/// <param name="mPluginHost"></param>
+		/// <param name="pluginhost"></param>
 		/// <returns>True if configurable</returns>
-		public bool IsIClassConfigurable(IPluginHost mPluginHost)
+		public bool IsIClassConfigurable(IPluginHost pluginhost)
 		{
-			return (mPluginHost.GiveSelectedDevice() is ICryptoDevice cD) ? cD.isIClassConfigurable() : false;
+			return (pluginhost.GiveSelectedDevice() is ICryptoDevice cD) ? cD.isIClassConfigurable() : false;
 		}
 		internal void GenerateIClassKey(string passPhrase, byte[] baseText, int diversifyingIndex, out byte[] key)
 		{
@@ -255,11 +255,11 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
 		}
 
 		/// <summary>Checks if DESFire keys can be configured on the connected reader device.</summary>
-		/// <param name="mPluginHost"></param>
+		/// <param name="pluginhost"></param>
 		/// <returns>True if configurable</returns>
-		public bool IsDESFireConfigurable(IPluginHost mPluginHost)
+		public bool IsDESFireConfigurable(IPluginHost pluginhost)
 		{
-			return (mPluginHost.GiveSelectedDevice() is ICryptoDevice cD) ? cD.isDESFireConfigurable() : false;
+			return (pluginhost.GiveSelectedDevice() is ICryptoDevice cD) ? cD.isDESFireConfigurable() : false;
 		}
 
 		internal void GenerateDESFire3DESKey(string passPhrase, byte[] salt, out byte[] key)
@@ -576,11 +576,11 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
 			return true;
 		}
 		/// <summary>Checks if MifareClassic keys can be configured on the connected reader device.</summary>
-		/// <param name="mPluginHost"></param>
+		/// <param name="pluginhost"></param>
 		/// <returns>True if configurable</returns>
-		public bool IsMifareClassicConfigurable(IPluginHost mPluginHost)
+		public bool IsMifareClassicConfigurable(IPluginHost pluginhost)
 		{
-			return (mPluginHost.GiveSelectedDevice() is ICryptoDevice cD) ? cD.isMifareClassicConfigurable() : false; 
+			return (pluginhost.GiveSelectedDevice() is ICryptoDevice cD) ? cD.isMifareClassicConfigurable() : false; 
 		}
 
 		internal void GenerateMifareClassicKey(string passPhrase, int diversifyingIndex, out byte[] key)
@@ -700,11 +700,11 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
 			return true;
 		}
 		/// <summary>Checks if MifarePlus keys can be configured on the connected reader device.</summary>
-		/// <param name="mPluginHost"></param>
+		/// <param name="pluginhost"></param>
 		/// <returns>True if configurable</returns>
-		public bool IsMifarePlusConfigurable(IPluginHost mPluginHost)
+		public bool IsMifarePlusConfigurable(IPluginHost pluginhost)
 		{
-			return (mPluginHost.GiveSelectedDevice() is ICryptoDevice cD) ? cD.isMifarePlusConfigurable() : false;
+			return (pluginhost.GiveSelectedDevice() is ICryptoDevice cD) ? cD.isMifarePlusConfigurable() : false;
 		}
 
 		internal void GenerateMifarePlusKey(string passPhrase, byte[] baseText, int diversifyingIndex, out byte[] key)
@@ -791,11 +791,11 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
 			return true;
 		}
 		/// <summary>Checks if L1 keys can be configured on the connected reader device.</summary>
-		/// <param name="mPluginHost"></param>
+		/// <param name="pluginhost"></param>
 		/// <returns>True if configurable</returns>
-		public bool IsL1KeysConfigurable(IPluginHost mPluginHost)
+		public bool IsL1KeysConfigurable(IPluginHost pluginhost)
 		{
-			return (mPluginHost.GiveSelectedDevice() is ICryptoDevice cD) ? cD.IsL1KeyConfigurable() : false; 
+			return (pluginhost.GiveSelectedDevice() is ICryptoDevice cD) ? cD.IsL1KeyConfigurable() : false; 
 		}
 
 		/// <summary>
@@ -909,11 +909,11 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
 			return true;
 		}
 		/// <summary>Checks if USB keys can be configured on the connected reader device.</summary>
-		/// <param name="mPluginHost"></param>
+		/// <param name="pluginhost"></param>
 		/// <returns>True if configurable</returns>
-		public bool IsUSBKeysConfigurable(IPluginHost mPluginHost)
+		public bool IsUSBKeysConfigurable(IPluginHost pluginhost)
 		{
-			return (mPluginHost.GiveSelectedDevice() is ICryptoDevice cD) ? cD.isUSBKeyConfigurable() : false; 
+			return (pluginhost.GiveSelectedDevice() is ICryptoDevice cD) ? cD.isUSBKeyConfigurable() : false; 
 		}
 
 		/// <summary>
@@ -942,11 +942,11 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
 		}
 
 		/// <summary>Checks if AES keys can be configured on the connected reader device.</summary>
-		/// <param name="mPluginHost"></param>
+		/// <param name="pluginhost"></param>
 		/// <returns>True if configurable</returns>
-		public bool IsAESKeyConfigurable(IPluginHost mPluginHost)
+		public bool IsAESKeyConfigurable(IPluginHost pluginhost)
 		{
-			return (mPluginHost.GiveSelectedDevice() is ICryptoDevice cD) ? cD.isAESKeyConfigurable() : false; 
+			return (pluginhost.GiveSelectedDevice() is ICryptoDevice cD) ? cD.isAESKeyConfigurable() : false; 
 		}
 
 		/// <summary>

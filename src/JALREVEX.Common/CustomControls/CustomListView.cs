@@ -151,7 +151,7 @@ namespace JALREVEX.Common.CustomControls
         /// <summary>
         ///  Dependency property to set chunk size.
         /// </summary>
-        internal static DependencyProperty CunkCountProperty = DependencyProperty.RegisterAttached("ChunkSize", typeof(int), typeof(CustomListView), new PropertyMetadata(1, new PropertyChangedCallback(OnChunkSizeChanged)));
+        internal static DependencyProperty ChunkSizeProperty = DependencyProperty.RegisterAttached("ChunkSize", typeof(int), typeof(CustomListView), new PropertyMetadata(1, new PropertyChangedCallback(OnChunkSizeChanged)));
 
         /// <summary>
         /// Dependency property to set enrolled template count.
@@ -234,11 +234,11 @@ namespace JALREVEX.Common.CustomControls
         {
             get
             {
-                return ((int)GetValue(CunkCountProperty));
+                return ((int)GetValue(ChunkSizeProperty));
             }
             set
             {
-                SetValue(CunkCountProperty, value);
+                SetValue(ChunkSizeProperty, value);
             }
         }
 
@@ -340,17 +340,17 @@ namespace JALREVEX.Common.CustomControls
         {
             // The page controls exist only after the template is applied with paging allowed.
             // Before that, the value is applied when the page controls are set up.
-            CustomListView castedObj = (CustomListView)d;
-            if (castedObj.btn_FirstPage == null)
+            CustomListView listView = (CustomListView)d;
+            if (listView.btn_FirstPage == null)
             {
                 return;
             }
-            castedObj.btn_FirstPage.IsEnabled = castedObj.IsNavigationEnabled;
-            castedObj.btn_LastPage.IsEnabled = castedObj.IsNavigationEnabled;
-            castedObj.btn_NextPage.IsEnabled = castedObj.IsNavigationEnabled;
-            castedObj.btn_PreviousPage.IsEnabled = castedObj.IsNavigationEnabled;
-            castedObj.cmb_PageSize.IsEnabled = castedObj.IsNavigationEnabled;
-            castedObj.txt_PageIndex.IsEnabled = castedObj.IsNavigationEnabled;
+            listView.btn_FirstPage.IsEnabled = listView.IsNavigationEnabled;
+            listView.btn_LastPage.IsEnabled = listView.IsNavigationEnabled;
+            listView.btn_NextPage.IsEnabled = listView.IsNavigationEnabled;
+            listView.btn_PreviousPage.IsEnabled = listView.IsNavigationEnabled;
+            listView.cmb_PageSize.IsEnabled = listView.IsNavigationEnabled;
+            listView.txt_PageIndex.IsEnabled = listView.IsNavigationEnabled;
         }
 
         #endregion EVENTS
@@ -922,7 +922,7 @@ namespace JALREVEX.Common.CustomControls
 
             // The index is -1 when the pointer is over no generated row, and then no drag starts.
             int iDropTargetIndex = GetCurrentIndex(e.GetPosition);
-            object tempCurList;
+            object dropTargetItem;
 
             DragDropEffects effects = DragDropEffects.Copy;
             List<object> selectedList = new List<object>();
@@ -933,7 +933,7 @@ namespace JALREVEX.Common.CustomControls
 
             if (iDropTargetIndex > -1)
             {
-                tempCurList = this.Items[iDropTargetIndex];
+                dropTargetItem = this.Items[iDropTargetIndex];
             }
             else
             {
@@ -942,7 +942,7 @@ namespace JALREVEX.Common.CustomControls
 
             // The payload is a List<T> typed by the pressed row's item type, filled through
             // reflection so the drop target receives a typed list.
-            var listObject = CreateGenericList(tempCurList.GetType());
+            var listObject = CreateGenericList(dropTargetItem.GetType());
 
             MethodInfo AddMethod = listObject.GetType().GetMethod("Add");
             MethodInfo Contains = listObject.GetType().GetMethod("Contains");
@@ -969,7 +969,7 @@ namespace JALREVEX.Common.CustomControls
 
 
             // A drag starts only when the pressed row is one of the selected items.
-            if (selectedList.Contains(tempCurList))
+            if (selectedList.Contains(dropTargetItem))
             {
                 if (this.IsSelectAllEnabled)
                 {
@@ -1035,8 +1035,7 @@ namespace JALREVEX.Common.CustomControls
         {
             System.Type listType = typeof(System.Collections.Generic.List<>);
             Type[] typeArgs = new System.Type[] { typeX };
-            object temp = Activator.CreateInstance(listType.MakeGenericType(typeArgs));
-            return temp;
+            return Activator.CreateInstance(listType.MakeGenericType(typeArgs));
         }
 
         ListViewItem GetListViewItem(int index)
