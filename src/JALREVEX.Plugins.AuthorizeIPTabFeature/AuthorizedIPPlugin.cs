@@ -341,15 +341,15 @@ namespace JALREVEX.Plugins.AuthorizeIPTabFeature
 
             // Keys restart at 1 for each list, and the version label keeps them apart, for example
             // "Authorized IP Address Range_IP v6_2" with value "first : last".
-            List<string> firstILpAddresses, lastLpAddresses;
-            if (GetAuthorizedIPRange(lDevice, IPVersion.IPv4, out firstILpAddresses, out lastLpAddresses))
+            List<string> firstIPAddresses, lastIPAddresses;
+            if (GetAuthorizedIPRange(lDevice, IPVersion.IPv4, out firstIPAddresses, out lastIPAddresses))
             {
-                GetExportIPRangeXMLCommonEntity(firstILpAddresses, lastLpAddresses, lNewEntities, mResourceManager.GetString("AUTHORIZEDIPSETTINGS_LABEL_IP_VERSION_4"));
+                GetExportIPRangeXMLCommonEntity(firstIPAddresses, lastIPAddresses, lNewEntities, mResourceManager.GetString("AUTHORIZEDIPSETTINGS_LABEL_IP_VERSION_4"));
             }
 
-            if (GetAuthorizedIPRange(lDevice, IPVersion.IPv6, out firstILpAddresses, out lastLpAddresses))
+            if (GetAuthorizedIPRange(lDevice, IPVersion.IPv6, out firstIPAddresses, out lastIPAddresses))
             {
-                GetExportIPRangeXMLCommonEntity(firstILpAddresses, lastLpAddresses, lNewEntities, mResourceManager.GetString("AUTHORIZEDIPSETTINGS_LABEL_IP_VERSION_6"));
+                GetExportIPRangeXMLCommonEntity(firstIPAddresses, lastIPAddresses, lNewEntities, mResourceManager.GetString("AUTHORIZEDIPSETTINGS_LABEL_IP_VERSION_6"));
             }
 
 
@@ -357,7 +357,7 @@ namespace JALREVEX.Plugins.AuthorizeIPTabFeature
 
             // If nothing was read, the plug-in element is still returned, but empty.
             if (lNewEntities.Count > 0)
-                lNewDataEntities.Add((object)lNewEntities);
+                lNewDataEntities.Add(lNewEntities);
 
             if (lNewDataEntities.Count > 0)
                 GeneralMethods.SerializeAppend(lPluginDetailsNode, lNewDataEntities.ToArray());

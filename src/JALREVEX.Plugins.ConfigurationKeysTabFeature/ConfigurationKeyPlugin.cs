@@ -177,15 +177,15 @@ namespace JALREVEX.Plugins.ConfigurationKeysTabFeature
                 // NUMBER_KEYS records the count of entries passed in, one KEY element per entry.
                 xmlWriter.WriteAttributeString("NUMBER_KEYS", configuration.Count.ToString());
 
-                IDictionaryEnumerator homne = configuration.GetEnumerator();
-                while (homne.MoveNext())
+                IDictionaryEnumerator entry = configuration.GetEnumerator();
+                while (entry.MoveNext())
                 {
                     xmlWriter.WriteStartElement("KEY");
-                    xmlWriter.WriteAttributeString("NAME", homne.Key.ToString());
+                    xmlWriter.WriteAttributeString("NAME", entry.Key.ToString());
 
                     // Each value must be a ConfigurationKeyAttributes, or the following access
                     // throws and ends the save.
-                    ConfigurationKeyAttributes attributes = homne.Value as ConfigurationKeyAttributes;
+                    ConfigurationKeyAttributes attributes = entry.Value as ConfigurationKeyAttributes;
 
                     if (attributes.present)
                     {

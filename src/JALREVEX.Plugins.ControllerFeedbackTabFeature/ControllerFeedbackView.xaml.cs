@@ -114,7 +114,7 @@ namespace JALREVEX.Plugins.ControllerFeedbackTabFeature
                         // the mode combo. The same rule is applied in the IPSendRemoteMessge and
                         // IPRemoteMessageMode setters and in the IP read, so all four places must
                         // change together.
-                        IPIsHost2Enabled = ((mIPRemoteMessageMode == 2) || (mIPRemoteMessageMode == 1));
+                        IPIsHost2Enabled = ((mIPRemoteMessageMode == (int)RemoteMessageTypes.Repeat) || (mIPRemoteMessageMode == (int)RemoteMessageTypes.Backup));
                         break;
                     case 2:
                         SerialExpanderEnabled = true;
@@ -174,7 +174,7 @@ namespace JALREVEX.Plugins.ControllerFeedbackTabFeature
                         IPIsHost1Enabled = true;
                         // Host 2 is only switched on here, never off. A mode other than 1 or 2
                         // keeps whatever host 2 state was already there.
-                        if ((mIPRemoteMessageMode == 2) || (mIPRemoteMessageMode == 1))
+                        if ((mIPRemoteMessageMode == (int)RemoteMessageTypes.Repeat) || (mIPRemoteMessageMode == (int)RemoteMessageTypes.Backup))
                         {
                             IPIsHost2Enabled = true;
                         }
@@ -200,7 +200,7 @@ namespace JALREVEX.Plugins.ControllerFeedbackTabFeature
                     mIPRemoteMessageMode = value;
                     // The new mode only enables host 2 while sending is on. The getters are read
                     // after the field is assigned, so the new mode is the one tested.
-                    IPIsHost2Enabled = (((IPRemoteMessageMode == 2) || (IPRemoteMessageMode == 1)) && IPSendRemoteMessge);
+                    IPIsHost2Enabled = (((IPRemoteMessageMode == (int)RemoteMessageTypes.Repeat) || (IPRemoteMessageMode == (int)RemoteMessageTypes.Backup)) && IPSendRemoteMessge);
                     NotifyPropertyChange("IPRemoteMessageMode");
                 }
 
@@ -1374,7 +1374,7 @@ namespace JALREVEX.Plugins.ControllerFeedbackTabFeature
                 {
                     IPSendRemoteMessge = true;
                     IPIsHost1Enabled = true;
-                    IPIsHost2Enabled = (IPRemoteMessageMode == 1) || (IPRemoteMessageMode == 2);
+                    IPIsHost2Enabled = (IPRemoteMessageMode == (int)RemoteMessageTypes.Backup) || (IPRemoteMessageMode == (int)RemoteMessageTypes.Repeat);
                 }
                 else
                 {

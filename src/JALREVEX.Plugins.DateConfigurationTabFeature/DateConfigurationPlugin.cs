@@ -247,9 +247,9 @@ namespace JALREVEX.Plugins.DateConfigurationTabFeature
         /// </summary>
         public XmlNode GenerateDiagnosticExportNode(object device, object pluginHost, bool isAllSelected)
         {
-            if (device is IRTCDevice device1)
+            if (device is IRTCDevice rtcDevice)
             {
-                return PrivateGenerateDiagnosticExportNode(device1);
+                return PrivateGenerateDiagnosticExportNode(rtcDevice);
             }
             else
                 return null;
@@ -261,7 +261,7 @@ namespace JALREVEX.Plugins.DateConfigurationTabFeature
             XmlNode node = root.AppendChild(root.CreateElement("Diagnostics"));
             // XML element names cannot contain spaces, so the localized header is turned into a
             // valid name by replacing spaces with underscores.
-            XmlNode node1 = node.AppendChild(root.CreateElement(DateConfigurationTabFeatureResources.DATETIMESETTINGS_EXPORT_XML_HEADER.Replace(' ', '_')));
+            XmlNode dateTimeNode = node.AppendChild(root.CreateElement(DateConfigurationTabFeatureResources.DATETIMESETTINGS_EXPORT_XML_HEADER.Replace(' ', '_')));
 
             List<ExportXMLCommonEntity> list = new List<ExportXMLCommonEntity>();
 
@@ -303,7 +303,7 @@ namespace JALREVEX.Plugins.DateConfigurationTabFeature
                 // observe flag and predefined name are exported.
                 if (timezoneCustom != null)
                 {
-                    List<ExportXMLCommonEntity> temp1 = new List<ExportXMLCommonEntity>()
+                    List<ExportXMLCommonEntity> daylightSavingEntries = new List<ExportXMLCommonEntity>()
                     {
                         new ExportXMLCommonEntity(){ Key=DateConfigurationTabFeatureResources.DAYLIGHT_START_MONTH, Value=DateConfigurationTabFeatureResources.ResourceManager.GetString("DAYLIGHT_" + timezoneCustom.daylightStartMonth.ToString())},
                         new ExportXMLCommonEntity(){ Key=DateConfigurationTabFeatureResources.DAYLIGHT_START_DAY, Value=DateConfigurationTabFeatureResources.ResourceManager.GetString("DAYLIGHT_" + timezoneCustom.daylightStartDayInWeek.ToString())},
@@ -314,19 +314,19 @@ namespace JALREVEX.Plugins.DateConfigurationTabFeature
                         new ExportXMLCommonEntity(){ Key=DateConfigurationTabFeatureResources.DAYLIGHT_END_WEEK, Value=timezoneCustom.daylightEndWeekInMonth.ToString()},
                         new ExportXMLCommonEntity(){ Key=DateConfigurationTabFeatureResources.DAYIGHT_END_HOUR, Value=timezoneCustom.daylightEndHourOfDay.ToString()},
                     };
-                    list.AddRange(temp1);
+                    list.AddRange(daylightSavingEntries);
                 }
             }
 
-            List<object> temp2 = new List<object>();
+            List<object> entityList = new List<object>();
 
             // The list always holds at least the date entry, so this branch is always taken.
             if (list.Count > 0)
-                temp2.Add(list);
+                entityList.Add(list);
 
-            if (temp2.Count > 0)
-                GeneralMethods.SerializeAppend(node1, temp2.ToArray());
-            // Returns the Diagnostics wrapper, not node1, so callers get the section together with
+            if (entityList.Count > 0)
+                GeneralMethods.SerializeAppend(dateTimeNode, entityList.ToArray());
+            // Returns the Diagnostics wrapper, not dateTimeNode, so callers get the section together with
             // its parent element.
             return node;
         }

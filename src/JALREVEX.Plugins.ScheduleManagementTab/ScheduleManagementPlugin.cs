@@ -575,8 +575,8 @@ namespace JALREVEX.Plugins.ScheduleManagementTab
                 if (GetHolidaySchedule(ralsalioClientDevice, index, out holidaySchedule) && holidaySchedule != null && !string.IsNullOrEmpty(holidaySchedule.name)
                     && holidaySchedule.timeRange.start != TIME_RANGE_START_NOT_SET && holidaySchedule.timeRange.stop != TIME_RANGE_START_NOT_SET)
                 {
-                    HolidaySchedulerXMLItem holidayMemberItemList = GetHolidayXMLFromHolidaySchedule(holidaySchedule);
-                    holidaySchedules.Add(holidayMemberItemList);
+                    HolidaySchedulerXMLItem holidayItem = GetHolidayXMLFromHolidaySchedule(holidaySchedule);
+                    holidaySchedules.Add(holidayItem);
                 }
 
             }
@@ -759,8 +759,8 @@ namespace JALREVEX.Plugins.ScheduleManagementTab
                     stw.Write(node.OuterXml);
                     stw.Flush();
                     stm.Position = 0;
-                    XmlSerializer xsSubmit = new XmlSerializer(typeof(T));
-                    return (T)xsSubmit.Deserialize(stm);
+                    XmlSerializer serializer = new XmlSerializer(typeof(T));
+                    return (T)serializer.Deserialize(stm);
                 }
             }
             catch

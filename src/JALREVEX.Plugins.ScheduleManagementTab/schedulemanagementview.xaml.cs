@@ -1223,8 +1223,7 @@ namespace JALREVEX.Plugins.ScheduleManagementTab
 
                 for (int i = 0; i < lstdata.Count; i++)
                 {
-                    TimeRange _obj = new TimeRange(lstdata[i].startTime, lstdata[i].endTime);
-                    daySchedule.Add(_obj);
+                    daySchedule.Add(new TimeRange(lstdata[i].startTime, lstdata[i].endTime));
                 }
 
                 foreach (TimeRange range in daySchedule)

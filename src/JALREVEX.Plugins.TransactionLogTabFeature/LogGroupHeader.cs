@@ -64,15 +64,13 @@ namespace JALREVEX.Plugins.TransactionLogTabFeature
                 // a resource of another type yields null instead.
                 try
                 {
-                    System.Windows.Media.DrawingImage ImagePath = System.Windows.Application.Current.FindResource("TransactionLog") as System.Windows.Media.DrawingImage;
-                    return ImagePath;
+                    return System.Windows.Application.Current.FindResource("TransactionLog") as System.Windows.Media.DrawingImage;
                 }
                 catch
                 {
                     // This lookup is not guarded, so a missing default logo throws out of the
                     // getter.
-                    System.Windows.Media.DrawingImage ImagePath = System.Windows.Application.Current.FindResource("ButtonDefaultLogo") as System.Windows.Media.DrawingImage;
-                    return ImagePath;
+                    return System.Windows.Application.Current.FindResource("ButtonDefaultLogo") as System.Windows.Media.DrawingImage;
                 }
             }
         }

@@ -658,8 +658,7 @@ namespace JALREVEX.Plugins.TransactionLogTabFeature
             // Pieces of more than one character are joined back unchanged. A single-character
             // piece is passed to int.Parse, which throws a FormatException if that character is
             // not a digit.
-            string fomatedString = string.Join(space, timeStr.Select(x => x.Length == 1 ? string.Format("{0}{1}", int.Parse(x) -1, x) : x).ToArray());
-            return fomatedString;
+            return string.Join(space, timeStr.Select(x => x.Length == 1 ? string.Format("{0}{1}", int.Parse(x) -1, x) : x).ToArray());
         }
         #endregion
 

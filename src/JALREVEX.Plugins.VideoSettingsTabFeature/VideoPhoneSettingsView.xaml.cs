@@ -352,7 +352,7 @@ namespace JALREVEX.Plugins.VideoSettingsTabFeature
                 mVideoPhoneSettingsPlugin.Result(level, result);
                 this.textboxIp4Address.ClearIPBox();
                 this.txt_ProfileName.Text = string.Empty;
-                ((TextBox)this.txt_PortNumber).Text = "0";
+                this.txt_PortNumber.Text = "0";
             }
             catch (Exception ex)
             {
@@ -534,14 +534,14 @@ namespace JALREVEX.Plugins.VideoSettingsTabFeature
             {
                 if (string.IsNullOrEmpty(this.textboxIp4Address.IPAddress) || !RegxValidation.IsValidIP4(this.textboxIp4Address.IPAddress))
                 {
-                    ((FrameworkElement)this.textboxIp4Address).Style = Application.Current.Resources["ErrorIPBoxStyle"] as Style;
-                    ((FrameworkElement)this.textboxIp4Address).ToolTip = mResourceManager.GetString("CONFIG_VIDEOPHONE_BAD_PARAM");
+                    this.textboxIp4Address.Style = Application.Current.Resources["ErrorIPBoxStyle"] as Style;
+                    this.textboxIp4Address.ToolTip = mResourceManager.GetString("CONFIG_VIDEOPHONE_BAD_PARAM");
                     isValid = false;
                 }
                 else
                 {
-                    ((FrameworkElement)this.textboxIp4Address).Style = Application.Current.TryFindResource(typeof(IPBox)) as Style;
-                    ((FrameworkElement)this.textboxIp4Address).ToolTip = mResourceManager.GetString("IPADDRESS");
+                    this.textboxIp4Address.Style = Application.Current.TryFindResource(typeof(IPBox)) as Style;
+                    this.textboxIp4Address.ToolTip = mResourceManager.GetString("IPADDRESS");
                 }
 
             }
@@ -549,12 +549,12 @@ namespace JALREVEX.Plugins.VideoSettingsTabFeature
             // Valid ports run from 1 to 65535.
             if (!uint.TryParse(this.NewVideoPhone.PortNumber.ToString(),out result) || this.NewVideoPhone.PortNumber== 0 || this.NewVideoPhone.PortNumber > 65535)
             {
-                ((FrameworkElement)this.txt_PortNumber).Style = Application.Current.Resources["ErrorTextBoxStyle"] as Style;
+                this.txt_PortNumber.Style = Application.Current.Resources["ErrorTextBoxStyle"] as Style;
                 isValid = false;
             }
             else
             {
-                ((FrameworkElement)this.txt_PortNumber).Style = Application.Current.TryFindResource(typeof(TextBox)) as Style;
+                this.txt_PortNumber.Style = Application.Current.TryFindResource(typeof(TextBox)) as Style;
             }
 
             return isValid;
@@ -569,9 +569,9 @@ namespace JALREVEX.Plugins.VideoSettingsTabFeature
             this.txt_ProfileName.ToolTip = mResourceManager.GetString("PROFILE_NAME");
             this.txt_IpAddress.Style = Application.Current.TryFindResource(typeof(TextBox)) as Style;
             this.txt_IpAddress.ToolTip = mResourceManager.GetString("IPADDRESS");
-            ((FrameworkElement)this.textboxIp4Address).Style = Application.Current.TryFindResource(typeof(IPBox)) as Style;
-            ((FrameworkElement)this.textboxIp4Address).ToolTip = mResourceManager.GetString("IPADDRESS");
-            ((FrameworkElement)this.txt_PortNumber).Style = Application.Current.TryFindResource(typeof(TextBox)) as Style;
+            this.textboxIp4Address.Style = Application.Current.TryFindResource(typeof(IPBox)) as Style;
+            this.textboxIp4Address.ToolTip = mResourceManager.GetString("IPADDRESS");
+            this.txt_PortNumber.Style = Application.Current.TryFindResource(typeof(TextBox)) as Style;
         }
 
         /// <summary>
