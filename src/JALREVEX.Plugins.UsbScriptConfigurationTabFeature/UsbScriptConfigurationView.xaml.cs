@@ -359,22 +359,18 @@ namespace JALREVEX.Plugins.UsbScriptConfigurationTabFeature
                 if (isScriptWritten)
                 {
                     mUsbScriptPlugin.Result(EnumLogLevel.INFO, messageTemplate + mResourceManager.GetString("SUCCESS"));
-                    // After a successful write the form is reset. UpdateResetParameterList is
-                    // needed because InitializeData builds fresh reset options that carry no
-                    // terminal rules yet.
-                    ClearIPBox();
-                    InitializeData();
-                    setEnableDisable(true);
-                    UpdateResetParameterList();
                 }
                 else
                 {
                     mUsbScriptPlugin.Result(EnumLogLevel.ERROR, messageTemplate + mResourceManager.GetString("FAILED"));
-                    ClearIPBox();
-                    InitializeData();
-                    setEnableDisable(true);
-                    UpdateResetParameterList();
                 }
+                // After the write, whether it succeeded or not, the form is reset. UpdateResetParameterList is
+                // needed because InitializeData builds fresh reset options that carry no
+                // terminal rules yet.
+                ClearIPBox();
+                InitializeData();
+                setEnableDisable(true);
+                UpdateResetParameterList();
                 System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
             }
         }
