@@ -104,8 +104,8 @@ namespace JALREVEX.Plugins.CalibrateTouchscreenFeature
                     try
                     {
                         ((JALREVEX.Interfaces.IDevice)device).IsConnected();
-                        // Only an exception counts as failure; the boolean returned by IsConnected
-                        // is ignored, so any call that returns counts as reconnected.
+                        // IsConnected returns nothing: a lost connection throws, so any call that
+                        // returns counts as reconnected.
                         result = true;
                         break;
                     }

@@ -102,8 +102,8 @@ namespace JALREVEX.Plugins.PingFeature
         {
             try
             {
-                // The return value is ignored; only an exception counts as failure, so a false
-                // result still reports success.
+                // IsConnected returns nothing: a lost connection throws, so only an exception
+                // counts as failure.
                 device.IsConnected();
                 return true;
             }
