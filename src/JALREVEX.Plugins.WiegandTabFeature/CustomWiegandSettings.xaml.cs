@@ -1882,8 +1882,7 @@ namespace JALREVEX.Plugins.WiegandTabFeature
                 parityField.ParityMask = new uint[parityMaskWords];
                 for (int i = parityMaskWords - 1; i >= 0; i--)
                 {
-                    uint t2 = uint.Parse(GetStringValueFromWiegandString(retreivedString, index, 8), System.Globalization.NumberStyles.HexNumber);
-                    parityField.ParityMask[i] = t2;
+                    parityField.ParityMask[i] = uint.Parse(GetStringValueFromWiegandString(retreivedString, index, 8), System.Globalization.NumberStyles.HexNumber);
                     index = index + 8;
                 }
                 // Each parity record ends with one reserved 8-char group, which the writer emits
