@@ -117,11 +117,11 @@ namespace JALREVEX.Plugins.ConnectionQuickConfigTabFeature
         /// </summary>
         internal void LogFormattedResult(RalsalioDevice device, string resourceName, bool status)
         {
-            string deviceName = string.IsNullOrWhiteSpace(resourceName) ? "" : ConnectionQuickConfigResource.ResourceManager.GetString(resourceName);
+            string label = string.IsNullOrWhiteSpace(resourceName) ? "" : ConnectionQuickConfigResource.ResourceManager.GetString(resourceName);
             string success = status ? ConnectionQuickConfigResource.SUCCESS : ConnectionQuickConfigResource.FAILED;
             string modelName = device == null ? "" : device.Name;
             string serialNumber = device == null ? "" : device.SerialNumber;
-            string data = $"{modelName} {serialNumber};{deviceName};{success}";
+            string data = $"{modelName} {serialNumber};{label};{success}";
 
             EnumLogLevel level = (status ? EnumLogLevel.INFO : EnumLogLevel.ERROR);
             Result(level, data);
@@ -129,11 +129,11 @@ namespace JALREVEX.Plugins.ConnectionQuickConfigTabFeature
 
         internal void LogFormattedResult(RalsalioDevice device, string resourceName, Exception ex)
         {
-            string deviceName = string.IsNullOrWhiteSpace(resourceName) ? "" : ConnectionQuickConfigResource.ResourceManager.GetString(resourceName);
+            string label = string.IsNullOrWhiteSpace(resourceName) ? "" : ConnectionQuickConfigResource.ResourceManager.GetString(resourceName);
             string success = ConnectionQuickConfigResource.FAILED;
             string modelName = device == null ? "" : device.Name;
             string serialNumber = device == null ? "" : device.SerialNumber;
-            string data = $"{modelName} {serialNumber};{deviceName};{success}";
+            string data = $"{modelName} {serialNumber};{label};{success}";
 
             Result(EnumLogLevel.ERROR, data, ex);
         }

@@ -1082,8 +1082,7 @@ namespace JALREVEX.Plugins.ConnectionQuickConfigTabFeature {
         if (!this.ValidateTlsProfileUI()) {
           return;
         }
-        var profilePassphrase = pwdPassphrase.Password;
-        TlsConfiguration.UploadTlsProfileFile(myPlugin, myDataContext, profilePassphrase);
+        TlsConfiguration.UploadTlsProfileFile(myPlugin, myDataContext, pwdPassphrase.Password);
       } catch (Exception exception) {
         myPlugin.LogFormattedResult(null, null, exception);
       } finally {
@@ -1143,11 +1142,11 @@ namespace JALREVEX.Plugins.ConnectionQuickConfigTabFeature {
         if (!this.ValidateRequestedTlsPortUI()) {
           return;
         }
-        TlsConfiguration.EnableTls(myPlugin, myDataContext, out string message, out string tlsPort);
-        // The confirmation appears only when both the message and the port came back non-empty.
-        if (!string.IsNullOrEmpty(message) && !string.IsNullOrEmpty(tlsPort)) {
+        TlsConfiguration.EnableTls(myPlugin, myDataContext, out string tcpPort, out string tlsPort);
+        // The confirmation appears only when both the TCP and the TLS port came back non-empty.
+        if (!string.IsNullOrEmpty(tcpPort) && !string.IsNullOrEmpty(tlsPort)) {
           var title = ConnectionQuickConfigResource.MESSAGE_HEADER;
-          System.Windows.MessageBox.Show(string.Format(ConnectionQuickConfigResource.INFOMSG_TLS_ENABLED, tlsPort, message), title, System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
+          System.Windows.MessageBox.Show(string.Format(ConnectionQuickConfigResource.INFOMSG_TLS_ENABLED, tlsPort, tcpPort), title, System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
         }
 
       } catch (Exception exception) {
@@ -1166,10 +1165,10 @@ namespace JALREVEX.Plugins.ConnectionQuickConfigTabFeature {
         if (!myDataContext.CanDisableCleartextPort) {
           return;
         }
-        TlsConfiguration.EnableTcp(myPlugin, myDataContext, false, out string message);
-        if (!string.IsNullOrEmpty(message)) {
+        TlsConfiguration.EnableTcp(myPlugin, myDataContext, false, out string tcpPort);
+        if (!string.IsNullOrEmpty(tcpPort)) {
           var title = ConnectionQuickConfigResource.MESSAGE_HEADER;
-          System.Windows.MessageBox.Show(string.Format(ConnectionQuickConfigResource.INFOMSG_TCP_DISABLED, message), title, System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
+          System.Windows.MessageBox.Show(string.Format(ConnectionQuickConfigResource.INFOMSG_TCP_DISABLED, tcpPort), title, System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
         }
       } catch (Exception exception) {
         myPlugin.LogFormattedResult(null, null, exception);
@@ -1182,10 +1181,10 @@ namespace JALREVEX.Plugins.ConnectionQuickConfigTabFeature {
       GeneralMethods.CursorAnimation(CusorState.Wait);
 
       try {
-        TlsConfiguration.EnableTcp(myPlugin, myDataContext, true, out string message);
-        if (!string.IsNullOrEmpty(message)) {
+        TlsConfiguration.EnableTcp(myPlugin, myDataContext, true, out string tcpPort);
+        if (!string.IsNullOrEmpty(tcpPort)) {
           var title = ConnectionQuickConfigResource.MESSAGE_HEADER;
-          System.Windows.MessageBox.Show(string.Format(ConnectionQuickConfigResource.INFOMSG_TCP_ENABLED, message), title, System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
+          System.Windows.MessageBox.Show(string.Format(ConnectionQuickConfigResource.INFOMSG_TCP_ENABLED, tcpPort), title, System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
         }
       } catch (Exception exception) {
         myPlugin.LogFormattedResult(null, null, exception);
@@ -1324,10 +1323,9 @@ namespace JALREVEX.Plugins.ConnectionQuickConfigTabFeature {
     public bool ValidateRequestedTlsPortUI() {
       var valid = true;
 
-      var valueString = myDataContext.RequestedTlsPort;
       // Only ports 1024 to 65535 are accepted, so 443 or 70000 fails. Text that is not a number
       // also fails.
-      if (!int.TryParse(valueString, out int value) || value < 1024 || value > 65535) {
+      if (!int.TryParse(myDataContext.RequestedTlsPort, out int value) || value < 1024 || value > 65535) {
         this.txtRequestedTlsPort.Style = Application.Current.Resources["ErrorTextBoxStyle"] as Style;
         valid = false;
       } else {
@@ -1560,10 +1558,10 @@ namespace JALREVEX.Plugins.ConnectionQuickConfigTabFeature {
       }
 
       try {
-        var successWifiConfigRetrieval = myPlugin.GetDeviceWifiConfig(legacyDevice, configDevice, out WifiNetworkInfo wifiConfig, out bool isOpen);
+        var successWifiConfigRetrieval = myPlugin.GetDeviceWifiConfig(legacyDevice, configDevice, out WifiNetworkInfo wifiConfig, out bool isWifiConnected);
         myPlugin.LogFormattedResult(ralsalioDevice, "WIFISETTINGS_READ_CONFIG", successWifiConfigRetrieval);
 
-        // The view is updated only on success. The isOpen result is not used here.
+        // The view is updated only on success. The isWifiConnected result is not used here.
         if (successWifiConfigRetrieval) {
           this.setWifiNetworkInGUI(wifiConfig);
         }

@@ -1651,11 +1651,9 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
 
                 // Pulse width and interval are parsed as unsigned, so a negative device value
                 // throws and fails the whole read.
-                uint value = uint.Parse(mControllerQuickConfigPlugin.GetDeviceKey(device, "wiegand.pulse_width"));
-                PulseWidth = value;
+                PulseWidth = uint.Parse(mControllerQuickConfigPlugin.GetDeviceKey(device, "wiegand.pulse_width"));
 
-                value = uint.Parse(mControllerQuickConfigPlugin.GetDeviceKey(device, "wiegand.pulse_interval"));
-                PulseInterval = value;
+                PulseInterval = uint.Parse(mControllerQuickConfigPlugin.GetDeviceKey(device, "wiegand.pulse_interval"));
 
                 tempValue = int.Parse(mControllerQuickConfigPlugin.GetDeviceKey(device, "wiegand.external_port_output_type"));
                 if (tempValue > -1)
@@ -1762,7 +1760,7 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
                     {
                         key = "sc.HID_card_number_format";
                     }
-                    status = mControllerQuickConfigPlugin.SetDeviceKey(device, key, (index).ToString()) ? status : false;
+                    status = mControllerQuickConfigPlugin.SetDeviceKey(device, key, index.ToString()) ? status : false;
                 }
 
                 index = WiegandIOFormatList.IndexOf(ExternalPortInputFormat);
@@ -1771,56 +1769,56 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
                     value = (int)ExternalPortInputFormat.InputFormatType;
                     index = int.Parse(value.ToString());
                 }
-                status = mControllerQuickConfigPlugin.SetDeviceKey(device, "wiegand.external_port_input_format", (index).ToString()) ? status : false;
+                status = mControllerQuickConfigPlugin.SetDeviceKey(device, "wiegand.external_port_input_format", index.ToString()) ? status : false;
 
                 index = ExternalPortIOTypeEntityList.IndexOf(WiegandInputType);
-                status = mControllerQuickConfigPlugin.SetDeviceKey(device, "wiegand.external_port_input_type", (index).ToString()) ? status : false;
+                status = mControllerQuickConfigPlugin.SetDeviceKey(device, "wiegand.external_port_input_type", index.ToString()) ? status : false;
 
                 value = ActivateWiegandOutput == true ? 1 : 0;
-                status = mControllerQuickConfigPlugin.SetDeviceKey(device, "wiegand.external_port_output_status", (value).ToString()) ? status : false;
+                status = mControllerQuickConfigPlugin.SetDeviceKey(device, "wiegand.external_port_output_status", value.ToString()) ? status : false;
 
                 // Each output format is written as its enum value.
                 index = (int)OutputVerificationPass.OutputFormatType;
-                status = mControllerQuickConfigPlugin.SetDeviceKey(device, "wiegand.event_verify_pass", (index).ToString()) ? status : false;
+                status = mControllerQuickConfigPlugin.SetDeviceKey(device, "wiegand.event_verify_pass", index.ToString()) ? status : false;
 
                 index = (int)OutputVerificationFail.OutputFormatType;
-                status = mControllerQuickConfigPlugin.SetDeviceKey(device, "wiegand.event_verify_fail", (index).ToString()) ? status : false;
+                status = mControllerQuickConfigPlugin.SetDeviceKey(device, "wiegand.event_verify_fail", index.ToString()) ? status : false;
 
                 index = (int)OutputIdentificationPass.OutputFormatType;
-                status = mControllerQuickConfigPlugin.SetDeviceKey(device, "wiegand.event_identify_pass", (index).ToString()) ? status : false;
+                status = mControllerQuickConfigPlugin.SetDeviceKey(device, "wiegand.event_identify_pass", index.ToString()) ? status : false;
 
                 index = (int)OutputIdentificationFail.OutputFormatType;
-                status = mControllerQuickConfigPlugin.SetDeviceKey(device, "wiegand.event_identify_fail", (index).ToString()) ? status : false;
+                status = mControllerQuickConfigPlugin.SetDeviceKey(device, "wiegand.event_identify_fail", index.ToString()) ? status : false;
 
                 // Duress is written only when its row was left visible by the last read.
                 if(cmb_Output_Duress.Visibility == Visibility.Visible)
                 {
                     index = DuressList.IndexOf(Duress);
                     if (index > 1) index = (int)Duress.DuressType;
-                    status = mControllerQuickConfigPlugin.SetDeviceKey(device, "wiegand.event_duress_finger", (index).ToString()) ? status : false;
+                    status = mControllerQuickConfigPlugin.SetDeviceKey(device, "wiegand.event_duress_finger", index.ToString()) ? status : false;
                 }
 
                 index = TamperList.IndexOf(Tamper);
                 if (index > 1) index = (int)Tamper.TamperType;
-                status = mControllerQuickConfigPlugin.SetDeviceKey(device, "wiegand.event_tamper", (index).ToString()) ? status : false;
+                status = mControllerQuickConfigPlugin.SetDeviceKey(device, "wiegand.event_tamper", index.ToString()) ? status : false;
 
-                status = mControllerQuickConfigPlugin.SetDeviceKey(device, "wiegand.pulse_width", (PulseWidth).ToString()) ? status : false;
-                status = mControllerQuickConfigPlugin.SetDeviceKey(device, "wiegand.pulse_interval", (PulseInterval).ToString()) ? status : false;
+                status = mControllerQuickConfigPlugin.SetDeviceKey(device, "wiegand.pulse_width", PulseWidth.ToString()) ? status : false;
+                status = mControllerQuickConfigPlugin.SetDeviceKey(device, "wiegand.pulse_interval", PulseInterval.ToString()) ? status : false;
 
                 index = ExternalPortIOTypeEntityList.IndexOf(WiegandOutputType);
-                status = mControllerQuickConfigPlugin.SetDeviceKey(device, "wiegand.external_port_output_type", (index).ToString()) ? status : false;
+                status = mControllerQuickConfigPlugin.SetDeviceKey(device, "wiegand.external_port_output_type", index.ToString()) ? status : false;
 
                 index = ClockNDataIOTypeEntityList.IndexOf(InputDataLine);
-                status = mControllerQuickConfigPlugin.SetDeviceKey(device, "clock_and_data_protocol.input_data_line_level", (index).ToString()) ? status : false;
+                status = mControllerQuickConfigPlugin.SetDeviceKey(device, "clock_and_data_protocol.input_data_line_level", index.ToString()) ? status : false;
 
                 index = ClockNDataIOTypeEntityList.IndexOf(InputClockLine);
-                status = mControllerQuickConfigPlugin.SetDeviceKey(device, "clock_and_data_protocol.input_clock_line_level", (index).ToString()) ? status : false;
+                status = mControllerQuickConfigPlugin.SetDeviceKey(device, "clock_and_data_protocol.input_clock_line_level", index.ToString()) ? status : false;
 
                 index = ClockNDataIOTypeEntityList.IndexOf(OutputDataLine);
-                status = mControllerQuickConfigPlugin.SetDeviceKey(device, "clock_and_data_protocol.output_data_line_level", (index).ToString()) ? status : false;
+                status = mControllerQuickConfigPlugin.SetDeviceKey(device, "clock_and_data_protocol.output_data_line_level", index.ToString()) ? status : false;
 
                 index = ClockNDataIOTypeEntityList.IndexOf(OutputClockLine);
-                status = mControllerQuickConfigPlugin.SetDeviceKey(device, "clock_and_data_protocol.output_clock_line_level", (index).ToString()) ? status : false;
+                status = mControllerQuickConfigPlugin.SetDeviceKey(device, "clock_and_data_protocol.output_clock_line_level", index.ToString()) ? status : false;
 
                 if (status)
                 {
@@ -2512,17 +2510,13 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
 
                 // The four levels go to trigger_event and trigger_event_TL1 to TL3, in that order,
                 // matching ReadTriggers.
-                int temp = ToNumeral(ttl0);
-                status = mControllerQuickConfigPlugin.SetDeviceKey(device, "ucc.trigger_event", (temp).ToString()) ? status : false;
+                status = mControllerQuickConfigPlugin.SetDeviceKey(device, "ucc.trigger_event", ToNumeral(ttl0).ToString()) ? status : false;
 
-                temp = ToNumeral(ttl1);
-                status = mControllerQuickConfigPlugin.SetDeviceKey(device, "ucc.trigger_event_TL1", (temp).ToString()) ? status : false;
+                status = mControllerQuickConfigPlugin.SetDeviceKey(device, "ucc.trigger_event_TL1", ToNumeral(ttl1).ToString()) ? status : false;
 
-                temp = ToNumeral(ttl2);
-                status = mControllerQuickConfigPlugin.SetDeviceKey(device, "ucc.trigger_event_TL2", (temp).ToString()) ? status : false;
+                status = mControllerQuickConfigPlugin.SetDeviceKey(device, "ucc.trigger_event_TL2", ToNumeral(ttl2).ToString()) ? status : false;
 
-                temp = ToNumeral(ttl3);
-                status = mControllerQuickConfigPlugin.SetDeviceKey(device, "ucc.trigger_event_TL3", (temp).ToString()) ? status : false;
+                status = mControllerQuickConfigPlugin.SetDeviceKey(device, "ucc.trigger_event_TL3", ToNumeral(ttl3).ToString()) ? status : false;
             }
             catch (Exception ex)
             {
@@ -2745,9 +2739,7 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
 
                 if (IsVisibleReplyTimeout)
                 {
-                    int timeout = ReplyTimeout;
-                    string v3 = timeout.ToString();
-                    mControllerQuickConfigPlugin.SetDeviceKey(device, "remote_msg_conf.serial_reply_timeout", v3);
+                    mControllerQuickConfigPlugin.SetDeviceKey(device, "remote_msg_conf.serial_reply_timeout", ReplyTimeout.ToString());
                 }
 
                 SerialSettings serialSettings = new SerialSettings();
@@ -2759,8 +2751,8 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
                 serialSettings.stopBits = (StopBits)(int)(uint.Parse(combobox_serialsettings_stopbits.Text));
                 serialSettings.parityBit = (ParityBit)(combobox_serialsettings_paritybit.SelectedIndex);
 
-                bool? val = radiobutton_serialsettings_type_half.IsChecked;
-                if (val == true && val != null)
+                bool? halfDuplexChecked = radiobutton_serialsettings_type_half.IsChecked;
+                if (halfDuplexChecked == true && halfDuplexChecked != null)
                 {
                     serialSettings.communicationSystemType = SerialCommunicationSystemType.HALF_DUPLEX;
                 }
@@ -3028,8 +3020,7 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
                     IPIsHost2Enabled = false;
                 }
 
-                string temp = mControllerQuickConfigPlugin.GetDeviceKey(device, "remote_msg_ip_conf.host_1_ip");
-                IPAddress_Host1 = temp;
+                IPAddress_Host1 = mControllerQuickConfigPlugin.GetDeviceKey(device, "remote_msg_ip_conf.host_1_ip");
 
                 value = mControllerQuickConfigPlugin.GetDeviceKey(device, "remote_msg_ip_conf.host_1_port");
                 if (int.TryParse(value, out readValue))
@@ -3065,8 +3056,7 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
                 }
 
                 readValue = -1;
-                temp = mControllerQuickConfigPlugin.GetDeviceKey(device, "remote_msg_ip_conf.host_2_ip");
-                IPAddress_Host2 = temp;
+                IPAddress_Host2 = mControllerQuickConfigPlugin.GetDeviceKey(device, "remote_msg_ip_conf.host_2_ip");
 
                 value = mControllerQuickConfigPlugin.GetDeviceKey(device, "remote_msg_ip_conf.host_2_port");
                 if (int.TryParse(value, out readValue))

@@ -931,10 +931,9 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
         {
             if (this.lstUserField.SelectedItem != null)
             {
-                object obj = this.lstUserField.SelectedItem;
                 // ContainerFromItem returns null if the row has not been generated yet. FindByName
                 // then searches a null root and finds nothing.
-                ListViewItem listViewItem = (ListViewItem)this.lstUserField.ItemContainerGenerator.ContainerFromItem(obj);
+                ListViewItem listViewItem = (ListViewItem)this.lstUserField.ItemContainerGenerator.ContainerFromItem(this.lstUserField.SelectedItem);
                 TextBox txtObj = FindByName("txtuserFieldName", listViewItem) as TextBox;
                 if (txtObj != null)
                 {
@@ -993,8 +992,7 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
         {
             if (this.lstParityBit.SelectedItem != null)
             {
-                object obj = this.lstParityBit.SelectedItem;
-                ListViewItem listViewItem = (ListViewItem)this.lstParityBit.ItemContainerGenerator.ContainerFromItem(obj);
+                ListViewItem listViewItem = (ListViewItem)this.lstParityBit.ItemContainerGenerator.ContainerFromItem(this.lstParityBit.SelectedItem);
                 // Focus goes to the bit-position box, the first editable column of a parity row.
                 TextBox txtObj = FindByName("txtParityFiledBitPos", listViewItem) as TextBox;
                 if (txtObj != null)
@@ -2000,66 +1998,65 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
                 if (m_Device != null)
                 {
                     // Assigning appropriate UI names if they are not defined..
-                    WiegandInputFormatEntity param1 = wiegandIOFormat.FirstOrDefault(x => x.Description == mResourceManager.GetString("NONE"));
-                    wiegandIOFormat.Remove(param1);
+                    wiegandIOFormat.Remove(wiegandIOFormat.FirstOrDefault(x => x.Description == mResourceManager.GetString("NONE")));
 
                     // Each slot is read once here. An empty value renames its entry to the
                     // "undefined" text. These lookups assume each CUSTOM entry is present; a
                     // missing one gives null and the rename throws.
                     string deviceConfigValue = mControllerQuickConfigPlugin.GetDeviceKey(m_Device, "wiegand.custom_format_slot0");
-                    WiegandInputFormatEntity param2 = wiegandIOFormat.FirstOrDefault(x => x.Description == mResourceManager.GetString("CUSTOM0"));
+                    WiegandInputFormatEntity custom0Entry = wiegandIOFormat.FirstOrDefault(x => x.Description == mResourceManager.GetString("CUSTOM0"));
                     if (string.IsNullOrEmpty(deviceConfigValue))
                     {
-                        param2.Description = mResourceManager.GetString("CUSTOM0_UNDEFINED");
+                        custom0Entry.Description = mResourceManager.GetString("CUSTOM0_UNDEFINED");
                     }
 
                     deviceConfigValue = mControllerQuickConfigPlugin.GetDeviceKey(m_Device, "wiegand.custom_format_slot1");
-                    WiegandInputFormatEntity param3 = wiegandIOFormat.FirstOrDefault(x => x.Description == mResourceManager.GetString("CUSTOM1"));
+                    WiegandInputFormatEntity custom1Entry = wiegandIOFormat.FirstOrDefault(x => x.Description == mResourceManager.GetString("CUSTOM1"));
                     if (string.IsNullOrEmpty(deviceConfigValue))
                     {
-                        param3.Description = mResourceManager.GetString("CUSTOM1_UNDEFINED");
+                        custom1Entry.Description = mResourceManager.GetString("CUSTOM1_UNDEFINED");
                     }
 
                     deviceConfigValue = mControllerQuickConfigPlugin.GetDeviceKey(m_Device, "wiegand.custom_format_slot2");
-                    WiegandInputFormatEntity param4 = wiegandIOFormat.FirstOrDefault(x => x.Description == mResourceManager.GetString("CUSTOM2"));
+                    WiegandInputFormatEntity custom2Entry = wiegandIOFormat.FirstOrDefault(x => x.Description == mResourceManager.GetString("CUSTOM2"));
                     if (string.IsNullOrEmpty(deviceConfigValue))
                     {
-                        param4.Description = mResourceManager.GetString("CUSTOM2_UNDEFINED");
+                        custom2Entry.Description = mResourceManager.GetString("CUSTOM2_UNDEFINED");
                     }
 
                     deviceConfigValue = mControllerQuickConfigPlugin.GetDeviceKey(m_Device, "wiegand.custom_format_slot3");
-                    WiegandInputFormatEntity param5 = wiegandIOFormat.FirstOrDefault(x => x.Description == mResourceManager.GetString("CUSTOM3"));
+                    WiegandInputFormatEntity custom3Entry = wiegandIOFormat.FirstOrDefault(x => x.Description == mResourceManager.GetString("CUSTOM3"));
                     if (string.IsNullOrEmpty(deviceConfigValue))
                     {
-                        param5.Description = mResourceManager.GetString("CUSTOM3_UNDEFINED");
+                        custom3Entry.Description = mResourceManager.GetString("CUSTOM3_UNDEFINED");
                     }
 
                     deviceConfigValue = mControllerQuickConfigPlugin.GetDeviceKey(m_Device, "wiegand.custom_format_slot4");
-                    WiegandInputFormatEntity param6 = wiegandIOFormat.FirstOrDefault(x => x.Description == mResourceManager.GetString("CUSTOM4"));
+                    WiegandInputFormatEntity custom4Entry = wiegandIOFormat.FirstOrDefault(x => x.Description == mResourceManager.GetString("CUSTOM4"));
                     if (string.IsNullOrEmpty(deviceConfigValue))
                     {
-                        param6.Description = mResourceManager.GetString("CUSTOM4_UNDEFINED");
+                        custom4Entry.Description = mResourceManager.GetString("CUSTOM4_UNDEFINED");
                     }
 
                     deviceConfigValue = mControllerQuickConfigPlugin.GetDeviceKey(m_Device, "wiegand.custom_format_slot5");
-                    WiegandInputFormatEntity param7 = wiegandIOFormat.FirstOrDefault(x => x.Description == mResourceManager.GetString("CUSTOM5"));
+                    WiegandInputFormatEntity custom5Entry = wiegandIOFormat.FirstOrDefault(x => x.Description == mResourceManager.GetString("CUSTOM5"));
                     if (string.IsNullOrEmpty(deviceConfigValue))
                     {
-                        param7.Description = mResourceManager.GetString("CUSTOM5_UNDEFINED");
+                        custom5Entry.Description = mResourceManager.GetString("CUSTOM5_UNDEFINED");
                     }
 
                     deviceConfigValue = mControllerQuickConfigPlugin.GetDeviceKey(m_Device, "wiegand.custom_format_slot6");
-                    WiegandInputFormatEntity param8 = wiegandIOFormat.FirstOrDefault(x => x.Description == mResourceManager.GetString("CUSTOM6"));
+                    WiegandInputFormatEntity custom6Entry = wiegandIOFormat.FirstOrDefault(x => x.Description == mResourceManager.GetString("CUSTOM6"));
                     if (string.IsNullOrEmpty(deviceConfigValue))
                     {
-                        param8.Description = mResourceManager.GetString("CUSTOM6_UNDEFINED");
+                        custom6Entry.Description = mResourceManager.GetString("CUSTOM6_UNDEFINED");
                     }
 
                     deviceConfigValue = mControllerQuickConfigPlugin.GetDeviceKey(m_Device, "wiegand.custom_format_slot7");
-                    WiegandInputFormatEntity param9 = wiegandIOFormat.FirstOrDefault(x => x.Description == mResourceManager.GetString("CUSTOM7"));
+                    WiegandInputFormatEntity custom7Entry = wiegandIOFormat.FirstOrDefault(x => x.Description == mResourceManager.GetString("CUSTOM7"));
                     if (string.IsNullOrEmpty(deviceConfigValue))
                     {
-                        param9.Description = mResourceManager.GetString("CUSTOM7_UNDEFINED");
+                        custom7Entry.Description = mResourceManager.GetString("CUSTOM7_UNDEFINED");
                     }
                 }
 

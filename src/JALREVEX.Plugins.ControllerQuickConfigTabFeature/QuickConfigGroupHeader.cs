@@ -23,13 +23,13 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
                 if (mResourceManager != null)
                 {
 
-                    string str = mResourceManager.GetString("GROUP_BUTTON");
+                    string headerName = mResourceManager.GetString("GROUP_BUTTON");
                     // GetString returns null for a missing key, and an empty entry also falls back
                     // to the default title.
-                    if (!string.IsNullOrEmpty(str))
+                    if (!string.IsNullOrEmpty(headerName))
                     {
 
-                        return str;
+                        return headerName;
                     }
                     else
                     {

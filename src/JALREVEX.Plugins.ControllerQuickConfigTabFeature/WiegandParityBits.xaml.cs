@@ -145,9 +145,8 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
                 // Toggle buttons here are two-state, so IsChecked always has a value.
                 bool value = button.IsChecked.Value;
 
-                uint bitInteger1 = (uint)count;
-                uint bitInteger2 = (uint)(position / 32);                
-                uint bitPosition = bitInteger1 % 32;
+                uint wordIndex = (uint)(position / 32);                
+                uint bitPosition = (uint)count % 32;
                 uint bit;
 
                 // Toggle Button is pressed
@@ -156,7 +155,7 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
                     bit = (uint)(1 << (int)bitPosition);                    
                     // Each bit is visited once in a zeroed word, so the XOR only ever sets the
                     // bit.
-                    m_buffer[bitInteger2] = m_buffer[bitInteger2] ^ bit;
+                    m_buffer[wordIndex] = m_buffer[wordIndex] ^ bit;
                 }
 
                 count++;

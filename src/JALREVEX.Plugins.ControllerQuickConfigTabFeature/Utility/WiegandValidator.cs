@@ -75,12 +75,12 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature.Utility
 
             return result;
         }
-        private static bool ValidateLargeValue(uint size, uint[] arr)
+        private static bool ValidateLargeValue(uint size, uint[] words)
         {
             if (size == 0)
                 return false;
 
-            if (arr != null)
+            if (words != null)
             {
                 // The value is held in 32-bit words, least significant first, with
                 // customWiegandNameLimit (32) used as the word width. For size 40, index = 39 / 32
@@ -88,20 +88,20 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature.Utility
                 uint index = (size - 1) / customWiegandNameLimit;
                 uint rem = size % customWiegandNameLimit;
 
-                if (index < arr.Length)
+                if (index < words.Length)
                 {
                     // Bits at or above rem in the top word must be clear. For rem 8 the mask is
                     // 0xFFFFFF00. When rem is 0 the top word is fully used, so the mask is 0 and
                     // nothing in it is rejected.
                     uint mask = (uint)(rem != 0 ? -1 << (int)rem : 0);
-                    if ((mask & arr[index]) != 0)
+                    if ((mask & words[index]) != 0)
                         return false;
                 }
                 // Any word past the top word must be entirely zero, otherwise the value needs more
                 // than size bits. A null or shorter array passes.
-                for (uint index2 = index + 1; index2 < arr.Length; index2++)
+                for (uint index2 = index + 1; index2 < words.Length; index2++)
                 {
-                    if ((arr[index2] & 0xFFFFFFFF) != 0)
+                    if ((words[index2] & 0xFFFFFFFF) != 0)
                         return false;
                 }
             }
@@ -160,7 +160,7 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature.Utility
                 {
                     if (parityField.BitPosition >= wiegandInfo.Length)
                         throw new WiegandException(WiegandError.InvalidParityBitPosition,
-                            new Range { Minimum = 0, Maximum = (uint)(wiegandInfo.Length - 1) }, parityField, "Invalid parity bit positions");
+                            new Range { Minimum = 0, Maximum = wiegandInfo.Length - 1 }, parityField, "Invalid parity bit positions");
 
                     if (duplicateValueDetector.AddValue(parityField.BitPosition) == false)
                         throw new WiegandException(WiegandError.DuplicateParityPosition,
