@@ -121,9 +121,9 @@ namespace JALREVEX.Plugins.CalibrateTouchscreenFeature
         {
             // Matches the interface by simple name only, so any interface called IMiscDevice in
             // another namespace also passes; a null device throws here.
-            Type objType = ralsalioDevice.GetType();
-            Type iaFactory = objType.GetInterface("IMiscDevice");
-            if (iaFactory == null)
+            Type deviceType = ralsalioDevice.GetType();
+            Type miscDeviceInterface = deviceType.GetInterface("IMiscDevice");
+            if (miscDeviceInterface == null)
             {
                 return false;
             }

@@ -31,10 +31,10 @@ namespace JALREVEX.Plugins.CalibrateTouchscreenFeature
                 // empty string.
                 if (mResourceManager != null)
                 {
-                    string temp = mResourceManager.GetString("GROUP_BUTTON");
-                    if (!string.IsNullOrEmpty(temp))
+                    string groupButtonText = mResourceManager.GetString("GROUP_BUTTON");
+                    if (!string.IsNullOrEmpty(groupButtonText))
                     {
-                        return temp;
+                        return groupButtonText;
                     }
                     else
                     {

@@ -40,19 +40,16 @@ namespace JALREVEX.Plugins.PingFeature
         {
             get
             {
-                DrawingImage drawingImage;
                 try
                 {
                     // FindResource throws when the key is missing, which triggers the default
                     // logo; a resource of another type yields null without falling back.
-                    drawingImage = Application.Current.FindResource("DeviceSettingsLogo") as DrawingImage;
-                    return drawingImage;
+                    return Application.Current.FindResource("DeviceSettingsLogo") as DrawingImage;
                 }
                 catch
                 {
                     // If this key is also missing, the exception propagates to the caller.
-                    drawingImage = Application.Current.FindResource("ButtonDefaultLogo") as DrawingImage;
-                    return drawingImage;
+                    return Application.Current.FindResource("ButtonDefaultLogo") as DrawingImage;
                 }
             }
         }

@@ -52,18 +52,15 @@ namespace JALREVEX.Plugins.RebootFeature
         {
             get 
             {
-                DrawingImage drawingimage = null;
                 try 
                 {
                     // FindResource throws when the key is absent; the catch then falls back to the
                     // default logo, which throws in the same way if it is absent too.
-                    drawingimage = Application.Current.FindResource("DeviceSettingsLogo") as DrawingImage;
-                    return drawingimage; 
+                    return Application.Current.FindResource("DeviceSettingsLogo") as DrawingImage;
                 }
                 catch
                 {
-                    drawingimage = Application.Current.FindResource("ButtonDefaultLogo") as DrawingImage;
-                    return drawingimage; 
+                    return Application.Current.FindResource("ButtonDefaultLogo") as DrawingImage;
                 }
             }
         }

@@ -617,10 +617,9 @@ namespace JALREVEX.Plugins.TransactionLogTabFeature
             // failing to decode.
             if (byteArrayIn != null && byteArrayIn.Length > 0)
             {
-                byte[] byteArray=  byteArrayIn;
                 // The stream is left open because the BitmapImage reads from its StreamSource and
                 // may decode lazily. Closing it here could leave the image without data.
-                MemoryStream ms = new MemoryStream(byteArray);
+                MemoryStream ms = new MemoryStream(byteArrayIn);
                 BitmapImage image = new BitmapImage();
                 image.BeginInit();
                 image.StreamSource = ms;
@@ -654,11 +653,11 @@ namespace JALREVEX.Plugins.TransactionLogTabFeature
             // example, "143005" becomes "14:30:05" and "1430" becomes "14:30". An odd-length input
             // leaves a single trailing digit, so "14305" becomes "14:30:5". The result is then
             // split on spaces, so pieces only separate when the input itself contains spaces.
-            List<string> timeStr = timeString.ToCharArray().Aggregate("", (result, c) => result =result + (!string.IsNullOrEmpty(result) && ((result.Length + 1) % 3 == 0) ? ":" : "") + c).Split(' ').ToList<string>();
+            List<string> timeParts = timeString.ToCharArray().Aggregate("", (result, c) => result =result + (!string.IsNullOrEmpty(result) && ((result.Length + 1) % 3 == 0) ? ":" : "") + c).Split(' ').ToList<string>();
             // Pieces of more than one character are joined back unchanged. A single-character
             // piece is passed to int.Parse, which throws a FormatException if that character is
             // not a digit.
-            return string.Join(space, timeStr.Select(x => x.Length == 1 ? string.Format("{0}{1}", int.Parse(x) -1, x) : x).ToArray());
+            return string.Join(space, timeParts.Select(x => x.Length == 1 ? string.Format("{0}{1}", int.Parse(x) -1, x) : x).ToArray());
         }
         #endregion
 

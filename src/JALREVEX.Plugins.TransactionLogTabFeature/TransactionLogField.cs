@@ -1,4 +1,4 @@
-// TransactionLogField as defined in 041/Interfaces.cs (the rest of that file is not built).
+// TransactionLogField as defined in Interfaces.cs beside it (the rest of that file is not built).
 using System;
 using System.ComponentModel;
 using JALREVEX.Interfaces;

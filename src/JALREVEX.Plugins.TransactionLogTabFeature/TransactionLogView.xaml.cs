@@ -710,13 +710,13 @@ namespace JALREVEX.Plugins.TransactionLogTabFeature
         /// </summary>
         private bool CanProcessForRecords(uint size)
         {
-            int minits = TransactionLogPlugin.GetEstimatedReadMinutes(size);
-            return minits == 0 || ShowMesssageAndGetResult(size, minits);
+            int minutes = TransactionLogPlugin.GetEstimatedReadMinutes(size);
+            return minutes == 0 || ShowMesssageAndGetResult(size, minutes);
         }
 
-        private bool ShowMesssageAndGetResult(uint count, int minits)
+        private bool ShowMesssageAndGetResult(uint count, int minutes)
         {
-            return (MessageBox.Show(string.Format(mResourceManager.GetString("MSG_TOMANY_RECORD"), count, minits), mResourceManager.GetString("MSG_HEADER"), System.Windows.MessageBoxButton.YesNo, System.Windows.MessageBoxImage.Question) == System.Windows.MessageBoxResult.Yes);
+            return (MessageBox.Show(string.Format(mResourceManager.GetString("MSG_TOMANY_RECORD"), count, minutes), mResourceManager.GetString("MSG_HEADER"), System.Windows.MessageBoxButton.YesNo, System.Windows.MessageBoxImage.Question) == System.Windows.MessageBoxResult.Yes);
         }
 
         #endregion
@@ -1016,8 +1016,8 @@ namespace JALREVEX.Plugins.TransactionLogTabFeature
                                 }
                             }
                         }
-						var photoTypeField2 = FieldList.FirstOrDefault(c => c.FieldItem == FieldItem.photo_ir);
-                        if (photoTypeField2 != null && photoTypeField2.IsSelected)
+						var irPhotoTypeField = FieldList.FirstOrDefault(c => c.FieldItem == FieldItem.photo_ir);
+                        if (irPhotoTypeField != null && irPhotoTypeField.IsSelected)
                         {
                             foreach (var item in TransactionLogEntryItems)
                             {
@@ -1082,11 +1082,11 @@ namespace JALREVEX.Plugins.TransactionLogTabFeature
         #endregion
 
         #region Recent Fields
-        private void WriteFieldListToFile(List<TransactionLogField> connectedDevices)
+        private void WriteFieldListToFile(List<TransactionLogField> fieldList)
         {
-            string RecentFileFolderPath = GetRecentFieldListFilePath();
-            FileInfo fileInfo = new FileInfo(RecentFileFolderPath);
-            WriteXML(FieldList, RecentFileFolderPath);
+            string recentFieldListFilePath = GetRecentFieldListFilePath();
+            FileInfo fileInfo = new FileInfo(recentFieldListFilePath);
+            WriteXML(FieldList, recentFieldListFilePath);
         }
 
         private string GetRecentFieldListFilePath()
@@ -1149,11 +1149,11 @@ namespace JALREVEX.Plugins.TransactionLogTabFeature
                 }
 
                 XmlSerializer xmlser = new XmlSerializer(typeof(List<TransactionLogField>));
-                string RecentFileFolderPath = GetRecentFieldListFilePath();
-                FileInfo fileInfo = new FileInfo(RecentFileFolderPath);
+                string recentFieldListFilePath = GetRecentFieldListFilePath();
+                FileInfo fileInfo = new FileInfo(recentFieldListFilePath);
                 if (fileInfo.Exists)
                 {
-                    streamReader = new StreamReader(RecentFileFolderPath);
+                    streamReader = new StreamReader(recentFieldListFilePath);
                     // An empty saved file is skipped, because deserializing it would throw. A
                     // malformed file throws and is caught below, which leaves the remaining steps
                     // undone.
@@ -1181,11 +1181,11 @@ namespace JALREVEX.Plugins.TransactionLogTabFeature
 
                 if (appCoreDependencyList != null)
                 {
-                    var array = appCoreDependencyList.AllKeys;
+                    var keys = appCoreDependencyList.AllKeys;
 
-                    for (int i = 0; i < array.Length; i++)
+                    for (int i = 0; i < keys.Length; i++)
                     {
-                        var field = array[i];
+                        var field = keys[i];
 
                         // Update corresponding mandatory fields
                         var existingField = FieldList.FirstOrDefault(c => c.FieldItem.ToString() == appCoreDependencyList.GetValues(field).FirstOrDefault());
@@ -1323,7 +1323,7 @@ namespace JALREVEX.Plugins.TransactionLogTabFeature
                 sb.Remove(sb.Length - 1, 1).AppendLine();
             }
 
-            foreach (TransactionLogEntryItem ampLog in TransactionLogEntryItems)
+            foreach (TransactionLogEntryItem logEntry in TransactionLogEntryItems)
             {
                 foreach (PropertyInfo propertyInfo in properties)
                 {
@@ -1335,7 +1335,7 @@ namespace JALREVEX.Plugins.TransactionLogTabFeature
                     {
                         foreach (var referenceProperty in typeof(UserControlReferenceItem).GetProperties())
                         {
-                            sb.Append(MakeValueCsvFriendly(referenceProperty.GetValue(ampLog.ReferencedUserControl, null))).Append(",");
+                            sb.Append(MakeValueCsvFriendly(referenceProperty.GetValue(logEntry.ReferencedUserControl, null))).Append(",");
                         }
 						continue;
                     }
@@ -1348,7 +1348,7 @@ namespace JALREVEX.Plugins.TransactionLogTabFeature
                         {
                             try
                             {
-                                sb.Append(MakeValueCsvFriendly(ampLog.ActionData[i])).Append(",");
+                                sb.Append(MakeValueCsvFriendly(logEntry.ActionData[i])).Append(",");
                             }
                             catch
                             {
@@ -1361,7 +1361,7 @@ namespace JALREVEX.Plugins.TransactionLogTabFeature
                     {
                         foreach (var attToDoProperty in typeof(UserControlCheckItem).GetProperties())
                         {
-                            sb.Append(MakeValueCsvFriendly(attToDoProperty.GetValue(ampLog.ToDoUserControl, null))).Append(",");
+                            sb.Append(MakeValueCsvFriendly(attToDoProperty.GetValue(logEntry.ToDoUserControl, null))).Append(",");
                         }
 						continue;
                     }
@@ -1369,7 +1369,7 @@ namespace JALREVEX.Plugins.TransactionLogTabFeature
                     {
                         foreach (var attDoneProperty in typeof(UserControlCheckItem).GetProperties())
                         {
-                            sb.Append(MakeValueCsvFriendly(attDoneProperty.GetValue(ampLog.DoneUserControl, null))).Append(",");
+                            sb.Append(MakeValueCsvFriendly(attDoneProperty.GetValue(logEntry.DoneUserControl, null))).Append(",");
                         }
 						continue;
                     }
@@ -1377,10 +1377,10 @@ namespace JALREVEX.Plugins.TransactionLogTabFeature
                     // shows the same text as the list and the details panel.
                     if (propertyInfo.Name == "Date")
                     {
-                        sb.Append(MakeValueCsvFriendly(ampLog.DateTimeString)).Append(",");
+                        sb.Append(MakeValueCsvFriendly(logEntry.DateTimeString)).Append(",");
                         continue;
                     }
-                    sb.Append(MakeValueCsvFriendly(propertyInfo.GetValue(ampLog, null))).Append(",");
+                    sb.Append(MakeValueCsvFriendly(propertyInfo.GetValue(logEntry, null))).Append(",");
                 }
                 // Drops the trailing comma of each row, so every row ends with a value and then a
                 // line break.
@@ -1594,8 +1594,7 @@ namespace JALREVEX.Plugins.TransactionLogTabFeature
                 string log = ((RalsalioDevice)mLegacyDevice).Name + " " + ((RalsalioDevice)mLegacyDevice).SerialNumber + ";" + mResourceManager.GetString("ERASE_TRANSACTION_LOG_LABEL") + ";";
                 try
                 {
-                    var erased = mTransactionLogPlugin.EraseAccessLogs(mLegacyDevice);
-                    if (erased)
+                    if (mTransactionLogPlugin.EraseAccessLogs(mLegacyDevice))
                     {
                         log = log + mResourceManager.GetString("SUCCESS");
                         MessageBox.Show(mResourceManager.GetString("MSG_LOG_ERASE"), mResourceManager.GetString("MSG_HEADER"), System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
