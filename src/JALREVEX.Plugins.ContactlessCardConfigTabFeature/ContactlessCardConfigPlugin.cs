@@ -42,12 +42,12 @@ namespace JALREVEX.Plugins.ContactlessCardConfigTabFeature
 
         private void IntializeForms()
         {
-            ContactlessCardConfigView mView = new ContactlessCardConfigView(this, ContactlessCardConfigResource.ResourceManager);
-            TabItemFeatureList.Add(mView);
-            PluginHost.AddFeature(mView);
-            PluginHost.AttachSelectedDeviceChangedObserver(new SelectedDeviceChangedNotificationHandler(mView.SelectedDeviceChanged));
+            ContactlessCardConfigView view = new ContactlessCardConfigView(this, ContactlessCardConfigResource.ResourceManager);
+            TabItemFeatureList.Add(view);
+            PluginHost.AddFeature(view);
+            PluginHost.AttachSelectedDeviceChangedObserver(new SelectedDeviceChangedNotificationHandler(view.SelectedDeviceChanged));
             // Fills the view for the device already selected.
-            mView.SelectedDeviceChanged();
+            view.SelectedDeviceChanged();
         }
 
         /// <summary>

@@ -128,10 +128,9 @@ namespace JALREVEX.Plugins.ContactlessCardConfigTabFeature
         /// </summary>
         public bool CanProcess(RalsalioDevice ralsalioDevice)
         {
-            Type t = ralsalioDevice.GetType();
-            Type objType = t.GetInterface("IConfigDevice");
+            Type configDeviceInterface = ralsalioDevice.GetType().GetInterface("IConfigDevice");
 
-            if (objType == null)
+            if (configDeviceInterface == null)
                 return false;
             else
                 return true;

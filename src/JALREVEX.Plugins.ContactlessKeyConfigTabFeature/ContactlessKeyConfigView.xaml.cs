@@ -1729,7 +1729,7 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
         /// </summary>
         private bool AddSEOSKeys()
         {
-            bool temp_ret;
+            bool keysRead;
             try
             {
                 SeosKeyEntity SEOSKey = null;
@@ -1739,18 +1739,18 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
                     string file_name = this.ContactlessKey.FileName;
                     // The only source for SEOS is a file. The out entity stays null when reading
                     // fails, and it is not used unless the read succeeded.
-                    temp_ret = this.mKeyManager.ReadSEOSKeysFromFile(mCryptoManager.mContactlessKeyConfigPlugin.PluginHost, file_name, out SEOSKey);
+                    keysRead = this.mKeyManager.ReadSEOSKeysFromFile(mCryptoManager.mContactlessKeyConfigPlugin.PluginHost, file_name, out SEOSKey);
                 }
                 else
                 {
                     // With no device or without "From File", the method skips loading and falls
                     // through to return false.
-                    temp_ret = false;
+                    keysRead = false;
                 }
 
                 // When "To Device" is unticked the method falls through and returns false without
                 // a message.
-                if (temp_ret && LoadKeyToDevice)
+                if (keysRead && LoadKeyToDevice)
                 {
 
                     // The SEOS load takes no version argument; only the start date and duration
@@ -2155,10 +2155,9 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
                 byte[] secondaryKey;
                 ICryptoDevice crypto_device = mCryptoManager.GetCryptoDevice();//The CryptoDevice will be available only after operation is performed on the module,in case of Plugin the device will be available only after all its dependency Module are initialized and plugin is Initialized.
 
-                // The local names follow the passphrase pattern, but the values come from the
-                // primary and secondary key boxes.
-                string passphrase = this.ContactlessKey.PrimaryL1Key;
-                string passphrase2 = this.ContactlessKey.SecondaryL1Key;
+                // The values come from the primary and secondary key boxes.
+                string primaryL1Key = this.ContactlessKey.PrimaryL1Key;
+                string secondaryL1Key = this.ContactlessKey.SecondaryL1Key;
                 bool ret;
                 if (crypto_device != null && LoadKeyFromFile)
                 {
@@ -2169,7 +2168,7 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
                 {
                     // Both key strings are handed to GetL1Keys, which yields the primary and
                     // secondary byte keys.
-                    ret = mCryptoManager.GetL1Keys(passphrase, passphrase2, out primaryKey, out secondaryKey);
+                    ret = mCryptoManager.GetL1Keys(primaryL1Key, secondaryL1Key, out primaryKey, out secondaryKey);
                 }
 
                 if (ret)
@@ -2449,10 +2448,9 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
 
                         // The identifier is read from the entity, so a file saved with another
                         // identifier is refused here after it has been written.
-                        var card_type = aesKeyEntity.Identifier;
                         // Only CARD_DATA_KEY entities are sent to the terminal. Any other
                         // identifier returns false after the file has already been written.
-                        if (card_type == AesKeyId.CARD_DATA_KEY)
+                        if (aesKeyEntity.Identifier == AesKeyId.CARD_DATA_KEY)
                         {
                             // The entity's AesKeyId is mapped onto the AESKeyId key type that
                             // LoadAESKeysToTerminal takes in its dictionary.
@@ -2495,8 +2493,7 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
                     else if (LoadKeyToDevice)
                     {
                         // Device-only mode applies the same identifier check as the combined mode.
-                        var card_type = aesKeyEntity.Identifier;
-                        if (card_type == AesKeyId.CARD_DATA_KEY)
+                        if (aesKeyEntity.Identifier == AesKeyId.CARD_DATA_KEY)
                         {
                             CardDataKey.Add(JALREVEX.Interfaces.AESKeyId.CARD_DATA_KEY, aesKeyEntity.AESKey);
                         }

@@ -122,9 +122,8 @@ namespace JALREVEX.Plugins.PassphraseConfigurationTabFeature
         /// </summary>
         public bool CanProcess(RalsalioDevice ralsalioDevice)
         {
-            Type objType = ralsalioDevice.GetType();
-            Type iType = objType.GetInterface("ICryptoDevice");
-            if (iType == null)
+            Type cryptoDeviceInterface = ralsalioDevice.GetType().GetInterface("ICryptoDevice");
+            if (cryptoDeviceInterface == null)
             {
                 return false;
             }

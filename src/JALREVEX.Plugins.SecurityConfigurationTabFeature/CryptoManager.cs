@@ -305,9 +305,9 @@ namespace JALREVEX.Plugins.SecurityConfigurationTabFeature
                
                 var keyArray = new System.Collections.Generic.List<AESKey>();
 
-                foreach (CustomKey _key in customkeys)
+                foreach (CustomKey customKey in customkeys)
                 {
-                    if (_key.Key.Length != 16)
+                    if (customKey.Key.Length != 16)
                     {
                         LogMessage(EnumLogLevel.ERROR, Resources.SecurityConfigurationResource.WRONG_KEY_LENGTH,
                        new Exception(Resources.SecurityConfigurationResource.WRONG_KEY_LENGTH));
@@ -315,13 +315,13 @@ namespace JALREVEX.Plugins.SecurityConfigurationTabFeature
                     }
                     var key = new AESKey
                     {
-                        keyId =  (AESKeyId)(int)_key.Identifier,
-                        keyValue = _key.Key,
-                        version=_key.Version,
-                        startValidityDate = _key.SelectedStartDate.ToString("yyyyMMddTHHmmss"),
-                        endValidityDate = _key.Duration == 0
+                        keyId =  (AESKeyId)(int)customKey.Identifier,
+                        keyValue = customKey.Key,
+                        version=customKey.Version,
+                        startValidityDate = customKey.SelectedStartDate.ToString("yyyyMMddTHHmmss"),
+                        endValidityDate = customKey.Duration == 0
                                 ? ""
-                                : _key.SelectedStartDate.AddDays(_key.Duration).ToString("yyyyMMddTHHmmss")
+                                : customKey.SelectedStartDate.AddDays(customKey.Duration).ToString("yyyyMMddTHHmmss")
                     };
 
                     keyArray.Add(key);

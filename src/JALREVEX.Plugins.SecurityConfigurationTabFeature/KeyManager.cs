@@ -511,9 +511,9 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
 					{// build sttucture from XmlSerialiazation
 						XmlSerializer serializer = new XmlSerializer(typeof(List<MifareKey>));
 						key_list = (List<MifareKey>)serializer.Deserialize(reader);
-						MifareKey mifare_null_lengthKeyA = key_list.Find(x => x.keyA.Length != 6);
-						MifareKey mifare_null_lengthKeyB = key_list.Find(x => x.keyB.Length != 6);
-						if (key_list.Count != 40 || mifare_null_lengthKeyA != null || mifare_null_lengthKeyB != null)
+						MifareKey invalidKeyALength = key_list.Find(x => x.keyA.Length != 6);
+						MifareKey invalidKeyBLength = key_list.Find(x => x.keyB.Length != 6);
+						if (key_list.Count != 40 || invalidKeyALength != null || invalidKeyBLength != null)
 						{
 							MessageBox.Show(mResourceManager.GetString("ERRMSG_KEY_NOT_LOADED_FROM_FILE"),
 														mResourceManager.GetString("MESSAGEBOX_HEADER"),
@@ -806,12 +806,12 @@ namespace JALREVEX.Plugins.ContactlessKeyConfigTabFeature
 
 		internal byte[] GenerateL1Key(String passPhrase)
 		{
-			int l = passPhrase.Length;
+			int passPhraseLength = passPhrase.Length;
 			int pointer = 0;
 			byte[] key = new byte[16];
 			for (int i = 0; i < 16; i++)
 			{
-				if (pointer < l)
+				if (pointer < passPhraseLength)
 				{
 					key[i] = Convert.ToByte(passPhrase[pointer]);
 					pointer++;

@@ -59,12 +59,12 @@ namespace JALREVEX.Plugins.SecurityConfigurationTabFeature
                 device.SetPassword(id, oldPassword, newPassword);
                 return true;
             }
-            catch (DevicePasswordException newException)
+            catch (DevicePasswordException passwordException)
             {
-                string data = newException.PasswordError == DevicePasswordException.PasswordErrorCode.TERMINAL_SEC_PASSWORD_LOCKED_MAX_RETRY_LIMIT_REACHED
+                string data = passwordException.PasswordError == DevicePasswordException.PasswordErrorCode.TERMINAL_SEC_PASSWORD_LOCKED_MAX_RETRY_LIMIT_REACHED
                               ? Resources.SecurityConfigurationResource.ERRMSG_PASSWORD_LOCKED
                               : string.Empty;
-                Result(EnumLogLevel.ERROR, data, newException);
+                Result(EnumLogLevel.ERROR, data, passwordException);
                 return false;
             }
             catch (DeviceException exception)
