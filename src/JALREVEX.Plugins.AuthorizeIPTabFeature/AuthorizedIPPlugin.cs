@@ -102,12 +102,12 @@ namespace JALREVEX.Plugins.AuthorizeIPTabFeature
         {
             // The view is added to TabItemFeatureList and to the host, then attached as observer,
             // so the same instance receives later device-change notifications.
-            AuthorizedIPView lresultView = new AuthorizedIPView(this, mResourceManager);
-            TabItemFeatureList.Add(lresultView);
-            PluginHost.AddFeature(lresultView);
-            PluginHost.AttachSelectedDeviceChangedObserver(new SelectedDeviceChangedNotificationHandler(lresultView.SelectedDeviceChanged));
+            AuthorizedIPView authorizedIPView = new AuthorizedIPView(this, mResourceManager);
+            TabItemFeatureList.Add(authorizedIPView);
+            PluginHost.AddFeature(authorizedIPView);
+            PluginHost.AttachSelectedDeviceChangedObserver(new SelectedDeviceChangedNotificationHandler(authorizedIPView.SelectedDeviceChanged));
             // Raise event to execute on feature loading
-            lresultView.SelectedDeviceChanged();
+            authorizedIPView.SelectedDeviceChanged();
         }
 
         #endregion

@@ -133,10 +133,10 @@ namespace JALREVEX.Plugins.AuthorizeIPTabFeature
                 if (device == null)
                     return;
 
-                EnumLogLevel ret;
+                EnumLogLevel logLevel;
                 // Log entries read "name serial;action;result". The result text is appended once
                 // the device call returns.
-                string item = (device as RalsalioDevice).Name + " " + (device as RalsalioDevice).SerialNumber + IP_SEPARATOR + mResourceManager.GetString("AUTHORIZEDIPSETTINGS_SET") + IP_SEPARATOR;
+                string logEntry = (device as RalsalioDevice).Name + " " + (device as RalsalioDevice).SerialNumber + IP_SEPARATOR + mResourceManager.GetString("AUTHORIZEDIPSETTINGS_SET") + IP_SEPARATOR;
 
                 if (NewAuthorizeIP == null)
                 {
@@ -155,20 +155,20 @@ namespace JALREVEX.Plugins.AuthorizeIPTabFeature
                 // whether the group's inputs are acceptable.
                 if (mAuthorizedIPPlugin.SetAuthorizedIP(device, NewAuthorizeIP.FromIpAddress))
                 {
-                    item += mResourceManager.GetString("SUCCESS");
-                    ret = EnumLogLevel.INFO;
+                    logEntry += mResourceManager.GetString("SUCCESS");
+                    logLevel = EnumLogLevel.INFO;
                     GetAuthorizeIP();
 
                     MessageBox.Show(mResourceManager.GetString("IP_SET_SUCCESSFULLY"), mResourceManager.GetString("MESSAGE_HEADER"), MessageBoxButton.OK, MessageBoxImage.Asterisk);
                 }
                 else
                 {
-                    item += mResourceManager.GetString("FAILED");
-                    ret = EnumLogLevel.ERROR;
+                    logEntry += mResourceManager.GetString("FAILED");
+                    logLevel = EnumLogLevel.ERROR;
                     MessageBox.Show(mResourceManager.GetString("IP_SET_FAILED"), mResourceManager.GetString("MESSAGE_HEADER"), MessageBoxButton.OK, MessageBoxImage.Hand);
                 }
 
-                mAuthorizedIPPlugin.Result(ret, item, null);
+                mAuthorizedIPPlugin.Result(logLevel, logEntry, null);
 
                 // The entry is reset whether the call succeeded or failed. Both the IPv4 box and
                 // the IPv6 text box are cleared, because either one may hold the value depending
@@ -199,8 +199,8 @@ namespace JALREVEX.Plugins.AuthorizeIPTabFeature
             if (ipToDelete == null)
                 return;
 
-            EnumLogLevel ret;
-            string item = (device as RalsalioDevice).Name + " " + (device as RalsalioDevice).SerialNumber + IP_SEPARATOR + mResourceManager.GetString("AUTHORIZEDIPSETTINGS_DELETE") + IP_SEPARATOR;
+            EnumLogLevel logLevel;
+            string logEntry = (device as RalsalioDevice).Name + " " + (device as RalsalioDevice).SerialNumber + IP_SEPARATOR + mResourceManager.GetString("AUTHORIZEDIPSETTINGS_DELETE") + IP_SEPARATOR;
 
             bool isOk;
             // Single addresses are always listed with an empty ToIpAddress, so an empty end
@@ -213,8 +213,8 @@ namespace JALREVEX.Plugins.AuthorizeIPTabFeature
 
             if (isOk)
             {
-                item += mResourceManager.GetString("SUCCESS");
-                ret = EnumLogLevel.INFO;
+                logEntry += mResourceManager.GetString("SUCCESS");
+                logLevel = EnumLogLevel.INFO;
                 // Only the list the row came from is read again from the device.
                 if (string.IsNullOrEmpty(ipToDelete.ToIpAddress))
                     GetAuthorizeIP();
@@ -225,13 +225,13 @@ namespace JALREVEX.Plugins.AuthorizeIPTabFeature
             }
             else
             {
-                item += mResourceManager.GetString("FAILED");
-                ret = EnumLogLevel.ERROR;
+                logEntry += mResourceManager.GetString("FAILED");
+                logLevel = EnumLogLevel.ERROR;
 
                 MessageBox.Show(mResourceManager.GetString("IP_DELETE_FAILED"), mResourceManager.GetString("MESSAGE_HEADER"), MessageBoxButton.OK, MessageBoxImage.Hand);
             }
 
-            mAuthorizedIPPlugin.Result(ret, item, null);
+            mAuthorizedIPPlugin.Result(logLevel, logEntry, null);
 
             // Both pending entries are replaced after a delete, so half-typed values in either
             // group are discarded.
@@ -250,8 +250,8 @@ namespace JALREVEX.Plugins.AuthorizeIPTabFeature
                 if (device == null)
                     return;
 
-                EnumLogLevel ret;
-                string item = (device as RalsalioDevice).Name + " " + (device as RalsalioDevice).SerialNumber + IP_SEPARATOR + mResourceManager.GetString("AUTHORIZEDIPSETTINGS_SET") + IP_SEPARATOR;
+                EnumLogLevel logLevel;
+                string logEntry = (device as RalsalioDevice).Name + " " + (device as RalsalioDevice).SerialNumber + IP_SEPARATOR + mResourceManager.GetString("AUTHORIZEDIPSETTINGS_SET") + IP_SEPARATOR;
 
                 if (NewAuthorizeIPRange == null)
                 {
@@ -270,21 +270,21 @@ namespace JALREVEX.Plugins.AuthorizeIPTabFeature
 
                 if (mAuthorizedIPPlugin.SetAuthorizedIPRange(device, NewAuthorizeIPRange.FromIpAddress, NewAuthorizeIPRange.ToIpAddress))
                 {
-                    item += mResourceManager.GetString("SUCCESS");
-                    ret = EnumLogLevel.INFO;
+                    logEntry += mResourceManager.GetString("SUCCESS");
+                    logLevel = EnumLogLevel.INFO;
                     GetAuthorizeIPRange();
 
                     MessageBox.Show(mResourceManager.GetString("IP_RANGE_SET_SUCCESSFULLY"), mResourceManager.GetString("MESSAGE_HEADER"), MessageBoxButton.OK, MessageBoxImage.Asterisk);
                 }
                 else
                 {
-                    item += mResourceManager.GetString("FAILED");
-                    ret = EnumLogLevel.ERROR;
+                    logEntry += mResourceManager.GetString("FAILED");
+                    logLevel = EnumLogLevel.ERROR;
 
                     MessageBox.Show(mResourceManager.GetString("IP_RANGE_SET_FAILED"), mResourceManager.GetString("MESSAGE_HEADER"), MessageBoxButton.OK, MessageBoxImage.Hand);
                 }
 
-                mAuthorizedIPPlugin.Result(ret, item, null);
+                mAuthorizedIPPlugin.Result(logLevel, logEntry, null);
 
                 // The range entry is reset after every attempt, and all four bound inputs are
                 // cleared for both IP versions.
@@ -313,22 +313,22 @@ namespace JALREVEX.Plugins.AuthorizeIPTabFeature
             if (device == null)
                 return;
 
-            EnumLogLevel ret;
-            string item = (device as RalsalioDevice).Name + " " + (device as RalsalioDevice).SerialNumber + IP_SEPARATOR + mResourceManager.GetString("AUTHORIZEDIPSETTINGS_GET") + IP_SEPARATOR;
+            EnumLogLevel logLevel;
+            string logEntry = (device as RalsalioDevice).Name + " " + (device as RalsalioDevice).SerialNumber + IP_SEPARATOR + mResourceManager.GetString("AUTHORIZEDIPSETTINGS_GET") + IP_SEPARATOR;
 
             // The IP version is taken from the radio buttons at read time. Switching version
             // changes which list the next read returns.
             IPVersion version = radiobutton_v4.IsChecked == true ? IPVersion.IPv4 : IPVersion.IPv6;
-            List<string> getIP;
-            if (mAuthorizedIPPlugin.GetAuthorizedIP(device, version, out getIP))
+            List<string> ipAddresses;
+            if (mAuthorizedIPPlugin.GetAuthorizedIP(device, version, out ipAddresses))
             {
-                item += mResourceManager.GetString("SUCCESS");
-                ret = EnumLogLevel.INFO;
+                logEntry += mResourceManager.GetString("SUCCESS");
+                logLevel = EnumLogLevel.INFO;
                 // The property notifies only on assignment, while the list is still empty. The
                 // Adds below do not notify, so the grid needs the explicit Refresh after the loop.
                 AuthorizedIPs = new List<AuthorizeIP>();
 
-                foreach (var ipAddress in getIP)
+                foreach (var ipAddress in ipAddresses)
                 {
                     AuthorizedIPs.Add(new AuthorizeIP() { FromIpAddress = ipAddress, IsSelected = false, ToIpAddress = string.Empty });
                 }
@@ -337,11 +337,11 @@ namespace JALREVEX.Plugins.AuthorizeIPTabFeature
             }
             else
             {
-                item += mResourceManager.GetString("FAILED");
-                ret = EnumLogLevel.ERROR;
+                logEntry += mResourceManager.GetString("FAILED");
+                logLevel = EnumLogLevel.ERROR;
             }
 
-            mAuthorizedIPPlugin.Result(ret, item, null);
+            mAuthorizedIPPlugin.Result(logLevel, logEntry, null);
         }
 
         private void GetAuthorizeIPRange()
@@ -349,36 +349,36 @@ namespace JALREVEX.Plugins.AuthorizeIPTabFeature
             if (device == null)
                 return;
 
-            EnumLogLevel ret;
-            string item = (device as RalsalioDevice).Name + " " + (device as RalsalioDevice).SerialNumber + IP_SEPARATOR + mResourceManager.GetString("AUTHORIZEDIPSETTINGS_GET_RANGE") + IP_SEPARATOR;
+            EnumLogLevel logLevel;
+            string logEntry = (device as RalsalioDevice).Name + " " + (device as RalsalioDevice).SerialNumber + IP_SEPARATOR + mResourceManager.GetString("AUTHORIZEDIPSETTINGS_GET_RANGE") + IP_SEPARATOR;
 
             IPVersion version = radiobutton_v4.IsChecked == true ? IPVersion.IPv4 : IPVersion.IPv6;
-            List<string> getIP;
-            List<string> endIP;
-            if (mAuthorizedIPPlugin.GetAuthorizedIPRange(device, version, out getIP, out endIP))
+            List<string> fromIPs;
+            List<string> toIPs;
+            if (mAuthorizedIPPlugin.GetAuthorizedIPRange(device, version, out fromIPs, out toIPs))
             {
-                item += mResourceManager.GetString("SUCCESS");
-                ret = EnumLogLevel.INFO;
+                logEntry += mResourceManager.GetString("SUCCESS");
+                logLevel = EnumLogLevel.INFO;
                 // The list is assigned empty and filled afterwards, so the Refresh after the loop
                 // is what makes the grid show the rows.
                 AuthorizeIPRange = new List<AuthorizeIP>();
 
-                // Start and end addresses are paired by index. This expects endIP to hold at least
-                // as many entries as getIP, or endIP[i] throws.
-                for (int i = 0; i < getIP.Count; i++)
+                // Start and end addresses are paired by index. This expects toIPs to hold at least
+                // as many entries as fromIPs, or toIPs[i] throws.
+                for (int i = 0; i < fromIPs.Count; i++)
                 {
-                    AuthorizeIPRange.Add(new AuthorizeIP() { FromIpAddress = getIP[i], ToIpAddress = endIP[i], IsSelected = false });
+                    AuthorizeIPRange.Add(new AuthorizeIP() { FromIpAddress = fromIPs[i], ToIpAddress = toIPs[i], IsSelected = false });
                 }
 
                 grdAuthorizedIPRange.Items.Refresh();
             }
             else
             {
-                item += mResourceManager.GetString("FAILED");
-                ret = EnumLogLevel.ERROR;
+                logEntry += mResourceManager.GetString("FAILED");
+                logLevel = EnumLogLevel.ERROR;
             }
 
-            mAuthorizedIPPlugin.Result(ret, item, null);
+            mAuthorizedIPPlugin.Result(logLevel, logEntry, null);
         }
 
         private bool ValidateTextBox(TextBox textbox)
@@ -505,8 +505,8 @@ namespace JALREVEX.Plugins.AuthorizeIPTabFeature
                 {
                     // This log entry uses "; " with a space after the name and serial, unlike the
                     // other entries.
-                    string item = device.Name + " " + device.SerialNumber + "; " + mResourceManager.GetString("DEVICE_CONNECTION_FAILED") + IP_SEPARATOR;
-                    mAuthorizedIPPlugin.Result(EnumLogLevel.ERROR, item, e);
+                    string logEntry = device.Name + " " + device.SerialNumber + "; " + mResourceManager.GetString("DEVICE_CONNECTION_FAILED") + IP_SEPARATOR;
+                    mAuthorizedIPPlugin.Result(EnumLogLevel.ERROR, logEntry, e);
 
                     return false;
                 }

@@ -24,10 +24,10 @@ namespace JALREVEX.Plugins.EventSettingsTabFeature
             {
                 if (this.mResourceManager != null)
                 {
-                    var val = this.mResourceManager.GetString("GROUP_BUTTON");
+                    var name = this.mResourceManager.GetString("GROUP_BUTTON");
                     // An empty or missing resource entry falls back to the fixed English label
                     // below.
-                    if (!string.IsNullOrEmpty(val)) return val;
+                    if (!string.IsNullOrEmpty(name)) return name;
                 }
                 return ("Device Settings");
             }

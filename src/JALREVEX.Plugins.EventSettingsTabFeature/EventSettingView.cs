@@ -92,11 +92,11 @@ namespace JALREVEX.Plugins.EventSettingsTabFeature
 
         public void SelectedDeviceChanged()
         {
-            RalsalioDevice _ralsalioDevice = mEventSettingsPlugin.PluginHost.GiveSelectedDevice();
-            IsEnabled = CanProcess(_ralsalioDevice);
+            RalsalioDevice selectedDevice = mEventSettingsPlugin.PluginHost.GiveSelectedDevice();
+            IsEnabled = CanProcess(selectedDevice);
             // A device that cannot be processed leaves device null, which makes read and write do
             // nothing.
-            device = IsEnabled ? _ralsalioDevice as IConfigEventsDevice : null;
+            device = IsEnabled ? selectedDevice as IConfigEventsDevice : null;
         }
 		
         public TabItem TabFeatureItem { get; }

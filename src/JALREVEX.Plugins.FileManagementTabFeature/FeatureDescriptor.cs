@@ -289,14 +289,14 @@ namespace JALREVEX.Plugins.FileManagementTabFeature
 
                 // This cast yields null for devices of any other class, and the member accesses
                 // below then throw.
-                RalsalioDevice mdevice = device as RalsalioDevice;
+                RalsalioDevice ralsalioDevice = device as RalsalioDevice;
                 foreach (FileType type in Enum.GetValues(typeof(FileType)))
                 {
                     if (type != FileType.NO_TYPE)
                     {
                         // The stolen card list is skipped when that setting may not be changed on
                         // a device that has a card reader.
-                        if (type == FileType.BLACK_LIST && (!mdevice.IsConfigurationChangeAllowed("ucc.check_stolen_card_list") && (mdevice.IsSmartCardSupported() || mdevice.IsProxCardSupported())))
+                        if (type == FileType.BLACK_LIST && (!ralsalioDevice.IsConfigurationChangeAllowed("ucc.check_stolen_card_list") && (ralsalioDevice.IsSmartCardSupported() || ralsalioDevice.IsProxCardSupported())))
                             continue;
 
                         if (FileGetList(device, type, out files) && (files != null && files.Count > 0))
@@ -328,14 +328,14 @@ namespace JALREVEX.Plugins.FileManagementTabFeature
                     }
                 }
 
-                List<object> arr = new List<object>();
+                List<object> dataEntities = new List<object>();
                 if (listData != null && listData.Count > 0)
-                    arr.Add(listData);
+                    dataEntities.Add(listData);
 
                 // Nothing is serialized when no files were found, which leaves the header element
                 // empty.
-                if (arr.Count > 0)
-                    GeneralMethods.SerializeAppend(exportNode, arr.ToArray());
+                if (dataEntities.Count > 0)
+                    GeneralMethods.SerializeAppend(exportNode, dataEntities.ToArray());
 
                 return parentNode;
             }

@@ -509,17 +509,17 @@ namespace JALREVEX.Plugins.FileManagementTabFeature
                 try
                 {
                     // Receives the user-facing error text from IsFileNameValid.
-                    string temp = string.Empty;
+                    string errorMessage = string.Empty;
 
                     // Check file name valid
-                    if (!IsFileNameValid(ref temp))
+                    if (!IsFileNameValid(ref errorMessage))
                     {
                         logLevel = EnumLogLevel.ERROR;
                         // On an extension failure the log entry is replaced by the message text
                         // rather than appended to the device prefix.
-                        logString = temp;
+                        logString = errorMessage;
 
-                        System.Windows.MessageBox.Show(temp, 
+                        System.Windows.MessageBox.Show(errorMessage, 
                                                        this.mResourceManager.GetString("MESSAGE_HEADER"),
                                                        System.Windows.MessageBoxButton.OK,
                                                        System.Windows.MessageBoxImage.Hand);
@@ -981,13 +981,13 @@ namespace JALREVEX.Plugins.FileManagementTabFeature
                 if (this.cmbFileType.SelectedIndex > 0 &&
                     this.mFileManagementPlugin.FileGetList(this.device, this.SelectedFileType.Type, out listOfFiles) == true)
                 {
-                    foreach (JALREVEXFile mFile in listOfFiles)
+                    foreach (JALREVEXFile file in listOfFiles)
                     {
                         // Entries with an empty name are skipped, so they never appear in the
                         // list.
-                        if (mFile.Name != "")
+                        if (file.Name != "")
                         {
-                            this.RetrievedFiles.Add(mFile);
+                            this.RetrievedFiles.Add(file);
                         }
                     }
                 }
@@ -1165,15 +1165,15 @@ namespace JALREVEX.Plugins.FileManagementTabFeature
                 }
                 else
                 {
-                    FileSubTypeEntity selectFile = this.fileSubTypeList.FirstOrDefault(x => x.SubType == this.SelectedRetrievedFile.SubType);
+                    FileSubTypeEntity matchingSubType = this.fileSubTypeList.FirstOrDefault(x => x.SubType == this.SelectedRetrievedFile.SubType);
 
-                    if (selectFile == null)
+                    if (matchingSubType == null)
                     {
                         this.SelectedFileSubType = this.fileSubTypeList[0];
                     }
                     else
                     {
-                        this.SelectedFileSubType = selectFile;
+                        this.SelectedFileSubType = matchingSubType;
                     }
                 }
                 #endregion

@@ -70,11 +70,11 @@ namespace JALREVEX.Plugins.JobCodesTabFeature
                     mJobString = value.Replace(" ", "");
                     uint convertedJobCode;
                     char[] spliter = { ',' };
-                    string[] tmpJobString = mJobString.Split(spliter, System.StringSplitOptions.RemoveEmptyEntries);
+                    string[] jobTexts = mJobString.Split(spliter, System.StringSplitOptions.RemoveEmptyEntries);
                     mJobs.Clear();
                     // Pieces that are not valid uint values (negative, too large or non-numeric)
                     // are silently skipped, so "5, x, 7" gives [5, 7].
-                    foreach (string aJob in tmpJobString)
+                    foreach (string aJob in jobTexts)
                     {
                         if (uint.TryParse(aJob, out convertedJobCode))
                             mJobs.Add(uint.Parse(aJob));

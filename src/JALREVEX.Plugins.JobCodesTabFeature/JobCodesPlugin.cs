@@ -68,14 +68,14 @@ namespace JALREVEX.Plugins.JobCodesTabFeature
         /// </summary>
         private void IntializeForms()
         {
-            JobCodesView mJobCodesView = new JobCodesView(this, mResourceManager);
+            JobCodesView jobCodesView = new JobCodesView(this, mResourceManager);
             // Add item to Tab and plugin internal section
-            TabItemFeatureList.Add(mJobCodesView);
-            PluginHost.AddFeature(mJobCodesView);
+            TabItemFeatureList.Add(jobCodesView);
+            PluginHost.AddFeature(jobCodesView);
             // The view follows device changes from now on, and the direct call fills it for the
             // device already selected.
-            PluginHost.AttachSelectedDeviceChangedObserver(mJobCodesView.SelectedDeviceChanged);
-            mJobCodesView.SelectedDeviceChanged();
+            PluginHost.AttachSelectedDeviceChangedObserver(jobCodesView.SelectedDeviceChanged);
+            jobCodesView.SelectedDeviceChanged();
         }
 
         /// <summary>
@@ -225,10 +225,10 @@ namespace JALREVEX.Plugins.JobCodesTabFeature
                     indexList.Add(category.id);
             }
 
-            List<JobCodeCategory> list;
-            if (indexList.Count > 0 && this.JobCodesGet(exportDevice, indexList, out list))
+            List<JobCodeCategory> categories;
+            if (indexList.Count > 0 && this.JobCodesGet(exportDevice, indexList, out categories))
             {
-                foreach (JobCodeCategory category in list)
+                foreach (JobCodeCategory category in categories)
                 {
                     // Key combines ID and name, as in "3:Sales", and Value lists the jobs, as in
                     // "5, 7".

@@ -509,8 +509,7 @@ namespace JALREVEX.Plugins.JobCodesTabFeature
             GeneralMethods.CursorAnimation(CusorState.Wait);
             try
             {
-                var newitem = new JobCodeEntity();
-                JobList.Add(newitem);
+                JobList.Add(new JobCodeEntity());
                 NotifyPropertyChange("JobList");
                 // Items.Refresh is needed because adding to a plain List raises no collection
                 // change for the ListView.
@@ -540,8 +539,8 @@ namespace JALREVEX.Plugins.JobCodesTabFeature
 
                 // CommandParameter is bound in the XAML to the enclosing ListViewItem. Its Content
                 // is the row's JobCodeEntity.
-                var items = (sender as Button).CommandParameter as ListViewItem;
-                var item = items.Content as JobCodeEntity;
+                var listViewItem = (sender as Button).CommandParameter as ListViewItem;
+                var item = listViewItem.Content as JobCodeEntity;
                 if (null == item)
                 {
                     return;
@@ -579,8 +578,8 @@ namespace JALREVEX.Plugins.JobCodesTabFeature
             GeneralMethods.CursorAnimation(CusorState.Wait);
             try
             {
-                var items = (sender as Button).CommandParameter as ListViewItem;
-                var item = items.Content as JobCodeEntity;
+                var listViewItem = (sender as Button).CommandParameter as ListViewItem;
+                var item = listViewItem.Content as JobCodeEntity;
                 if (null == item)
                 {
                     return;
@@ -614,8 +613,7 @@ namespace JALREVEX.Plugins.JobCodesTabFeature
                 // Normalises the codes text. It splits on commas, removes repeated entries, drops
                 // empty ones and joins with ",". For example, "1,2,,2" becomes "1,2". Entries are
                 // compared as strings, so " 2" and "2" count as different.
-                string result = string.Join(",", ((TextBox)sender).Text.Split(delimiters).Distinct().Where(x => x != string.Empty).ToArray());
-                ((TextBox)sender).Text = result;
+                ((TextBox)sender).Text = string.Join(",", ((TextBox)sender).Text.Split(delimiters).Distinct().Where(x => x != string.Empty).ToArray());
             }
             catch (Exception ex)
             {
@@ -670,7 +668,7 @@ namespace JALREVEX.Plugins.JobCodesTabFeature
             {
                 return;
             }
-            EnumLogLevel msgCode;
+            EnumLogLevel msgLevel;
             string msg = ((RalsalioDevice)this.device).Name + " " + ((RalsalioDevice)this.device).SerialNumber + ";" + mResourceManager.GetString("JOBCODES_RETRIEVE_IDS") + ";";
 
             List<JobCodeCategory> details = new List<JobCodeCategory>();
@@ -684,15 +682,15 @@ namespace JALREVEX.Plugins.JobCodesTabFeature
                     if (msgDisplay)
                     {
                         msg = ((RalsalioDevice)this.device).Name + " " + ((RalsalioDevice)this.device).SerialNumber + ";" + mResourceManager.GetString("JOB_READ_NOT_FOUND");
-                        msgCode = EnumLogLevel.INFO;
-                        mJobCodePlugin.Result(msgCode, msg, null);
+                        msgLevel = EnumLogLevel.INFO;
+                        mJobCodePlugin.Result(msgLevel, msg, null);
                     }
                 }
                 else
                 {
                     msg += mResourceManager.GetString("SUCCESS");
-                    msgCode = EnumLogLevel.INFO;
-                    mJobCodePlugin.Result(msgCode, msg, null);
+                    msgLevel = EnumLogLevel.INFO;
+                    mJobCodePlugin.Result(msgLevel, msg, null);
                     foreach (var idInfo in details)
                     {
                         ids.Add(idInfo.id);
@@ -702,30 +700,30 @@ namespace JALREVEX.Plugins.JobCodesTabFeature
             else
             {
                 msg += mResourceManager.GetString("FAILED");
-                msgCode = EnumLogLevel.INFO;
-                mJobCodePlugin.Result(msgCode, msg, null);
+                msgLevel = EnumLogLevel.INFO;
+                mJobCodePlugin.Result(msgLevel, msg, null);
             }
 
             // The text is reset here, so this second log line carries no device name or serial
             // number.
             msg = mResourceManager.GetString("JOBCODES_RETRIEVE") + ";";
 
-            List<JobCodeCategory> list = new List<JobCodeCategory>();
-            if (mJobCodePlugin.JobCodesGet(this.device, ids, out list))
+            List<JobCodeCategory> categories = new List<JobCodeCategory>();
+            if (mJobCodePlugin.JobCodesGet(this.device, ids, out categories))
             {
                 CurrentJobList = new List<JobCodeEntity>();
-                if (0 == list.Count)
+                if (0 == categories.Count)
                 {
                     if (msgDisplay)
                     {
                         msg += mResourceManager.GetString("FAILED");
-                        msgCode = EnumLogLevel.INFO;
-                        mJobCodePlugin.Result(msgCode, msg, null);
+                        msgLevel = EnumLogLevel.INFO;
+                        mJobCodePlugin.Result(msgLevel, msg, null);
                     }
                 }
                 else
                 {
-                    foreach (var jobCategory in list)
+                    foreach (var jobCategory in categories)
                     {
                         JobCodeEntity entity = new JobCodeEntity();
                         entity.CategoryID = jobCategory.id;
@@ -741,15 +739,15 @@ namespace JALREVEX.Plugins.JobCodesTabFeature
                         CurrentJobList.Add(entity);
                     }
                     msg += mResourceManager.GetString("SUCCESS");
-                    msgCode = EnumLogLevel.INFO;
-                    mJobCodePlugin.Result(msgCode, msg, null);
+                    msgLevel = EnumLogLevel.INFO;
+                    mJobCodePlugin.Result(msgLevel, msg, null);
                 }
             }
             else
             {
                 msg += mResourceManager.GetString("FAILED");
-                msgCode = EnumLogLevel.INFO;
-                mJobCodePlugin.Result(msgCode, msg, null);
+                msgLevel = EnumLogLevel.INFO;
+                mJobCodePlugin.Result(msgLevel, msg, null);
             }
 
             // The first category is selected after each refresh. If the list is empty, SelectedJob
@@ -868,8 +866,8 @@ namespace JALREVEX.Plugins.JobCodesTabFeature
             {
                 return;
             }
-            var items = (sender as Button).CommandParameter as ListViewItem;
-            var item = items.Content as JobCodeEntity;
+            var listViewItem = (sender as Button).CommandParameter as ListViewItem;
+            var item = listViewItem.Content as JobCodeEntity;
             if (null == item)
             {
                 return;

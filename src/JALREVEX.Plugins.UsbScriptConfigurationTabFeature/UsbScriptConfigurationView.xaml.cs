@@ -571,7 +571,7 @@ namespace JALREVEX.Plugins.UsbScriptConfigurationTabFeature
         /// <param name="e">The <see cref="System.Windows.RoutedEventArgs"/> instance containing the event data.</param>
         private void chk_Firmwareupgrade_Checked(object sender, RoutedEventArgs e)
         {
-            bool flag;
+            bool enableOtherGroups;
             if (chk_Firmwareupgrade.IsChecked == true)
             {
                 // Confirming the upgrade disables every other command group and clears its write
@@ -579,57 +579,57 @@ namespace JALREVEX.Plugins.UsbScriptConfigurationTabFeature
                 // keeps the other groups enabled.
                 if (System.Windows.Forms.MessageBox.Show(mResourceManager.GetString("MSG_TEXT"), "JALREVEX", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
                 {
-                    flag = false;
+                    enableOtherGroups = false;
                 }
                 else
                 {
                     // The handler listens to Click, which a code-set IsChecked does not raise, so
                     // unchecking here does not re-enter this method.
                     chk_Firmwareupgrade.IsChecked = false;
-                    flag = true;
+                    enableOtherGroups = true;
                 }
             }
             else
             {
-                flag = true;
+                enableOtherGroups = true;
             }
-            setEnableDisable(flag);
+            setEnableDisable(enableOtherGroups);
         }
 
         /// <summary>
         /// Setting UIs while firmware is selected.
         /// </summary>
-        /// <param name="data">if set to <c>true</c> [data].</param>
-        private void setEnableDisable(bool data)
+        /// <param name="isEnabled">if set to <c>true</c> [is enabled].</param>
+        private void setEnableDisable(bool isEnabled)
         {
             // Flags are cleared only when disabling, and re-enabling leaves them unchecked. With
             // true, ConfigParameter is not touched, which lets InitializeData call this before it
             // creates ConfigParameter.
-            if (!data)
+            if (!isEnabled)
             { 
-                ConfigParameter.WriteUnsecureSSLCommand = data;
-                ConfigParameter.WriteDiagnosticsFileCommand = data;
-                ConfigParameter.WriteGetIPCommand = data;
+                ConfigParameter.WriteUnsecureSSLCommand = isEnabled;
+                ConfigParameter.WriteDiagnosticsFileCommand = isEnabled;
+                ConfigParameter.WriteGetIPCommand = isEnabled;
                 // This branch reads SetErrorLogCommandParameters, so it needs a ConfigParameter
                 // built by InitializeData.
-                ConfigParameter.SetErrorLogCommandParameters.SetErrorLogLevel = data;
-                ConfigParameter.SetErrorLogCommandParameters.IsErrorLogEnable = data;
-                ConfigParameter.SetErrorLogCommandParameters.SetErrorLogMode = data;
-                ConfigParameter.WriteSetErrorLogCommand = data;
-                ConfigParameter.WriteResetCommand = data;
-                ConfigParameter.WriteChangeProtocolCommand = data;
-                ConfigParameter.WriteSetIPCommand = data;
+                ConfigParameter.SetErrorLogCommandParameters.SetErrorLogLevel = isEnabled;
+                ConfigParameter.SetErrorLogCommandParameters.IsErrorLogEnable = isEnabled;
+                ConfigParameter.SetErrorLogCommandParameters.SetErrorLogMode = isEnabled;
+                ConfigParameter.WriteSetErrorLogCommand = isEnabled;
+                ConfigParameter.WriteResetCommand = isEnabled;
+                ConfigParameter.WriteChangeProtocolCommand = isEnabled;
+                ConfigParameter.WriteSetIPCommand = isEnabled;
             }
             // The passphrase and firmware groups are not in this list and stay enabled.
-            grp_Cofigurations.IsEnabled = data;
-            grp_GetIPConfigParameters.IsEnabled = data;
-            grp_GetIPConfigParameters.IsEnabled = data;
-            grp_ErrorLogLevelParameters.IsEnabled = data;
-            grp_ErrorLogModeParameters.IsEnabled = data;
-            grp_ErrorLogEnableParameters.IsEnabled = data;
-            grp_IPParameters.IsEnabled = data;
-            grp_ResetParameters.IsEnabled = data;
-            grp_ChangeProtocolParameters.IsEnabled = data;
+            grp_Cofigurations.IsEnabled = isEnabled;
+            grp_GetIPConfigParameters.IsEnabled = isEnabled;
+            grp_GetIPConfigParameters.IsEnabled = isEnabled;
+            grp_ErrorLogLevelParameters.IsEnabled = isEnabled;
+            grp_ErrorLogModeParameters.IsEnabled = isEnabled;
+            grp_ErrorLogEnableParameters.IsEnabled = isEnabled;
+            grp_IPParameters.IsEnabled = isEnabled;
+            grp_ResetParameters.IsEnabled = isEnabled;
+            grp_ChangeProtocolParameters.IsEnabled = isEnabled;
         }
 
         /// <summary>
