@@ -31,7 +31,7 @@ namespace JALREVEX.AccessDevice
             }
             try
             {
-                AesKeyVector mMaAesKeys = new AesKeyVector();
+                AesKeyVector maAesKeys = new AesKeyVector();
                 foreach (var k in aesKeys)
                 {
                     AesKey maKey = new AesKey();
@@ -51,12 +51,12 @@ namespace JALREVEX.AccessDevice
                     {
                         maKey.SetVersion(k.version);
                     }
-                    mMaAesKeys.Add(maKey);
+                    maAesKeys.Add(maKey);
                 }
                 mTerminal.SetTimeoutInMs(mTimeout);
                 // All keys go to the terminal in one LoadAesKeys call, built only after every key
                 // has been converted.
-                mTerminal.CreateKeyManagementSystem().LoadAesKeys(mMaAesKeys);
+                mTerminal.CreateKeyManagementSystem().LoadAesKeys(maAesKeys);
             }
             catch (Exception e)
             {
@@ -76,9 +76,9 @@ namespace JALREVEX.AccessDevice
                 StatusValue maciStatusValue = e.GetErrorCode();
                 // Password-specific error statuses become DevicePasswordException with a matching
                 // code. Any other terminal error becomes a plain DeviceException.
-                if (ConvertPasswordErrorStatus(maciStatusValue, out DevicePasswordException.PasswordErrorCode e2))
+                if (ConvertPasswordErrorStatus(maciStatusValue, out DevicePasswordException.PasswordErrorCode passwordError))
                 {
-                    throw new DevicePasswordException(e.Message, e2);
+                    throw new DevicePasswordException(e.Message, passwordError);
                 }
                 throw new DeviceException(e.Message);
             }

@@ -225,7 +225,7 @@ namespace JALREVEX.Interfaces
 		{
 			// Seven slots, one per DayOfWeek value from SUNDAY (0) to SATURDAY (6). Every slot
 			// starts null and stays null until setDaySchedule fills it.
-			__list = new System.Collections.Generic.List<TimeRange>[7];
+			daySchedules = new System.Collections.Generic.List<TimeRange>[7];
 		}
 
 		/// <summary>
@@ -241,7 +241,7 @@ namespace JALREVEX.Interfaces
 			if ((int) day < 0 || (int) day > 6)
 				throw new System.ArgumentException();
 
-			__list[(int) day] = ranges;
+			daySchedules[(int) day] = ranges;
 		}
 
 		/// <summary>
@@ -259,16 +259,16 @@ namespace JALREVEX.Interfaces
 			int index = (int) day;
 			// Null and an empty list look the same to callers. Both mean that no time range is
 			// recorded for that day.
-			if (__list[index] == null) return new System.Collections.Generic.List<TimeRange>();
+			if (daySchedules[index] == null) return new System.Collections.Generic.List<TimeRange>();
 
-			return __list[index];
+			return daySchedules[index];
 		}
 
 		/// <summary>
 		/// Holds exactly seven entries. Any code that walks this array must index it by
 		/// (int)DayOfWeek.
 		/// </summary>
-		private System.Collections.Generic.List<TimeRange>[] __list;
+		private System.Collections.Generic.List<TimeRange>[] daySchedules;
 	};
     
     /// <summary>Carries information about an Access Schedule between application classes.</summary>

@@ -1084,8 +1084,7 @@ namespace JALREVEX.UI
 				// device may be null when passed to the feature.
 				if (GetFeatureByName(featureName) is IButtonFeature feature)
 				{
-					AccessDeviceModel device = GiveSelectedDevice();
-					feature.Execute(selectedRalsalioDevice: device);
+					feature.Execute(selectedRalsalioDevice: GiveSelectedDevice());
 				}
 			}
 			catch (Exception error)

@@ -662,7 +662,7 @@ namespace JALREVEX.Common.CustomControls
             // Upserts the live selection for CurrentPageIndex. An existing page entry is cleared
             // and refilled, otherwise a new entry is added. A page with no selected rows gets an
             // entry whose SelectedItems stays null.
-            bool Flag = false;
+            bool pageFound = false;
 
             if (listviewPageInfoList.Count > 0)
             {
@@ -686,12 +686,12 @@ namespace JALREVEX.Common.CustomControls
                                 item.SelectedItems.Add(this.SelectedItems[index]);
                             }
                         }
-                        Flag = true;
+                        pageFound = true;
                         break;
                     }
                 }
             }
-            if (!Flag)
+            if (!pageFound)
             {
                 ListviewPageInfo item = new ListviewPageInfo();
                 item.PageIndex = CurrentPageIndex;
@@ -900,22 +900,22 @@ namespace JALREVEX.Common.CustomControls
         /// </summary>
         void listview_PreviewMouseLeftButtonDown(object sender, System.Windows.Input.MouseButtonEventArgs e)
         {
-            if ((e.OriginalSource as Object).GetType() == typeof(Image))
+            if (e.OriginalSource.GetType() == typeof(Image))
             {
                 return;
             }
 
-            if ((e.OriginalSource as Object).GetType() == typeof(Path))
+            if (e.OriginalSource.GetType() == typeof(Path))
             {
                 return;
             }
 
-            if ((e.OriginalSource as Object).GetType() == typeof(TextBlock))
+            if (e.OriginalSource.GetType() == typeof(TextBlock))
             {
                 return;
             }
 
-            if ((e.OriginalSource as Object).GetType() == typeof(Border) && (e.OriginalSource as Border).Name != "Bd")
+            if (e.OriginalSource.GetType() == typeof(Border) && (e.OriginalSource as Border).Name != "Bd")
             {
                 return;
             }

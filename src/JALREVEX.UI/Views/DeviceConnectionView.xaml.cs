@@ -306,12 +306,12 @@ namespace JALREVEX.UI.Views
             // The wait cursor is reset only at the end of this method.
             GeneralMethods.CursorAnimation(CusorState.Wait);
             // The UI takes seconds and the controller gets milliseconds, so 5 becomes 5000.
-            uint _timeout = 1000 * timeout;
+            uint timeoutInMs = 1000 * timeout;
             if (tcpRadioButton.IsChecked.GetValueOrDefault())
             {
                 CertificateSource source = GetSelectedCertificateSource();
 
-                mController.ConnectMA(deviceType, deviceIp, port, _timeout, source, caPathTextBox.Text, certPathTextBox.Text, certPassPasswordBox.Password, out serialNumber, isNewConnection);
+                mController.ConnectMA(deviceType, deviceIp, port, timeoutInMs, source, caPathTextBox.Text, certPathTextBox.Text, certPassPasswordBox.Password, out serialNumber, isNewConnection);
                 // The controller is told of the new selection even when the serial number is
                 // empty.
                 mController.SelectedDeviceChanged(serialNumber);
@@ -343,24 +343,24 @@ namespace JALREVEX.UI.Views
                 SerialPortStopBits stopBits = GetSelectedStopBits();
 
                 // ValidateUI required a selected port, so SelectedValue is set here.
-                mController.ConnectMA(deviceType, combobox_serialsettings_COMPort.SelectedValue.ToString(), baudRate, parity, stopBits, uint.Parse(combobox_serialsettings_databits.Text), _timeout, out serialNumber, isNewConnection);
+                mController.ConnectMA(deviceType, combobox_serialsettings_COMPort.SelectedValue.ToString(), baudRate, parity, stopBits, uint.Parse(combobox_serialsettings_databits.Text), timeoutInMs, out serialNumber, isNewConnection);
                 Settings.Default.LAST_CONNECTION_LINK = 1;
             }
             else if (usbRadioButton.IsChecked.GetValueOrDefault())
             {
                 // ValidateUI required a selected serial number, so SelectedValue is set here.
-                string _serialNumber = combobox_usbsettings_SERIAL_NUMBER.SelectedValue.ToString();
-                mController.ConnectMA(deviceType, _serialNumber, _timeout, out serialNumber, isNewConnection);
+                string usbSerialNumber = combobox_usbsettings_SERIAL_NUMBER.SelectedValue.ToString();
+                mController.ConnectMA(deviceType, usbSerialNumber, timeoutInMs, out serialNumber, isNewConnection);
                 mController.SelectedDeviceChanged(serialNumber);
                 {
                     if (!string.IsNullOrEmpty(serialNumber))
                     {
-                        mController.Log(EnumLogLevel.INFO, MBTBUI.STR_CONN_SUCCESSFUL + _serialNumber, null);
+                        mController.Log(EnumLogLevel.INFO, MBTBUI.STR_CONN_SUCCESSFUL + usbSerialNumber, null);
                         FindVisualParent<MainWindow>(this).ShowNetworkTab(false);
                     }
                     else
                     {
-                        mController.Log(EnumLogLevel.ERROR, MBTBUI.STR_CONN_ERROR + _serialNumber, null);
+                        mController.Log(EnumLogLevel.ERROR, MBTBUI.STR_CONN_ERROR + usbSerialNumber, null);
                     }
                 }
                 Settings.Default.LAST_CONNECTION_LINK = 2;
@@ -387,16 +387,14 @@ namespace JALREVEX.UI.Views
             // numeric value equals it, so item "1" maps to value 0 and "2" to value 1, and the
             // item order must match the enum values.
             int stopBits = int.Parse(combobox_serialsettings_stopbits.SelectedIndex.ToString());
-            object selectedBits = Enum.Parse(typeof(SerialPortStopBits), stopBits.ToString());
-            return (SerialPortStopBits)selectedBits;
+            return (SerialPortStopBits)Enum.Parse(typeof(SerialPortStopBits), stopBits.ToString());
         }
 
         private SerialPortParity GetSelectedParity()
         {
             // Same rule: None, Odd and Even map to values 0, 1 and 2 of SerialPortParity.
             int parity = combobox_serialsettings_paritybit.SelectedIndex;
-            object selectedParity = Enum.Parse(typeof(SerialPortParity), parity.ToString());
-            return (SerialPortParity)selectedParity;
+            return (SerialPortParity)Enum.Parse(typeof(SerialPortParity), parity.ToString());
         }
 
         private SerialPortBaudRate GetSelectedBaudRate()
@@ -478,10 +476,10 @@ namespace JALREVEX.UI.Views
             List<string> portList = new();
             // Ports are re-read each time Serial is checked. The first is preselected so
             // validation passes whenever any port exists; with none, validation fails.
-            string[] ser = SerialPort.GetPortNames();
-            for (int i = 0; i < ser.Length; i++)
+            string[] portNames = SerialPort.GetPortNames();
+            for (int i = 0; i < portNames.Length; i++)
             {
-                portList.Add(ser[i]);
+                portList.Add(portNames[i]);
             }
             combobox_serialsettings_COMPort.ItemsSource = portList;
             if (portList.Count > 0)
