@@ -273,12 +273,12 @@ namespace JALREVEX.Plugins.DateConfigurationTabFeature
             list.Add(temp);
 
             // Display Formats
-            if (GetDeviceDateTimeDisplayFormats(rtcDevice, out DateDisplayFormat dateFor, out TimeDisplayFormat timeFormat, out TimeHourDisplay hourDisplay))
+            if (GetDeviceDateTimeDisplayFormats(rtcDevice, out DateDisplayFormat dateFormat, out TimeDisplayFormat timeFormat, out TimeHourDisplay hourDisplay))
             {
                 // Display names come from resources keyed by enum name, e.g. "DATEFORMAT_" + the
                 // DateDisplayFormat member; an enum member with no matching resource gives a null
                 // Value.
-                temp = new ExportXMLCommonEntity() { Key = DateConfigurationTabFeatureResources.DATETIMESETTINGS_LABEL_DATE_DISPLAY_FORMAT, Value = DateConfigurationTabFeatureResources.ResourceManager.GetString("DATEFORMAT_" + dateFor.ToString()) };
+                temp = new ExportXMLCommonEntity() { Key = DateConfigurationTabFeatureResources.DATETIMESETTINGS_LABEL_DATE_DISPLAY_FORMAT, Value = DateConfigurationTabFeatureResources.ResourceManager.GetString("DATEFORMAT_" + dateFormat.ToString()) };
                 list.Add(temp);
 
                 temp = new ExportXMLCommonEntity() { Key = DateConfigurationTabFeatureResources.DATETIMESETTINGS_LABEL_TIME_DISPLAY_FORMAT, Value = DateConfigurationTabFeatureResources.ResourceManager.GetString("TIMEFORMAT_" + timeFormat.ToString()) };

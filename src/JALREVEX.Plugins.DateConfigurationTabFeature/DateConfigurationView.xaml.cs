@@ -596,10 +596,10 @@ namespace JALREVEX.Plugins.DateConfigurationTabFeature {
                 } else if(!string.IsNullOrEmpty(this.combo_UTCoffset.Text)) {
                     // Item text has the form "GMT - HH:mm" or "GMT + HH:mm"; skipping six
                     // characters leaves "HH:mm", e.g. "05:30" gives 5 hours and 30 minutes.
-                    string test = this.combo_UTCoffset.Text.Substring(6);
-                    int index = test.IndexOf(":");
-                    int hours = int.Parse(test.Substring(0, index));
-                    int minutes = int.Parse(test.Substring(index + 1, test.Length - 3));
+                    string offsetText = this.combo_UTCoffset.Text.Substring(6);
+                    int index = offsetText.IndexOf(":");
+                    int hours = int.Parse(offsetText.Substring(0, index));
+                    int minutes = int.Parse(offsetText.Substring(index + 1, offsetText.Length - 3));
                     // The sign comes from the text rather than the index, so both hours and
                     // minutes are negated together, e.g. GMT - 05:30 becomes -5:-30.
                     int sign = (this.combo_UTCoffset.Text.Contains("GMT -") ? -1 : 1);

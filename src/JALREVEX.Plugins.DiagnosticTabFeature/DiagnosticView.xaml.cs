@@ -2222,8 +2222,7 @@ namespace JALREVEX.Plugins.DiagnosticTabFeature
         {
             if (byteArrayIn != null && byteArrayIn.Length > 0)
             {
-                byte[] realArray = byteArrayIn;
-                MemoryStream ms = new MemoryStream(realArray);
+                MemoryStream ms = new MemoryStream(byteArrayIn);
                 BitmapImage returnImage = new BitmapImage();
                 returnImage.BeginInit();
                 returnImage.StreamSource = ms;

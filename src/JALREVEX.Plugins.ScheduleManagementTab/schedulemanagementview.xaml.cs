@@ -1176,9 +1176,9 @@ namespace JALREVEX.Plugins.ScheduleManagementTab
                     // quarter.
                     dictSelected.Add(tbRow, new KeyValuePair<int, int>());
                     string key = tbRow.Substring(0, 3);
-                    string resultSet1 = tbRow.Substring(3, 1);
-                    string resultSet2 = tbRow.Substring(4, tbRow.Length - 4);
-                    cellSelectionProcess(key.ToString(), Convert.ToInt32(resultSet1), Convert.ToInt32(resultSet2), lstAccessSchedule, DataGridCellPartSelection.Select);
+                    string dayRow = tbRow.Substring(3, 1);
+                    string column = tbRow.Substring(4, tbRow.Length - 4);
+                    cellSelectionProcess(key.ToString(), Convert.ToInt32(dayRow), Convert.ToInt32(column), lstAccessSchedule, DataGridCellPartSelection.Select);
 
                 }
             }
@@ -1195,11 +1195,11 @@ namespace JALREVEX.Plugins.ScheduleManagementTab
             {
                 foreach (TimeRangeItem item in weekRangeitem.TimeRangeItems)
                 {
-                    accessScheduleDisplayData _obj = new accessScheduleDisplayData();
-                    _obj.day = weekRangeitem.DayOfWeek.ToString();
-                    _obj.startTime = item.Start;
-                    _obj.endTime = item.Stop;
-                    lstWeekRangeItems.Add(_obj);
+                    accessScheduleDisplayData displayData = new accessScheduleDisplayData();
+                    displayData.day = weekRangeitem.DayOfWeek.ToString();
+                    displayData.startTime = item.Start;
+                    displayData.endTime = item.Stop;
+                    lstWeekRangeItems.Add(displayData);
                 }
 
             }
@@ -1355,11 +1355,11 @@ namespace JALREVEX.Plugins.ScheduleManagementTab
             for (int k = 0; k < lstSchedulerBox.Items.Count; k++)
             {
                 string originalTime = "NA";
-                DependencyObject obj = lstSchedulerBox.ItemContainerGenerator.ContainerFromIndex(k);
-                if (obj != null)
+                DependencyObject container = lstSchedulerBox.ItemContainerGenerator.ContainerFromIndex(k);
+                if (container != null)
                 {
                     TimeValidationUtility.mResourceManager = mResourceManager;
-                    ListBoxItem listboxItem = obj as ListBoxItem;
+                    ListBoxItem listboxItem = container as ListBoxItem;
                     if (!TimeValidationUtility.GetControlsList(listboxItem, 0, originalTime))
                     {
                         retVal = false;
@@ -1504,8 +1504,7 @@ namespace JALREVEX.Plugins.ScheduleManagementTab
             {
                 DataGridCellCustom.TemplateName = strTemplateName;
                 e.Column = new DataGridCellCustom();
-                int colIndx = colCount - 1;
-                (e.Column as DataGridCellCustom).Header = colIndx.ToString();
+                (e.Column as DataGridCellCustom).Header = (colCount - 1).ToString();
             }
             else
             {
@@ -1622,19 +1621,19 @@ namespace JALREVEX.Plugins.ScheduleManagementTab
             int currRow = row;
             int currCol = col;
             object item = grid.Items[currRow];
-            DataGridRow s = (DataGridRow)grid.ItemContainerGenerator.ContainerFromIndex(currRow);
+            DataGridRow rowContainer = (DataGridRow)grid.ItemContainerGenerator.ContainerFromIndex(currRow);
 
             // With row virtualisation, a row out of view has no container, so it is scrolled into
             // view to create one.
-            if (s == null)
+            if (rowContainer == null)
             {
                 grid.ScrollIntoView(item);
-                s = (DataGridRow)grid.ItemContainerGenerator.ContainerFromIndex(currRow);
+                rowContainer = (DataGridRow)grid.ItemContainerGenerator.ContainerFromIndex(currRow);
             }
 
-            if (s != null)
+            if (rowContainer != null)
             {
-                DataGridCell cellSelected = GetCell(grid, s, currCol);
+                DataGridCell cellSelected = GetCell(grid, rowContainer, currCol);
                 var tbTemp = FindVisualChildByName<TextBlock>(cellSelected, tbKey);
 
                 if (tbTemp != null)

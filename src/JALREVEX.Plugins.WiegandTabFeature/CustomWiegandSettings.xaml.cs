@@ -1447,9 +1447,9 @@ namespace JALREVEX.Plugins.WiegandTabFeature
                         loopIndex = loopIndex + 2;
                     }
 
-                    for (int j1 = 0; j1 < li_FormatUserResSuccess.Length - 2; j1++)
+                    for (int k = 0; k < li_FormatUserResSuccess.Length - 2; k++)
                     {
-                        userFieldData = userFieldData + li_FormatUserResSuccess[j1];
+                        userFieldData = userFieldData + li_FormatUserResSuccess[k];
                     }
                 }
                 int noOfDWordsUserField1 = Convert.ToInt32(Math.Ceiling(((double)m_CustomWiegandInfo.UserFields[i].Length / 32)).ToString());
@@ -1475,9 +1475,9 @@ namespace JALREVEX.Plugins.WiegandTabFeature
                         loopIndex = loopIndex + 2;
                     }
 
-                    for (int j2 = 0; j2 < li_FormatUserResFailed.Length - 2; j2++)
+                    for (int k = 0; k < li_FormatUserResFailed.Length - 2; k++)
                     {
-                        userFieldData = userFieldData + li_FormatUserResFailed[j2];
+                        userFieldData = userFieldData + li_FormatUserResFailed[k];
                     }
                 }
                 // These are the two reserved groups that close each user field record. The reader
@@ -1605,13 +1605,13 @@ namespace JALREVEX.Plugins.WiegandTabFeature
         /// <param name="errorMsg">Error msg to show user</param>
         private void ShowClientValidation(WiegandException e, int errorType, string textBoxName, string errorMsg)
         {
-            object obj = e.Detail;
+            object detail = e.Detail;
 
             // Rows are matched by StartPosition for user fields and by BitPosition for parity
             // fields. Every row that shares the value gets marked.
             if (errorType == (int)WiegandValidator.ErrorType.UserField)
             {
-                UserField userField = (UserField)obj;
+                UserField userField = (UserField)detail;
 
                 for (int index = 0; index < this.addEditCustomWiegandUserFieldList.Count; index++)
                 {
@@ -1629,7 +1629,7 @@ namespace JALREVEX.Plugins.WiegandTabFeature
             }
             else if (errorType == (int)WiegandValidator.ErrorType.ParityField)
             {
-                ParityField parityField = (ParityField)obj;
+                ParityField parityField = (ParityField)detail;
 
                 for (int index = 0; index < this.addEditCustomWiegandParityFieldList.Count; index++)
                 {

@@ -427,11 +427,11 @@ namespace JALREVEX.Plugins.WiegandTabFeature
                 // in AllowedValues equals the underlying value of its member. For example,
                 // Trigger_FaceAuthenticationRule puts FACE_DETECTION_OPTIONAL at index 2.
                 // Reordering or inserting members shifts every later index.
-                foreach (object flag in Enum.GetValues(this.TriggerType))
+                foreach (object member in Enum.GetValues(this.TriggerType))
                 {
                     // The member name, such as DISABLED, is the resource key. Members with the
                     // same name in different option enums therefore share one translated label.
-                    this.AllowedValues.Add(mResourceManager.GetString(flag.ToString()));
+                    this.AllowedValues.Add(mResourceManager.GetString(member.ToString()));
                 }
             } else {
                 this.IsEnum = false;

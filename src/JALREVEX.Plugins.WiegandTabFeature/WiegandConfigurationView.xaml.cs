@@ -1194,11 +1194,9 @@ namespace JALREVEX.Plugins.WiegandTabFeature
                 }
                 // uint.Parse throws on a negative or non-numeric value. That aborts the remaining
                 // reads and logs the read as failed.
-                uint temp = uint.Parse(mWiegandConfigurationPlugin.GetDeviceKey(device, "wiegand.pulse_width"));
-                PulseWidth = temp;
+                PulseWidth = uint.Parse(mWiegandConfigurationPlugin.GetDeviceKey(device, "wiegand.pulse_width"));
 
-                temp = uint.Parse(mWiegandConfigurationPlugin.GetDeviceKey(device, "wiegand.pulse_interval"));
-                PulseInterval = temp;
+                PulseInterval = uint.Parse(mWiegandConfigurationPlugin.GetDeviceKey(device, "wiegand.pulse_interval"));
                 
                 wiegandValue = int.Parse(mWiegandConfigurationPlugin.GetDeviceKey(device, "wiegand.external_port_output_type"));
                 if (wiegandValue > -1)
@@ -1985,10 +1983,10 @@ namespace JALREVEX.Plugins.WiegandTabFeature
         {
             if ((device as RalsalioDevice)?.HasKeyboard == true)
             {
-                int temp;
-                if (Int32.TryParse(mWiegandConfigurationPlugin.GetDeviceKey(device, "controller_feedback.PIN_pulse_interval"), out temp))
+                int pulseInterval;
+                if (Int32.TryParse(mWiegandConfigurationPlugin.GetDeviceKey(device, "controller_feedback.PIN_pulse_interval"), out pulseInterval))
                 {
-                    WiegandPINPulseInterval = temp;
+                    WiegandPINPulseInterval = pulseInterval;
                     return true;
                 }
                 WiegandPINPulseInterval = 0;
@@ -2005,10 +2003,10 @@ namespace JALREVEX.Plugins.WiegandTabFeature
         {
             if ((device as RalsalioDevice)?.HasKeyboard == true)
             {
-                int temp;
-                if (Int32.TryParse(mWiegandConfigurationPlugin.GetDeviceKey(device, "controller_feedback.PIN_pulse_width"), out temp))
+                int pulseWidth;
+                if (Int32.TryParse(mWiegandConfigurationPlugin.GetDeviceKey(device, "controller_feedback.PIN_pulse_width"), out pulseWidth))
                 {
-                    WiegandPINPulseWidth = temp;
+                    WiegandPINPulseWidth = pulseWidth;
                     return true;
                 }
                 WiegandPINPulseWidth = 0;
@@ -2027,10 +2025,10 @@ namespace JALREVEX.Plugins.WiegandTabFeature
         private bool GetDeniedPulseInterval()
         {
             bool isDataReadSucceeded = true;
-            int temp = -1;
-            if (Int32.TryParse(mWiegandConfigurationPlugin.GetDeviceKey(device, "controller_feedback.denied_pulse_interval"), out temp))
+            int pulseInterval = -1;
+            if (Int32.TryParse(mWiegandConfigurationPlugin.GetDeviceKey(device, "controller_feedback.denied_pulse_interval"), out pulseInterval))
             {
-                WiegandDeniedPulseInterval = temp;
+                WiegandDeniedPulseInterval = pulseInterval;
             }
             else
             {
@@ -2043,10 +2041,10 @@ namespace JALREVEX.Plugins.WiegandTabFeature
         private bool GetDeniedPulseWidth()
         {
             bool isDataReadSucceeded = true;
-            int temp = -1;
-            if (Int32.TryParse(mWiegandConfigurationPlugin.GetDeviceKey(device, "controller_feedback.denied_pulse_width"), out temp))
+            int pulseWidth = -1;
+            if (Int32.TryParse(mWiegandConfigurationPlugin.GetDeviceKey(device, "controller_feedback.denied_pulse_width"), out pulseWidth))
             {
-                WiegandDeniedPulseWidth = temp;
+                WiegandDeniedPulseWidth = pulseWidth;
             }
             else
             {
@@ -2059,10 +2057,10 @@ namespace JALREVEX.Plugins.WiegandTabFeature
         private bool GetGrantedPulseInterval()
         {
             bool isDataReadSucceeded = true;
-            int temp = -1;
-            if (Int32.TryParse(mWiegandConfigurationPlugin.GetDeviceKey(device, "controller_feedback.granted_pulse_interval"), out temp))
+            int pulseInterval = -1;
+            if (Int32.TryParse(mWiegandConfigurationPlugin.GetDeviceKey(device, "controller_feedback.granted_pulse_interval"), out pulseInterval))
             {
-                WiegandGrantedPulseInterval = temp;
+                WiegandGrantedPulseInterval = pulseInterval;
             }
             else
             {
@@ -2075,10 +2073,10 @@ namespace JALREVEX.Plugins.WiegandTabFeature
         private bool GetGrantedPulseWidth()
         {
             bool isDataReadSucceeded = true;
-            int temp = -1;
-            if (Int32.TryParse(mWiegandConfigurationPlugin.GetDeviceKey(device, "controller_feedback.granted_pulse_width"), out temp))
+            int pulseWidth = -1;
+            if (Int32.TryParse(mWiegandConfigurationPlugin.GetDeviceKey(device, "controller_feedback.granted_pulse_width"), out pulseWidth))
             {
-                WiegandGrantedPulseWidth = temp;
+                WiegandGrantedPulseWidth = pulseWidth;
             }
             else
             {

@@ -125,7 +125,7 @@ namespace JALREVEX.Plugins.WiegandTabFeature
                 //Convert to integer array
                 int x = value;
                 // Word index rises every 32 buttons processed, not by button number.
-                int index = (int)(bufferPosition / 32);
+                int index = bufferPosition / 32;
 
                 uint offset = (uint)x % 32;
 
@@ -133,10 +133,10 @@ namespace JALREVEX.Plugins.WiegandTabFeature
                 if (set == true)
                 {
                     //set mask value for this bit.
-                    uint temp = (1u << ((int)offset));
+                    uint bitMask = (1u << ((int)offset));
 
                     // XOR with a combination of zeros (i.e. 1u bitmask) 1-> set this bit.
-                    m_buffer[index] = m_buffer[index] ^ temp;
+                    m_buffer[index] = m_buffer[index] ^ bitMask;
                 }
 
                 // value wraps at 32 and matches bufferPosition % 32, the bit offset within the
