@@ -81,7 +81,7 @@ namespace JALREVEX.ThriftConfiguration
     public void Read (TProtocol iprot)
     {
       // A local flag tracks Mode, because its value alone cannot show whether field 1 arrived.
-      bool isset2Mode = false;
+      bool isset_mode = false;
       TField field;
       iprot.ReadStructBegin();
       while (true)
@@ -95,7 +95,7 @@ namespace JALREVEX.ThriftConfiguration
           case 1:
             if (field.Type == TType.I32) {
               Mode = iprot.ReadI32();
-              isset2Mode = true;
+              isset_mode = true;
             } else { 
               TProtocolUtil.Skip(iprot, field.Type);
             }
@@ -129,7 +129,7 @@ namespace JALREVEX.ThriftConfiguration
       }
       iprot.ReadStructEnd();
       // The check runs after ReadStructEnd, once the struct has been fully consumed.
-      if (!isset2Mode) {
+      if (!isset_mode) {
         throw new TProtocolException(TProtocolException.INVALID_DATA);
       }
     }
@@ -146,7 +146,7 @@ namespace JALREVEX.ThriftConfiguration
       field.Type = TType.I32;
       field.ID = 1;
       oprot.WriteFieldBegin(field);
-      oprot.WriteI32((int)Mode);
+      oprot.WriteI32(Mode);
       oprot.WriteFieldEnd();
       if (__isset.relay_state) {
         field.Name = "relay_state";

@@ -36,7 +36,7 @@ public class ConfigurationEventVector :
 
   internal static HandleRef getCPtr(ConfigurationEventVector obj)
   {
-    return obj != null ? obj.swigCPtr : new HandleRef((object) null, IntPtr.Zero);
+    return obj != null ? obj.swigCPtr : new HandleRef(null, IntPtr.Zero);
   }
 
   /// <summary>
@@ -47,7 +47,7 @@ public class ConfigurationEventVector :
   internal static HandleRef swigRelease(ConfigurationEventVector obj)
   {
     if (obj == null)
-      return new HandleRef((object) null, IntPtr.Zero);
+      return new HandleRef(null, IntPtr.Zero);
     if (!obj.swigCMemOwn)
       throw new ApplicationException("Cannot release ownership as memory is not owned");
     HandleRef swigCptr = obj.swigCPtr;
@@ -64,7 +64,7 @@ public class ConfigurationEventVector :
   public void Dispose()
   {
     this.Dispose(true);
-    GC.SuppressFinalize((object) this);
+    GC.SuppressFinalize(this);
   }
 
   protected virtual void Dispose(bool disposing)
@@ -80,7 +80,7 @@ public class ConfigurationEventVector :
         this.swigCMemOwn = false;
         maci_dotnet_nativePINVOKE.delete_ConfigurationEventVector(this.swigCPtr);
       }
-      this.swigCPtr = new HandleRef((object) null, IntPtr.Zero);
+      this.swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
@@ -158,8 +158,8 @@ public class ConfigurationEventVector :
       throw new ArgumentException("Number of elements to copy is too large.");
     // Uses getitemcopy, so each array entry is a wrapper that owns and deletes its own native
     // object.
-    for (int index1 = 0; index1 < count; ++index1)
-      array.SetValue((object) this.getitemcopy(index + index1), arrayIndex + index1);
+    for (int i = 0; i < count; ++i)
+      array.SetValue(this.getitemcopy(index + i), arrayIndex + i);
   }
 
   public ConfigurationEvent[] ToArray()
@@ -171,12 +171,12 @@ public class ConfigurationEventVector :
 
   IEnumerator<ConfigurationEvent> IEnumerable<ConfigurationEvent>.GetEnumerator()
   {
-    return (IEnumerator<ConfigurationEvent>) new ConfigurationEventVector.ConfigurationEventVectorEnumerator(this);
+    return new ConfigurationEventVector.ConfigurationEventVectorEnumerator(this);
   }
 
   IEnumerator IEnumerable.GetEnumerator()
   {
-    return (IEnumerator) new ConfigurationEventVector.ConfigurationEventVectorEnumerator(this);
+    return new ConfigurationEventVector.ConfigurationEventVectorEnumerator(this);
   }
 
   public ConfigurationEventVector.ConfigurationEventVectorEnumerator GetEnumerator()
@@ -239,10 +239,10 @@ public class ConfigurationEventVector :
   {
     // false: the returned wrapper never deletes what it points to; ownership stays with the
     // vector.
-    ConfigurationEvent itemcopy = new ConfigurationEvent(maci_dotnet_nativePINVOKE.ConfigurationEventVector_getitem(this.swigCPtr, index), false);
+    ConfigurationEvent item = new ConfigurationEvent(maci_dotnet_nativePINVOKE.ConfigurationEventVector_getitem(this.swigCPtr, index), false);
     if (maci_dotnet_nativePINVOKE.SWIGPendingException.Pending)
       throw maci_dotnet_nativePINVOKE.SWIGPendingException.Retrieve();
-    return itemcopy;
+    return item;
   }
 
   private void setitem(int index, ConfigurationEvent val)
@@ -261,9 +261,9 @@ public class ConfigurationEventVector :
 
   public ConfigurationEventVector GetRange(int index, int count)
   {
-    IntPtr intPtr = maci_dotnet_nativePINVOKE.ConfigurationEventVector_GetRange(this.swigCPtr, index, count);
+    IntPtr cPtr = maci_dotnet_nativePINVOKE.ConfigurationEventVector_GetRange(this.swigCPtr, index, count);
     // A zero pointer from native code is returned as null rather than wrapped.
-    ConfigurationEventVector range = intPtr == IntPtr.Zero ? (ConfigurationEventVector) null : new ConfigurationEventVector(intPtr, true);
+    ConfigurationEventVector range = cPtr == IntPtr.Zero ? null : new ConfigurationEventVector(cPtr, true);
     if (maci_dotnet_nativePINVOKE.SWIGPendingException.Pending)
       throw maci_dotnet_nativePINVOKE.SWIGPendingException.Retrieve();
     return range;
@@ -299,8 +299,8 @@ public class ConfigurationEventVector :
 
   public static ConfigurationEventVector Repeat(ConfigurationEvent value, int count)
   {
-    IntPtr intPtr = maci_dotnet_nativePINVOKE.ConfigurationEventVector_Repeat(ConfigurationEvent.getCPtr(value), count);
-    ConfigurationEventVector repeatValue = intPtr == IntPtr.Zero ? (ConfigurationEventVector) null : new ConfigurationEventVector(intPtr, true);
+    IntPtr cPtr = maci_dotnet_nativePINVOKE.ConfigurationEventVector_Repeat(ConfigurationEvent.getCPtr(value), count);
+    ConfigurationEventVector repeatValue = cPtr == IntPtr.Zero ? null : new ConfigurationEventVector(cPtr, true);
     if (maci_dotnet_nativePINVOKE.SWIGPendingException.Pending)
       throw maci_dotnet_nativePINVOKE.SWIGPendingException.Retrieve();
     return repeatValue;
@@ -342,7 +342,7 @@ public class ConfigurationEventVector :
     {
       this.collectionRef = collection;
       this.currentIndex = -1;
-      this.currentObject = (object) null;
+      this.currentObject = null;
       this.currentSize = this.collectionRef.Count;
     }
 
@@ -360,31 +360,31 @@ public class ConfigurationEventVector :
       }
     }
 
-    object IEnumerator.Current => (object) this.Current;
+    object IEnumerator.Current => this.Current;
 
     public bool MoveNext()
     {
       int count = this.collectionRef.Count;
       int currentIndex = this.currentIndex + 1;
-      // num is 1 only when a next index exists and the size still matches the recorded one.
+      // moveOkay is 1 only when a next index exists and the size still matches the recorded one.
       // Example: recorded size 3 at index 2 gives next index 3, and 3 >= 3 gives 0.
-      int num = currentIndex >= count || count != this.currentSize ? 0 : 1;
-      if (num != 0)
+      int moveOkay = currentIndex >= count || count != this.currentSize ? 0 : 1;
+      if (moveOkay != 0)
       {
         ++this.currentIndex;
         // Elements come through the indexer, so Current is a wrapper that does not own its
         // element.
-        this.currentObject = (object) this.collectionRef[this.currentIndex];
-        return num != 0;
+        this.currentObject = this.collectionRef[this.currentIndex];
+        return moveOkay != 0;
       }
-      this.currentObject = (object) null;
-      return num != 0;
+      this.currentObject = null;
+      return moveOkay != 0;
     }
 
     public void Reset()
     {
       this.currentIndex = -1;
-      this.currentObject = (object) null;
+      this.currentObject = null;
       // Rewinds first, then throws if the size changed, so the enumerator is back at the start
       // either way.
       if (this.collectionRef.Count != this.currentSize)
@@ -394,7 +394,7 @@ public class ConfigurationEventVector :
     public void Dispose()
     {
       this.currentIndex = -1;
-      this.currentObject = (object) null;
+      this.currentObject = null;
     }
   }
 }

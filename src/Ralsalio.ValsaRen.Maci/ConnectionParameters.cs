@@ -27,7 +27,7 @@ public class ConnectionParameters : IConnectionParameters, IDisposable
 
   internal static HandleRef getCPtr(ConnectionParameters obj)
   {
-    return obj != null ? obj.swigCPtr : new HandleRef((object) null, IntPtr.Zero);
+    return obj != null ? obj.swigCPtr : new HandleRef(null, IntPtr.Zero);
   }
 
   /// <summary>
@@ -36,7 +36,7 @@ public class ConnectionParameters : IConnectionParameters, IDisposable
   internal static HandleRef swigRelease(ConnectionParameters obj)
   {
     if (obj == null)
-      return new HandleRef((object) null, IntPtr.Zero);
+      return new HandleRef(null, IntPtr.Zero);
     if (!obj.swigCMemOwn)
       throw new ApplicationException("Cannot release ownership as memory is not owned");
     HandleRef swigCptr = obj.swigCPtr;
@@ -50,7 +50,7 @@ public class ConnectionParameters : IConnectionParameters, IDisposable
   public void Dispose()
   {
     this.Dispose(true);
-    GC.SuppressFinalize((object) this);
+    GC.SuppressFinalize(this);
   }
 
   protected virtual void Dispose(bool disposing)
@@ -64,7 +64,7 @@ public class ConnectionParameters : IConnectionParameters, IDisposable
         this.swigCMemOwn = false;
         maci_dotnet_nativePINVOKE.delete_ConnectionParameters(this.swigCPtr);
       }
-      this.swigCPtr = new HandleRef((object) null, IntPtr.Zero);
+      this.swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 }

@@ -39,7 +39,7 @@ public class ContactlessDesfireKey : IContactlessDesfireKey, IDisposable
 
   internal static HandleRef getCPtr(ContactlessDesfireKey obj)
   {
-    return obj != null ? obj.swigCPtr : new HandleRef((object) null, IntPtr.Zero);
+    return obj != null ? obj.swigCPtr : new HandleRef(null, IntPtr.Zero);
   }
 
   /// <summary>
@@ -49,7 +49,7 @@ public class ContactlessDesfireKey : IContactlessDesfireKey, IDisposable
   internal static HandleRef swigRelease(ContactlessDesfireKey obj)
   {
     if (obj == null)
-      return new HandleRef((object) null, IntPtr.Zero);
+      return new HandleRef(null, IntPtr.Zero);
     if (!obj.swigCMemOwn)
       throw new ApplicationException("Cannot release ownership as memory is not owned");
     HandleRef swigCptr = obj.swigCPtr;
@@ -63,7 +63,7 @@ public class ContactlessDesfireKey : IContactlessDesfireKey, IDisposable
   public void Dispose()
   {
     this.Dispose(true);
-    GC.SuppressFinalize((object) this);
+    GC.SuppressFinalize(this);
   }
 
   /// <summary>
@@ -81,7 +81,7 @@ public class ContactlessDesfireKey : IContactlessDesfireKey, IDisposable
         this.swigCMemOwn = false;
         maci_dotnet_nativePINVOKE.delete_ContactlessDesfireKey(this.swigCPtr);
       }
-      this.swigCPtr = new HandleRef((object) null, IntPtr.Zero);
+      this.swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
@@ -121,10 +121,10 @@ public class ContactlessDesfireKey : IContactlessDesfireKey, IDisposable
 
   public ContactlessCipherAlgo GetCipherAlgo()
   {
-    int num = maci_dotnet_nativePINVOKE.ContactlessDesfireKey_GetCipherAlgo(this.swigCPtr);
+    int ret = maci_dotnet_nativePINVOKE.ContactlessDesfireKey_GetCipherAlgo(this.swigCPtr);
     // The native int is cast back without a range check, so a value with no named member still
     // comes through as a ContactlessCipherAlgo.
-    return !maci_dotnet_nativePINVOKE.SWIGPendingException.Pending ? (ContactlessCipherAlgo) num : throw maci_dotnet_nativePINVOKE.SWIGPendingException.Retrieve();
+    return !maci_dotnet_nativePINVOKE.SWIGPendingException.Pending ? (ContactlessCipherAlgo) ret : throw maci_dotnet_nativePINVOKE.SWIGPendingException.Retrieve();
   }
 
   public void SetKeyId(uint key_id)
@@ -137,8 +137,8 @@ public class ContactlessDesfireKey : IContactlessDesfireKey, IDisposable
 
   public uint GetKeyId()
   {
-    uint num = maci_dotnet_nativePINVOKE.ContactlessDesfireKey_GetKeyId(this.swigCPtr);
-    return !maci_dotnet_nativePINVOKE.SWIGPendingException.Pending ? num : throw maci_dotnet_nativePINVOKE.SWIGPendingException.Retrieve();
+    uint ret = maci_dotnet_nativePINVOKE.ContactlessDesfireKey_GetKeyId(this.swigCPtr);
+    return !maci_dotnet_nativePINVOKE.SWIGPendingException.Pending ? ret : throw maci_dotnet_nativePINVOKE.SWIGPendingException.Retrieve();
   }
 
   public void SetKeyValue(ByteVector key_value)
