@@ -1856,7 +1856,27 @@ namespace JALREVEX.ThriftConfiguration
                     Settings_type = (root.ConfigParameter.GetIPCommandParameters.GetEthernetChannel) ? Terminal_settings_type.ip : Terminal_settings_type.wifi_cfg,
                     Ip_version = (root.ConfigParameter.GetIPCommandParameters.GetIPv4) ? Ip_version_type.ip_v4 : Ip_version_type.ip_v6
                 };
-                Terminal_configuration config = mGenClient.terminal_get_configuration(tmlConfig);
+                Terminal_configuration config = null;
+                try
+                {
+                    config = mGenClient.terminal_get_configuration(tmlConfig);
+                }
+                finally
+                {
+                    // The Wi-Fi query was written after this one, and CreateSetIPobjectBasedonGetIPResult
+                    // reads its reply only after a reply with IP settings. Otherwise it is read here, so
+                    // that later commands still read their own replies; this command fails anyway.
+                    if (root.ConfigParameter.GetIPCommandParameters.GetWiFi && config?.Ip_settings == null)
+                    {
+                        try
+                        {
+                            _ = mGenClient.terminal_get_configuration(tmlConfig);
+                        }
+                        catch (Exception)
+                        {
+                        }
+                    }
+                }
                 CreateSetIPobjectBasedonGetIPResult(responseResult, root, config, tmlConfig);
                 Result(EnumLogLevel.INFO, errMsg + ThriftConfigurationResources.SUCCESS);
                 param.CommandExecutionSuccess = true;
@@ -2407,15 +2427,28 @@ namespace JALREVEX.ThriftConfiguration
 
                 // One terminal_set_configuration call is made per IP setting, in list order, to
                 // match the calls made by WriteRequest. All of them are reported together as a
-                // single result.
+                // single result: each reply is read even after one fails, and then the first
+                // failure is reported.
+                Exception settingError = null;
                 for (var i = 0; i < root.ConfigParameter.IpSettingCommand.IpSettings.Count; i++)
                 {
                     Terminal_configuration tmlConfig = new Terminal_configuration
                     {
                         Ip_settings = root.ConfigParameter.IpSettingCommand.IpSettings[i]
                     };
-                    mGenClient.terminal_set_configuration(tmlConfig);
-                    Result(EnumLogLevel.INFO, errMsg + "(" + tmlConfig.Ip_settings.Ip_version.ToString() + ") :" + ThriftConfigurationResources.SUCCESS);
+                    try
+                    {
+                        mGenClient.terminal_set_configuration(tmlConfig);
+                        Result(EnumLogLevel.INFO, errMsg + "(" + tmlConfig.Ip_settings.Ip_version.ToString() + ") :" + ThriftConfigurationResources.SUCCESS);
+                    }
+                    catch (Exception e)
+                    {
+                        settingError ??= e;
+                    }
+                }
+                if (settingError != null)
+                {
+                    throw settingError;
                 }
 
                 param.CommandExecutionSuccess = true;
@@ -2966,6 +2999,9 @@ namespace JALREVEX.ThriftConfiguration
                 try
                 {
                     byte[] data = file.Data;
+                    // Every chunk was written, so the reply to each is read even after one fails,
+                    // and then the first failure is reported.
+                    Exception chunkError = null;
                     for (int i = 0; i < data.Length; i += 10240)
                     {
                         File_chunk filechunk = new File_chunk
@@ -2976,7 +3012,18 @@ namespace JALREVEX.ThriftConfiguration
                         {
                             filechunk.Is_last = true;
                         }
-                        mGenClient.file_load(fileDetails, filechunk);
+                        try
+                        {
+                            mGenClient.file_load(fileDetails, filechunk);
+                        }
+                        catch (Exception e)
+                        {
+                            chunkError ??= e;
+                        }
+                    }
+                    if (chunkError != null)
+                    {
+                        throw chunkError;
                     }
 
                     Result(EnumLogLevel.INFO, errMsg + ThriftConfigurationResources.SUCCESS);
@@ -3021,13 +3068,27 @@ namespace JALREVEX.ThriftConfiguration
                 {
                     throw new ArgumentNullException(ThriftConfigurationResources.ERR_PARAMETER_NOT_SET);
                 }
+                // Both passphrases were written, so the second reply is read even when the first
+                // fails, and then the first failure is reported.
+                Exception profile0Error = null;
                 if (root.ConfigParameter.PassphraseCommand.pwdPassphraseSSLProfile0 != string.Empty)
                 {
-                    mGenClient.passphrase_set(Passphrase_id.SSL_profile_0, root.ConfigParameter.PassphraseCommand.pwdPassphraseSSLProfile0);
+                    try
+                    {
+                        mGenClient.passphrase_set(Passphrase_id.SSL_profile_0, root.ConfigParameter.PassphraseCommand.pwdPassphraseSSLProfile0);
+                    }
+                    catch (Exception e)
+                    {
+                        profile0Error = e;
+                    }
                 }
                 if (root.ConfigParameter.PassphraseCommand.pwdPassphraseSSLProfile1 != string.Empty)
                 {
                     mGenClient.passphrase_set(Passphrase_id.SSL_profile_1, root.ConfigParameter.PassphraseCommand.pwdPassphraseSSLProfile1);
+                }
+                if (profile0Error != null)
+                {
+                    throw profile0Error;
                 }
                 Result(EnumLogLevel.INFO, errMsg + ThriftConfigurationResources.SUCCESS);
                 param.CommandExecutionSuccess = true;

@@ -184,6 +184,65 @@ namespace JALREVEX.Tests.Thrift
         }
 
         [Fact]
+        public void ReadResponseReadsEveryReplyOfACommandWhoseFirstReplyFails()
+        {
+            // Get IP on Wi-Fi, two IP settings, a file of three chunks and two passphrases each
+            // wrote several calls, and the first reply of each fails. The authorized IP, written
+            // last, must still get the last reply.
+            var parameter = new ConfigurationParameter
+            {
+                WriteGetIPCommand = true,
+                GetIPCommandParameters = new GetIPCommandParameter { CommandName = "GetIP", GetEthernetChannel = false, GetWiFi = true },
+                WriteIpSettingConfig = true,
+                IpSettingCommand = new IPSettingParameters { CommandName = "IPSettings", IpSettings = new List<IP_settings> { new IP_settings(), new IP_settings() } },
+                WriteFile = true,
+                FileCommand = new List<FileCommandParameter> { new FileCommandParameter { CommandName = "File", Name = "logo.bin", Data = new byte[25000] } },
+                WritePassphrase = true,
+                PassphraseCommand = new PassphraseParameter { CommandName = "Passphrase", pwdPassphraseSSLProfile0 = "first", pwdPassphraseSSLProfile1 = "second" },
+                WriteAuthorizeIp = true,
+                AuthorizeIPCommand = new AuthorizeIPCommandParameter
+                {
+                    CommandName = "AuthorizedIP",
+                    AuthorizeIP4Addresses = new List<string> { "127.0.0.1" },
+                    AuthorizeIP4StartIpRange = new List<string>(),
+                    AuthorizeIP4EndIpRange = new List<string>(),
+                    AuthorizeIP6Addresses = new List<string>(),
+                    AuthorizeIP6StartIpRange = new List<string>(),
+                    AuthorizeIP6EndIpRange = new List<string>(),
+                },
+            };
+            string responseFile = Path.Combine(Path.GetTempPath(), Setting("ScriptresponseFile"));
+            using (var prot = new TBinaryProtocol(new ManualStream(responseFile, false)))
+            {
+                void Fail(string name, string message)
+                {
+                    prot.WriteMessageBegin(new TMessage(name, TMessageType.Exception, 0));
+                    new global::Thrift.TApplicationException(global::Thrift.TApplicationException.ExceptionType.Unknown, message).Write(prot);
+                    prot.WriteMessageEnd();
+                }
+                // The IP reply has no IP settings; the Wi-Fi reply follows.
+                Reply(prot, "terminal_get_configuration", new MA5G_generic_commands.terminal_get_configuration_result { Success = new() });
+                Reply(prot, "terminal_get_configuration", new MA5G_generic_commands.terminal_get_configuration_result { Success = new() });
+                Fail("terminal_set_configuration", "rejected");
+                Reply(prot, "terminal_set_configuration", new Common_generic_commands.terminal_set_configuration_result());
+                Fail("file_load", "rejected");
+                Reply(prot, "file_load", new Common_generic_commands.file_load_result());
+                Reply(prot, "file_load", new Common_generic_commands.file_load_result());
+                Fail("passphrase_set", "rejected");
+                Reply(prot, "passphrase_set", new MA5G_generic_commands.passphrase_set_result { Success = true });
+                Fail("authorized_IP_add", "last reply");
+            }
+            var result = new CommandResponseResult { CommandParameterResults = new List<CommandParameter>() };
+
+            new ThriftCommands(DispatchProxy.Create<IPluginHost, HostLog>(), false).ReadJSONResponse(result, "read : ", new RootUsb { ConfigParameter = parameter }, responseFile);
+
+            List<CommandParameter> rows = result.CommandParameterResults;
+            Assert.Equal(new[] { "GetIP", "IPSettings", "File", "Passphrase", "AuthorizedIP" }, rows.ConvertAll(r => r.CommandName));
+            Assert.All(rows, r => Assert.False(r.CommandExecutionSuccess));
+            Assert.Contains("last reply", rows[4].CommandExecutionResult);
+        }
+
+        [Fact]
         public void ResponseEncryptedWithAnotherPassphraseDoesNotDecrypt()
         {
             string responseFile = WriteResponseFile(Passphrase);
