@@ -287,8 +287,8 @@ namespace JALREVEX.Plugins.FileManagementTabFeature
                 List<ExportXMLCommonEntity> listData = new List<ExportXMLCommonEntity>();
                 List<JALREVEXFile> files = new List<JALREVEXFile>();
 
-                // This cast yields null for devices of any other class, and the member accesses
-                // below then throw.
+                // This cast yields null for devices of any other class; their stolen card list is
+                // then listed like any other file.
                 RalsalioDevice ralsalioDevice = device as RalsalioDevice;
                 foreach (FileType type in Enum.GetValues(typeof(FileType)))
                 {
@@ -296,7 +296,7 @@ namespace JALREVEX.Plugins.FileManagementTabFeature
                     {
                         // The stolen card list is skipped when that setting may not be changed on
                         // a device that has a card reader.
-                        if (type == FileType.BLACK_LIST && (!ralsalioDevice.IsConfigurationChangeAllowed("ucc.check_stolen_card_list") && (ralsalioDevice.IsSmartCardSupported() || ralsalioDevice.IsProxCardSupported())))
+                        if (type == FileType.BLACK_LIST && ralsalioDevice != null && (!ralsalioDevice.IsConfigurationChangeAllowed("ucc.check_stolen_card_list") && (ralsalioDevice.IsSmartCardSupported() || ralsalioDevice.IsProxCardSupported())))
                             continue;
 
                         if (FileGetList(device, type, out files) && (files != null && files.Count > 0))

@@ -237,7 +237,7 @@ namespace JALREVEX.Plugins.FileManagmentTabFeature
             List<JALREVEXFile> Files = new List<JALREVEXFile>();
 
             // A device that is an IConfigFilesDevice but not a RalsalioDevice makes morphodevice
-            // null and the first check below throw.
+            // null; the two model checks below then skip nothing.
             RalsalioDevice morphodevice = device as RalsalioDevice;
             foreach (string fileType in Enum.GetNames(typeof(FileType)))
             {
@@ -247,7 +247,7 @@ namespace JALREVEX.Plugins.FileManagmentTabFeature
 
                 // On the lite series the GIF and image types are skipped, and TANAndWaveUX is
                 // skipped too on the plain lite model.
-                if (morphodevice.IsMALiteSeries && ((type == FileType.TANAndWaveUX && morphodevice.IsMALite) ||
+                if (morphodevice != null && morphodevice.IsMALiteSeries && ((type == FileType.TANAndWaveUX && morphodevice.IsMALite) ||
                     type == FileType.ScreenSaverGif || type == FileType.BackGroundImage || type == FileType.NoEntryImage))
                     continue;
 
@@ -255,7 +255,7 @@ namespace JALREVEX.Plugins.FileManagmentTabFeature
                 // that supports smart or prox cards.
                 if (type == FileType.StolenCardIdList)
                 {
-                    if (!morphodevice.IsConfigurationChangeAllowed("ucc.check_stolen_card_list") && (morphodevice.IsSmartCardSupported() || morphodevice.IsProxCardSupported()))
+                    if (morphodevice != null && !morphodevice.IsConfigurationChangeAllowed("ucc.check_stolen_card_list") && (morphodevice.IsSmartCardSupported() || morphodevice.IsProxCardSupported()))
                         continue;
                 }
                 

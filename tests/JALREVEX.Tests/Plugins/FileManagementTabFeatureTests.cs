@@ -87,5 +87,22 @@ namespace JALREVEX.Tests.Plugins
             Assert.DoesNotContain("banned.txt", locked);
             Assert.Contains("banned.txt", open);
         }
+
+        [Fact]
+        public void ExportListsTheFilesOfAConfigFilesDeviceOfAnotherClass()
+        {
+            IConfigFilesDevice device = CallRecorder.Create<IConfigFilesDevice>((method, args) =>
+            {
+                if (method.Name == "GetFileList" && (FileType)args[0] == FileType.BLACK_LIST)
+                    args[1] = new List<JALREVEXFile> { new JALREVEXFile(FileType.BLACK_LIST, FileSubType.NO_SUBTYPE, "banned.txt") };
+                else if (method.Name == "GetFile")
+                    ((JALREVEXFile)args[0]).Data = new byte[3];
+                return null;
+            });
+
+            string text = new FileManagementPlugin().GenerateDiagnosticExportNode(device, CallRecorder.Create<IPluginHost>(), true).InnerText;
+
+            Assert.Contains("banned.txt", text);
+        }
     }
 }
