@@ -97,6 +97,8 @@ namespace JALREVEX.Plugins.EventSettingsTabFeature
             // A device that cannot be processed leaves device null, which makes read and write do
             // nothing.
             device = IsEnabled ? selectedDevice as IConfigEventsDevice : null;
+            // A tab already shown reloads the grid from the new device, as on Loaded.
+            BaseUserControl_Loaded(null, null);
         }
 		
         public TabItem TabFeatureItem { get; }
@@ -232,10 +234,10 @@ namespace JALREVEX.Plugins.EventSettingsTabFeature
                         logLevel = EnumLogLevel.INFO;
                         MessageBox.Show(EventSettingsResource.SETTINGS_WRITTEN_SUCCESSFULLY,
                             EventSettingsResource.MESSAGEBOX_HEADER, MessageBoxButton.OK, MessageBoxImage.Information);
+                        // Flags are cleared only after a successful write, so a retry after a
+                        // failure sends the same rows again.
+                        ClearChangedEventsList();
                     }
-                    // Flags are cleared even when the write failed, so a retry sends nothing until
-                    // rows are edited again.
-                    ClearChangedEventsList();
                 }
             }
             else

@@ -232,10 +232,11 @@ namespace JALREVEX.Plugins.VideoSettingsTabFeature
                 result = ((RalsalioDevice)mDevice).Name + " " + ((RalsalioDevice)mDevice).SerialNumber + ";"
                             + ((mDevice as RalsalioDevice).IsRalsalioWaveXP ? mResourceManager.GetString("VIDEOPHONE_DELETE_AUDIO") : mResourceManager.GetString("VIDEOPHONE_DELETE")) + ";";
 
+                int index = VideoPhoneParameters?.IndexOf(item) ?? -1;
                 if (VideoPhoneParameters != null && VideoPhoneParameters.Count != 0)
                 {
                     // The row is dropped from the local list first; the remaining rows are then
-                    // written, and a read-back replaces the list.
+                    // written, and a read-back replaces the list. A failed write puts it back.
                     VideoPhoneParameters.Remove(item);
                 }
                 List<VideophoneParams> videoPhoneParametersToDevice = new List<VideophoneParams>();
@@ -269,6 +270,10 @@ namespace JALREVEX.Plugins.VideoSettingsTabFeature
                 {
                     result += mResourceManager.GetString("FAILED");
                     level = EnumLogLevel.ERROR;
+                    if (index >= 0)
+                    {
+                        VideoPhoneParameters.Insert(index, item);
+                    }
                     if ((mDevice as RalsalioDevice).IsRalsalioWaveXP)
                     {
                         MessageBox.Show(mResourceManager.GetString("DELETE_FAILED_AUDIO"), mResourceManager.GetString("MESSAGE_HEADER"), MessageBoxButton.OK, MessageBoxImage.Error);

@@ -275,8 +275,8 @@ namespace JALREVEX.Plugins.ConfigurationKeysTabFeature
             ConfigKey item = ((sender as Button).CommandParameter as ListViewItem).Content as ConfigKey;
             if (item != null)
             {
-                // The key and its prefix matches are removed from the local list. The device is
-                // not changed until a write.
+                // Only this key is removed from the local list. The device is not changed until
+                // a write.
                 DeleteConfiguration(item.Name);
             }
             ConfigKeys.Remove(item);

@@ -146,10 +146,11 @@ namespace JALREVEX.Plugins.VideoSettingsTabFeature
                 // IConfigVideophoneDevice is also a RalsalioDevice.
                 string log = ((RalsalioDevice)mDevice).Name + " " + ((RalsalioDevice)mDevice).SerialNumber + ";" + mResourceManager.GetString("VIDEOPHONE_DELETE") + ";";
 
+                int index = VideoPhoneParameters?.IndexOf(deleteVideoDevice) ?? -1;
                 if (VideoPhoneParameters != null && VideoPhoneParameters.Count != 0)
                 {
                     // Removed from the local list first; if the device write then fails, the
-                    // screen no longer shows the entry until the next read.
+                    // entry is put back in its place.
                     VideoPhoneParameters.Remove(deleteVideoDevice);
                 }
 
@@ -175,6 +176,8 @@ namespace JALREVEX.Plugins.VideoSettingsTabFeature
                 {
                     log += mResourceManager.GetString("FAILED");
                     level = EnumLogLevel.LOG_ERROR;
+                    if (index >= 0)
+                        VideoPhoneParameters.Insert(index, deleteVideoDevice);
                     System.Windows.MessageBox.Show(mResourceManager.GetString("DELETE_FAILED"), mResourceManager.GetString("MESSAGE_HEADER"), MessageBoxButton.OK, MessageBoxImage.Error);
                 }
                 mVideoPhoneSettingsPlugin.Result(level, log);
