@@ -1623,7 +1623,7 @@ namespace JALREVEX.Plugins.ControllerFeedbackTabFeature
                 string stringValue;
 
                 // Only bio terminals store the line count. Other terminals are always shown in
-                // two-line mode.
+                // one-line mode.
                 if (ralsalioDevice.TerminalType == DeviceType.MA5G) //fill remote settings
                 {
                     if (int.TryParse(mControllerFeedbackPlugin.GetDeviceKey(device, "controller_feedback.feedback_lines"), out intValue)
@@ -1642,7 +1642,7 @@ namespace JALREVEX.Plugins.ControllerFeedbackTabFeature
 
                 else
                 {
-                    WiegandFeedbackLines = 1;
+                    WiegandFeedbackLines = 0;
                 }
 
 

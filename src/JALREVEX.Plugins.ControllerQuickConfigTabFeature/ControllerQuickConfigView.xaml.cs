@@ -2702,9 +2702,11 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
 
         private bool WriteSerialSettings()
         {
+            // A device without serial configuration has nothing to write here, which counts as
+            // success; only a missing device fails.
             if (device == null || !isSerialConfigurable)
             {
-                return false;
+                return device != null;
             }
             EnumLogLevel logLevel = EnumLogLevel.INFO;
             string logMessage = ((RalsalioDevice)device).Name + " " + ((RalsalioDevice)device).SerialNumber + ";" + mResourceManager.GetString("SERIALSETTINGS_LOAD_CONFIG") + ";";
@@ -2780,6 +2782,7 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
             catch (Exception ex)
             {
                 mControllerQuickConfigPlugin.Result(EnumLogLevel.ERROR, mResourceManager.GetString("ERRMSG_SERIAL_WRITE_FAIL"), ex);
+                return false;
             }
 
             return true;
@@ -3207,7 +3210,7 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
                 }
                 else
                 {
-                    WiegandFeedbackLines = 1;
+                    WiegandFeedbackLines = 0;
                 }
 
                 // Valid for MAXTR and SIGMA but not MA LITE as this will always have a default value of PIN CARD

@@ -1610,12 +1610,18 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
 
             // Custom wiages Reserved
             string CustomReserved = string.Empty;
-            // The reserved block holds one zero dword per started 32 bits of ID length. For
-            // example an ID length of 24 gives 1 dword and 40 gives 2. The reader skips the same
-            // number of dwords.
-            for (int itr = 0; itr < Math.Ceiling((float)m_CustomWiegandInfo.WiegandID.Length / 32); itr++)
+            // The reserved block holds the ID fail value in one dword per started 32 bits of ID
+            // length, padded with leading zero dwords like a user field's fail value. For example
+            // an ID length of 24 gives 1 dword and 40 gives 2. The reader skips the same number of
+            // dwords.
+            for (int itr = 0; itr < Math.Ceiling((float)m_CustomWiegandInfo.WiegandID.Length / 32) - m_CustomWiegandInfo.WiegandID.FailValue.Length; itr++)
             {
                 CustomReserved += "00000000";
+            }
+            for (int itr = m_CustomWiegandInfo.WiegandID.FailValue.Length - 1; itr >= 0; itr--)
+            {
+                strHex = new LargeInteger(m_CustomWiegandInfo.WiegandID.FailValue[itr]).ToHexString();
+                CustomReserved += strHex.Substring(8, 2) + strHex.Substring(6, 2) + strHex.Substring(4, 2) + strHex.Substring(2, 2);
             }
 
             // Custom wiages Reserved2

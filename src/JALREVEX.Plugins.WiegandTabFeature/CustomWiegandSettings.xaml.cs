@@ -1331,12 +1331,18 @@ namespace JALREVEX.Plugins.WiegandTabFeature
             }
 
             string wiegandIdFailValue = string.Empty;
-            // The failure-value area is written as zero words, one per started 32 bits of ID
-            // length. This keeps its width equal to what the reader skips at offset 96.
+            // The failure value is padded with leading zero words up to one word per started 32
+            // bits of ID length, like a user field's value. This keeps its width equal to what
+            // the reader skips at offset 96.
             int noOfDWords = Convert.ToInt32(Math.Ceiling(((float)m_CustomWiegandInfo.WiegandID.Length / 32)).ToString());
-            for (int i = 0; i < noOfDWords; i++)
+            for (int i = 0; i < noOfDWords - m_CustomWiegandInfo.WiegandID.FailValue.Length; i++)
             {
                 wiegandIdFailValue = wiegandIdFailValue + "00000000";
+            }
+            // Byte order of each failure value word is reversed for the device
+            for (int i = m_CustomWiegandInfo.WiegandID.FailValue.Length - 1; i >= 0; i--)
+            {
+                wiegandIdFailValue = wiegandIdFailValue + GetStringValueFromWiegandString(new LargeInteger(m_CustomWiegandInfo.WiegandID.FailValue[i]).ToHexString(), 2, 8);
             }
 
             // These two words sit between the failure value and the user field count. The reader
