@@ -133,7 +133,7 @@ namespace JALREVEX.Plugins.DESFireKeysConfigTabFeature.Resources {
         }
         
         /// <summary>
-        ///   Recherche une chaîne localisée semblable à {0} can have max {1} characters.
+        ///   Recherche une chaîne localisée semblable à {1} must have at least {0} characters.
         /// </summary>
         public static string INFOMSG_LENGTH_VALIDATION {
             get {
