@@ -1620,8 +1620,7 @@ namespace JALREVEX.Plugins.ControllerQuickConfigTabFeature
             }
             for (int itr = m_CustomWiegandInfo.WiegandID.FailValue.Length - 1; itr >= 0; itr--)
             {
-                strHex = new LargeInteger(m_CustomWiegandInfo.WiegandID.FailValue[itr]).ToHexString();
-                CustomReserved += strHex.Substring(8, 2) + strHex.Substring(6, 2) + strHex.Substring(4, 2) + strHex.Substring(2, 2);
+                CustomReserved += GetStringValueFromWiegandString(new LargeInteger(m_CustomWiegandInfo.WiegandID.FailValue[itr]).ToHexString(), 2, 8);
             }
 
             // Custom wiages Reserved2
